@@ -1,0 +1,17 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Migrations.Sqlite.Data;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20260421161510_AddTradeLotCodeAlgorithmKeyToTerminal")]
+    /// <inheritdoc />
+    public partial class AddTradeLotCodeAlgorithmKeyToTerminal : Migration
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace Shared.Wpf.Common;
+
+/// <summary>
+/// Horizontal placement of a column's content.
+/// </summary>
+public enum ColumnHorizontalAlignment
+{
+    Left,
+    Center,
+    Right,
+    Stretch
+}

@@ -1,0 +1,17 @@
+using Shared.Common;
+
+namespace Shared.Util;
+
+/// <summary>
+/// Include paths for loading egg producer site records.
+/// </summary>
+public static class EggProducerSiteUtil
+{
+    /// <summary>
+    /// Includes to be used *when fetching* entity for edit operations.
+    /// </summary>
+    public static string[] EditIncludes =>
+    [
+        nameof(EggProducerSiteModel.EggProductionSystem),
+    ];
+}

@@ -1,0 +1,7 @@
+using Shared.Common.Entities;
+
+namespace Shared.Data.Configurations;
+
+class LocationTypeConfiguration : BaseEntityConfiguration<LocationType>
+{
+}

@@ -1,0 +1,13 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
+using Shared.Common.Entities;
+
+namespace Shared.Data.Configurations
+{
+    /// <summary>
+    /// Uses only the shared base mapping, with no extra rules.
+    /// </summary>
+    internal class TerminalScreenConfiguration : BaseEntityConfiguration<TerminalScreen>
+    {
+    }
+}

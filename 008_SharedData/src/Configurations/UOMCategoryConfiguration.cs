@@ -1,0 +1,11 @@
+using Shared.Common.Entities;
+
+namespace Shared.Data.Configurations
+{
+    /// <summary>
+    /// Uses only the shared base mapping.
+    /// </summary>
+    internal class UOMCategoryConfiguration : BaseEntityConfiguration<UOMCategory>
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+using Shared.Common.Enums;
+
+namespace Shared.Data.ValueConverters
+{
+    /// <summary>
+    /// Maps an enum to its member name in both directions.
+    /// </summary>
+    public sealed class EnumStringConverter<TEnum>
+        : ValueConverter<TEnum, string>
+        where TEnum : struct, Enum
+    {
+        /// <summary>
+        /// defaultValue is never used; a null or unknown text throws from Enum.Parse.
+        /// </summary>
+        public EnumStringConverter(TEnum defaultValue = default)
+            : base(
+                v => v.ToString(),
+                v => Enum.Parse<TEnum>(v))
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Shared.Client.Proxies;
+
+/// <summary>
+/// Indicates that a method should be implemented as a call to the server.
+/// </summary>
+[AttributeUsage(AttributeTargets.Method)]
+class HubServerProxyAttribute : Attribute;

@@ -1,0 +1,38 @@
+using Shared.Client.Interfaces;
+using Shared.Common.Entities;
+using Shared.Interfaces;
+
+namespace Shared.Client.Services;
+
+/// <summary>
+/// Pass-through to the hub for document lines. Unlike document saves, adding or updating a line
+/// raises no entity event, so screens are not notified of line changes.
+/// </summary>
+public class ApiDocumentLineService : IDocumentLineService
+{
+    private readonly IApiClient _apiClient;
+
+    public ApiDocumentLineService(IApiClient apiCLient)
+    {
+        _apiClient = apiCLient;
+    }
+
+    public async Task<List<DocumentLine>> GetByDocumentIdAsync(Guid documentId, string[]? includes = null)
+    {
+        return await _apiClient.Hub.DocumentLine_GetByDocumentIdAsync(documentId, includes);
+    }
+
+    public async Task<Guid> AddAsync(DocumentLine documentLine)
+    {
+        return await _apiClient.Hub.DocumentLine_AddAsync(documentLine);
+    }
+
+
+    /// <summary>
+    /// Returns the line's Guid as reported by the hub.
+    /// </summary>
+    public async Task<Guid> UpdateAsync(DocumentLine documentLine)
+    {
+        return await _apiClient.Hub.DocumentLine_UpdateAsync(documentLine);
+    }
+}

@@ -1,0 +1,88 @@
+using Backoffice.UI.Components;
+using Backoffice.UI.ViewModels;
+using Shared.Common.Entities;
+using Shared.Wpf.Components;
+using System;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using TextBox = System.Windows.Controls.TextBox;
+using Window = System.Windows.Window;
+
+namespace Backoffice.UI.Views
+{
+    public partial class DocumentOPDetailWindow : BackofficeWindow
+    {
+        private readonly DocumentOPDetailVM _viewModel;
+
+        /// <summary>
+        /// documentId stays null for a new document. It is passed unchanged to DocumentOPDetailVM.
+        /// </summary>
+        public DocumentOPDetailWindow(Guid? documentId = null)
+        {
+            InitializeComponent();
+
+            _viewModel = new DocumentOPDetailVM(documentId);
+            _viewModel.Window = this;
+            _viewModel.RequestClose += ViewModel_RequestClose;
+
+            DataContext = _viewModel;
+        }
+
+        /// <summary>
+        /// Tab or Enter runs the reference check. When the check fails, the key is marked handled.
+        /// </summary>
+        private async void TextBox_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
+        {
+            if (sender == null) return;
+            if (sender is not System.Windows.Controls.TextBox senderAsTextBox) return;
+
+            // Trigger async logic before the focus actually leaves the textbox
+            if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
+            {
+                var operationSucceeded = await _viewModel.OnReferenceLostFocus();
+
+                if (operationSucceeded == false)
+                {
+                    e.Handled = true;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs the byproduct reference check as focus is about to leave the box. Setting Handled
+        /// on failure keeps focus in the box.
+        /// </summary>
+        private async void ByproductReference_PreviewLostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
+        {
+            if (sender == null) return;
+            if (sender is not System.Windows.Controls.TextBox senderAsTextBox) return;
+
+            var operationSucceeded = await _viewModel.OnByproductReferenceLostFocus();
+
+            if(operationSucceeded == false)
+            {
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// Returns the view model's end-of-line result unchanged to the caller.
+        /// </summary>
+        private async Task<bool> DataGrid_EndOfLineReachedAsync()
+        {
+            var result = await _viewModel.OnEndOfLine();
+
+            return result;
+        }
+
+        /// <summary>
+        /// Closes this window when the view model asks for it. Nothing is returned to the opener.
+        /// </summary>
+        private void ViewModel_RequestClose()
+        {
+            Close();
+        }
+    }
+}

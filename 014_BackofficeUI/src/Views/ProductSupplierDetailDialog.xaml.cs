@@ -1,0 +1,37 @@
+using Backoffice.UI.ViewModels;
+using Shared.Common.Entities;
+using Shared.Wpf.Components;
+using System.Windows;
+
+namespace Backoffice.UI.Views
+{
+    public partial class ProductSupplierDetailDialog : BackofficeWindow
+    {
+        public ProductSupplier? Result;
+        private readonly ProductSupplierDetailVM _viewModel;
+
+        /// <summary>
+        /// The productUom parameter holds a ProductSupplier; a null value is passed on to the view
+        /// model.
+        /// </summary>
+        public ProductSupplierDetailDialog(Product product, ProductSupplier? productUom = null)
+        {
+            InitializeComponent();
+
+            _viewModel = new ProductSupplierDetailVM(product, productUom);
+            _viewModel.Window = this;
+            DataContext = _viewModel;
+            _viewModel.RequestClose += ViewModel_RequestClose;
+        }
+
+        /// <summary>
+        /// Result is stored before DialogResult is set, because setting it closes the modal window
+        /// and hands back to the caller.
+        /// </summary>
+        private void ViewModel_RequestClose(bool hasResult, ProductSupplier? result)
+        {
+            Result = result;
+            DialogResult = hasResult;
+        }
+    }
+}

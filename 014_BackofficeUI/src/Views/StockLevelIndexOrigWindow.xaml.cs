@@ -1,0 +1,31 @@
+using Backoffice.UI.ViewModels;
+using CloneExtensions;
+using CommunityToolkit.Mvvm.Input;
+using Microsoft.Extensions.Logging;
+using Shared.Common.Entities;
+using Shared.Common.Exceptions;
+using Shared.Common.Extensions;
+using Shared.Common.Filters;
+using Shared.Common.Miscellaneous;
+using Shared.Common.ValueObjects;
+using Shared.DI.Infrastructure;
+using Shared.Wpf.Components;
+
+namespace Backoffice.UI.Views
+{
+/// <summary>
+/// Interaction logic for StockLevelIndexOrigWindow.xaml
+/// </summary>
+    public partial class StockLevelIndexOrigWindow : BackofficeWindow
+    {
+        public StockLevelIndexOrigWindow()
+        {
+            InitializeComponent();
+            // Same setup as the other index windows: the view model comes from the container and
+            // gets a reference back to this window before it becomes the DataContext.
+            var vm = ServiceLocator.GetRequiredService<StockLevelIndexOrigVM>();
+            vm.Window = this;
+            DataContext = vm;
+        }
+    }
+}

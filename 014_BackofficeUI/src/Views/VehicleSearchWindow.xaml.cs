@@ -1,0 +1,30 @@
+using Backoffice.UI.ViewModels;
+using Shared.Common.Entities;
+using Shared.DI.Infrastructure;
+using Shared.Wpf.Components;
+using System.Windows.Controls;
+
+namespace Backoffice.UI.Views;
+
+public partial class VehicleSearchWindow : BackofficeWindow
+{
+    public Vehicle Result;
+
+    public VehicleSearchWindow()
+    {
+        var viewModel = ServiceLocator.GetRequiredService<VehicleSearchVM>();
+        viewModel.Window = this;
+        DataContext = viewModel;
+        // Attach the handler first so a close request raised during setup is not missed.
+        viewModel.RequestClose += ViewModel_RequestClose;
+        InitializeComponent();
+    }
+
+    private void ViewModel_RequestClose(bool hasResult, Vehicle result)
+    {
+        // Result is assigned first, since setting DialogResult closes a modal window and returns
+        // control to the caller.
+        Result = result;
+        DialogResult = hasResult;
+    }
+}

@@ -1,0 +1,81 @@
+using Backoffice.UI.ViewModels;
+using Shared.Wpf.Components;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Backoffice.UI.Views;
+
+public partial class LocationDetailWindow : BackofficeWindow
+{
+    private readonly LocationDetailVM _viewModel;
+
+    public LocationDetailWindow(Guid? id = null)
+    {
+        InitializeComponent();
+        _viewModel = new LocationDetailVM(id);
+        _viewModel.Window = this;
+        DataContext = _viewModel;
+        _viewModel.RequestClose += Close;
+
+        Loaded += Window_Loaded;
+    }
+
+    /// <summary>
+    /// Tabs are hooked up only after Loaded, once the XAML items exist.
+    /// </summary>
+    private void Window_Loaded(object sender, RoutedEventArgs e)
+    {
+        WatchTabVisibilityChanges();
+    }
+
+    private void WatchTabVisibilityChanges()
+    {
+        foreach (var item in TabControl.Items)
+        {
+            if (item is TabItem tab)
+            {
+                var dpDescriptor = DependencyPropertyDescriptor.FromProperty(
+                    UIElement.VisibilityProperty, typeof(TabItem));
+
+                // A handler is added for each tab and never removed, which ties every tab to this
+                // window.
+                dpDescriptor?.AddValueChanged(tab, (s, e) => OnTabVisibilityChanged());
+            }
+        }
+    }
+
+    /// <summary>
+    /// A hidden selected tab, or no selection at all, moves the selection to the first visible tab.
+    /// </summary>
+    private void OnTabVisibilityChanged()
+    {
+        if (TabControl.SelectedItem == null)
+            SelectFirstVisibleTab();
+        else
+        {
+            if (TabControl.SelectedItem is TabItem tab)
+            {
+                if (tab.Visibility == Visibility.Visible)
+                    return;
+
+                SelectFirstVisibleTab();
+            }
+        }
+    }
+
+    private void SelectFirstVisibleTab()
+    {
+        foreach (var item in TabControl.Items)
+        {
+            if (item is TabItem tab && tab.Visibility == Visibility.Visible)
+            {
+                TabControl.SelectedItem = tab;
+                return;
+            }
+        }
+
+        // With no visible tab left, the selection is cleared instead of staying on a hidden one.
+        TabControl.SelectedIndex = -1;
+    }
+}

@@ -1,0 +1,7 @@
+#nullable disable
+
+namespace Migrations.SqlServer.Data.Migrations;
+
+public partial class AddFreedotFolderToTerminals : Microsoft.EntityFrameworkCore.Migrations.Migration
+{
+}

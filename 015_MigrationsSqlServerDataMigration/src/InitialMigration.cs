@@ -1,0 +1,7 @@
+#nullable disable
+
+namespace Migrations.SqlServer.Data.Migrations;
+
+public partial class InitialMigration : Microsoft.EntityFrameworkCore.Migrations.Migration
+{
+}

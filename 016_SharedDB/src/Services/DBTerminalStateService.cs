@@ -1,0 +1,26 @@
+using Shared.Abstracts;
+using Shared.Common.Entities;
+using Shared.DB.Interfaces;
+using Shared.Events.Interfaces;
+using Shared.Interfaces;
+using Shared.Common.Filters;
+using Shared.Data.DbContexts;
+
+namespace Shared.DB.Services
+{
+
+    /// <summary>
+    /// Uses only the base service behaviour, with no extra save rules or events of its own.
+    /// </summary>
+    public class DBTerminalStateService : DBBaseEntityService<TerminalState>, ITerminalStateService
+    {
+        public DBTerminalStateService(
+            AppDbContext                           dbContext,
+            ITerminalStateRepository terminalRepository,
+            IEntityEventStore                      entityEventStore)
+            : base(dbContext,terminalRepository,entityEventStore)
+        {
+        }
+    }
+
+}

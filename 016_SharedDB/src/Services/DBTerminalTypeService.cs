@@ -1,0 +1,23 @@
+using Shared.Abstracts;
+using Shared.Common.Entities;
+using Shared.DB.Interfaces;
+using Shared.Events.Interfaces;
+using Shared.Interfaces;
+using Shared.Common.Filters;
+using Shared.Data.DbContexts;
+
+namespace Shared.DB.Services;
+
+/// <summary>
+/// Uses only the base service behaviour, with no extra save rules or events of its own.
+/// </summary>
+public class DBTerminalTypeService : DBBaseEntityService<TerminalType>, ITerminalTypeService
+{
+    public DBTerminalTypeService(
+        AppDbContext                     dbContext,
+        ITerminalTypeRepository terminalTypeRepository,
+        IEntityEventStore                entityEventStore)
+        : base(dbContext,terminalTypeRepository,entityEventStore)
+    {
+    }
+}
