@@ -11,5 +11,22 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20260422152221_AddBatchConfirmationPolicyToTerminal")]
     public partial class AddBatchConfirmationPolicyToTerminal : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<string>(
+                name: "BatchConfirmationPolicy",
+                table: "Terminals",
+                type: "TEXT",
+                nullable: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "BatchConfirmationPolicy",
+                table: "Terminals");
+        }
     }
 }

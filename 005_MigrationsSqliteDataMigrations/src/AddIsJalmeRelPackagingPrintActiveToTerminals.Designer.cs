@@ -8,6 +8,8 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20260512122659_AddIsJalmeRelPackagingPrintActiveToTerminals")]
     public partial class AddIsJalmeRelPackagingPrintActiveToTerminals : Migration
     {
     }

@@ -5,8 +5,6 @@ namespace Migrations.Sqlite.Data.Migrations
     using Shared.Data.DbContexts;
 
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260511112717_AddJalmeRelCodeToBOM")]
     public partial class AddJalmeRelCodeToBOM : Migration
     {
     }

@@ -14,8 +14,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260512102039_AddJalmeRelUseAltPackingCenterCodeToBOM")]
     public partial class AddJalmeRelUseAltPackingCenterCodeToBOM : Migration
     {
         /// <summary>

@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
-    [Migration("20260422091637_RemoveEggProducerTypeCodeFromProductionRunSupplies")]
 
     public partial class RemoveEggProducerTypeCodeFromProductionRunSupplies : Migration
     {

@@ -9,8 +9,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260422084408_RenameNumLanesToNumEggGraderLanesInEggGraders")]
     public partial class RenameNumLanesToNumEggGraderLanesInEggGraders : Migration
     {
     }

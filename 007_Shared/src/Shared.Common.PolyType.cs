@@ -7,30 +7,38 @@ using UUIDNext;
 using CheckDigits.Net;
 using NuGet.Versioning;
 using Shared.Common.Entities;
-using Shared.Common.Helpers;
+using Shared.Interfaces;
+using Velopack.Locators;
 
-[assembly: GenerateShapeFor<bool>]
-[assembly: GenerateShapeFor<ulong>]
-[assembly: GenerateShapeFor<Uuid>]
-[assembly: GenerateShapeFor<Int128>]
-[assembly: GenerateShapeFor<UInt128>]
-[assembly: GenerateShapeFor<System.Globalization.CultureInfo>]
-[assembly: GenerateShapeFor<VelopackApp>]
-[assembly: GenerateShapeFor<System.Collections.Immutable.ImmutableArray<VelopackAsset>>]
-[assembly: GenerateShapeFor<VelopackAsset>]
-[assembly: GenerateShapeFor<System.Type>]
-[assembly: GenerateShapeFor<DateTime>]
-[assembly: GenerateShapeFor<Guid>]
-[assembly: GenerateShapeFor<Nullable<Guid>>]
-[assembly: GenerateShapeFor<PackagingMaterialType>]
-[assembly: GenerateShapeFor<ElectricCircuitsGeometry>]
-[assembly: GenerateShapeFor<PackSpec>]
-[assembly: GenerateShapeFor(typeof(LogLevel))]
-[assembly: GenerateShapeFor(typeof(VelopackAssetFeed))]
-[assembly: GenerateShapeFor(typeof(VelopackLocator))]
+namespace Shared.Common.MessagePack;
+
+[GenerateShapeFor<bool>]
+[GenerateShapeFor<ulong>]
+[GenerateShapeFor<Int128>]
+[GenerateShapeFor<UInt128>]
+[GenerateShapeFor<System.Globalization.CultureInfo>]
+[GenerateShapeFor<VelopackApp>]
+[GenerateShapeFor<System.Collections.Immutable.ImmutableArray<VelopackAsset>>]
+[GenerateShapeFor<VelopackAsset>]
+[GenerateShapeFor<System.Type>]
+[GenerateShapeFor<DateTime>]
+[GenerateShapeFor<Guid>]
+[GenerateShapeFor<Nullable<Guid>>]
+[GenerateShapeFor<PackagingMaterialType>]
+[GenerateShapeFor<PackSpec>]
+[GenerateShapeFor(typeof(LogLevel))]
+[GenerateShapeFor(typeof(VelopackAssetFeed))]
+[GenerateShapeFor(typeof(VelopackLocator))]
 #if APPINSTALLER
-    [assembly: GenerateShapeFor(typeof(Version))]
+    [GenerateShapeFor(typeof(Version))]
 #endif
 #if APPUPDATER
-    [assembly: GenerateShapeFor(typeof(SemanticVersion))]
+    [GenerateShapeFor(typeof(SemanticVersion))]
 #endif
+[GenerateShapeFor<IApiHub>(IncludeMethods = MethodShapeFlags.PublicInstance)]
+[GenerateShapeFor<IApiHubClient>(IncludeMethods = MethodShapeFlags.PublicInstance)]
+// 
+// Shape provider for everything that crosses the hub: the parameters and results of the
+// IApiHub and IApiHubClient methods, plus the types listed above.
+
+public partial class MessagePackWitness;

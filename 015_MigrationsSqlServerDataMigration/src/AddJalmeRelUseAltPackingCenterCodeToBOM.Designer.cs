@@ -1,6 +1,4 @@
 using Data.Context;
-using Data.Context.Enums;
-using Data.Context.ValueTypes;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
@@ -11,8 +9,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260512102100_AddJalmeRelUseAltPackingCenterCodeToBOM")]
     public partial class AddJalmeRelUseAltPackingCenterCodeToBOM : Migration
     {
     }

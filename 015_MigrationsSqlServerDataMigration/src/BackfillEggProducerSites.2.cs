@@ -9,8 +9,6 @@ using SqlKata.Execution;
 namespace Migrations.SqlServer.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(global::Shared.Data.DbContexts.AppDbContext))]
-    [Migration("20260421162032_BackfillEggProducerSites")]
     public partial class BackfillEggProducerSites : Migration
     {
         /// <summary>

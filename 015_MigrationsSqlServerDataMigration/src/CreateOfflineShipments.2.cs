@@ -6,8 +6,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260428112931_CreateOfflineShipments")]
     public partial class CreateOfflineShipments : Migration
     {
     }

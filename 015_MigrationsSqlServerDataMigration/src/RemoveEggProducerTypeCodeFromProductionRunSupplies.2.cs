@@ -9,8 +9,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.SqlServer.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260422091654_RemoveEggProducerTypeCodeFromProductionRunSupplies")]
     public partial class RemoveEggProducerTypeCodeFromProductionRunSupplies : Migration
     {
     }

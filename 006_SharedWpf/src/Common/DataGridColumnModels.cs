@@ -235,7 +235,7 @@ namespace Shared.Wpf.Common
         /// Defaults are icon glyphs, which only render with the icon font set on the column below.
         /// </summary>
         public string TrueSymbol { get; set; } = IconAttribute.GetIconUnicode(FontAwesomeIcon.Check);
-        public string FalseSymbol { get; set; } = IconAttribute.GetIconUnicode(FontAwesomeIcon.X);
+        public string FalseSymbol { get; set; } = IconAttribute.GetIconUnicode(FontAwesomeIcon.Xmark);
         public ColumnHorizontalAlignment? HorizontalAlignment { get; init; } = null;
         public ColumnTextAlignment? TextAlignment { get; init; } = null;
 

@@ -147,11 +147,21 @@ public partial class Pager
     }
 
     /// <summary>
-    /// Currently always returns an empty list, whatever the inputs.
+    /// Returns up to maxPageButtons consecutive 1-based page numbers around the current page,
+    /// kept within 1..totalPages; e.g. page 7 of 20 gives 5..9. No pages give an empty list.
     /// </summary>
     private List<int> CalculatePageButtonRange(int currentPage, int totalPages, int maxPageButtons)
     {
         var pages = new List<int>();
+        if (totalPages <= 0 || maxPageButtons <= 0)
+            return pages;
+
+        var first = Math.Max(1, currentPage - maxPageButtons / 2);
+        var last = Math.Min(totalPages, first + maxPageButtons - 1);
+        first = Math.Max(1, last - maxPageButtons + 1);
+        for (var page = first; page <= last; page++)
+            pages.Add(page);
+
         return pages;
     }
     

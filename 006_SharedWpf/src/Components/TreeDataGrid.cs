@@ -81,6 +81,11 @@ public class TreeDataGrid : DataGrid
         ItemsSource = _treeGridModel.FlatModel;
     }
 
+    /// <summary>
+    /// Rows are TreeDataGridRows, which show the DataItem of their tree element.
+    /// </summary>
+    protected override DependencyObject GetContainerForItemOverride() => new TreeDataGridRow();
+
     private static void OnHierarchicalItemsSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
     {
         if (d is TreeDataGrid tree)

@@ -12,6 +12,8 @@ class LocationConfiguration : BaseEntityConfiguration<Location>
 
         // Codes longer than 10 characters are rejected by the model.
         builder.Property(l => l.Code).HasMaxLength(10);
+        // Optional, as AddPackingCentreAltCodeToLocations added it.
+        builder.Property(l => l.PackingCentreAltCode).HasMaxLength(20).HasColumnType("nvarchar(20)").IsRequired(false);
         builder.Property(l => l.TypeId).IsRequired();
 
         // Each grader track maps to one live location; rows missing either value are outside the

@@ -1,4 +1,3 @@
-using Data.Context.Configuration;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Shared.Common.Entities;
@@ -15,6 +14,10 @@ internal class OfflineShipmentConfiguration : BaseEntityConfiguration<OfflineShi
     {
         // Runs the shared base mapping first so the settings below build on it.
         base.Configure(builder);
+
+        // The status row is not a table of its own: only OfflineShipmentStatusCode is stored, and
+        // the offline shipment tables created by CreateOfflineShipments have no status table.
+        builder.Ignore(c => c.OfflineShipmentStatus);
 
         builder.HasIndex(e => e.Date);
         builder.HasIndex(e => e.Number);

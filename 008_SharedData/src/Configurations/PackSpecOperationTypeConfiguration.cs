@@ -1,4 +1,3 @@
-using Data.Context.Configuration;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Shared.Common.Entities;
 

@@ -1,4 +1,3 @@
-using Data.Context.Configuration;
 using Data.Entities.Enums;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;

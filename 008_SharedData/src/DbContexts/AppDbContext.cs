@@ -1,3 +1,4 @@
+using Data.Context.Seeds;
 using Microsoft.EntityFrameworkCore;
 using Shared.Common.Entities;
 using Shared.Data.Configurations;
@@ -242,5 +243,8 @@ public sealed class AppDbContext : DbContext
         // VersionInfo is mapped like any other entity, so model changes to it are tracked by EF
         // Core. Anything that writes that table outside the context must agree with this mapping.
         modelBuilder.ApplyConfiguration(new VersionInfoConfiguration());
+
+        // Reference rows the code finds by fixed id and code; migrations insert them.
+        ReferenceDataSeeds.Apply(modelBuilder);
     }
 }

@@ -12,6 +12,14 @@ namespace Shared.Data.ValueConverters
         where TEnum : struct, Enum
     {
         /// <summary>
+        /// Used when a configuration names only the converter type (HasConversion&lt;T&gt;()), which EF
+        /// builds through a parameterless constructor.
+        /// </summary>
+        public EnumStringConverter() : this(default)
+        {
+        }
+
+        /// <summary>
         /// defaultValue is never used; a null or unknown text throws from Enum.Parse.
         /// </summary>
         public EnumStringConverter(TEnum defaultValue = default)

@@ -12,7 +12,7 @@ namespace Shared.Data.ValueConverters;
 public sealed class NullableEnumStringConverter<TEnum> : ValueConverter<TEnum?, string>
     where TEnum : struct, Enum
 {
-    public NullableEnumStringConverter(TEnum readDefault) :
+    public NullableEnumStringConverter(TEnum readDefault = default) :
         base(v => v.HasValue ? v.Value.ToString().ToLowerInvariant() : null, v => string.IsNullOrWhiteSpace(v) ? readDefault : Enum.Parse<TEnum>(v!, true))
     {
     }

@@ -1,6 +1,4 @@
-using Shared.Common.DTOs;
 using Shared.Common.Entities;
-using Shared.Common.Identifiers;
 using Shared.Common.ValueObjects;
 using Shared.Events;
 using Shared.Events.Interfaces;

@@ -8,7 +8,7 @@ using Nerdbank.MessagePack;
 using Nerdbank.MessagePack.SignalR;
 using PolyType;
 using Shared.Common.Dtos;
-using Shared.Common.Diagnostics.PerfTrace;
+using static Shared.Common.Diagnostics.PerfTrace;
 
 namespace Shared.Client.Proxies;
 

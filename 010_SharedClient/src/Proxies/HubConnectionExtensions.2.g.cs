@@ -6,11 +6,8 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.SignalR.Client;
 using Shared.Common;
 using Shared.Common.Entities;
-using Shared.Extensions;
 using Shared.Events;
 using Shared.Interfaces;
-using Shared.Ui.Objects;
-using Shared.Ui.Report;
 
 namespace Shared.Client.Proxies;
 

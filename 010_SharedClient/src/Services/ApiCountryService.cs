@@ -32,7 +32,8 @@ namespace Shared.Client.Services
 			var cacheKey = _cache.BuildCacheKey<Country>("GetAll", includes, includeDeleted);
 			return await _cache.GetOrCreateAsync(
 				cacheKey,
-				action: async (_) =>
+				ttl: null,
+				factory: async (_) =>
 				{
 					return await _apiClient.Hub.Country_GetAllAsync(includes, includeDeleted).ConfigureAwait(false) ?? new List<Country>();
 				}).ConfigureAwait(false);

@@ -1,6 +1,6 @@
 using CommunityToolkit.Mvvm.Messaging;
 using Shared.Client.Interfaces;
-using Shared.Common.Diagnostics.PerfTrace;
+using static Shared.Common.Diagnostics.PerfTrace;
 using Shared.Interfaces;
 using Shared.Events;
 using Shared.Events.Interfaces;

@@ -17,6 +17,14 @@ public class ApiDocumentLineService : IDocumentLineService
         _apiClient = apiCLient;
     }
 
+    /// <summary>
+    /// The hub has no call listing every document line, so clients read lines per document.
+    /// </summary>
+    public Task<List<DocumentLine>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
+    {
+        throw new NotSupportedException("The API hub offers document lines per document only; use GetByDocumentIdAsync.");
+    }
+
     public async Task<List<DocumentLine>> GetByDocumentIdAsync(Guid documentId, string[]? includes = null)
     {
         return await _apiClient.Hub.DocumentLine_GetByDocumentIdAsync(documentId, includes);

@@ -40,6 +40,7 @@ public class ApiDocumentStatusService : IDocumentStatusService
         // from this path, and an empty result stays cached as well.
         return await _cache.GetOrCreateAsync(
             cacheKey,
+            ttl: null,
             factory: async _ =>
                 await _apiClient.Hub.DocumentStatus_GetAllAsync(includes, includeDeleted).ConfigureAwait(false)
                 ?? new List<DocumentStatus>())

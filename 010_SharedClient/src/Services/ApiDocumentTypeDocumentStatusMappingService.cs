@@ -60,6 +60,7 @@ public class ApiDocumentTypeDocumentStatusMappingService : IDocumentTypeDocument
         // cache.
         return await _cache.GetOrCreateAsync(
             cacheKey,
+            ttl: null,
             factory: async _ =>
                 await _apiClient.Hub.DocumentTypeDocumentStatusMapping_GetAllAsync(includes, includeDeleted).ConfigureAwait(false)
                 ?? new List<DocumentTypeDocumentStatusMapping>())

@@ -4,7 +4,6 @@ using Shared.Client.Interfaces;
 using Shared.Common;
 using Shared.Common.Entities;
 using Shared.Common.ValueObjects;
-using Shared.Common.Validation.ValueObjects;
 using Shared.Common.Validators;
 using Shared.Common.Interfaces;
 

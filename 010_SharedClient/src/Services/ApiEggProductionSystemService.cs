@@ -47,7 +47,7 @@ namespace Shared.Client.Services
             // Utiliser GetOrCreateAsync pour éviter le stampeding
             return await _cache.GetOrCreateAsync(
                 cacheKey,
-                offset: default,
+                ttl: default,
                 factory: async _ =>
                 {
                     // A null reply from the hub is stored as an empty list, so GetAllAsync never
@@ -56,7 +56,7 @@ namespace Shared.Client.Services
                         .ConfigureAwait(false) ?? new List<EggProductionSystem>();
                     return result;
                 },
-                cancellationToken: CancellationToken.None
+                ct: CancellationToken.None
             ).ConfigureAwait(false);
         }
     }

@@ -1,7 +1,6 @@
 using Shared.Client.Interfaces;
 using Shared.Common.Entities;
 using Shared.Common.ValueObjects;
-using Shared.Extensions;
 using Shared.Interfaces;
 using System.Collections.Generic;
 using System.Threading;

@@ -33,7 +33,7 @@ namespace Shared.Client.Services
             var cacheKey = _cache.BuildCacheKey<ProductionRunStatus>("GetAll", includes, includeDeleted);
 
             // A null reply from the hub is cached as an empty list, so callers never receive null.
-            return await _cache.GetOrCreateAsync(cacheKey, factory: async _ =>
+            return await _cache.GetOrCreateAsync(cacheKey, ttl: null, factory: async _ =>
                     await _apiClient.Hub.ProductionRunStatus_GetAllAsync(includes, includeDeleted).ConfigureAwait(false)
                                     ?? new List<ProductionRunStatus>()
             ).ConfigureAwait(false);

@@ -32,7 +32,7 @@ namespace Shared.Client.Services
 
             // If the hub returns null, an empty list is cached instead, so the result is never
             // null.
-            return await _cache.GetOrCreateAsync(cacheKey, factory: async _ =>
+            return await _cache.GetOrCreateAsync(cacheKey, ttl: null, factory: async _ =>
                     await _apiClient.Hub.ProductionRunSupplyStatus_GetAllAsync(includes, includeDeleted).ConfigureAwait(false)
                                     ?? new List<ProductionRunSupplyStatus>()
             ).ConfigureAwait(false);

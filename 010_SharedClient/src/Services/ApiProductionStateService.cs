@@ -30,7 +30,7 @@ namespace Shared.Client.Services
             var cacheKey = _cache.BuildCacheKey<ProductionState>("GetAll", includes, includeDeleted);
 
             // A null hub reply becomes an empty list before it is cached.
-            return await _cache.GetOrCreateAsync(cacheKey, factory: async _ =>
+            return await _cache.GetOrCreateAsync(cacheKey, ttl: null, factory: async _ =>
                     await _apiClient.Hub.ProductionState_GetAllAsync(includes, includeDeleted).ConfigureAwait(false)
                                     ?? new List<ProductionState>()
             ).ConfigureAwait(false);

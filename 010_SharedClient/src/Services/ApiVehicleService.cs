@@ -1,4 +1,3 @@
-using Shared.Client.Common;
 using Shared.Client.Interfaces;
 using Shared.Client.ViewModels;
 using Shared.Common;

@@ -1,10 +1,8 @@
 using Microsoft.Extensions.Logging;
 using Reporting.Interfaces;
 using Shared.Common.Dtos;
-using Shared.Common.Dtos.PrintProduction;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
-using Shared.Common.Interfaces.IServices;
 using Shared.DI.Infrastructure;
 using Shared.Interfaces;
 using Shared.QR;

@@ -48,7 +48,7 @@ namespace Shared.Client.ViewModels
         [ObservableProperty]
         private string message = string.Empty;
 
-        public MessageDialogViewModel(string message,string title = "", MessageDialogButton button = MessageDialogButton.Ok, MessageDialogIcon icon = MessageDialogIcon.None)
+        public MessageDialogViewModel(string message,string title = "", MessageDialogButton button = MessageDialogButton.OK, MessageDialogIcon icon = MessageDialogIcon.None)
         {
             WindowTitle = title;
             Message = message;
@@ -57,11 +57,11 @@ namespace Shared.Client.ViewModels
             // appear.
             switch (button)
             {
-                case MessageDialogButton.Ok:
+                case MessageDialogButton.OK:
                     IsOkButtonVisible = true;
 
                     break;
-                case MessageDialogButton.OkCancel:
+                case MessageDialogButton.OKCancel:
 
                     IsOkButtonVisible = true;
                     IsCancelButtonVisible = true;

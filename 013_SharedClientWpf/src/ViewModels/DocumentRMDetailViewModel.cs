@@ -1,4 +1,3 @@
-using Reporting.Stimulsoft;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;

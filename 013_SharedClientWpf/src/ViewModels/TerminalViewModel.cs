@@ -17,7 +17,6 @@ using Shared.Wpf.Interfaces;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
-using WPopups = Shared.Wpf.Popups;
 using Managers = Shared.Wpf.Managers;
 
 namespace Shared.Client.Wpf.ViewModels

@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Shared.Wpf.Popups;
 
 namespace Shared.Client.Wpf.ViewModels
 {

@@ -1,6 +1,7 @@
 using System.Linq.Expressions;
 using Shared.Common.Entities;
 using Shared.Data.DbContexts;
+using Shared.DB.Interfaces;
 using Shared.Interfaces;
 
 namespace Shared.DB.Repositories;

@@ -86,7 +86,7 @@ public class DBInventoryRepository(
             };
 
             var products = await _productRepository.GetAllAsync(
-               include: new[] { "ProductUoms", "ProductUoms.UOM" }
+               includes: new[] { "ProductUoms", "ProductUoms.UOM" }
                , filter: productFilter);
 
             var productUomByProduct = new Dictionary<Guid, ProductUom>();

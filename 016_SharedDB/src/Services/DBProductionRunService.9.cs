@@ -16,6 +16,7 @@ using Common.Exceptions;
 using Common.Models;
 
 using Shared.Interfaces;
+using Shared.Util;
 
 
 public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>, IProductionRunService

@@ -43,8 +43,8 @@ public class CustomerConfiguration : MappingConfiguration<Customer>
 
     public override async Task<List<Customer>> GetAll() =>
         await _customerService.GetAllAsync(
-            fields: ["Country", "CustomerAddresses.Country"],
-            isReadOnlyMode: false);
+            includes: ["Country", "CustomerAddresses.Country"],
+            includeDeleted: false);
 
 
     public override async Task<Customer> Find(IDictionary<string, string> rowData)
@@ -56,7 +56,7 @@ public class CustomerConfiguration : MappingConfiguration<Customer>
         {
             return await _customerService.FindByCodeAsync(
                 code,
-                fields: null);
+                includes: null);
         }
 
         // Returning null tells the import to create a new Customer for this row.

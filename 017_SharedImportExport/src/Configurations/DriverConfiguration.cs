@@ -26,8 +26,8 @@ public class DriverConfiguration : MappingConfiguration<Driver>
 
     public override async Task<List<Driver>> GetAll() =>
         await _driverService.GetAllAsync(
-            fields: null,
-            isReadOnlyMode: false);
+            includes: null,
+            includeDeleted: false);
 
     /// <summary>
     /// Always returns null, so imports never update existing drivers.

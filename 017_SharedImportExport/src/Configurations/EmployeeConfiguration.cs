@@ -39,7 +39,7 @@ public class EmployeeConfiguration : MappingConfiguration<Employee>
         // An empty array is passed as fields, which is not the same argument as the null used by
         // the other configurations.
         string[]? fields = [];
-        return await _employeeService.GetAllAsync(fields: fields, isReadOnlyMode: false);
+        return await _employeeService.GetAllAsync(includes: fields, includeDeleted: false);
     }
 
     public override async Task<Employee> Find(IDictionary<string, string> rowData)
@@ -51,7 +51,7 @@ public class EmployeeConfiguration : MappingConfiguration<Employee>
         {
             return await _employeeService.FindByCodeAsync(
                 code,
-                fields: null);
+                includes: null);
         }
 
         return null!;

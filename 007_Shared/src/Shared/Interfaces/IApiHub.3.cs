@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Data.Entities.Enums;
 using Shared.Common;
-using Shared.Common.Diagnostics.PerfTrace;
+using static Shared.Common.Diagnostics.PerfTrace;
 using Shared.Common.Dtos;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
@@ -15,7 +15,7 @@ namespace Shared.Interfaces;
 /// <summary>
 /// Represents the contract for communicating with a server.
 /// </summary>
-public interface IApiHub
+public partial interface IApiHub
 {
     /// <summary>
     /// Every member returns a Task, so every call crosses to the server and may complete later or
@@ -105,10 +105,6 @@ public interface IApiHub
     Task<Customer> Customer_FindByVatNumberAsync(string vatNumber, string[] includes = null);
     Task<List<Customer>> Customer_GetUpdatedSinceAsync(DateTime dateTime, string[] includes = null, bool includeDeleted = false);
     Task<List<Customer>> Customer_GetAllAsync(string search = null, CustomerFilter filter = null, string[] includes = null, bool includeDeleted = false);
-    Task<PaginatedResult<Customer>> Customer_GetPaginatedAsync(int pageNumber, int pageSize, string search = null, CustomerFilter filter = null, string[] includes = null);
-    Task<PaginatedResult<Customer>> Customer_GetPaginated2Async(int pageNumber, int pageSize, string search = null, List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
-    Task<Customer> Customer_GetFirstAsync(List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
-    Task<Customer> Customer_GetLastAsync(List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
     Task<Customer> Customer_GetNextAsync(Guid currentId, List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
     Task<Customer> Customer_GetPreviousAsync(Guid currentId, List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
     Task<Guid> Customer_AddAsync(Customer customer);

@@ -34,7 +34,7 @@ public class EggOriginService : IEggOriginService
         filter ??= new EggOriginFilter();
 
         var eggProductionSystems = await _eggProductionSystemService.GetAllAsync(
-               asNoTracking: false);
+               includeDeleted: false);
 
         var internalProducers = Enumerable.Empty<EggOrigin>();
         var externalProducers = Enumerable.Empty<EggOrigin>();
@@ -53,7 +53,7 @@ public class EggOriginService : IEggOriginService
                     ProducesEggs = true,
                 },
                 [nameof(Location.EggProducerSite), $"{nameof(Location.EggProducerSite)}.{nameof(EggProducerSite.EggProductionSystem)}", nameof(Location.Parent)],
-                asNoTracking: false
+                includeDeleted: false
             );
 
             // Drops locations with no producer site or whose parent is missing or deleted, which
@@ -75,7 +75,7 @@ public class EggOriginService : IEggOriginService
                null,
                null,
                [nameof(Supplier.EggProducerSites), $"{nameof(Supplier.EggProducerSites)}.{nameof(EggProducerSite.EggProductionSystem)}"],
-               asNoTracking: false
+               includeDeleted: false
             );
 
             var externalProducersEggSite = suppliers

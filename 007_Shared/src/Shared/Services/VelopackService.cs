@@ -35,7 +35,7 @@ public class VelopackService
         }
         return pkgspath;
     }
-    public Task<VelopackAsset> GetLatestUpdatePackage(ApplicationType app, CancellationToken cancellationToken)
+    public Task<VelopackAsset> GetLatestUpdatePackage(ApplicationType app, CancellationToken cancellationToken = default)
     {
 
         var pkgspath = GetAppUpdateDirectory(app);
@@ -54,16 +54,14 @@ public class VelopackService
             return Task.FromResult<VelopackAsset>(null!);
         }
 
-        VelopackAsset asset = VelopackAsset.FromZipPackage(latestPackage);
-
-        return Task.FromResult(asset);
+        return VelopackAsset.FromZipPackageGenerateChecksumAsync(latestPackage);
     }
-    public Task<VelopackAsset> GetCurrentVersionPackage(ApplicationType app, CancellationToken cancellationToken)
+    public Task<VelopackAsset> GetCurrentVersionPackage(ApplicationType app, CancellationToken cancellationToken = default)
     {
 
         var pkgspath = GetAppUpdateDirectory(app);
         var pkgsdir = new DirectoryInfo(pkgspath);
-        SemanticVersion currentVersion = _appHelperService.RuntimeVersion;
+        var currentVersion = Velopack.SemanticVersion.Parse(_appHelperService.RuntimeVersion.ToNormalizedString());
         // Only a package whose version is exactly equal to the running version matches.
         var latestPackage = Directory.EnumerateFiles(pkgsdir.FullName, "*.nupkg")
           .Select(pkg => new ZipPackage(pkg))
@@ -76,8 +74,6 @@ public class VelopackService
             throw new Exception("Pacote da versão atual não encontrado");
         }
 
-        VelopackAsset asset = VelopackAsset.FromZipPackage(latestPackage);
-
-        return Task.FromResult(asset);
+        return VelopackAsset.FromZipPackageGenerateChecksumAsync(latestPackage);
     }
 }

@@ -15,6 +15,8 @@ namespace Shared.Util
     /// </summary>
     public static class DocumentUtil
     {
+        private enum ExecutionContext { Outgoing, Other }
+
         /// <summary>
         /// Calculates the fulfillment state of the given <see cref="DocumentLine"/> list from the
         /// fulfilled quantities keyed by <see cref="DocumentLine.Id"/>, without

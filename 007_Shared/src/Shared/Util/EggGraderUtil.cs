@@ -1,4 +1,5 @@
 using Shared.Common;
+using Shared.Common.Models;
 using Shared.Common.Entities;
 using Shared.Common.ValueObjects;
 
@@ -22,7 +23,7 @@ public static class EggGraderUtil
         $"{nameof(EggGraderModel.EggGraderEquipments)}.{nameof(EggGraderEquipment.EggGraderEquipmentConsumables)}.{nameof(EggGraderEquipmentConsumable.Product)}.{nameof(Product.ProductUoms)}.{nameof(ProductUom.UOM)}",
         $"{nameof(EggGraderModel.EggGraderEquipments)}.{nameof(EggGraderEquipment.EggGraderEquipmentConsumables)}.{nameof(EggGraderEquipmentConsumable.UOM)}",
         nameof(EggGraderModel.EggGraderType),
-        nameof(EggGraderModel.EggGraderProducts),
+        nameof(EggGrader.EggGraderProducts),
         nameof(EggGraderModel.EggGraderProductMappings),
         $"{nameof(EggGraderModel.EggGraderProductMappings)}.Product",
         $"{nameof(EggGraderModel.EggGraderProductMappings)}.{nameof(EggGraderProductMapping.EggGraderProduct)}",

@@ -1,4 +1,5 @@
 using Shared.Common;
+using Shared.Common.Models;
 
 namespace Shared.Util;
 

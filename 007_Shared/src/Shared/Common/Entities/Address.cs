@@ -1,17 +1,19 @@
 namespace Shared.Common.Entities;
 
-public class Address
+public class Address : BaseDbEntity
 {
     /// <summary>
     /// All address fields are nullable, so every part may be absent.
     /// </summary>
-    public string? AddressFirstLine { get; set; }
+    public string? Street { get; set; }
 
-    public string? AddressSecondLine { get; set; }
+    public string? Street2 { get; set; }
 
     public string? City { get; set; }
 
     public string? PostalCode { get; set; }
+
+    public Guid? CountryId { get; set; }
 
     /// <summary>
     /// Null when no country is set.

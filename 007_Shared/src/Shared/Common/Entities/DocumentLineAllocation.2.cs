@@ -1,5 +1,5 @@
 using PolyType;
-using Services.Shared;
+using Shared.Common.Interfaces;
 
 namespace Shared.Common.Entities;
 
@@ -25,7 +25,7 @@ namespace Shared.Common.Entities;
 /// - Bidirectional document: Both origin and destination allocations
 /// </summary>
 [GenerateShape(IncludeMethods = MethodShapeFlags.PublicInstance)]
-public partial class DocumentLineAllocation : RecordBase
+public partial class DocumentLineAllocation : BaseDbEntity, IAllocationEntity
 {
     #region Foreign Keys
 

@@ -1,4 +1,5 @@
 using Shared.Common.Entities;
+using Shared.Common.ValueObjects;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Shared.Common.Entities {
@@ -54,6 +55,15 @@ namespace Shared.Common.Entities {
         /// </summary>
         public string Code { get; set; } = string.Empty;
         public string Description { get; set; } = string.Empty;
+        /// <summary>
+        /// Derived from Code and not stored: only the closed status is in the Closed group.
+        /// </summary>
+        [NotMapped]
+        public DocumentStatusGrouping Grouping => Code switch {
+            ClosedCode => DocumentStatusGrouping.Closed,
+            CanceledCode => DocumentStatusGrouping.Canceled,
+            _ => DocumentStatusGrouping.Open
+        };
         #endregion
     }
 }

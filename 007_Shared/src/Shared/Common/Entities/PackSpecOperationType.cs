@@ -14,5 +14,5 @@ public class PackSpecOperationType : BaseDbEntity
 	/// code column persists.
 	/// </summary>
 	[NotMapped]
-	public OperationType OperationType => OperationType.FromId(OperationTypeCode);
+	public OperationType OperationType => OperationType.FromCode(OperationTypeCode);
 }

@@ -36,7 +36,7 @@ public class Product : BaseDbEntity
     /// </summary>
     [Required]
     [StringLength(32)]
-    public required string Reference { get; set; } = null!;
+    public string Reference { get; set; } = null!;
 
     /// <summary>
     /// The name of the product. This is a human-readable name that can be used to identify the product in the
@@ -45,7 +45,7 @@ public class Product : BaseDbEntity
     /// </summary>
     [Required]
     [StringLength(64)]
-    public required string Name { get; set; } = null!;
+    public string Name { get; set; } = null!;
 
     /// <summary>
     /// The GTIN of the product as allocated by GS1. This is a unique barcode to be used for labels and identifying
@@ -54,7 +54,7 @@ public class Product : BaseDbEntity
     /// </summary>
     [Required]
     [StringLength(48)]
-    public required string GTIN { get; set; } = null!;
+    public string GTIN { get; set; } = null!;
 
     /// <summary>
     /// The default expiration period in days that applies to this product. This is used to determine whether a specific

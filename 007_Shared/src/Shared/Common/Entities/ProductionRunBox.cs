@@ -22,4 +22,6 @@ public class ProductionRunBox : BaseDbEntity
     public DateTime? ConfirmedAt { get; set; }
 
     public bool IsManual { get; set; }
+
+    public bool IsSimulated { get; set; }
 }

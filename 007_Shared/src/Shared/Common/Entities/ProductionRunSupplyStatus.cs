@@ -1,3 +1,6 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using Shared.Common.ValueObjects;
+
 namespace Shared.Common.Entities;
 
 /// <summary>
@@ -14,4 +17,11 @@ public class ProductionRunSupplyStatus : BaseDbEntity
     public required string Name { get; set; }
 
     public required string Color { get; set; }
+
+    /// <summary>
+    /// Derived from Code and not stored.
+    /// </summary>
+    [NotMapped]
+    public ProductionRunSupplyStatusGrouping Grouping =>
+        Code == Active ? ProductionRunSupplyStatusGrouping.Active : ProductionRunSupplyStatusGrouping.Waiting;
 }

@@ -1,6 +1,5 @@
 namespace Shared.Common.Entities;
 
-using Shared.Common.BaseEntities;
 
 /// <summary>
 /// Places one screen in one template by id; SortOrder orders the screens within that template.

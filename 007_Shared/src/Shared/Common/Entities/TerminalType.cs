@@ -1,5 +1,4 @@
 using System.Collections.Immutable;
-using Shared.Common.BaseEntities;
 
 namespace Shared.Common.Entities;
 

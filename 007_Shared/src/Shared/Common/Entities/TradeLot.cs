@@ -1,4 +1,3 @@
-using Shared.Common.BaseEntities;
 using Shared.Common.Enums;
 using Shared.Common.ValueObjects;
 

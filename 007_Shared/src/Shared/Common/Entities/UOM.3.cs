@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using Data.Entities.Enums;
-using Shared.Common.BaseEntities;
 
 namespace Shared.Common.Entities;
 
@@ -29,7 +28,7 @@ public class UOM : BaseDbEntity
     public decimal Factor { get; set; }
 
     public bool IsReferenceUnit { get; set; }
-    public bool IsActive { get; set; }
+    public bool IsActive { get; set; } = true;
     public bool IsSystemBaseUnit { get; set; }
 
     public UOM? BaseUom { get; set; }

@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Shared.Common.BaseEntities;
 
 namespace Shared.Common.Entities;
 

@@ -1,4 +1,3 @@
-using Shared.Common.BaseEntities;
 
 namespace Shared.Common.Entities;
 

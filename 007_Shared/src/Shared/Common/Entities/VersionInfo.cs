@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using Shared.Common.BaseEntities;
 
 namespace Shared.Common.Entities;
 

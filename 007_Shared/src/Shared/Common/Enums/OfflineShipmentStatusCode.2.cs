@@ -7,5 +7,10 @@ public enum OfflineShipmentStatusCode
     /// </summary>
     Canceled = 0,
     Finished = 1,
-    Open = 2
+    Open = 2,
+    Locked = 3,
+    Received = 4,
+    ReadyToSync = 5,
+    Pending = 6,
+    Completed = 7
 }

@@ -6,5 +6,6 @@ public enum PackSpecMaterialType
 	/// Explicit values fix the stored numbers, so reordering members keeps existing data valid.
 	/// </summary>
 	Main = 0,
-	Auxiliary = 1
+	Auxiliary = 1,
+	Product = 2
 }

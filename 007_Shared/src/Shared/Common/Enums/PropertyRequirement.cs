@@ -7,5 +7,7 @@ public enum PropertyRequirement
 {
     None = 0,       // Property does not exist
     Optional = 1,   // Property can be present but is not required
-    Required = 2    // Property must be present
+    Required = 2,   // Property must be present
+    NotRequired = None,
+    NA = None
 }

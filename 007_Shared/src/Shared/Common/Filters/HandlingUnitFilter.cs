@@ -2,7 +2,7 @@ using System;
 
 namespace Shared.Common.Filters
 {
-    public class HandlingUnitFilter
+    public class HandlingUnitFilter : IEntityFilter
     {
         public Guid? SeriesId { get; set; }
         /// <summary>

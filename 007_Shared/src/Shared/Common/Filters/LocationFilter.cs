@@ -4,7 +4,7 @@ namespace Shared.Common.Filters;
 /// Every property is nullable so that null means the criterion is not applied. Only the values that
 /// are set narrow the search.
 /// </summary>
-public class LocationFilter
+public class LocationFilter : IEntityFilter
 {
     public List<Guid>? Ids { get; set; }
     public Guid? ParentId { get; set; }

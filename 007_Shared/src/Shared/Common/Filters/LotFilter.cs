@@ -3,7 +3,7 @@ namespace Shared.Common.Filters;
 /// <summary>
 /// Filter model for querying lots.
 /// </summary>
-public sealed class LotFilter
+public sealed class LotFilter : IEntityFilter
 {
     /// <summary>
     /// Null leaves the type unfiltered, and an empty list is a value distinct from null.

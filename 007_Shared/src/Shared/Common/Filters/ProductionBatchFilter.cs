@@ -3,7 +3,7 @@ namespace Shared.Common.Filters;
 /// <summary>
 /// Null criteria are meant as unset; matching logic lives outside this class.
 /// </summary>
-public class ProductionBatchFilter
+public class ProductionBatchFilter : IEntityFilter
 {
     public List<Guid>? Ids { get; set; }
     public List<Guid>? PackingCenterLocationIds { get; set; }

@@ -6,7 +6,6 @@ using System.Linq;
 
 using Shared.Common.Entities;
 using Shared.Common.Enums;
-using Shared.Common.Mvvm;
 using System.CodeDom.Compiler;
 
 namespace Shared.Common.Models

@@ -1,10 +1,7 @@
 using DynamicData.Kernel;
 using Microsoft.Extensions.Logging;
 using PolyType;
-using Shared.Common.DTOs.ProductionBatch;
-using Shared.Common.DTOs.UnitOfMeasure;
 using Shared.Common.Entities;
-using Shared.Common.Request;
 using System;
 
 namespace Shared.Common.Models;

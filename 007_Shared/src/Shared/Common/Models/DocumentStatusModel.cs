@@ -1,6 +1,5 @@
 using PolyType;
 using Shared.Common.Entities;
-using Shared.Common.Request;
 using Shared.Common.Services;
 using System;
 

@@ -1,8 +1,5 @@
 using PolyType;
-using Shared.Common.DTOs.Product;
-using Shared.Common.DTOs.UnitOfMeasure;
 using Shared.Common.Entities;
-using Shared.Common.Request;
 using Shared.Common.Services;
 using System;
 

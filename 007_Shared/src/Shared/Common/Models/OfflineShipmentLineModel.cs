@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using Shared.Common.Entities;
-using Shared.Common.Services.Messaging;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -41,6 +40,7 @@ namespace Shared.Common.Models
 
 		}
 
+		private OfflineShipmentLine Entity => _entity;
 		public Guid? Id => Entity.Id;
 
 
@@ -95,19 +95,19 @@ namespace Shared.Common.Models
 
 		public decimal MainUOMQuantity
 		{
-			get => Entity.MainUOMQuantity;
-			set => SetProperty(Entity.MainUOMQuantity, value, Entity, (u, n) => u.MainUOMQuantity = n);
+			get => _entity.MainUOMQuantity;
+			set => SetProperty(_entity.MainUOMQuantity, value, _entity, (u, n) => u.MainUOMQuantity = n);
 		}
 
 		public long UOMToMainNumerator
 		{
-			get => Entity.UOMToMainNumerator;
-			set => SetProperty(Entity.UOMToMainNumerator, value, Entity, (u, n) => u.UOMToMainNumerator = n);
+			get => _entity.UOMToMainNumerator;
+			set => SetProperty(_entity.UOMToMainNumerator, value, _entity, (u, n) => u.UOMToMainNumerator = n);
 		}
 		public long UOMToMainDenominator
 		{
-			get => Entity.UOMToMainDenominator;
-			set => SetProperty(Entity.UOMToMainDenominator, value, Entity, (u, n) => u.UOMToMainDenominator = n);
+			get => _entity.UOMToMainDenominator;
+			set => SetProperty(_entity.UOMToMainDenominator, value, _entity, (u, n) => u.UOMToMainDenominator = n);
 		}
 
 

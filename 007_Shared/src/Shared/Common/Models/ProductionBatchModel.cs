@@ -260,11 +260,11 @@ public class ProductionBatchModel : BaseEntityModel<Entities.ProductionBatch>
          .Subscribe(_ => { OnPropertyChanged(nameof(AreAllSupplyBatchesConfirmed)); }));
 
       // Each supply batch is projected to its parent supply, so one supply with several batches
-      // for this batch appears once per batch; refCountPredicate false keeps the transform from
-      // tracking item identity.
+      // for this batch appears once per batch; the list transform does not track item
+      // identity.
       var productionRunSuppliesConnectable = productionRunSupplyBatchesConnectable
          .Filter(sb => sb.ProductionRunSupply is not null)
-         .Transform(sb => sb.ProductionRunSupply!, refCountPredicate: false)
+         .Transform(sb => sb.ProductionRunSupply!)
          .Publish();
 
       // The 25 is the Bind reset threshold: a change set larger than that is applied as a single
@@ -295,7 +295,7 @@ public class ProductionBatchModel : BaseEntityModel<Entities.ProductionBatch>
       var productionRunProductsConnectable = productionRunProductBatchesConnectable
          .AutoRefresh(b => b.ProductionRunProduct)
          .Filter(sb => sb.ProductionRunProduct is not null)
-         .Transform(sb => sb.ProductionRunProduct!, refCountPredicate: false).Publish();
+         .Transform(sb => sb.ProductionRunProduct!).Publish();
 
       // Any change in Quantity or ReportedQuantity re-raises the derived output flags and the
       // total, since those are computed on read and have no backing field to notify.

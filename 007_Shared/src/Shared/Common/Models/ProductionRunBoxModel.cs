@@ -70,4 +70,8 @@ public partial class ProductionRunBoxModel : BaseEntityModel<ProductionRunBox>
         get => _entity.IsManual;
         private set => SetProperty(_entity.IsManual, value, _entity, (u, n) => u.IsManual = n);
     }
+
+    public bool IsLabeled => LabeledAt != null;
+
+    public bool IsConfirmed => ConfirmedAt != null;
 }

@@ -1,4 +1,3 @@
-using Common.Helpers;
 using DynamicData;
 using DynamicData.Binding;
 using Shared.Common.Entities;

@@ -94,7 +94,7 @@ public class ProductionReplenishmentService
                 .ToList();
         }
 
-        var productTypes = await _productTypeService.GetAllAsync(includeRelated: false);
+        var productTypes = await _productTypeService.GetAllAsync();
         // Throws if no product type has the code "rawegg".
         var rawEggProductType = productTypes.First(pt => pt.Code == "rawegg");
 
@@ -103,7 +103,7 @@ public class ProductionReplenishmentService
         // Only stock held on a handling unit at the run's origin location is read. The origin
         // location must have an ID.
         var availableStocks =
-            await _inventoryService.GetStockLevelsAsync(new InventoryFilter { HasHandlingUnit = true, LocationIds = [productionRunModel.OriginLocation.Id!.Value] }, includeRelated: true, includeHandlingUnit: true);
+            await _inventoryService.GetStockLevelsAsync(new InventoryFilter { HasHandlingUnit = true, LocationIds = [productionRunModel.OriginLocation.Id!.Value] });
         // Sorts oldest entry first. GroupBy keeps this order, so the lines in each replenishment
         // are listed oldest first.
         availableStocks = availableStocks.OrderBy(x => x.LastEnteredAt).ToList();

@@ -20,7 +20,7 @@ namespace Shared.Common.Validators
                 return ValidationResult.Fail("Abreviatura inválida ou vazia");
             }
 
-            if(uom.UomType == Shared.Common.Enums.UomType.Base)
+            if(uom.UomType == Data.Entities.Enums.UomType.Base)
             {
                 if(uom.Category == null)
                 {

@@ -11,7 +11,7 @@ public class OrderCriterion<TEntity>
     public Expression<Func<TEntity, object>> KeySelector { get; set; }
     public SortDirection Direction { get; set; }
 
-    public OrderCriterion(Expression<Func<TEntity, object>> selector, SortDirection direction)
+    public OrderCriterion(Expression<Func<TEntity, object>> selector, SortDirection direction = SortDirection.Ascending)
     {
         KeySelector = selector;
         Direction = direction;

@@ -6,5 +6,13 @@ namespace Shared.Common.ValueObjects;
 public enum PrinterType
 {
     Local,
-    Remote
+    Remote,
+    Server,
+    Freedot,
+    Backoffice,
+    API,
+    PDF,
+    Windows,
+    WindowsDriver,
+    Zpl
 }

@@ -6,5 +6,7 @@ namespace Shared.Common.ValueObjects;
 public enum SortDirection
 {
     Ascending,
-    Descending
+    Descending,
+    Asc = Ascending,
+    Desc = Descending
 }

@@ -7,8 +7,8 @@ namespace Shared.Common.Entities;
 /// The type shape includes public constructors so that the Nerdbank.MessagePack serializer can
 /// build a Lot when it deserializes.
 /// </summary>
-[GenerateTypeShape(IncludeMethods = MethodShapeFlags.PublicConstructors)]
-public class Lot : BaseEntity
+[GenerateShape]
+public partial class Lot : BaseDbEntity
 {
     /// <summary>
     /// The null! initializer only silences the nullable warning, so Code stays null until something

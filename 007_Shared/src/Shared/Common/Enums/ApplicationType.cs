@@ -1,0 +1,8 @@
+namespace Shared.Common.Enums;
+
+public enum ApplicationType
+{
+    Server,
+    Frontoffice,
+    BarnEntry
+}

@@ -1,0 +1,7 @@
+namespace Shared.Common.Enums;
+
+public enum BatchConfirmationPolicy
+{
+    None,
+    Terminal
+}

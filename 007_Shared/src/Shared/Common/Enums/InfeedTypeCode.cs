@@ -1,0 +1,10 @@
+namespace Shared.Common.Enums;
+
+public enum InfeedTypeCode
+{
+    Accumulator,
+    Loader,
+    Direct,
+    Directo,
+    Ovoscopia
+}
