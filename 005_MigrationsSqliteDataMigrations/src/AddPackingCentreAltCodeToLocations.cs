@@ -19,7 +19,6 @@ namespace Migrations.Sqlite.Data.Migrations
             // nvarchar length.
             migrationBuilder.AddColumn<string>(
                 name: "PackingCentreAltCode",
-                schema: "Identity_Settings",
                 table: "Locations",
                 type: "nvarchar(20)",
                 maxLength: 20,
@@ -33,7 +32,6 @@ namespace Migrations.Sqlite.Data.Migrations
             // column empty.
             migrationBuilder.DropColumn(
                 name: "PackingCentreAltCode",
-                schema: "Identity_Settings",
                 table: "Locations");
         }
     }

@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
-using Server.Client.Code;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Common.Models;
@@ -194,7 +193,7 @@ public class DocumentECSearchDialog : ComponentBase
             CustomerId = Customer?.Id,
         };
 
-        List<Document> documents = await DocumentService.GetAllAsync(filter: filter, properties: properties);
+        List<Document> documents = await DocumentService.GetAllAsync(filter: filter, includes: properties);
         // Newest first by creation time. This happens before paging so that page 0 always holds
         // the most recent documents.
         List<Document> listDocuments = documents.OrderByDescending(x => x.CreatedAt).ToList();

@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using MudBlazor;
-using Server.Client.Shared;
 using Shared.Client.Services;
 using Shared.Common;
 using Shared.Common.Entities;
@@ -690,7 +689,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
                 return false;
             }
 
-            if (barcodeParseResult.BarcodeType != BarcodeType.Gs1 || barcodeParseResult.Gs1Data is null)
+            if (barcodeParseResult.BarcodeType != BarcodeType.GS1 || barcodeParseResult.Gs1Data is null)
             {
                 return false;
             }

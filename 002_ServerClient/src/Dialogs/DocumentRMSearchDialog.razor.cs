@@ -4,7 +4,6 @@ using Microsoft.AspNetCore.Components.Web;
 
 using MudBlazor;
 
-using Server.Client.Handlers;
 
 using Shared.Common.Entities;
 using Shared.Common.Filters;
@@ -175,7 +174,7 @@ public class DocumentRMSearchDialog : ComponentBase
     /// </summary>
     private async Task<TableData<DocumentModel>> ServerReload(TableState state, CancellationToken token)
     {
-        // Passed as the field list for GetAllAsync, along with loadRelated set to false.
+        // Passed as the includes of GetAllAsync.
         string[] fieldsToConsider = ["Supplier"];
 
         DocumentFilter filter = new()
@@ -187,7 +186,7 @@ public class DocumentRMSearchDialog : ComponentBase
 
         // Sorting newest first by CreatedAt before paging keeps the page borders stable between
         // reloads.
-        var data = (await DocumentService.GetAllAsync(null, filter, fieldsToConsider, loadRelated: false))
+        var data = (await DocumentService.GetAllAsync(null, filter, fieldsToConsider))
             .OrderByDescending(x => x.CreatedAt)
             .ToList();
 

@@ -1,9 +1,7 @@
-using Client.Services;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
-using Server.Client.Components.Common;
 using Server.Client.Services;
 using Shared.Common.Entities;
 using Shared.Common.Models;

@@ -5,6 +5,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using MudBlazor;
+using Shared.Common;
 using Shared.Common.Entities;
 using Shared.Common.Models;
 using Shared.Common.Validators;

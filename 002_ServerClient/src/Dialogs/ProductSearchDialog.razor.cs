@@ -2,7 +2,6 @@ using CloneExtensions;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Caching.Memory;
 using MudBlazor;
-using Shared.Common.DTOs;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Common.Models;

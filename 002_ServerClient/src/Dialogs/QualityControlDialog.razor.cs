@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using Server.Client.Models;
-using Shared.Common.DTOs;
 
 namespace Server.Client.Dialogs;
 

@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
-using Server.Client.Components.Common;
 using Server.Client.Services;
 using Shared.Common.Entities;
 using Shared.Events;

@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
-using Server.Client.Extensions;
 using Shared.Common.Filters;
 using Shared.Common.ValueObjects;
 using Shared.Interfaces;

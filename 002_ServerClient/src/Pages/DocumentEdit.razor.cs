@@ -10,10 +10,8 @@ using Microsoft.JSInterop;
 using MudBlazor;
 using Server.Client.Components;
 using Server.Client.Dialogs;
-using Server.Client.Reports.Dtos;
 using Server.Client.Services;
 using Shared.Client.Services;
-using Shared.Client.Util;
 using Shared.Common.Diagnostics;
 using Shared.Common.Dtos;
 using Shared.Common.Dtos.Print;
@@ -1183,7 +1181,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
                 // unit.
                 for (int i = 1; i < packQuantity; i++)
                 {
-                    var clone = model.GetEntity().CloneFactory();
+                    var clone = model.GetEntity().GetClone();
                     modelsToAdd.Add(new DocumentLineAllocationModel(clone));
                 }
 
@@ -1236,7 +1234,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
             return;
         }
 
-        var clone = documentLineAllocationModel.GetEntity().CloneFactory();
+        var clone = documentLineAllocationModel.GetEntity().GetClone();
         // Clearing Id makes the copy save as a new allocation. It also gets its own new handling
         // unit, so the copy never shares the original's pallet.
         clone.Id = null;
@@ -1696,7 +1694,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
                     return true;
                 }
 
-                if (parseResult.BarcodeType == BarcodeType.DraralixBoxQr)
+                if (parseResult.BarcodeType == BarcodeType.DraralixBoxQR)
                 {
                     if (parseResult.DraralixBoxQrData == null)
                     {
@@ -2052,7 +2050,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
             // Work is done on a clone, so filtering lines and assigning locations never change the
             // model on screen. If validation or the save fails, the user's edits stay as they
             // were.
-            var clone = documentModel.GetEntity().CloneFactory();
+            var clone = documentModel.GetEntity().GetClone();
             if (newDocumentStatus != null)
             {
                 clone.DocumentStatus = newDocumentStatus;

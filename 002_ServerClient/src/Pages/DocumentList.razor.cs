@@ -1,15 +1,10 @@
 using MudBlazor;
-using Shared.Common.Constants;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Common.Models;
-using Shared.Common.DTOs;
 using Shared.Events;
 using Shared.Events.Interfaces;
-using Shared.Events.Models;
-using Shared.Exceptions;
 using Shared.Interfaces;
-using Shared.Models;
 using Shared.Util;
 using System.Text.Json;
 using Microsoft.AspNetCore.Components;

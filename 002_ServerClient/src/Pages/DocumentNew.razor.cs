@@ -9,8 +9,8 @@ using MudBlazor;
 using Server.Client.Dialogs;
 using Server.Client.Services;
 using Shared.Common;
-using Shared.Common.Cancellation;
 using Shared.Common.Entities;
+using Shared.Common.Enums;
 using Shared.Common.Filters;
 using Shared.Common.Models;
 using Shared.Common.ValueObjects;
@@ -152,7 +152,7 @@ public partial class DocumentNew
                 documentModel.OriginLocation = availableLocations.FirstOrDefault(l => l.CanStoreFinishedProducts) ?? availableLocations.FirstOrDefault();
             }
 
-            if (documentModel.DocumentType.OperationType is OperationType.Internal or OperationType.External)
+            if (documentModel.DocumentType.OperationType.Code is OperationTypeCode.Internal or OperationTypeCode.External)
             {
                 var availableLocations = OriginLocations.SelectMany(l => l.Value);
 
@@ -195,7 +195,7 @@ public partial class DocumentNew
         {
             case nameof(DocumentModel.Customer):
                 {
-                    if (DocumentModel.DocumentType.OperationType is OperationType.Outgoing)
+                    if (DocumentModel.DocumentType.OperationType.Code is OperationTypeCode.Outgoing)
                     {
                         // A customer that differs from the origin document's customer drops the
                         // origin document. When the origin is null, a null customer keeps the
@@ -327,9 +327,9 @@ public partial class DocumentNew
             return;
         }
 
-        switch (operationType)
+        switch (operationType.Code)
         {
-            case OperationType.Internal:
+            case OperationTypeCode.Internal:
                 {
                     // Destinations are the same level as origin
                     var locations = await LocationService.GetAllAsync(filter: new LocationFilter()
@@ -348,7 +348,7 @@ public partial class DocumentNew
 
                     break;
                 }
-            case OperationType.External:
+            case OperationTypeCode.External:
                 {
                     // Destinations are any other root location
                     var locations = await LocationService.GetAllAsync(filter: new LocationFilter()
@@ -581,12 +581,12 @@ public partial class DocumentNew
     /// Also drives the Confirm button's disabled state. Any operation type not listed throws.
     /// </summary>
     private bool ValidateFields() =>
-        DocumentModel.DocumentType.OperationType switch
+        DocumentModel.DocumentType.OperationType.Code switch
         {
-            OperationType.Incoming => DocumentModel.Supplier is not null && DocumentModel.DestinationLocation is not null,
-            OperationType.Outgoing => DocumentModel.OriginLocation is not null && DocumentModel.Customer is not null,
-            OperationType.Internal => DocumentModel.OriginLocation is not null && DocumentModel.DestinationLocation is not null,
-            OperationType.External => DocumentModel.OriginLocation is not null && DocumentModel.DestinationLocation is not null
+            OperationTypeCode.Incoming => DocumentModel.Supplier is not null && DocumentModel.DestinationLocation is not null,
+            OperationTypeCode.Outgoing => DocumentModel.OriginLocation is not null && DocumentModel.Customer is not null,
+            OperationTypeCode.Internal => DocumentModel.OriginLocation is not null && DocumentModel.DestinationLocation is not null,
+            OperationTypeCode.External => DocumentModel.OriginLocation is not null && DocumentModel.DestinationLocation is not null
                                               && DocumentModel.Driver is not null && DocumentModel.Vehicle is not null,
             _ => throw new ArgumentOutOfRangeException()
         };
@@ -630,7 +630,7 @@ public partial class DocumentNew
             {
                 // The entity is cloned before the date and lines are set, so a failed validation
                 // or save leaves the bound model unchanged.
-                var document = DocumentModel.GetEntity().Clone();
+                var document = DocumentModel.GetEntity().GetClone();
                 document.Date = DateTime.Today;
 
                 // Makes sure the list exists so origin lines can be added without a null check.

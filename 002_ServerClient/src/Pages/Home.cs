@@ -7,7 +7,6 @@ using Server.Client.Components;
 using Shared.Common.Entities;
 using Shared.Common.Enums;
 using Shared.Common.Filters;
-using Shared.Extensions;
 using Shared.Interfaces;
 
 namespace Server.Client.Pages;

@@ -20,7 +20,6 @@ using Shared.Common.Entities;
 using Shared.Common.Enums;
 using Shared.Common.Filters;
 using Shared.Common.Dtos.Print;
-using Shared.Common.Extensions;
 using Shared.Common.Models;
 using Shared.Common.ValueObjects;
 using Shared.Common.Validators;
@@ -541,7 +540,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
                     offlineShipmentModel.Id!.Value,
                     CurrentTerminal.ExpPalletLabelPrinter!,
                     CurrentTerminal.ExpPalletLabelReport!,
-                    1, ssccCode: ssccCode == null ? null : [ssccCode]);
+                    1, ssccCodes: ssccCode == null ? null : [ssccCode]);
 
                 if (!success)
                 {
@@ -727,7 +726,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
             var parseResult = await BarcodeProcessor.ProcessOutgoing(barcodeText);
             
             // A GS1-typed result with no parsed data is an unreadable code.
-            if (parseResult.BarcodeType == BarcodeType.Gs1 && parseResult.Gs1Data == null)
+            if (parseResult.BarcodeType == BarcodeType.GS1 && parseResult.Gs1Data == null)
             {
                 await ShowCodeNotFound();
                 return false;
@@ -774,7 +773,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
                 }
 
                 Console.WriteLine($"parseResult.BarcodeType: {parseResult.BarcodeType}");
-                if (parseResult.BarcodeType == BarcodeType.Gs1)
+                if (parseResult.BarcodeType == BarcodeType.GS1)
                 {
                     Console.WriteLine($"Processing GS1 for Lot. BatchOrLot: {parseResult.Gs1Data?.BatchOrLot}");
                     if (string.IsNullOrWhiteSpace(parseResult.Gs1Data?.BatchOrLot))
@@ -804,7 +803,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
                 return true;
             }
             
-            if (parseResult.BarcodeType == BarcodeType.Gs1)
+            if (parseResult.BarcodeType == BarcodeType.GS1)
             {
                 if (parseResult.Gs1Data == null)
                     return false;
@@ -815,7 +814,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
                 return true;
             }
 
-            if (parseResult.BarcodeType == BarcodeType.DraralixBoxQr)
+            if (parseResult.BarcodeType == BarcodeType.DraralixBoxQR)
             {
                 if (parseResult.DraralixBoxQrData == null)
                     return false;

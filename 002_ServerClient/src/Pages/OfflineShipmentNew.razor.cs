@@ -16,7 +16,6 @@ using Shared.Common.Enums;
 using Shared.Common.Filters;
 using Shared.Common.Models;
 using Shared.Common.Validators;
-using Shared.Events.DTO;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
 using Shared.Util;
@@ -636,7 +635,7 @@ public class OfflineShipmentNew : ComponentBase
                 // The entity is cloned before date, lines and validation are applied, so a failed
                 // validation or save leaves the model bound to the form unchanged and Confirm can
                 // be retried.
-                var offlineShipment = OfflineShipmentModel.GetEntity().Clone();
+                var offlineShipment = OfflineShipmentModel.GetEntity().GetClone();
 
                 // Only the date part is stored, taken from the terminal's local clock at save
                 // time.

@@ -299,11 +299,11 @@ public partial class ProductionRunPage : ComponentBase, IDisposable
             var options = new DialogOptions { Position = DialogPosition.TopCenter, FullWidth = true };
             var parameters = new DialogParameters<ProductionMovementDialog>
             {
-                [x => x.Product] = stockLevel.Product,
-                [x => x.OriginLocation] = stockLevel.Location,
-                [x => x.DestinationLocation] = destinationLocation,
-                [x => x.Quantity] = stockLevel.Available,
-                [x => x.Cancelable] = true
+                { x => x.Product, stockLevel.Product },
+                { x => x.OriginLocation, stockLevel.Location },
+                { x => x.DestinationLocation, destinationLocation },
+                { x => x.Quantity, stockLevel.Available },
+                { x => x.Cancelable, true }
             };
 
             var result = await (await DialogService.ShowAsync<ProductionMovementDialog>(null, parameters, options)).Result;

@@ -1,4 +1,3 @@
-using Shared.Ui.Controls;
 using System.Windows;
 using System.Windows.Controls;
 

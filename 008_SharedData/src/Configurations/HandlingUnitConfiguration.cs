@@ -14,10 +14,11 @@ class HandlingUnitConfiguration : BaseEntityConfiguration<HandlingUnit>
 
         builder.Property(p => p.HandlingUnitTypeId).IsRequired();
 
-        // Stored as text, with NonUnique passed to the converter as its default.
+        // Stored as text; the enum has no NonUnique member, so the converter gets no default (it
+        // never uses one).
         builder.Property(p => p.HandlingUnitIdentifierScheme)
             // https://docs.microsoft.com/en-us/ef/core/modeling/value-conversions
-            .HasConversion(new EnumStringConverter<HandlingUnitIdentifierScheme>(HandlingUnitIdentifierScheme.NonUnique))
+            .HasConversion(new EnumStringConverter<HandlingUnitIdentifierScheme>())
             .IsRequired();
 
         // Identifiers are unique only among rows that are not soft-deleted.

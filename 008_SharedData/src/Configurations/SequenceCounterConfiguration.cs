@@ -15,9 +15,10 @@ internal class SequenceCounterConfiguration : BaseEntityConfiguration<SequenceCo
     {
         base.Configure(builder);
 
-        // The scope type is stored as text, and the converter is given SequenceScopeTypeCode.None.
+        // The scope type is stored as text; the enum has no None member, so the converter gets no
+        // default (it never uses one).
         builder.Property(c => c.SequenceScopeTypeCode)
-            .HasConversion<string>(new EnumStringConverter<SequenceScopeTypeCode>(SequenceScopeTypeCode.None))
+            .HasConversion<string>(new EnumStringConverter<SequenceScopeTypeCode>())
             .IsRequired();
 
         builder.Property(l => l.ScopeKey).IsRequired();

@@ -262,7 +262,7 @@ namespace Shared.Client.ViewModels
                 SeriesId = SelectedSeries.Id,
                 CustomerId = SelectedCustomer.Id
             };
-            var documents = await _documentService.GetAllAsync(filter: filter, include: includeProperties, readOnly: false);
+            var documents = await _documentService.GetAllAsync(filter: filter, includes: includeProperties, includeDeleted: false);
             Documents.Clear();
             foreach (var doc in documents)
             {

@@ -40,7 +40,7 @@ namespace Shared.Client.ViewModels
         private bool isCancelButtonVisible;
 
         [ObservableProperty]
-        private FontAwesomeIcon iconImage = FontAwesomeIcon.Question;
+        private FontAwesomeIcon iconImage = FontAwesomeIcon.CircleQuestion;
 
         [ObservableProperty]
         private string windowTitle = string.Empty;
@@ -95,24 +95,24 @@ namespace Shared.Client.ViewModels
                     IsIconVisible = true;
                     break;
                 case MessageDialogIcon.Success:
-                    IconImage = FontAwesomeIcon.CheckCircle;
+                    IconImage = FontAwesomeIcon.CircleCheck;
                     IconColor = "FFFFFFFF"; // White
                     IsIconVisible = true;
                     break;
                 // Restates the field defaults, so Warning looks the same even if those defaults
                 // change.
                 case MessageDialogIcon.Warning:
-                    IconImage = FontAwesomeIcon.Question;
+                    IconImage = FontAwesomeIcon.CircleQuestion;
                     IconColor = "FFFFA500"; // Orange
                     IsIconVisible = true;
                     break;
                 case MessageDialogIcon.Error:
-                    IconImage = FontAwesomeIcon.Times;
+                    IconImage = FontAwesomeIcon.Xmark;
                     IconColor = "FFFF0000"; // Red
                     IsIconVisible = true;
                     break;
                 case MessageDialogIcon.Question:
-                    IconImage = FontAwesomeIcon.QuestionCircle;
+                    IconImage = FontAwesomeIcon.CircleQuestion;
                     IconColor = "FF008000"; // Green
                     IsIconVisible = true;
                     break;

@@ -4,4 +4,5 @@ public class AppSettings
 {
     public DatabaseSettings Database { get; set; } = new();
     public ApiSettings Api { get; set; } = new();
+    public UpdateSettings Updates { get; set; } = new();
 }

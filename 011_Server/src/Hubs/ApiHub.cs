@@ -25,7 +25,7 @@ using Velopack;
 
 namespace Server.Hubs
 {
-    public class ApiHub : Hub<IApiHubClient>, IApiHub
+    public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     {
         private readonly ILogger<ApiHub> _logger;
         private readonly IHostApplicationLifetime _hostApplicationLifetime;

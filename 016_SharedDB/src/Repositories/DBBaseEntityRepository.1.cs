@@ -2,6 +2,7 @@ using System.Linq.Expressions;
 using Microsoft.EntityFrameworkCore;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
+using Shared.Common.Interfaces;
 using Shared.Common.ValueObjects;
 using Shared.Data.DbContexts;
 using Shared.DB.Interfaces;
@@ -330,11 +331,14 @@ public abstract class DBBaseEntityRepository<TEntity> : IBaseEntityRepository<TE
 
     /// <summary>
     /// Updates the entity; related entities it still references are updated too, or inserted when
-    /// they have no Id.
+    /// they have no Id. A versioned entity changed by someone else since it was read makes the
+    /// update fail with DbUpdateConcurrencyException.
     /// </summary>
     public async Task<TEntity> UpdateAsync(TEntity entity)
     {
         _dbSet.Update(entity);
+        // The version read with the entity guards the write; the stored one moves on by one.
+        if (entity is IHasConcurrencyVersion versioned) versioned.ConcurrencyVersion++;
         await SaveAndDetachAsync();
         return entity;
     }
@@ -352,12 +356,17 @@ public abstract class DBBaseEntityRepository<TEntity> : IBaseEntityRepository<TE
     }
 
     /// <summary>
-    /// Stores a record received from elsewhere under its own Id: updated when a row with that Id
-    /// exists (deleted or not), inserted otherwise.
+    /// Stores a record received from elsewhere under its own Id, together with the records it
+    /// carries: each one is updated when a row with its Id exists (deleted or not), inserted
+    /// otherwise.
     /// </summary>
     public async Task<TEntity> SyncAsync(TEntity entity)
     {
-        return await AddOrUpdateAsync(entity);
+        _dbContext.ChangeTracker.TrackGraph(entity, node => node.Entry.State = node.Entry.IsKeySet ? EntityState.Unchanged : EntityState.Added);
+        foreach (var entry in _dbContext.ChangeTracker.Entries().Where(e => e.State == EntityState.Unchanged).ToList())
+            entry.State = await entry.GetDatabaseValuesAsync() is null ? EntityState.Added : EntityState.Modified;
+        await SaveAndDetachAsync();
+        return entity;
     }
 
     public async Task<List<TEntity>> SyncManyAsync(List<TEntity> entities)

@@ -33,4 +33,12 @@ public class DBCustomerRepository
             new OrderCriterion<Customer>(c => c.Name, SortDirection.Asc)
         ];
     }
+
+    protected override IQueryable<Customer> ApplyFilters(IQueryable<Customer> query, CustomerFilter filter)
+    {
+        if (filter?.IsActive != null)
+            query = query.Where(c => c.IsActive == filter.IsActive);
+
+        return query;
+    }
 }

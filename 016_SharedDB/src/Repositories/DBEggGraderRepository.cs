@@ -34,14 +34,14 @@ namespace Shared.DB.Repositories
             // null type are always excluded when this filter is set.
             if (filter.EggGraderTypeIds is not null)
             {
-                query = query.Where(p => p.EggGraderTypeId is not null && filter.EggGraderTypeIds.Contains(p.EggGraderTypeId.Value));
+                query = query.Where(p => p.EggGraderTypeId != null && filter.EggGraderTypeIds.Contains(p.EggGraderTypeId.Value));
             }
 
             // Same rule for locations: a null list is ignored, and graders without a packing
             // center location never match a set list.
             if (filter.PackingCenterLocationIds is not null)
             {
-                query = query.Where(p => p.PackingCenterLocationId is not null && filter.PackingCenterLocationIds.Contains(p.PackingCenterLocationId.Value));
+                query = query.Where(p => p.PackingCenterLocationId != null && filter.PackingCenterLocationIds.Contains(p.PackingCenterLocationId.Value));
             }
 
             return query;

@@ -246,7 +246,7 @@ public class DBInventoryRepository(
                 Date = movement.Date,
                 Quantity = movement.ProductUOMQuantity,
                 Status = movement.Status,
-                Direction = movement.Direction,
+                Direction = (StockMovementDirection)movement.Direction,
 
             });
 

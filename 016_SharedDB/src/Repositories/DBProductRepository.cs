@@ -3,6 +3,7 @@ using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Common.ValueObjects;
 using Shared.DB.Interfaces;
+using Shared.DB.Util;
 using Shared.Data.DbContexts;
 
 namespace Shared.DB.Repositories;

@@ -26,4 +26,27 @@ public class DBSupplierRepository : DBBaseEntityRepository<Supplier, SupplierFil
 
         DefaultOrder = [new OrderCriterion<Supplier>(s => s.Name, SortDirection.Asc)];
     }
+
+    /// <summary>
+    /// Each set criterion narrows the query; a supplier supplies eggs when one of its product types
+    /// is the raw egg type. HasPendingRequests has no stored counterpart here and is not applied.
+    /// </summary>
+    protected override IQueryable<Supplier> ApplyFilters(IQueryable<Supplier> query, SupplierFilter filter)
+    {
+        if (filter is null) return query;
+
+        if (filter.IsActive != null)
+            query = query.Where(s => s.IsActive == filter.IsActive);
+
+        if (filter.SuppliesEggs != null)
+            query = query.Where(s => s.SupplierProductTypes!.Any(spt => spt.ProductType != null && spt.ProductType.Code == "rawegg") == filter.SuppliesEggs);
+
+        if (filter.ProductTypeIds != null)
+            query = query.Where(s => s.SupplierProductTypes!.Any(spt => spt.ProductTypeId != null && filter.ProductTypeIds.Contains(spt.ProductTypeId.Value)));
+
+        if (filter.HasEggProducerSites != null)
+            query = query.Where(s => s.EggProducerSites!.Any() == filter.HasEggProducerSites);
+
+        return query;
+    }
 }

@@ -12,7 +12,6 @@ using Events.Interfaces;
 using Util;
 using System.Security.Cryptography.X509Certificates;
 using Microsoft.EntityFrameworkCore.Storage;
-using Exceptions;
 using Shared.Common.Models;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;

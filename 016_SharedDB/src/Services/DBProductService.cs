@@ -442,7 +442,7 @@ public class DBProductService : DBBaseEntityService<Product, ProductFilter>, IPr
         // The stored mappings are read through the repository filter on ProductId rather than by a
         // key selector.
         List<ProductHandlingUnitTypeMapping> recordsToDelete = ( await _productHandlingUnitTypeMappingRepository
-            .GetAllAsync( filter: new() { ProductId = product.Id!.Value } ) ).Where( b => !recordsToSync.Any( cb => cb.Id == b.Id ) ).ToList();
+            .GetAllAsync( filter: new ProductHandlingUnitTypeMappingFilter() { ProductId = product.Id!.Value } ) ).Where( b => !recordsToSync.Any( cb => cb.Id == b.Id ) ).ToList();
 
         List<ProductHandlingUnitTypeMapping> updates = recordsToSync.Where( b => b.Id != null ).ToList();
         List<ProductHandlingUnitTypeMapping> inserts = recordsToSync.Where( b => b.Id == null ).ToList();
@@ -498,7 +498,7 @@ public class DBProductService : DBBaseEntityService<Product, ProductFilter>, IPr
         // Stored egg size mappings are read through the repository filter. Any of them missing
         // from the submitted list are deleted.
         List<ProductEggSizeMapping> recordsToDelete =
-            ( await _productEggSizeMappingRepository.GetAllAsync( filter: new() { ProductId = product.Id!.Value } ) ).Where( pesm =>
+            ( await _productEggSizeMappingRepository.GetAllAsync( filter: new ProductEggSizeMappingFilter() { ProductId = product.Id!.Value } ) ).Where( pesm =>
                     !productEggSizeMappings.Any( cpesm => cpesm.Id == pesm.Id ) )
             .ToList();
 

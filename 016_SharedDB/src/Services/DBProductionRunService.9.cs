@@ -2,7 +2,6 @@ namespace Shared.DB.Services;
 
 using Data.DbContexts;
 using Events.Interfaces;
-using Exceptions;
 using Interfaces;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;

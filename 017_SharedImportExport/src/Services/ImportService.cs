@@ -20,7 +20,7 @@ public class ImportService
         _mappingProvider = mappingProvider;
     }
 
-    public virtual async Task<SaveManyResult> ImportFromXlsxAsync<T>(Stream stream) where T : BaseEntity, new()
+    public virtual async Task<SaveManyResult> ImportFromXlsxAsync<T>(Stream stream) where T : BaseDbEntity, new()
     {
         var mappingConfig = _mappingProvider.GetMappingConfiguration<T>();
 
@@ -121,7 +121,7 @@ public class ImportService
     /// setting the property value of the entity T from the cell value string using reflection. The cellValue string is converted to the property's type.
     /// 
     /// </summary>
-    protected void SetProperty<T>(MappingItem<T> mapItem, T entity, string cellValue) where T : BaseEntity, new()
+    protected void SetProperty<T>(MappingItem<T> mapItem, T entity, string cellValue) where T : BaseDbEntity, new()
     {
 
         object convertedValue = cellValue;
@@ -157,7 +157,7 @@ public class ImportService
     /// <summary>
     /// setting the property value of the entity T directly from the value object (without conversion from string)
     ///</summary>
-    protected void SetPropertyDirect<T>(MappingItem<T> mapItem, T entity, object value) where T : BaseEntity, new()
+    protected void SetPropertyDirect<T>(MappingItem<T> mapItem, T entity, object value) where T : BaseDbEntity, new()
     {
         var memberExpression = mapItem.ExportSelector.Body as MemberExpression;
         if (memberExpression == null && mapItem.ExportSelector.Body is UnaryExpression unary)

@@ -9,5 +9,6 @@ public enum PropertyRequirement
     Optional = 1,   // Property can be present but is not required
     Required = 2,   // Property must be present
     NotRequired = None,
-    NA = None
+    NA = None,
+    Hidden = None
 }

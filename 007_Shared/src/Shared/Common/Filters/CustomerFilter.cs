@@ -6,4 +6,9 @@ namespace Shared.Common.Filters;
 public class CustomerFilter : IEntityFilter
 {
     public bool? IsActive { get; set; }
+
+    /// <summary>
+    /// True keeps only customers with customer orders still to ship.
+    /// </summary>
+    public bool? HasPendingOrders { get; set; }
 }

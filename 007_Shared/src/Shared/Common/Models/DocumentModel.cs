@@ -30,6 +30,10 @@ public partial class DocumentModel : BaseEntityModel<Document>
     }
 
     public Guid? Id => _entity.Id;
+    public string Barcode => _entity.Barcode;
+    public string LicensePlate { get => _entity.LicensePlate; set => SetProperty(_entity.LicensePlate, value, _entity, (u, n) => u.LicensePlate = n); }
+    public Guid? CarrierId { get => _entity.CarrierId; set => SetProperty(_entity.CarrierId, value, _entity, (u, n) => u.CarrierId = n); }
+    public Carrier? Carrier { get => _entity.Carrier; set { SetProperty(_entity.Carrier, value, _entity, (u, n) => u.Carrier = n); CarrierId = value?.Id; } }
     public DateTime Date { get => _entity.Date; set => SetProperty(_entity.Date, value, _entity, (u, n) => u.Date = n); }
     public DateTime? LayDate { get => _entity.LayDate; set => SetProperty(_entity.LayDate, value, _entity, (u, n) => u.LayDate = n); }
     public DateTime? ProductionDate { get => _entity.ProductionDate; set => SetProperty(_entity.ProductionDate, value, _entity, (u, n) => u.ProductionDate = n); }

@@ -9,48 +9,55 @@ namespace Shared.Common.Models
     public partial class StockMovement : BaseEntity
     {
         /// <summary>
-        /// This is the ID of the inbound line that resulted in this stock.
-        /// If the source is from a purchase order, this will typically be the GRN line ID.
+        /// This is the ID of the document line allocation that made this movement.
         /// </summary>
-        public required Guid SourceLineId { get; set; }
+        public Guid MovementId { get; set; }
 
-        public required Guid DocumentId { get; set; }
+        public Guid DocumentId { get; set; }
 
         /// <summary>
-        /// The destination location ID for the stock movement.
+        /// The location the stock enters (In) or leaves (Out).
         /// </summary>
-        public required Guid DestinationLocationId { get; set; }
+        public Guid LocationId { get; set; }
 
         /// <summary>
         /// The ID of the handling unit for the stock, if applicable.
         /// </summary>
-        public required Guid? HandlingUnitId { get; set; }
+        public Guid? HandlingUnitId { get; set; }
 
         /// <summary>
         /// The product ID for the stock.
         /// </summary>
-        public required Guid ProductId { get; set; }
+        public Guid ProductId { get; set; }
         /// <summary>
         /// The optional ID of the Lot associated with this stock. 
         /// </summary>
-        public required Guid? LotId { get; set; }
+        public Guid? LotId { get; set; }
 
-        public required Guid UomId { get; set; }
+        /// <summary>
+        /// The lot produced from this movement's lot, on production documents.
+        /// </summary>
+        public Guid? OutputLotId { get; set; }
 
-        public required Guid? SourceProductPackagingId { get; set; }
+        public Guid UOMId { get; set; }
 
-        public required Guid? SourceLocationId { get; set; }
+        public Guid? ProductPackagingId { get; set; }
 
-        public required Guid? ProductionBatchId { get; set; }
+        /// <summary>
+        /// The other side of the movement: where the stock came from (In) or went to (Out).
+        /// </summary>
+        public Guid? CounterpartLocationId { get; set; }
+
+        public Guid? ProductionBatchId { get; set; }
 
         // ID unique des records de stock originaux
-        public required Guid? OriginalStockMovementId { get; set; }
+        public Guid? OriginalStockMovementId { get; set; }
 
         // Date RÉELLE du mouvement physique
-        public required DateTime PostingDate { get; set; }
+        public DateTime Date { get; set; }
 
         // Direction IN/OUT (signe physique)
-        public required StockMovementDirection Direction { get; set; }
+        public StockMovementDirection Direction { get; set; }
 
         // Quantité physique
         public decimal Quantity { get; set; }
@@ -60,12 +67,19 @@ namespace Shared.Common.Models
         /// <summary>
         /// Is the Product Identifier (SKU) for this stock record.
         /// </summary>
-        public string Sku { get; set; }
+        public string Sku { get; set; } = string.Empty;
 
         /// <summary>
         /// The current status of the stock.
         /// </summary>
-        public StockStatus StockStatus { get; set; }
+        public StockStatus Status { get; set; }
+
+        /// <summary>
+        /// Running balances after this movement, over the movements of the same history query.
+        /// </summary>
+        public decimal Total { get; set; }
+
+        public decimal Available { get; set; }
 
         public decimal TotalConsumed { get; set; }
 
@@ -75,19 +89,19 @@ namespace Shared.Common.Models
 
         public Product? Product { get; set; }
 
-        public ProductPackaging? SourceProductPackaging { get; set; }
+        public ProductPackaging? ProductPackaging { get; set; }
 
-        public Location? SourceLocation { get; set; }
+        public Location? CounterpartLocation { get; set; }
 
-        public Location? DestinationLocation { get; set; }
+        public Location? Location { get; set; }
 
-        public UOM? Uom { get; set; }
+        public UOM? UOM { get; set; }
 
         public HandlingUnit? HandlingUnit { get; set; }
 
         public Lot? Lot { get; set; }
 
-        public Lot? OriginalLot { get; set; }
+        public Lot? OutputLot { get; set; }
 
         public ProductionBatch? ProductionBatch { get; set; }
     }

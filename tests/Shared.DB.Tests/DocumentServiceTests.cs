@@ -1,0 +1,131 @@
+using Shared.Common.Entities;
+using Shared.Common.Filters;
+using Shared.Data.DbContexts;
+using Shared.DB.Repositories;
+using Shared.DB.Services;
+
+namespace Shared.DB.Tests;
+
+/// <summary>
+/// A transfer document type whose draft status moves nothing and whose finished status moves stock
+/// out of the origin and into the destination, with one product counted in units.
+/// </summary>
+public class DocumentServiceTests : IDisposable
+{
+    private readonly TestDatabase _db = new();
+    private readonly DocumentType _type = new() { Code = "TT", Description = "Transfer" };
+    private readonly Series _series = new() { Code = "S1", Name = "Series", IsActive = true };
+    private readonly DocumentStatus _draft = new() { Code = "t_draft", Description = "Draft" };
+    private readonly DocumentStatus _finished = new() { Code = "t_finished", Description = "Finished" };
+    private readonly Location _origin;
+    private readonly Location _destination;
+    private readonly UOM _unit = new() { Name = "Unit", Abbreviation = "un", Factor = 1, IsActive = true };
+    private readonly Product _product;
+
+    public DocumentServiceTests()
+    {
+        var locationType = new LocationType { Code = "wh", Name = "Warehouse", HasStock = true };
+        var productType = new ProductType { Code = "egg", Name = "Egg" };
+        var tracking = new StockTrackingType { Code = "lot", Name = "Lot" };
+        _origin = new Location { Code = "A", Name = "A", TypeId = locationType.Id = Guid.NewGuid(), IsActive = true };
+        _destination = new Location { Code = "B", Name = "B", TypeId = locationType.Id, IsActive = true };
+        _product = new Product { Name = "Eggs", Reference = "E1", AltReference = "", Barcode = "", GTIN = "", UOMId = _unit.Id = Guid.NewGuid(), ProductTypeId = productType.Id = Guid.NewGuid(), StockTrackingTypeId = tracking.Id = Guid.NewGuid(), IsActive = true };
+        _type.Id = Guid.NewGuid();
+        _draft.Id = Guid.NewGuid();
+        _finished.Id = Guid.NewGuid();
+
+        _db.Seed(locationType, productType, tracking, _unit, _type, _series, _draft, _finished, _origin, _destination, _product,
+            new DocumentTypeDocumentStatusMapping { DocumentTypeId = _type.Id, DocumentStatusId = _draft.Id, IsInitial = true, AllowEdit = true },
+            new DocumentTypeDocumentStatusMapping { DocumentTypeId = _type.Id, DocumentStatusId = _finished.Id, IsFinal = true, MovesStockOut = true, MovesStockIn = true, SortOrder = 1 });
+    }
+
+    public void Dispose() => _db.Dispose();
+
+    private static DBDocumentService NewService(AppDbContext context, TestDatabase db) => new(
+        context, new DBDocumentRepository(context), new DBDocumentLineRepository(context), new DBDocumentLineAllocationRepository(context),
+        new DBPackagingMaterialAllocationRepository(context), new DBDocumentStatusRepository(context), new DBDocumentStatusChangeRepository(context),
+        new DBDocumentTypeRepository(context), new DBDocumentTypeDocumentStatusMappingRepository(context), new DBSeriesRepository(context), db.Events);
+
+    private static DBInventoryRepository NewInventory(AppDbContext context) => new(
+        context, new DBEggProductionSystemRepository(context), new DBLocationRepository(context), new DBProductRepository(context),
+        new DBProductTypeRepository(context), new DBStockTrackingTypeRepository(context));
+
+    private Document NewTransfer(decimal quantity)
+    {
+        var line = new DocumentLine { LineNumber = 1, ProductId = _product.Id, UOMId = _unit.Id, MainUOMId = _unit.Id, Quantity = quantity, MainUOMQuantity = quantity, UOMToMainNumerator = 1, UOMToMainDenominator = 1 };
+        line.DocumentLineAllocations =
+        [
+            new DocumentLineAllocation { ProductId = _product.Id, UOMId = _unit.Id, MainUOMId = _unit.Id, Quantity = quantity, MainUOMQuantity = quantity, UOMToMainNumerator = 1, UOMToMainDenominator = 1, OriginLocationId = _origin.Id, DestinationLocationId = _destination.Id, UOMName = "Unit", UOMAbbreviation = "un" }
+        ];
+        return new Document { DocumentTypeId = _type.Id, SeriesId = _series.Id, Date = new DateTime(2026, 3, 1), DocumentLines = [line] };
+    }
+
+    private async Task<(decimal Origin, decimal Destination)> StockAsync()
+    {
+        using var context = _db.NewContext();
+        var inventory = NewInventory(context);
+        var filter = new InventoryFilter(ProductIds: [_product.Id!.Value]);
+        var origin = await inventory.GetCurrentStockForProductsAsync(filter with { LocationIds = [_origin.Id!.Value] });
+        var destination = await inventory.GetCurrentStockForProductsAsync(filter with { LocationIds = [_destination.Id!.Value] });
+        return (origin.GetValueOrDefault(_product.Id!.Value), destination.GetValueOrDefault(_product.Id!.Value));
+    }
+
+    [Fact]
+    public async Task NewDocumentsAreNumberedPerTypeAndSeriesAndStartInTheInitialStatus()
+    {
+        using var context = _db.NewContext();
+        var service = NewService(context, _db);
+
+        var first = await service.FindByIdAsync(await service.SaveDocumentAsync(NewTransfer(5)), ["DocumentLines", "DocumentLineAllocations"]);
+        var second = await service.FindByIdAsync(await service.SaveDocumentAsync(NewTransfer(3)));
+
+        Assert.Equal((1, 2), (first!.Number, second!.Number));
+        Assert.Equal(_draft.Id, first.DocumentStatusId);
+        Assert.Equal(("TT", "S1"), (first.DocumentTypeCode, first.SeriesCode));
+        var line = Assert.Single(first.DocumentLines!);
+        var allocation = Assert.Single(first.DocumentLineAllocations!);
+        Assert.Equal(line.Id, allocation.DocumentLineId);
+    }
+
+    [Fact]
+    public async Task StockMovesOnlyInAStatusThatMovesStockAndTheChangeIsRecorded()
+    {
+        Guid id;
+        using (var context = _db.NewContext())
+            id = await NewService(context, _db).SaveDocumentAsync(NewTransfer(5));
+        Assert.Equal((0m, 0m), await StockAsync());
+
+        using (var context = _db.NewContext())
+            await NewService(context, _db).SetDocumentStatusAsync(id, "t_finished");
+
+        Assert.Equal((-5m, 5m), await StockAsync());
+        using (var context = _db.NewContext())
+        {
+            var change = Assert.Single(await new DBDocumentStatusChangeRepository(context).GetByAsync(c => c.DocumentId, (Guid?)id));
+            Assert.Equal((_draft.Id, _finished.Id), (change.OldDocumentStatusId, change.NewDocumentStatusId));
+        }
+    }
+
+    [Fact]
+    public async Task SavingADocumentWithoutALineDeletesTheLineAndItsStockMove()
+    {
+        Guid id;
+        using (var context = _db.NewContext())
+        {
+            var document = NewTransfer(5);
+            document.DocumentStatusId = _finished.Id;
+            id = await NewService(context, _db).SaveDocumentAsync(document);
+        }
+        Assert.Equal((-5m, 5m), await StockAsync());
+
+        using (var context = _db.NewContext())
+        {
+            var service = NewService(context, _db);
+            var document = await service.FindByIdAsync(id);
+            document!.DocumentLines = [];
+            await service.SaveDocumentAsync(document);
+            Assert.Empty((await service.FindByIdAsync(id, ["DocumentLines", "DocumentLineAllocations"]))!.DocumentLines!);
+        }
+        Assert.Equal((0m, 0m), await StockAsync());
+    }
+}
