@@ -159,12 +159,12 @@ namespace Server
                 
                 var rollback = new Command("rollback", "Rollback database");
 
-                var toOpt = new Option<string>("--to")
+                var toOpt = new System.CommandLine.Option<string>("--to")
                 {
                     Description = "Migration name to roll back to"
                 };
 
-                var stepOpt = new Option<int?>("--step")
+                var stepOpt = new System.CommandLine.Option<int?>("--step")
                 {
                     Description = "Rollback N migrations"
                 };

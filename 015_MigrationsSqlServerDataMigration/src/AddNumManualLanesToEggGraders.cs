@@ -17,8 +17,8 @@ namespace Migrations.SqlServer.Data.Migrations
             // Non-nullable with default 0 so existing grader rows get a value when the column is
             // added; without the default, adding a NOT NULL column to a populated table fails.
             migrationBuilder.AddColumn<int>(
-                name: "num_manual_lanes",
-                table: "production_egg_graders",
+                name: "NumManualLanes",
+                table: "EggGraders",
                 type: "int",
                 nullable: false,
                 defaultValue: 0);
@@ -30,8 +30,8 @@ namespace Migrations.SqlServer.Data.Migrations
             // Rollback discards every stored lane count; re-applying Up restores the column with
             // zeros, not the old values.
             migrationBuilder.DropColumn(
-                name: "num_manual_lanes",
-                table: "production_egg_graders");
+                name: "NumManualLanes",
+                table: "EggGraders");
         }
     }
 }

@@ -11,11 +11,30 @@ namespace Migrations.SqlServer.Data.Migrations
     public partial class AddPackingCentreAltCodeToLocations : Migration
     {
         /// <summary>
-        /// Empty constructor; the migration's Up and Down steps live in other parts of this partial
-        /// class.
+        /// Empty constructor; EF Core creates migrations through a public parameterless
+        /// constructor.
         /// </summary>
         public AddPackingCentreAltCodeToLocations()
         {
+        }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<string>(
+                name: "PackingCentreAltCode",
+                table: "Locations",
+                type: "nvarchar(20)",
+                maxLength: 20,
+                nullable: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "PackingCentreAltCode",
+                table: "Locations");
         }
     }
 }

@@ -18,7 +18,7 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     {
         // A null criteria list stays null rather than becoming an empty list, so the service's own
         // default ordering applies.
-        List<OrderCriterion<Series>>? orderCriteria = serializableOrderCriterion?.Select(soc => soc.ToOrderCriterion<Series>()).ToList();
+        List<OrderCriterion<Series>>? orderCriteria = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Series>(soc)).ToList();
 
         Series? result = await _seriesService.GetPreviousAsync(currentId, orderCriteria, includes);
         return result;
@@ -123,7 +123,7 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     {
         // Each serializable criterion is turned into a typed criterion for Supplier; a criterion
         // that cannot be converted throws before the service is called.
-        List<OrderCriterion<Supplier>>? orderCriteria = serializableOrderCriterion?.Select(soc => soc.ToOrderCriterion<Supplier>()).ToList();
+        List<OrderCriterion<Supplier>>? orderCriteria = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Supplier>(soc)).ToList();
 
         Supplier? result = await _supplierService.GetFirstAsync(orderCriteria, includes);
         return result;
@@ -131,7 +131,7 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
 
     public async Task<Supplier?> Supplier_GetLastAsync(List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
     {
-        List<OrderCriterion<Supplier>>? orderCriteria = serializableOrderCriterion?.Select(soc => soc.ToOrderCriterion<Supplier>()).ToList();
+        List<OrderCriterion<Supplier>>? orderCriteria = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Supplier>(soc)).ToList();
 
         Supplier? result = await _supplierService.GetLastAsync(orderCriteria, includes);
         return result;
@@ -146,7 +146,7 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
         List<SerializableOrderCriterion>? serializableOrderCriterion = null,
         string[]? includes = null)
     {
-        List<OrderCriterion<Supplier>>? orderCriteria = serializableOrderCriterion?.Select(soc => soc.ToOrderCriterion<Supplier>()).ToList();
+        List<OrderCriterion<Supplier>>? orderCriteria = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Supplier>(soc)).ToList();
 
         Supplier? result = await _supplierService.GetNextAsync(currentId, orderCriteria, includes);
         return result;
@@ -157,7 +157,7 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
         List<SerializableOrderCriterion>? serializableOrderCriterion = null,
         string[]? includes = null)
     {
-        List<OrderCriterion<Supplier>>? orderCriteria = serializableOrderCriterion?.Select(soc => soc.ToOrderCriterion<Supplier>()).ToList();
+        List<OrderCriterion<Supplier>>? orderCriteria = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Supplier>(soc)).ToList();
 
         Supplier? result = await _supplierService.GetPreviousAsync(currentId, orderCriteria, includes);
         return result;
@@ -274,7 +274,7 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
 
     public async Task<Terminal?> Terminal_GetFirstAsync(List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
     {
-        List<OrderCriterion<Terminal>>? orderCriteria = serializableOrderCriterion?.Select(soc => soc.ToOrderCriterion<Terminal>()).ToList();
+        List<OrderCriterion<Terminal>>? orderCriteria = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Terminal>(soc)).ToList();
 
         Terminal? result = await _terminalService.GetFirstAsync(orderCriteria, includes);
         return result;
@@ -282,7 +282,7 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
 
     public async Task<Terminal?> Terminal_GetLastAsync(List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
     {
-        List<OrderCriterion<Terminal>>? orderCriteria = serializableOrderCriterion?.Select(soc => soc.ToOrderCriterion<Terminal>()).ToList();
+        List<OrderCriterion<Terminal>>? orderCriteria = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Terminal>(soc)).ToList();
 
         Terminal? result = await _terminalService.GetLastAsync(orderCriteria, includes);
         return result;
@@ -293,7 +293,7 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
         List<SerializableOrderCriterion>? serializableOrderCriterion = null,
         string[]? includes = null)
     {
-        List<OrderCriterion<Terminal>>? orderCriteria = serializableOrderCriterion?.Select(soc => soc.ToOrderCriterion<Terminal>()).ToList();
+        List<OrderCriterion<Terminal>>? orderCriteria = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Terminal>(soc)).ToList();
 
         Terminal? result = await _terminalService.GetNextAsync(currentId, orderCriteria, includes);
         return result;
@@ -304,7 +304,7 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
         List<SerializableOrderCriterion>? serializableOrderCriterion = null,
         string[]? includes = null)
     {
-        List<OrderCriterion<Terminal>>? orderCriteria = serializableOrderCriterion?.Select(soc => soc.ToOrderCriterion<Terminal>()).ToList();
+        List<OrderCriterion<Terminal>>? orderCriteria = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Terminal>(soc)).ToList();
 
         Terminal? result = await _terminalService.GetPreviousAsync(currentId, orderCriteria, includes);
         return result;
@@ -557,7 +557,7 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     // GetFirst
     public async Task<TerminalTemplate?> TerminalTemplate_GetFirstAsync(List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
     {
-        List<OrderCriterion<TerminalTemplate>>? orderCriteria = serializableOrderCriterion?.Select(soc => soc.ToOrderCriterion<TerminalTemplate>()).ToList();
+        List<OrderCriterion<TerminalTemplate>>? orderCriteria = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<TerminalTemplate>(soc)).ToList();
 
         TerminalTemplate? result = await _terminalTemplateService.GetFirstAsync(orderCriteria, includes);
         return result;

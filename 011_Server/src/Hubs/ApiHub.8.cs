@@ -44,7 +44,7 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
 	SaveManyResult result = await _vehicleService.SaveManyAsync(vehicles);
 	_ = Clients.Others.Vehicles_Changed(
 		    createdIds: result.CreatedIds,
-		    updatedIds: result.UpdatedIds,
+		    updatedId: result.UpdatedIds,
 		    deletedIds: new()
 		);
 	return result;
@@ -111,5 +111,4 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     {
 	return await _jalmeRelService.UpdatePackagingPrintSettingsAsync(request);
     }
-    private static ConcurrentDictionary<Guid, string> _terminalConnections = [];
 }

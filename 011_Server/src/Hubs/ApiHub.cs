@@ -22,6 +22,7 @@ using Shared.Common.Entities;
 using Shared.Interfaces;
 using Shared.Services;
 using Velopack;
+using SemanticVersion = Velopack.SemanticVersion;
 
 namespace Server.Hubs
 {

@@ -10,7 +10,6 @@ using Shared.Common.Models;
 using Shared.Common.Validators;
 using Shared.DI.Infrastructure;
 using Shared.Interfaces;
-using Shared.InventoryIntegrator.Interfaces;
 using Shared.Ui.Enums;
 using Shared.Ui.Interfaces;
 using Shared.Util;

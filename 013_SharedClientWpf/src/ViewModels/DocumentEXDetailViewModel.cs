@@ -97,7 +97,6 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
     [NotifyCanExecuteChangedFor(nameof(CancelDocumentCommand))]
     [NotifyCanExecuteChangedFor(nameof(PrintDocumentCommand))]
     [NotifyCanExecuteChangedFor(nameof(PrintAllLabelsCommand))]
-    [NotifyPropertyChangedFor(nameof(IsEditMode))]
     [NotifyPropertyChangedFor(nameof(DocumentTitle))]
     [NotifyPropertyChangedFor(nameof(IsViewMode))]
     [NotifyPropertyChangedFor(nameof(CanChangeCustomer))]

@@ -19,7 +19,7 @@ namespace Shared.Client.Wpf.ViewModels
     /// Backs the dialog for one receipt allocation line. It loads producer codes, production
     /// systems, the pallet type and lot types, and reports its result through RequestClose.
     /// </summary>
-    public class DocumentLineAllocationReceiptViewModel : ObservableObject
+    public partial class DocumentLineAllocationReceiptViewModel : ObservableObject
     {
         private readonly IEggProductionSystemService _eggProductionSystemService;
         private readonly IHandlingUnitTypeService _handlingUnitTypeService;

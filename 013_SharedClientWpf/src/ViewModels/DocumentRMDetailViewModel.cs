@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
-using Shared.Client.Dialogs;
 using Shared.Client.Interfaces;
 using Shared.Client.Managers;
 using Shared.Client.Services;
@@ -11,7 +10,6 @@ using Shared.Client.Wpf.ViewModels;
 using Shared.Common.Dtos.Print;
 using Shared.Common.Entities;
 using Shared.Common.Enums;
-using Shared.Common.Extensions;
 using Shared.Common.Filters;
 using Shared.Common.Interfaces;
 using Shared.Common.Models;
@@ -36,8 +34,6 @@ using System.Collections.Specialized;
 using CloneExtensions;
 using Shared.Events;
 using Shared.Common.Validators;
-using Shared.Ui.Jobs.Print;
-using Shared.Ui.Managers;
 
 namespace Shared.Client.Wpf.ViewModels;
 
@@ -173,7 +169,6 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
     [NotifyCanExecuteChangedFor(nameof(CancelDocumentCommand))]
     [NotifyCanExecuteChangedFor(nameof(PrintDocumentCommand))]
     [NotifyCanExecuteChangedFor(nameof(PrintAllLabelsCommand))]
-    [NotifyPropertyChangedFor(nameof(IsEditMode))]
     [NotifyPropertyChangedFor(nameof(DocumentTitle))]
     [NotifyPropertyChangedFor(nameof(CanChangeSupplier))]
     [NotifyPropertyChangedFor(nameof(CanChangeOriginDocument))]

@@ -3,7 +3,6 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
 using Shared.Client.Interfaces;
 using Shared.Client.Managers;
-using Shared.Client.Util;
 using Shared.Client.ViewModels;
 using Shared.Client.Wpf.TerminalDialogs;
 using Shared.Common.Entities;

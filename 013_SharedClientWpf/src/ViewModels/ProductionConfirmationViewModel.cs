@@ -19,7 +19,6 @@ using Shared.Util;
 using System.Collections.ObjectModel;
 using System.Threading;
 using System.Windows;
-using Shared.Common.Disposables;
 using System.Windows.Data;
 using System.ComponentModel;
 

@@ -1,6 +1,4 @@
 using Shared.Client.ViewModels;
-using Shared.Client.ViewModels.Bases;
-using Shared.Client.Wpf.ViewModels.Bases;
 using Shared.Client.Interfaces;
 using Shared.Common.Entities;
 using Shared.Common.Services;
@@ -11,7 +9,6 @@ using Shared.Wpf.Interfaces;
 using Microsoft.Extensions.Logging;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Shared.Wpf.ViewModels;
 
 namespace Shared.Client.Wpf.ViewModels;
 

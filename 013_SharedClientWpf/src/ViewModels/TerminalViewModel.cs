@@ -6,7 +6,6 @@ using Shared.Client.Managers;
 using Shared.Client.Wpf.TerminalDialogs;
 using Shared.Client.Wpf.Views;
 using Shared.Common.Entities;
-using Shared.Common.EventArguments;
 using Shared.DI.Infrastructure;
 using Shared.Events;
 using Shared.Events.Interfaces;
@@ -17,7 +16,6 @@ using Shared.Wpf.Interfaces;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
-using Managers = Shared.Wpf.Managers;
 
 namespace Shared.Client.Wpf.ViewModels
 {
@@ -30,7 +28,7 @@ namespace Shared.Client.Wpf.ViewModels
         private readonly IEntityEventStore _entityEventStore;
         private readonly ILogger<TerminalViewModel> _logger;
         private readonly IMessageDialogService _messageDialogService;
-        private readonly Managers.TerminalInterfaceManager _terminalInterfaceManager;
+        private readonly global::Shared.Wpf.Managers.TerminalInterfaceManager _terminalInterfaceManager;
         private readonly ITerminalService _terminalService;
         private readonly ITerminalScreenService _terminalScreenService;
         private readonly ITerminalTemplateService _terminalTemplateService;
@@ -77,7 +75,7 @@ namespace Shared.Client.Wpf.ViewModels
             _entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
             _logger = ServiceLocator.GetRequiredService<ILogger<TerminalViewModel>>();
             _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogService>();
-            _terminalInterfaceManager = ServiceLocator.GetRequiredService<Managers.TerminalInterfaceManager>();
+            _terminalInterfaceManager = ServiceLocator.GetRequiredService<global::Shared.Wpf.Managers.TerminalInterfaceManager>();
             _terminalService = ServiceLocator.GetRequiredService<ITerminalService>();
             _terminalScreenService = ServiceLocator.GetRequiredService<ITerminalScreenService>();
             _terminalTemplateService = ServiceLocator.GetRequiredService<ITerminalTemplateService>();

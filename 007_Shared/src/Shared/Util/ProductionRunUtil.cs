@@ -41,6 +41,7 @@ public static class ProductionRunUtil
         $"{Products}.{nameof(ProductionRunProduct.ProductionRunProductBatches)}.{nameof(ProductionRunProductBatch.ProductionRunBoxes)}",
         Supplies,
         $"{Supplies}.{nameof(ProductionRunSupply.EggProducerSite)}",
+        $"{Supplies}.{nameof(ProductionRunSupply.EggProducerSite)}.{nameof(EggProducerSite.EggProductionSystem)}",
         $"{Supplies}.{nameof(ProductionRunSupply.EggProductionSystem)}",
         $"{Supplies}.{nameof(ProductionRunSupply.Supplier)}",
         $"{Supplies}.{nameof(ProductionRunSupply.Lot)}",

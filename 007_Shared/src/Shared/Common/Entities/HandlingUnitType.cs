@@ -4,6 +4,11 @@ namespace Shared.Common.Entities;
 
 public class HandlingUnitType : BaseDbEntity
 {
+    /// <summary>
+    /// Code of the seeded pallet type, like the "pallet" packaging material type code.
+    /// </summary>
+    public const string PalletCode = "pallet";
+
     public string Code { get; set; }
     public string Name { get; set; }
     public double Quantity { get; set; }

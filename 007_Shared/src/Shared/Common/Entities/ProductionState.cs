@@ -1,3 +1,5 @@
+using System.ComponentModel.DataAnnotations.Schema;
+
 namespace Shared.Common.Entities;
 
 /// <summary>
@@ -36,4 +38,10 @@ public class ProductionState : BaseDbEntity
     public required string Name { get; set; }
 
     public required string Color { get; set; }
+
+    /// <summary>
+    /// The state a run product starts in (draft); derived from Code and not stored.
+    /// </summary>
+    [NotMapped]
+    public bool IsStart => Code == DraftCode;
 }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using DynamicData;
 using DynamicData.Binding;
 using Shared.Common.Entities;
+using Shared.Common.ValueObjects;
 using Shared.Util;
 
 namespace Shared.Common.Models;
@@ -107,6 +108,93 @@ public class ProductionRunModel : BaseEntityModel<ProductionRun>
         var list = tracks.ToList();
         return list.Count == 0 ? "Sem pistas" : $"Pistas {IntRangeUtil.ToGroupedRangeString(list)}";
     }
+
+    /// <summary>
+    /// Batches can run side by side only on lane groups that share no lanes, so the run's grader
+    /// allows one batch per lane group (at least one).
+    /// </summary>
+    public int MaxConcurrentBatches => Math.Max(1, EggGrader?.LaneGroups.Count ?? 1);
+
+    /// <summary>
+    /// The supplies queued as next (a different producer than the current batch of their scope),
+    /// in queue order.
+    /// </summary>
+    public List<ProductionRunSupplyModel> GetNextProductionRunSupplies() =>
+        [.. ProductionRunSupplies.Where(s => s.IsNext).OrderBy(s => s.SortOrder)];
+
+    /// <summary>
+    /// The distinct production systems of all the run's supplies.
+    /// </summary>
+    public List<EggProductionSystem> GetAllEggProductionSystems() =>
+        [.. ProductionRunSupplies.Select(s => s.EggProductionSystem).OfType<EggProductionSystem>().DistinctBy(e => e.Id)];
+
+    /// <summary>
+    /// One channel per active supply, with the lanes its tracks feed on the run's egg grader.
+    /// </summary>
+    public IReadOnlyList<SupplyChannel> GetSupplyChannels()
+    {
+        if (EggGrader == null)
+        {
+            return [];
+        }
+        return [.. ActiveProductionRunSupplies.Select(s => new SupplyChannel(s, s.Tracks.ToHashSet(), EggGrader.GetLanesForTracks(s.Tracks)))];
+    }
+
+    /// <summary>
+    /// The active supply feeding the product's lanes, or null.
+    /// </summary>
+    public ProductionRunSupplyModel? GetSupplyForProduct(ProductionRunProductModel productionRunProduct) =>
+        GetCurrentSuppliesForLanes(productionRunProduct.Lanes).FirstOrDefault();
+
+    /// <summary>
+    /// The scope of a track selection: the grader's lane groups that hold any of the tracks.
+    /// </summary>
+    public List<LaneGroup> GetLaneGroupsForTracks(IEnumerable<int> tracks)
+    {
+        var trackSet = tracks.ToHashSet();
+        return EggGrader?.LaneGroups.Where(g => g.Tracks.Any(trackSet.Contains)).ToList() ?? [];
+    }
+
+    /// <summary>
+    /// The run's supplies that feed any track of the scope, in the run's order.
+    /// </summary>
+    public List<ProductionRunSupplyModel> SuppliesInScope(IEnumerable<LaneGroup> scope)
+    {
+        var scopeTracks = scope.SelectMany(g => g.Tracks).ToHashSet();
+        return [.. ProductionRunSupplies.Where(s => s.Tracks.Any(scopeTracks.Contains))];
+    }
+
+    /// <summary>
+    /// The distinct current batches of the active supplies in the scope.
+    /// </summary>
+    public List<ProductionBatchModel> GetCurrentBatchGroupingsForScope(IEnumerable<LaneGroup> scope) =>
+        [.. SuppliesInScope(scope).Where(s => s.IsActive).Select(s => s.CurrentProductionBatch).OfType<ProductionBatchModel>().Distinct()];
+
+    public ProductionBatchModel? GetCurrentBatchForScope(IEnumerable<LaneGroup> scope) =>
+        GetCurrentBatchGroupingsForScope(scope).FirstOrDefault();
+
+    public List<ProductionBatchModel> GetActiveProductionBatchesForTracks(IEnumerable<int> tracks) =>
+        GetCurrentBatchGroupingsForScope(GetLaneGroupsForTracks(tracks));
+
+    /// <summary>
+    /// The distinct production systems of the supplies queued as next in the scope.
+    /// </summary>
+    public List<EggProductionSystem> GetNextEggProductionSystemsForScope(IEnumerable<LaneGroup> scope) =>
+        [.. SuppliesInScope(scope).Where(s => s.IsNext).Select(s => s.EggProductionSystem).OfType<EggProductionSystem>().DistinctBy(e => e.Id)];
+
+    /// <summary>
+    /// The waiting supply to activate next: the queue that continues the current batch comes
+    /// before the supplies queued as next, each in sort order.
+    /// </summary>
+    public ProductionRunSupplyModel? GetFirstWaitingSupply() => FirstWaiting(ProductionRunSupplies);
+
+    public ProductionRunSupplyModel? GetFirstWaitingSupplyForScope(IEnumerable<LaneGroup> scope) => FirstWaiting(SuppliesInScope(scope));
+
+    private static ProductionRunSupplyModel? FirstWaiting(IEnumerable<ProductionRunSupplyModel> supplies) =>
+        supplies.Where(s => s.ProductionRunSupplyStatus?.Code == ProductionRunSupplyStatus.Waiting)
+            .OrderBy(s => s.IsNext)
+            .ThenBy(s => s.SortOrder)
+            .FirstOrDefault();
 
     private Dictionary<int, List<int>>? GetTrackLanes() => EggGrader?.TrackLaneMappings;
 }

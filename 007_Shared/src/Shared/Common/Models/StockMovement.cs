@@ -67,7 +67,7 @@ namespace Shared.Common.Models
         /// <summary>
         /// Is the Product Identifier (SKU) for this stock record.
         /// </summary>
-        public string Sku { get; set; } = string.Empty;
+        public string Sku { get; set; }
 
         /// <summary>
         /// The current status of the stock.
