@@ -853,7 +853,7 @@ namespace Migrations.Sqlite.Data.Migrations
                 {
                     Id = table.Column<Guid>(type: "TEXT", nullable: false),
                     CountryId = table.Column<Guid>(type: "TEXT", nullable: true),
-                    CustomerId = table.Column<Guid>(type: "TEXT", nullable: false),
+                    CustomerId = table.Column<Guid>(type: "TEXT", nullable: true),
                     Address = table.Column<string>(type: "TEXT", nullable: false),
                     Address2 = table.Column<string>(type: "TEXT", nullable: false),
                     City = table.Column<string>(type: "TEXT", nullable: false),
@@ -1683,7 +1683,7 @@ namespace Migrations.Sqlite.Data.Migrations
                     DeliveryCustomerAddressId = table.Column<Guid>(type: "TEXT", nullable: true),
                     DestinationLocationId = table.Column<Guid>(type: "TEXT", nullable: true),
                     DocumentStatusId = table.Column<Guid>(type: "TEXT", nullable: true),
-                    DocumentTypeId = table.Column<Guid>(type: "TEXT", nullable: false),
+                    DocumentTypeId = table.Column<Guid>(type: "TEXT", nullable: true),
                     DriverId = table.Column<Guid>(type: "TEXT", nullable: true),
                     EggGraderId = table.Column<Guid>(type: "TEXT", nullable: true),
                     OriginLocationId = table.Column<Guid>(type: "TEXT", nullable: true),

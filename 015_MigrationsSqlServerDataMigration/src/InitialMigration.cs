@@ -856,7 +856,7 @@ public partial class InitialMigration : Microsoft.EntityFrameworkCore.Migrations
             {
                 Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
                 CountryId = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
-                CustomerId = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
+                CustomerId = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
                 Address = table.Column<string>(type: "nvarchar(max)", nullable: false),
                 Address2 = table.Column<string>(type: "nvarchar(max)", nullable: false),
                 City = table.Column<string>(type: "nvarchar(max)", nullable: false),
@@ -1686,7 +1686,7 @@ public partial class InitialMigration : Microsoft.EntityFrameworkCore.Migrations
                 DeliveryCustomerAddressId = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
                 DestinationLocationId = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
                 DocumentStatusId = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
-                DocumentTypeId = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
+                DocumentTypeId = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
                 DriverId = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
                 EggGraderId = table.Column<Guid>(type: "uniqueidentifier", nullable: true),
                 OriginLocationId = table.Column<Guid>(type: "uniqueidentifier", nullable: true),

@@ -50,14 +50,14 @@ public class DocumentServiceTests : IDisposable
         context, new DBEggProductionSystemRepository(context), new DBLocationRepository(context), new DBProductRepository(context),
         new DBProductTypeRepository(context), new DBStockTrackingTypeRepository(context));
 
-    private Document NewTransfer(decimal quantity)
+    private Document NewTransfer(decimal quantity, DateTime? date = null)
     {
         var line = new DocumentLine { LineNumber = 1, ProductId = _product.Id, UOMId = _unit.Id, MainUOMId = _unit.Id, Quantity = quantity, MainUOMQuantity = quantity, UOMToMainNumerator = 1, UOMToMainDenominator = 1 };
         line.DocumentLineAllocations =
         [
             new DocumentLineAllocation { ProductId = _product.Id, UOMId = _unit.Id, MainUOMId = _unit.Id, Quantity = quantity, MainUOMQuantity = quantity, UOMToMainNumerator = 1, UOMToMainDenominator = 1, OriginLocationId = _origin.Id, DestinationLocationId = _destination.Id, UOMName = "Unit", UOMAbbreviation = "un" }
         ];
-        return new Document { DocumentTypeId = _type.Id, SeriesId = _series.Id, Date = new DateTime(2026, 3, 1), DocumentLines = [line] };
+        return new Document { DocumentTypeId = _type.Id, SeriesId = _series.Id, Date = date ?? new DateTime(2026, 3, 1), DocumentLines = [line] };
     }
 
     private async Task<(decimal Origin, decimal Destination)> StockAsync()
@@ -127,5 +127,26 @@ public class DocumentServiceTests : IDisposable
             Assert.Empty((await service.FindByIdAsync(id, ["DocumentLines", "DocumentLineAllocations"]))!.DocumentLines!);
         }
         Assert.Equal((0m, 0m), await StockAsync());
+    }
+
+    [Fact]
+    public async Task StockHistoryKeepsRunningTotalsFromBeforeTheStartDate()
+    {
+        using (var context = _db.NewContext())
+        {
+            var service = NewService(context, _db);
+            foreach (var (quantity, day) in new[] { (5m, 1), (3m, 2) })
+            {
+                var document = NewTransfer(quantity, new DateTime(2026, 3, day));
+                document.DocumentStatusId = _finished.Id;
+                await service.SaveDocumentAsync(document);
+            }
+        }
+
+        using var readContext = _db.NewContext();
+        var history = await NewInventory(readContext).GetStockHistoryAsync(new InventoryFilter(StartDate: new DateTime(2026, 3, 2), ProductIds: [_product.Id!.Value], LocationIds: [_origin.Id!.Value]));
+
+        var movement = Assert.Single(history);
+        Assert.Equal((-3m, -8m, _destination.Id), (movement.Quantity, movement.Total, movement.CounterpartLocationId));
     }
 }

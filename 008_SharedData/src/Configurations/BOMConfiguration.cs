@@ -15,9 +15,6 @@ internal class BOMConfiguration : BaseEntityConfiguration<BOM>
         base.Configure(builder);
         builder.ToTable("BOMs");
 
-        builder.Property(c => c.Name).HasMaxLength(50).IsRequired();
-        builder.Property(c => c.JalmeRelPackagingTemplateCode).IsRequired();
-
         builder.HasMany(c => c.Lines).WithOne().HasForeignKey(c => c.BOMId).OnDelete(DeleteBehavior.NoAction);
     }
 }

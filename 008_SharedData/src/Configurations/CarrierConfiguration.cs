@@ -17,8 +17,6 @@ internal class CarrierConfiguration : BaseEntityConfiguration<Carrier>
         base.Configure(builder);
         builder.ToTable("Carriers");
 
-        builder.Property(c => c.Code).IsRequired();
-        builder.Property(c => c.Name).IsRequired();
         builder.Property(c => c.CarrierTypeCode).HasConversion(new EnumStringConverter<CarrierTypeCode>()).IsRequired();
         builder.Ignore(c => c.CarrierType);
 

@@ -14,7 +14,5 @@ internal class CountryConfiguration : BaseEntityConfiguration<Country>
     {
         base.Configure(builder);
         builder.ToTable("Countries");
-
-        builder.Property(c => c.Name).IsRequired();
     }
 }

@@ -15,7 +15,6 @@ internal class CustomerAddressConfiguration : BaseEntityConfiguration<CustomerAd
     {
         base.Configure(builder);
 
-        builder.Property(e => e.CustomerId).IsRequired();
         builder.Property(c => c.CustomerAddressTypeCode).HasConversion(new EnumStringConverter<CustomerAddressTypeCode>()).IsRequired();
 
         builder.HasOne(c => c.Country).WithMany().HasForeignKey(c => c.CountryId).OnDelete(DeleteBehavior.NoAction);

@@ -15,9 +15,6 @@ internal class CustomerConfiguration : BaseEntityConfiguration<Customer>
         base.Configure(builder);
         builder.ToTable("Customers");
 
-        builder.Property(c => c.Code).IsRequired();
-        builder.Property(c => c.Name).IsRequired();
-
         builder.HasOne(c => c.Country).WithMany().HasForeignKey(c => c.CountryId).OnDelete(DeleteBehavior.NoAction);
         builder.HasMany(c => c.CustomerAddresses).WithOne(c => c.Customer).HasForeignKey(c => c.CustomerId).OnDelete(DeleteBehavior.NoAction);
     }

@@ -14,7 +14,6 @@ internal class DocumentConfiguration : BaseEntityConfiguration<Document>
     {
         base.Configure(builder);
 
-        builder.Property(e => e.DocumentTypeId).IsRequired();
         builder.Property(d => d.TotalQuantity).HasPrecision(18, 6).HasColumnType("NUMERIC");
         builder.Property(d => d.QuantityPlanned).HasPrecision(18, 6).HasColumnType("NUMERIC");
         builder.Property(d => d.QuantityProduced).HasPrecision(18, 6).HasColumnType("NUMERIC");

@@ -18,7 +18,7 @@ public class ApiController : Controller
 	_logger = logger;
     }
     [HttpGet("{applicationType}/{version?}")]
-    public async Task<IActionResult> DownloadUpdate(string applicationType, string version)
+    public async Task<IActionResult> DownloadUpdate(string applicationType, string? version)
     {
 	var runtimeVersion = _appHelperService.RuntimeVersion;
 	var updatesDirectory = _appHelperService.UpdatesDirectory;

@@ -205,7 +205,7 @@ namespace Shared.Client.Wpf.BackofficeWindows
 
         public async Task RefreshDataAsync()
         {
-            var locationTypes = await _locationTypeService.GetAllAsync(includes: null, isTrackingChanges: false);
+            var locationTypes = await _locationTypeService.GetAllAsync(includes: null, includeDeleted: false);
             // First throws if either location type code is missing. InitializeAsync catches that
             // and closes the window with DialogResult false.
             _henHouseLocationType = locationTypes.First(lt => lt.Code == "egg_production_site");
@@ -245,7 +245,7 @@ namespace Shared.Client.Wpf.BackofficeWindows
                     TypeId = _packingCenterLocationType.Id
                 };
                 var includes = new[] { "Parent" };
-                var packingCentres = await _locationService.GetAllAsync(filter: filter, includes: includes, isTrackingChanges: false);
+                var packingCentres = await _locationService.GetAllAsync(filter: filter, includes: includes, includeDeleted: false);
                 PackingCenters.Clear();
                 foreach (var packingCenter in packingCentres)
                 {

@@ -1,4 +1,4 @@
-using Shared.Client.ViewModels;
+using Shared.Client.Wpf.ViewModels;
 using Shared.Common.Entities;
 using Shared.Wpf.Components;
 using System.Windows;

@@ -101,14 +101,14 @@ public partial class ProductionReturnReplenishmentDialog : TerminalDialog
     {
         if (SelectedLocation == null)
         {
-            _messageDialogService.Show(title: "Erro Validação", message: "Armazem inválido ou vazio", buttons: MessageDialogButton.Ok, icon: MessageDialogIcon.Error);
+            _messageDialogService.Show(caption: "Erro Validação", messageBoxText: "Armazem inválido ou vazio", button: MessageDialogButton.OK, icon: MessageDialogIcon.Error);
             return false;
         }
 
         // Zero is rejected as well as negatives, so only a strictly positive quantity is returned.
         if (Quantity <= 0)
         {
-            _messageDialogService.Show(title: "Erro Validação", message: "Quantidade inválida ou vazia", buttons: MessageDialogButton.Ok, icon: MessageDialogIcon.Error);
+            _messageDialogService.Show(caption: "Erro Validação", messageBoxText: "Quantidade inválida ou vazia", button: MessageDialogButton.OK, icon: MessageDialogIcon.Error);
             return false;
         }
 

@@ -284,20 +284,20 @@ namespace Shared.Client.Wpf.TerminalDialogs
         {
             if (ProductionRunSupplyModel.InfeedType == null)
             {
-                _messageDialogService.Show("Método de Introdução inválido ou vazio", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Stop);
+                _messageDialogService.Show("Método de Introdução inválido ou vazio", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Error);
                 return false;
             }
 
             if (ProductionRunSupplyModel.EggOrigin == null)
             {
-                _messageDialogService.Show("Proveniencia inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Stop);
+                _messageDialogService.Show("Proveniencia inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Error);
                 return false;
             }
 
             // DateTime.MinValue counts as empty, like null.
             if (ProductionRunSupplyModel.LayDate == null || ProductionRunSupplyModel.LayDate == DateTime.MinValue)
             {
-                _messageDialogService.Show("Data de Postura inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Stop);
+                _messageDialogService.Show("Data de Postura inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Error);
                 return false;
             }
 
@@ -306,14 +306,14 @@ namespace Shared.Client.Wpf.TerminalDialogs
             // 30th and passes. This matches the MinLayDate bound.
             if ((ProductionRunSupplyModel.LayDate.Value).AddDays(28) < DateTime.Today)
             {
-                _messageDialogService.Show("Data de Postura inválida - Produto Expirado", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Stop);
+                _messageDialogService.Show("Data de Postura inválida - Produto Expirado", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Error);
                 return false;
             }
 
             // At least one zone must be selected, otherwise the supply would have no tracks.
             if (!Zones.Any(zg => zg.IsSelected))
             {
-                _messageDialogService.Show("Necessário selecionar pelo menos uma zona", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Stop);
+                _messageDialogService.Show("Necessário selecionar pelo menos uma zona", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Error);
                 return false;
             }
 

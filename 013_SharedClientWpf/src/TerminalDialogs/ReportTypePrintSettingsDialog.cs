@@ -188,11 +188,11 @@ public partial class ReportTypePrintSettingsDialog : TerminalDialog
         // Always a Windows driver print; no Zebra printer is set.
         Result = new Common.Dtos.Print.PrintOptions
         (
-            PrinterType: Common.ValueObjects.PrinterType.Windows,
-            PrintDriverName: SelectedPrinter,
-            ZebraPrinterId: null,
-            ReportTemplateId: SelectedReport!.Id,
-            Quantity: NumCopies
+            PrinterType: Common.ValueObjects.PrinterType.Local,
+            Printer: SelectedPrinter,
+            PrinterTerminalId: null,
+            ReportFileId: SelectedReport!.Id.ToString()!,
+            NumCopies: NumCopies
         );
         // Result is only set here, so it stays null on cancel or failed validation.
         DialogResult = true;

@@ -152,11 +152,11 @@ public partial class SupplierSearchDialog : TerminalDialog
             : null;
 
         PaginatedResult<Supplier> result = await _supplierService.GetPaginatedAsync(
-            page: CurrentPage,
+            pageNumber: CurrentPage,
             pageSize: PageSize,
-            searchQuery: SearchQuery,
+            search: SearchQuery,
             filter,
-            "Country");
+            ["Country"]);
 
         // Reset fields
         Items.Clear();

@@ -5,7 +5,7 @@ namespace Shared.Client.Wpf.UserControls
     public partial class ProductionConsumablesControl : UserControl
     {
         /// <summary>
-        /// Its layout is an empty grid, so this control shows no content.
+        /// Shows the consumables of the production run view it sits in (its DataContext).
         /// </summary>
         public ProductionConsumablesControl()
         {

@@ -15,7 +15,7 @@ using Shared.Common.Filters;
 using Shared.Common.Models;
 using Shared.Common.Validators;
 using Shared.Common.ValueObjects;
-using Shared.DI;
+using Shared.DI.Infrastructure;
 using Shared.Events;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
@@ -159,30 +159,30 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
 
     public DocumentEXDetailViewModel(Guid? documentId = null, Guid? fromDocumentId = null)
     {
-        _apiClient = Infrastructure.ServiceLocator.GetRequiredService<IApiClient>();
-        _barcodeProcessor = Infrastructure.ServiceLocator.GetRequiredService<BarcodeProcessor>();
-        _carrierService = Infrastructure.ServiceLocator.GetRequiredService<ICarrierService>();
-        _companyService = Infrastructure.ServiceLocator.GetRequiredService<ICompanyService>();
-        _documentLeaseStore = Infrastructure.ServiceLocator.GetRequiredService<IDocumentLeaseStore>();
-        _documentService = Infrastructure.ServiceLocator.GetRequiredService<IDocumentService>();
-        _documentPrintingService = Infrastructure.ServiceLocator.GetRequiredService<DocumentPrintingService>();
-        _documentTypeService = Infrastructure.ServiceLocator.GetRequiredService<IDocumentTypeService>();
-        _documentTypeDocumentStatusMappingService = Infrastructure.ServiceLocator.GetRequiredService<IDocumentTypeDocumentStatusMappingService>();
-        _entityEventStore = Infrastructure.ServiceLocator.GetRequiredService<IEntityEventStore>();
-        _handlingUnitService = Infrastructure.ServiceLocator.GetRequiredService<IHandlingUnitService>();
-        _handlingUnitTypeService = Infrastructure.ServiceLocator.GetRequiredService<IHandlingUnitTypeService>();
-        _inventoryService = Infrastructure.ServiceLocator.GetRequiredService<IInventoryService>();
-        _locationService = Infrastructure.ServiceLocator.GetRequiredService<ILocationService>();
-        _logger = Infrastructure.ServiceLocator.GetRequiredService<ILogger<DocumentEXDetailViewModel>>();
-        _lotService = Infrastructure.ServiceLocator.GetRequiredService<ILotService>();
-        _lotTypeService = Infrastructure.ServiceLocator.GetRequiredService<ILotTypeService>();
-        _messageDialogService = Infrastructure.ServiceLocator.GetRequiredService<IMessageDialogService>();
-        _productService = Infrastructure.ServiceLocator.GetRequiredService<IProductService>();
-        _sequenceCounterService = Infrastructure.ServiceLocator.GetRequiredService<ISequenceCounterService>();
-        _seriesService = Infrastructure.ServiceLocator.GetRequiredService<ISeriesService>();
-        _sessionManager = Infrastructure.ServiceLocator.GetRequiredService<SessionManager>();
-        _terminalService = Infrastructure.ServiceLocator.GetRequiredService<ITerminalService>();
-        _toastManager = Infrastructure.ServiceLocator.GetRequiredService<IToastManager>();
+        _apiClient = ServiceLocator.GetRequiredService<IApiClient>();
+        _barcodeProcessor = ServiceLocator.GetRequiredService<BarcodeProcessor>();
+        _carrierService = ServiceLocator.GetRequiredService<ICarrierService>();
+        _companyService = ServiceLocator.GetRequiredService<ICompanyService>();
+        _documentLeaseStore = ServiceLocator.GetRequiredService<IDocumentLeaseStore>();
+        _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
+        _documentPrintingService = ServiceLocator.GetRequiredService<DocumentPrintingService>();
+        _documentTypeService = ServiceLocator.GetRequiredService<IDocumentTypeService>();
+        _documentTypeDocumentStatusMappingService = ServiceLocator.GetRequiredService<IDocumentTypeDocumentStatusMappingService>();
+        _entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
+        _handlingUnitService = ServiceLocator.GetRequiredService<IHandlingUnitService>();
+        _handlingUnitTypeService = ServiceLocator.GetRequiredService<IHandlingUnitTypeService>();
+        _inventoryService = ServiceLocator.GetRequiredService<IInventoryService>();
+        _locationService = ServiceLocator.GetRequiredService<ILocationService>();
+        _logger = ServiceLocator.GetRequiredService<ILogger<DocumentEXDetailViewModel>>();
+        _lotService = ServiceLocator.GetRequiredService<ILotService>();
+        _lotTypeService = ServiceLocator.GetRequiredService<ILotTypeService>();
+        _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogService>();
+        _productService = ServiceLocator.GetRequiredService<IProductService>();
+        _sequenceCounterService = ServiceLocator.GetRequiredService<ISequenceCounterService>();
+        _seriesService = ServiceLocator.GetRequiredService<ISeriesService>();
+        _sessionManager = ServiceLocator.GetRequiredService<SessionManager>();
+        _terminalService = ServiceLocator.GetRequiredService<ITerminalService>();
+        _toastManager = ServiceLocator.GetRequiredService<IToastManager>();
 
         _documentId = documentId;
         _fromDocumentId = fromDocumentId;
@@ -578,7 +578,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
     private void CustomerSearch()
     {
         var includes = new[] { nameof(Customer.CustomerAddresses) };
-        var dialog = new CustomerSearchDialog(new CustomerFilter() { IsActive = true }, includes, searchBarCodeAreaVisible: true);
+        var dialog = new CustomerSearchDialog(new CustomerFilter() { IsActive = true }, includes);
         if (dialog.ShowDialog() == null || dialog.Result == null)
         {
             return;
@@ -908,7 +908,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
                 .Select(dl => dl.Product!.Id!.Value)
                 .Distinct()
                 .ToList();
-        var productSearchDialog = new ProductSearchDialog(new ProductFilter() { ExcludedIds = excludedProductIds, ProductTypeIds = [ProductType.PackagedEggId] }, true, false, DocumentModel.OriginLocation);
+        var productSearchDialog = new ProductSearchDialog(new ProductFilter() { ExcludedIds = excludedProductIds, ProductTypeIds = [ProductType.PackagedEggId] }, true);
         bool? dialogResult = productSearchDialog.ShowDialog();
         if (dialogResult == null || productSearchDialog.Result == null)
         {
@@ -994,7 +994,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
             return result.Value;
         }
 
-        _messageDialogService.Show(result.FirstErrorMessage(), "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Exclamation);
+        _messageDialogService.Show(result.FirstErrorMessage(), "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Warning);
         return null;
     }
 
@@ -1008,7 +1008,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
 
         if (lineAllocationsWithoutHandlingUnit.Count() == 0)
         {
-            _messageDialogService.Show($"Não existem produtos para paletizar", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Exclamation);
+            _messageDialogService.Show($"Não existem produtos para paletizar", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Warning);
             return;
         }
 
@@ -1535,7 +1535,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
             }
             var barcodeResult = await _barcodeProcessor.ProcessOutgoing(barcodeText);
             // A GS1 code that resolved to no data is reported as not found.
-            if (barcodeResult.BarcodeType == BarcodeType.Gs1 && barcodeResult.Gs1Data == null)
+            if (barcodeResult.BarcodeType == BarcodeType.GS1 && barcodeResult.Gs1Data == null)
             {
                 _toastManager.ShowError("Codigo não encontrado", "", "");
                 return false;
@@ -1556,7 +1556,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
             }
             else if (barcodeResult.ProductId != null)
             {
-                if (barcodeResult.BarcodeType == BarcodeType.Gs1)
+                if (barcodeResult.BarcodeType == BarcodeType.GS1)
                 {
                     if (barcodeResult.Gs1Data == null)
                     {
@@ -1585,7 +1585,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
                     await LoadProductAsync(barcodeResult.ProductId.Value, barcodeResult.ProductPackagingId, lot, null, qty);
                     return true;
                 }
-                if (barcodeResult.BarcodeType == BarcodeType.DraralixBox)
+                if (barcodeResult.BarcodeType == BarcodeType.DraralixBoxQR)
                 {
                     if (barcodeResult.DraralixBoxQrData == null)
                     {

@@ -377,13 +377,13 @@ namespace Shared.Client.Wpf.ViewModels
             // Checks run in this order, and the first failure shows a warning and returns false.
             if (documentLineAllocation.Quantity <= 0)
             {
-                _messageDialogService.Show(text: "Quantidade inválida ou vazia", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
+                _messageDialogService.Show(messageBoxText: "Quantidade inválida ou vazia", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
                 return false;
             }
 
             if(documentLineAllocation.UOM == null)
             {
-                _messageDialogService.Show(text: "Unidade inválida ou vazia", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
+                _messageDialogService.Show(messageBoxText: "Unidade inválida ou vazia", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
                 return false;
             }
 
@@ -393,31 +393,31 @@ namespace Shared.Client.Wpf.ViewModels
             {
                 if (documentLineAllocation.Lot == null)
                 {
-                    _messageDialogService.Show(text: "Lote inválido ou vazio", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
+                    _messageDialogService.Show(messageBoxText: "Lote inválido ou vazio", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
                     return false;
                 }
 
                 if (documentLineAllocation.Lot.IsEggProducerCodeRequired && string.IsNullOrEmpty(documentLineAllocation.Lot.EggProducerCode))
                 {
-                    _messageDialogService.Show(text: "Código de Produtor inválido ou vazio", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
+                    _messageDialogService.Show(messageBoxText: "Código de Produtor inválido ou vazio", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
                     return false;
                 }
 
                 if (documentLineAllocation.Lot.IsLayDateRequired && documentLineAllocation.Lot.LayDate == null)
                 {
-                    _messageDialogService.Show(text: "Data de Postura inválida ou vazia", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
+                    _messageDialogService.Show(messageBoxText: "Data de Postura inválida ou vazia", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
                     return false;
                 }
 
                 if (documentLineAllocation.Lot.IsProductionDateRequired && documentLineAllocation.Lot.ProductionDate == null)
                 {
-                    _messageDialogService.Show(text: "Data de Produção inválida ou vazia", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
+                    _messageDialogService.Show(messageBoxText: "Data de Produção inválida ou vazia", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
                     return false;
                 }
 
                 if (documentLineAllocation.Lot.IsBestBeforeDateRequired && documentLineAllocation.Lot.BestBeforeDate == null)
                 {
-                    _messageDialogService.Show(text: "Data de Validade inválida ou vazia", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
+                    _messageDialogService.Show(messageBoxText: "Data de Validade inválida ou vazia", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
                     return false;
                 }
             }
@@ -443,7 +443,7 @@ namespace Shared.Client.Wpf.ViewModels
             // handling unit counts only stock lines that have none.
             if ((qty2 ?? 0) < DocumentLineAllocation.Quantity)
             {
-                _messageDialogService.Show(text: $"Não existe quantidade suficiente em stock", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
+                _messageDialogService.Show(messageBoxText: $"Não existe quantidade suficiente em stock", caption: "Erro Validação", button: MessageDialogButton.OK, icon: MessageDialogIcon.Warning);
                 return false;
             }
 

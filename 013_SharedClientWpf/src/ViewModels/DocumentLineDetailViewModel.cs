@@ -387,7 +387,7 @@ private void OnProductChanged()
 
         HandlingUnit newHandlingUnit = new HandlingUnit
         {
-            HandlingUnitTypeId = HandlingUnitType.PalletId,
+            HandlingUnitTypeId = _palletHandlingUnitType?.Id,
             Counter = nextNumber,
             HandlingUnitIdentifier = prefix + nextNumber.ToString(format),
         };

@@ -288,11 +288,11 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
         // closes the screen. The same applies to the pallet handling unit type below.
         _rmDocumentType = allDocumentTypes.First(t => t.Code == "RM");
 
-        _terminals = await _terminalService.GetAllAsync(include: null);
-        _lotTypes = await _lotTypeService.GetAllAsync(include: null);
-        _documentTypeDocumentStatusMappings = await _documentTypeDocumentStatusMappingService.GetAllAsync(include: null);
+        _terminals = await _terminalService.GetAllAsync(includes: null);
+        _lotTypes = await _lotTypeService.GetAllAsync(includes: null);
+        _documentTypeDocumentStatusMappings = await _documentTypeDocumentStatusMappingService.GetAllAsync(includes: null);
 
-        var handlingUnitTypes = await _handlingUnitTypeService.GetAllAsync(include: null);
+        var handlingUnitTypes = await _handlingUnitTypeService.GetAllAsync(includes: null);
         _palletHandlingUnitType = handlingUnitTypes.First(hut => hut.Code == HandlingUnitType.PalletCode);
 
         // The statuses and terminal must be loaded before the locations and series: locations are
@@ -689,7 +689,7 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
             IsActive = true,
         };
 
-        var dialog = new SupplierSearchDialog(filter, allowAdd: false, allowEdit: true);
+        var dialog = new SupplierSearchDialog(filter);
 
         if (dialog.ShowDialog() != null && dialog.Result != null)
         {
@@ -944,7 +944,7 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
             ProductTypeIds = productTypeIds,
             ExcludedIds = excludedProductIds
         };
-        var dialog = new ProductSearchDialog(filter, allowAdd: false, allowEdit: false);
+        var dialog = new ProductSearchDialog(filter);
 
         if (dialog.ShowDialog() == null || dialog.Result == null)
             return;
@@ -1268,10 +1268,11 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
     {
         // Try to use terminal settings first
         var apiPrintJobOptions = new PrintOptions(
-            printerType: PrinterType.API,
-            printer: _terminal?.PalletLabelPrinter ?? "",
-            reportFileId: _terminal?.PalletLabelReport ?? "",
-            numCopies: Math.Max(_terminal?.PalletLabelNumCopies ?? 1, 1));
+            PrinterType: PrinterType.API,
+            Printer: _terminal?.PalletLabelPrinter ?? "",
+            PrinterTerminalId: null,
+            ReportFileId: _terminal?.PalletLabelReport ?? "",
+            NumCopies: Math.Max(_terminal?.PalletLabelNumCopies ?? 1, 1));
 
         // If terminal settings are valid, use them directly
         if (apiPrintJobOptions.IsValid())
@@ -1438,7 +1439,7 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
                 }
                 return false;
             }
-            else if (barcodeParseResult.BarcodeType == BarcodeType.Gs1FormattedCode)
+            else if (barcodeParseResult.BarcodeType == BarcodeType.GS1)
             {
                 // Quantity comes from the GS1 trade item count, then the variable count, and
                 // otherwise defaults to 1.

@@ -19,6 +19,7 @@ using Shared.Util;
 using System.Collections.ObjectModel;
 using System.Threading;
 using System.Windows;
+using Shared.Common.Disposables;
 using System.Windows.Data;
 using System.ComponentModel;
 
@@ -899,8 +900,8 @@ public partial class ProductionConfirmationViewModel : ViewModelBase
       var inputDialog = new NumericInputDialog(
         "Quantidade para pré-impressão",
         "Quantidade",
-        minVal: 1,
-        maxVal: 1);
+        min: 1,
+        max: 1);
       var result = inputDialog.ShowDialog();
       if (result != true || inputDialog.Result == null || inputDialog.Result <= 0)
       {

@@ -286,8 +286,7 @@ public partial class ProductionReplenishmentsViewModel : ViewModelBase, ITextInp
             // For example, supplies laid on two dates give the earlier one as the minimum, so the
             // dialog never offers eggs laid before it.
             var minLayingDate = relevantSupplies.Min(s => s.LayDate);
-            initialFilter.MinLayingDate = minLayingDate;
-            initialFilter.EggProducerCode = requiredEggProducerCode;
+            initialFilter = initialFilter with { MinLayingDate = minLayingDate, EggProducerCode = requiredEggProducerCode };
         }
 
         var dialog = new StockLevelSearchDialog(initialFilter);
@@ -417,7 +416,7 @@ public partial class ProductionReplenishmentsViewModel : ViewModelBase, ITextInp
                 var dialog = new ProductionReturnReplenishmentDialog(stockLevel, returnLocation, stockLevel.Quantity);
                 var dialogResult = dialog.ShowDialog();
                 if (!dialogResult.HasValue || !dialog.Result.HasValue) return;
-                var insertedQuantity = dialog.Result.Value.quantity;
+                var insertedQuantity = dialog.Result.Value.Quantity;
                 // A quantity outside zero to the stock level quantity cancels the return silently
                 // instead of being clamped.
                 if (insertedQuantity < 0 || insertedQuantity > stockLevel.Quantity) return;
@@ -437,7 +436,7 @@ public partial class ProductionReplenishmentsViewModel : ViewModelBase, ITextInp
 
         var handlingUnit = await _handlingUnitService.FindByLabelCodeAsync(barcodeText, null);
         if (handlingUnit is null) return false;
-        List<StockLevel> stockLevels = await _inventoryService.GetStockLevelsAsync(new InventoryFilter() { HandlingUnitId = handlingUnit.Id }, loadForStockLevel: true, loadAvailability: true);
+        List<StockLevel> stockLevels = await _inventoryService.GetStockLevelsAsync(new InventoryFilter() { HandlingUnitId = handlingUnit.Id });
         // Only stock with availability above zero counts; a handling unit must hold exactly one
         // such stock level, because an ambiguous scan cannot tell which one to add.
         List<StockLevel> availableStockLevels = stockLevels.Where(sl => sl.Available > 0).ToList();

@@ -99,10 +99,10 @@ public partial class ProductionRequirementsOverviewViewModel : ViewModelBase
         var selectedEggProductionSystemId = SelectedEggProductionSystemOption?.Item?.Id;
 
         EggProductionSystemOptions.Clear();
-        EggProductionSystemOptions.Add(new OptionWithCount<EggProductionSystem>(null, "[Todos]"));
+        EggProductionSystemOptions.Add(new OptionWithCount<EggProductionSystem>(null, "[Todos]", 0));
 
         foreach (var item in eggProductionSystems)
-            EggProductionSystemOptions.Add(new OptionWithCount<EggProductionSystem>(item, item.Name));
+            EggProductionSystemOptions.Add(new OptionWithCount<EggProductionSystem>(item, item.Name, 0));
 
         SelectedEggProductionSystemOption = EggProductionSystemOptions.FirstOrDefault(eps => eps.Item?.Id == selectedEggProductionSystemId);
     }
@@ -110,9 +110,9 @@ public partial class ProductionRequirementsOverviewViewModel : ViewModelBase
     private async Task<List<ProductionRequirementItem>> GetItems()
     {
         // 1. Pedidos pendientes: agrupados por fecha prometida, producto y unidad.
-        var receivables = await _documentService.GetOutstandingOrderDemandAsync(
-            deliveryDateTo: SelectedDate,
-            eggProductionSystemIds: SelectedEggProductionSystemOption?.Item?.Id is Guid id ? new List<Guid> { id } : null);
+        var receivables = (await _documentService.GetOutstandingOrderDemandAsync(
+            eggProductionSystemIds: SelectedEggProductionSystemOption?.Item?.Id is Guid id ? new List<Guid> { id } : null))
+            .Where(e => e.PromisedDeliveryDate.Date <= SelectedDate.Date);
 
         // Grouping uses only the date part, so orders promised at different times on the same day
         // share a bucket.
@@ -159,9 +159,8 @@ public partial class ProductionRequirementsOverviewViewModel : ViewModelBase
         };
 
         List<StockLevel> stockLevels = await _inventoryService.GetStockLevelsAsync(
-            inventoryFilter: inventoryFilter,
-            returnPhysicalCount: true,
-            returnPackagingGroupedCount: true);
+            filter: inventoryFilter,
+            useOperationalUom: false);
 
         // 3. Envases por producto (todos: principal and secondary packagings).
         var packagingsByProduct = (await _productPackagingService.GetAllAsync())

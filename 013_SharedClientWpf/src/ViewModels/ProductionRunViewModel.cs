@@ -1286,7 +1286,7 @@ public partial class ProductionRunViewModel : ProductionRunViewModelBase, ITextI
                 if (dialog.ShowDialog() == null || dialog.Result == null)
                     return;
 
-                var quantity2 = dialog.Result.Value.quantity;
+                var quantity2 = dialog.Result.Value.Quantity;
                 // Quantity must be in the range 0 to the stock level quantity, and zero is
                 // accepted. A value outside that range drops the return silently, with no message.
                 if (quantity2 < 0 || quantity2 > stockLevel.Quantity)
@@ -1320,7 +1320,7 @@ public partial class ProductionRunViewModel : ProductionRunViewModelBase, ITextI
             {
                 HandlingUnitId = handlingUnit.Id,
             },
-            onlyAvailable: true);
+            includeNegative: false);
             // A handling unit must hold exactly one available stock level. None or several are
             // both rejected with a toast, and an unknown label returns false with no message.
             var stockLevelsToProcess = stockLevels.Where(sl => sl.Available > 0).ToList();
@@ -1419,8 +1419,7 @@ public partial class ProductionRunViewModel : ProductionRunViewModelBase, ITextI
                 }
                 var eggProducerCode = eggProducerCodes.First();
                 var minLayingDate = relevantSupplies.Min(s => s.LayDate);
-                filter.MinLayingDate = minLayingDate;
-                filter.EggProducerCode = eggProducerCode;
+                filter = filter with { MinLayingDate = minLayingDate, EggProducerCode = eggProducerCode };
             }
 
             var dialog = new StockLevelSearchDialog(filter);
@@ -1533,7 +1532,7 @@ public partial class ProductionRunViewModel : ProductionRunViewModelBase, ITextI
             HandlingUnitId = handlingUnit.Id
         };
 
-        var stockLevels = (await _inventoryService.GetStockLevelsAsync(inventoryFilter, onlyAvailable: true)).Where(sl => sl.Available > 0).ToList();
+        var stockLevels = (await _inventoryService.GetStockLevelsAsync(inventoryFilter, includeNegative: false)).Where(sl => sl.Available > 0).ToList();
         if (stockLevels.Count == 0)
         {
             _toastManager.ShowError("Nenhum stock disponível neste volume " + handlingUnit.HandlingUnitIdentifier, "Erro", "WindowArea");

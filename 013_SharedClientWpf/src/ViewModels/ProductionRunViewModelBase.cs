@@ -21,6 +21,7 @@ using System.Windows;
 using System.Windows.Data;
 using System.Windows.Media;
 using ThrottleDebounce;
+using Shared.Common.Disposables;
 using IMessageDialogService = Shared.Ui.Interfaces.IMessageDialogService;
 using MessageDialogButton = Shared.Ui.Enums.MessageDialogButton;
 using MessageDialogIcon = Shared.Ui.Enums.MessageDialogIcon;
@@ -363,7 +364,7 @@ public abstract partial class ProductionRunViewModelBase : ViewModelBase
     /// outermost action. If the gate wait is cancelled, the method throws before IsBusy or the
     /// depth are touched.
     /// </summary>
-    protected async Task ExecuteExclusiveAsync(Func<CancellationToken, Task> action, CancellationToken ct)
+    protected async Task ExecuteExclusiveAsync(Func<CancellationToken, Task> action, CancellationToken ct = default)
     {
         // This is a nested call from the same async flow. It runs directly because the outer call
         // already holds the gate and owns IsBusy.
@@ -777,7 +778,7 @@ public abstract partial class ProductionRunViewModelBase : ViewModelBase
             {
                 var productionRunProductId = productionRunProduct.Id.Value;
 
-                if (await _productionReplenishmentService.HasNecessaryReplenishmentsAsync(ProductionRunModel, productionRunProductId, requiredOnly: true))
+                if (await _productionReplenishmentService.HasNecessaryReplenishmentsAsync(ProductionRunModel, productionRunProductId, includeNextPackaging: true))
                 {
                     hasChanges = true;
                     _uiThreadHelper.RunOnUIThread(() =>
@@ -837,9 +838,9 @@ public abstract partial class ProductionRunViewModelBase : ViewModelBase
             {
                 var productionRunProductId = productionRunProduct.Id.Value;
 
-                // This check includes optional replenishments too, unlike the promotion check
-                // above, which considers required ones only.
-                if (await _productionReplenishmentService.HasNecessaryReplenishmentsAsync(ProductionRunModel, productionRunProductId, requiredOnly: false))
+                // This check looks at the current packaging only, unlike the promotion check
+                // above, which also takes the queued next packaging.
+                if (await _productionReplenishmentService.HasNecessaryReplenishmentsAsync(ProductionRunModel, productionRunProductId, includeNextPackaging: false))
                     newProductionRunProductsWithReplenishments.Add(productionRunProductId);
             }
         }

@@ -198,8 +198,8 @@ namespace Shared.Client.Wpf.ViewModels
                 // Obtém o template com as telas associadas
                 var terminalTemplate = await _terminalTemplateService.FindByIdAsync(
                     _terminal.TerminalTemplateId.Value,
-                    "TerminalTemplateScreens",
-                    "TerminalTemplateScreens.TerminalScreen"); ;
+                    ["TerminalTemplateScreens",
+                    "TerminalTemplateScreens.TerminalScreen"]); ;
 
                 // A missing template or one with no screens also leaves the list empty.
                 if (terminalTemplate == null ||

@@ -1,5 +1,6 @@
 using Shared.Client.Wpf.ViewModels;
 using Shared.DI.Infrastructure;
+using Shared.Wpf.Interfaces;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using System.Windows;
@@ -19,6 +20,7 @@ public partial class PackingMaterialTransportView : UserControl
 
         var vm = ServiceLocator.GetRequiredService<SupplierReceiptViewModel>();
         DataContext = vm;
+        Loaded += async (_, _) => await vm.EnsureInitializedAsync();
 
         PreviewTextInput += OnPreviewTextInput;
     }
@@ -59,6 +61,7 @@ public partial class PackingMaterialTransportView : UserControl
 
     private async Task ParseText(string text)
     {
-        await Task.CompletedTask;
+        if (DataContext is ITextInputHandler handler)
+            await handler.HandleTextInputAsync(text);
     }
 }

@@ -17,7 +17,7 @@ namespace Backoffice.UI.ViewModels;
 
 public abstract partial class BaseEntityIndexVM<TEntity> : ObservableObject
 
-    where TEntity : BaseEntity, new()
+    where TEntity : BaseDbEntity, new()
 {
     private readonly ExportService _exportService;
     private readonly ImportService _importService;

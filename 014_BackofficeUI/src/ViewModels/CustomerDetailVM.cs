@@ -1,5 +1,4 @@
 using Backoffice.Services;
-using Backoffice.Ui.KioskClient;
 using Backoffice.UI.ViewModels;
 using Backoffice.UI.Views;
 using Backoffice.UI.Views.Dialogs;
@@ -207,7 +206,7 @@ namespace Backoffice.UI.ViewModels
             {
                 return;
             }
-            var response = await _viesService.TryCheckVatAsync(CustomerModel.Country.Iso2, CustomerModel.VatNumber, retries: 5);
+            var response = await _viesService.TryCheckVatAsync(CustomerModel.Country.Iso2, CustomerModel.VatNumber, numberOfTries: 5);
 
             // Null means the lookup itself failed after the retries.
             if (response == null)

@@ -143,6 +143,11 @@ public partial class DocumentMSDetailVM : ObservableObject
 	[ObservableProperty]
 	public string? confirmButtonBackground;
 
+	/// <summary>
+	/// Code of the document type edited; the GT and SI documents share this screen.
+	/// </summary>
+	protected virtual string DocumentTypeCode => "MS";
+
 	public DocumentMSDetailVM(Guid? documentId = null)
 	{
 		OriginLocationsView = CollectionViewSource.GetDefaultView(OriginLocations);
@@ -206,7 +211,7 @@ public partial class DocumentMSDetailVM : ObservableObject
 		var documentTypes = await _documentTypeService.GetAllAsync();
 		// Throws if no "MS" document type exists. InitializeAsync catches this, shows the message
 		// and closes the window.
-		_msDocumentType = documentTypes.First(t => t.Code == "MS");
+		_msDocumentType = documentTypes.First(t => t.Code == DocumentTypeCode);
 		_documentTypeDocumentStatusMappings = await _documentTypeDocumentStatusMappingService.GetAllAsync();
 
 		var handlingUnitTypes = await _handlingUnitTypeService.GetAllAsync();

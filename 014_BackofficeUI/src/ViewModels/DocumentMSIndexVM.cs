@@ -131,7 +131,7 @@ public partial class DocumentMSIndexVM : BaseEntityIndexVM<Document>
             var documentTypes = await _documentTypeService.GetAllAsync();
             // First throws if no document type has code "MS", so the whole initial load fails and
             // no series or rows are fetched.
-            _msDocumentType = documentTypes.First(t => t.Code == "MS");
+            _msDocumentType = documentTypes.First(t => t.Code == DocumentTypeCode);
         });
     }
 
@@ -190,13 +190,18 @@ public partial class DocumentMSIndexVM : BaseEntityIndexVM<Document>
         });
     }
 
+    /// <summary>
+    /// Code of the document type listed; the GT and SI lists share this screen.
+    /// </summary>
+    protected virtual string DocumentTypeCode => "MS";
+
+    protected virtual Window CreateDetailWindow(Guid? documentId) => new DocumentMSDetailWindow(documentId);
+
     [RelayCommand(CanExecute = nameof(CanAdd))]
     public async Task Add()
     {
-        var detailWindow = new DocumentMSDetailWindow()
-        {
-            Owner = Window,
-        };
+        var detailWindow = CreateDetailWindow(null);
+        detailWindow.Owner = Window;
         // ShowDialog blocks until the window closes. The list is not reloaded here; it depends on
         // the Document change event instead.
         detailWindow.ShowDialog();
@@ -216,10 +221,8 @@ public partial class DocumentMSIndexVM : BaseEntityIndexVM<Document>
             return;
         }
 
-        var detailWindow = new DocumentMSDetailWindow(SelectedItem.Id)
-        {
-            Owner = Window,
-        };
+        var detailWindow = CreateDetailWindow(SelectedItem.Id);
+        detailWindow.Owner = Window;
         detailWindow.ShowDialog();
         await Task.CompletedTask;
     }

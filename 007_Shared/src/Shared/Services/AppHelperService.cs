@@ -13,6 +13,14 @@ namespace Shared.Services;
 /// </summary>
 public class AppHelperService : IAppHelperService
 {
+    /// <summary>
+    /// For installed apps, which get their version from Velopack's locator.
+    /// </summary>
+    public AppHelperService(ApplicationType applicationType, bool hasUpdated, Velopack.SemanticVersion? installedVersion)
+        : this(applicationType, hasUpdated, installedVersion is null ? null : SemanticVersion.Parse(installedVersion.ToFullString()))
+    {
+    }
+
     public AppHelperService(ApplicationType applicationType, bool hasUpdated, SemanticVersion? installedVersion)
     {
         ApplicationType = applicationType;

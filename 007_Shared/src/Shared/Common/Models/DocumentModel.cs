@@ -50,9 +50,27 @@ public partial class DocumentModel : BaseEntityModel<Document>
     public Guid? SupplierId { get => _entity.SupplierId; set => SetProperty(_entity.SupplierId, value, _entity, (u, n) => u.SupplierId = n); }
     public Supplier? Supplier { get => _entity.Supplier; set { SetProperty(_entity.Supplier, value, _entity, (u, n) => u.Supplier = n); SupplierId = value?.Id; } }
     public Guid? CustomerId { get => _entity.CustomerId; set => SetProperty(_entity.CustomerId, value, _entity, (u, n) => u.CustomerId = n); }
-    public Customer? Customer { get => _entity.Customer; set { SetProperty(_entity.Customer, value, _entity, (u, n) => u.Customer = n); CustomerId = value?.Id; } }
+    private CustomerModel? _customer;
+    /// <summary>
+    /// The customer as a model, so screens can pick the delivery address among its addresses.
+    /// </summary>
+    public CustomerModel? Customer
+    {
+        get => _customer ??= _entity.Customer == null ? null : new CustomerModel(_entity.Customer);
+        set { _customer = value; SetProperty(_entity.Customer, value?.GetEntity(), _entity, (u, n) => u.Customer = n); CustomerId = value?.Id; }
+    }
     public Guid? DeliveryCustomerAddressId { get => _entity.DeliveryCustomerAddressId; set => SetProperty(_entity.DeliveryCustomerAddressId, value, _entity, (u, n) => u.DeliveryCustomerAddressId = n); }
-    public CustomerAddress? DeliveryCustomerAddress { get => _entity.DeliveryCustomerAddress; set { SetProperty(_entity.DeliveryCustomerAddress, value, _entity, (u, n) => u.DeliveryCustomerAddress = n); DeliveryCustomerAddressId = value?.Id; } }
+    private CustomerAddressModel? _deliveryCustomerAddress;
+    /// <summary>
+    /// Read as the matching item of Customer.CustomerAddresses when there is one, so a selection
+    /// bound to that list finds it.
+    /// </summary>
+    public CustomerAddressModel? DeliveryCustomerAddress
+    {
+        get => _deliveryCustomerAddress ??= _entity.DeliveryCustomerAddress == null ? null
+            : Customer?.CustomerAddresses.FirstOrDefault(a => a.Id == _entity.DeliveryCustomerAddress.Id) ?? new CustomerAddressModel(_entity.DeliveryCustomerAddress);
+        set { _deliveryCustomerAddress = value; SetProperty(_entity.DeliveryCustomerAddress, value?.GetEntity(), _entity, (u, n) => u.DeliveryCustomerAddress = n); DeliveryCustomerAddressId = value?.Id; }
+    }
     public Guid? OriginLocationId { get => _entity.OriginLocationId; set => SetProperty(_entity.OriginLocationId, value, _entity, (u, n) => u.OriginLocationId = n); }
     public Location? OriginLocation { get => _entity.OriginLocation; set { SetProperty(_entity.OriginLocation, value, _entity, (u, n) => u.OriginLocation = n); OriginLocationId = value?.Id; } }
     public Guid? DestinationLocationId { get => _entity.DestinationLocationId; set => SetProperty(_entity.DestinationLocationId, value, _entity, (u, n) => u.DestinationLocationId = n); }
@@ -63,6 +81,7 @@ public partial class DocumentModel : BaseEntityModel<Document>
     public BOM? BOM { get => _entity.BOM; set { SetProperty(_entity.BOM, value, _entity, (u, n) => u.BOM = n); BOMId = value?.Id; } }
     public Guid? ProductPackagingId { get => _entity.ProductPackagingId; set => SetProperty(_entity.ProductPackagingId, value, _entity, (u, n) => u.ProductPackagingId = n); }
     public ProductPackaging? ProductPackaging { get => _entity.ProductPackaging; set { SetProperty(_entity.ProductPackaging, value, _entity, (u, n) => u.ProductPackaging = n); ProductPackagingId = value?.Id; } }
+    public DateTime? PromisedDeliveryDate { get => _entity.PromisedDeliveryDate; set => SetProperty(_entity.PromisedDeliveryDate, value, _entity, (u, n) => u.PromisedDeliveryDate = n); }
     public Guid? DriverId { get => _entity.DriverId; set => SetProperty(_entity.DriverId, value, _entity, (u, n) => u.DriverId = n); }
     public Driver? Driver { get => _entity.Driver; set { SetProperty(_entity.Driver, value, _entity, (u, n) => u.Driver = n); DriverId = value?.Id; } }
     public Guid? VehicleId { get => _entity.VehicleId; set => SetProperty(_entity.VehicleId, value, _entity, (u, n) => u.VehicleId = n); }

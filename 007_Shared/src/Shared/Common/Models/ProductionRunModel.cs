@@ -78,6 +78,7 @@ public class ProductionRunModel : BaseEntityModel<ProductionRun>
         }
     }
     public Location? PackingCenterLocation { get => _entity.PackingCenterLocation; set { SetProperty(_entity.PackingCenterLocation, value, _entity, (u, n) => u.PackingCenterLocation = n); _entity.PackingCenterLocationId = value?.Id; } }
+    public Guid? OriginLocationId => _entity.OriginLocationId;
     public Location? OriginLocation { get => _entity.OriginLocation; set { SetProperty(_entity.OriginLocation, value, _entity, (u, n) => u.OriginLocation = n); _entity.OriginLocationId = value?.Id; } }
     public Location? DestinationLocation { get => _entity.DestinationLocation; set { SetProperty(_entity.DestinationLocation, value, _entity, (u, n) => u.DestinationLocation = n); _entity.DestinationLocationId = value?.Id; } }
     public ProductionRunStatus? ProductionRunStatus { get => _entity.ProductionRunStatus; set { SetProperty(_entity.ProductionRunStatus, value, _entity, (u, n) => u.ProductionRunStatus = n); _entity.ProductionRunStatusId = value?.Id; } }

@@ -35,6 +35,7 @@ public partial class ProductionRunProductModel : BaseEntityModel<ProductionRunPr
     }
 
     public Guid? Id => _entity.Id;
+    public Guid? ProductionRunId => _entity.ProductionRunId;
     public DateTime? StartDate { get => _entity.StartDate; set => SetProperty(_entity.StartDate, value, _entity, (u, n) => u.StartDate = n); }
     public DateTime? BestBeforeDate { get => _entity.BestBeforeDate; set => SetProperty(_entity.BestBeforeDate, value, _entity, (u, n) => u.BestBeforeDate = n); }
     public decimal PlannedQuantity { get => _entity.PlannedQuantity; set => SetProperty(_entity.PlannedQuantity, value, _entity, (u, n) => u.PlannedQuantity = n); }
@@ -53,8 +54,26 @@ public partial class ProductionRunProductModel : BaseEntityModel<ProductionRunPr
             SetProperty(_entity.ProductionState, value, _entity, (u, n) => u.ProductionState = n);
             _entity.ProductionStateId = value?.Id;
             OnPropertyChanged(nameof(IsActive));
+            OnPropertyChanged(nameof(StateSortOrder));
+            OnPropertyChanged(nameof(IsNotDraft));
+            OnPropertyChanged(nameof(CanPause));
+            OnPropertyChanged(nameof(CanFinish));
         }
     }
+
+    public int StateSortOrder => _entity.StateSortOrder;
+
+    public bool IsNotDraft => ProductionState?.Code != Entities.ProductionState.DraftCode;
+
+    /// <summary>
+    /// Only a product in progress can be paused.
+    /// </summary>
+    public bool CanPause => ProductionState?.Code == Entities.ProductionState.InProgressCode;
+
+    /// <summary>
+    /// A draft product can be removed and any other one finished, until it is finished or confirmed.
+    /// </summary>
+    public bool CanFinish => ProductionState != null && ProductionState.Code is not (Entities.ProductionState.FinishedCode or Entities.ProductionState.ConfirmedCode);
 
     /// <summary>
     /// Finished, stopped and confirmed products no longer take part in the run.

@@ -1,0 +1,199 @@
+using System.Collections.ObjectModel;
+using System.Windows;
+
+using CloneExtensions;
+
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
+
+using Shared.DI.Infrastructure;
+using Shared.Events;
+using Shared.Events.Interfaces;
+using Shared.Interfaces;
+
+using Shared.Client.ViewModels;
+
+using Shared.Common.Entities;
+using Shared.Common.Filters;
+
+namespace Backoffice.UI.ViewModels;
+
+public partial class CustomerSearchVM : ViewModelBase
+{
+	public Action<bool, Customer?>? RequestClose;
+
+	public Window? Window { get; set; }
+
+	private readonly ICustomerService _customerService;
+	private readonly IEntityEventStore _entityEventStore;
+	private readonly string[] _includes = [];
+	private readonly CustomerFilter? _filter;
+
+	public ObservableCollection<Customer> Items { get; } = new();
+
+	[ObservableProperty]
+	public partial int CurrentPage { get; set; } = 1;
+
+	[ObservableProperty]
+	public partial int TotalPages { get; set; } = 1;
+
+	[ObservableProperty]
+	public partial int PageSize { get; set; } = 250;
+
+	[ObservableProperty]
+	public partial string SearchQuery { get; set; } = string.Empty;
+
+	[ObservableProperty]
+	public partial Customer? SelectedItem { get; set; }
+
+	public CustomerSearchVM(CustomerFilter? filter = null, string[]? includes = null)
+	{
+		_customerService = ServiceLocator.GetRequiredService<ICustomerService>();
+		_entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
+
+		_filter = filter;
+		_includes = includes ?? [];
+
+		_entityEventStore.RegisterHandler<EntityChangedEvent<Customer, Guid>>(evt =>
+		{
+			// Change events that arrive before initialization are ignored, because the first load
+			// already fetches the current data.
+			if (!IsInitialized)
+			{
+				return;
+			}
+
+			// The handler may run off the UI thread, so the refresh goes through the dispatcher
+			// before it touches Items.
+			Application.Current.Dispatcher.BeginInvoke(async () =>
+			{
+				await RefreshItemsAsync();
+			});
+		});
+
+		EnsureInitializedAsync();
+	}
+
+	protected override async Task InitializeAsync()
+	{
+		await RefreshItemsAsync();
+	}
+
+	private async Task RefreshItemsAsync()
+	{
+		// The caller's filter is cloned so a search never changes the instance passed to the
+		// constructor; with no filter a fresh one is used.
+		var currentFilter = _filter?.GetClone() ?? new();
+
+		var finalIncludes = new[] { nameof(Customer.Country) }.Union(_includes).ToArray();
+		var result = await _customerService.GetPaginatedAsync(
+			CurrentPage,
+			PageSize,
+			SearchQuery,
+			currentFilter,
+			finalIncludes
+		);
+
+		Items.Clear();
+		// The service decides the real page, so its value replaces the requested one.
+		CurrentPage = result.CurrentPage;
+		TotalPages = result.TotalPages;
+
+		foreach (var item in result.Items)
+		{
+			Items.Add(item);
+		}
+	}
+
+	[RelayCommand]
+	public async Task Cancel()
+	{
+		RequestClose?.Invoke(false, null);
+		await Task.CompletedTask;
+	}
+
+	[RelayCommand]
+	public async Task Confirm()
+	{
+		// Confirming with no selection does nothing and leaves the dialog open.
+		if (SelectedItem is null)
+		{
+			return;
+		}
+
+		RequestClose?.Invoke(true, SelectedItem);
+		await Task.CompletedTask;
+	}
+
+	[RelayCommand]
+	public async Task GoFirst()
+	{
+		CurrentPage = 1;
+		await RefreshItemsAsync();
+	}
+
+	[RelayCommand]
+	public async Task GoLast()
+	{
+		// -1 asks the service for the last page; the page it actually returns is written back into
+		// CurrentPage afterwards.
+		CurrentPage = -1;
+		await RefreshItemsAsync();
+	}
+
+	[RelayCommand]
+	public async Task GoPrevious()
+	{
+		CurrentPage--;
+		await RefreshItemsAsync();
+	}
+
+	[RelayCommand]
+	public async Task GoNext()
+	{
+		CurrentPage++;
+		await RefreshItemsAsync();
+	}
+
+	[RelayCommand]
+	public async Task GoPage(object page)
+	{
+		CurrentPage = (int)page;
+		await RefreshItemsAsync();
+	}
+
+	[RelayCommand]
+	public async Task Refresh()
+	{
+		await RefreshItemsAsync();
+	}
+
+	[RelayCommand]
+	public async Task GridDoubleClick()
+	{
+		await Confirm();
+	}
+
+	[RelayCommand]
+	public async Task Search()
+	{
+		await RefreshItemsAsync();
+	}
+
+	[RelayCommand]
+	public async Task ClearSearch()
+	{
+		SearchQuery = string.Empty;
+		await RefreshItemsAsync();
+	}
+
+	async partial void OnSearchQueryChanged(string oldValue, string newValue)
+	{
+		if (newValue == oldValue)
+		{
+			return;
+		}
+
+		await RefreshItemsAsync();
+	}
+}
