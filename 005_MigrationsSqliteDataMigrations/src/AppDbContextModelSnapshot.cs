@@ -4727,6 +4727,7 @@ namespace Migrations.Sqlite.Data.Migrations
                         .HasColumnType("TEXT");
 
                     b.Property<int>("ConcurrencyVersion")
+                        .IsConcurrencyToken()
                         .HasColumnType("INTEGER");
 
                     b.Property<DateTime>("CreatedAt")

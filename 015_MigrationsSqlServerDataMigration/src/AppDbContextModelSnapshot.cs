@@ -4727,6 +4727,7 @@ namespace Migrations.SqlServer.Data.Migrations
                         .HasColumnType("uniqueidentifier");
 
                     b.Property<int>("ConcurrencyVersion")
+                        .IsConcurrencyToken()
                         .HasColumnType("int");
 
                     b.Property<DateTime>("CreatedAt")

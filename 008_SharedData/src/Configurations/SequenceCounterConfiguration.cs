@@ -29,6 +29,8 @@ internal class SequenceCounterConfiguration : BaseEntityConfiguration<SequenceCo
 
         builder.Property(l => l.NextNumber).IsRequired();
 
+        builder.Property(l => l.ConcurrencyVersion).IsConcurrencyToken();
+
         // Only counters with IsDeleted = 0 take part. A scope can get a new counter after its old
         // one is soft-deleted.
         builder.HasIndex(x => x.ScopeKeyHash)

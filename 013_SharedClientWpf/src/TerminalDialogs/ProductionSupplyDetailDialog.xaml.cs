@@ -3,6 +3,7 @@ using CommunityToolkit.Mvvm.Input;
 using Shared.Client.Wpf.ViewModels;
 using Shared.Common.Entities;
 using Shared.Common.Enums;
+using Shared.Common.Filters;
 using Shared.Common.Models;
 using Shared.Common.ValueObjects;
 using Shared.DI.Infrastructure;
@@ -189,8 +190,8 @@ namespace Shared.Client.Wpf.TerminalDialogs
             else if (ProductionRunSupplyModel.InfeedType.Code == InfeedTypeCode.Directo)
             {
                 // Direct-infeed producers are limited to the locations of the grader's laying
-                // houses. Houses without a location id are skipped, and the list is empty when
-                // there are none.
+                // houses. Houses without a location id are skipped; with none, the locations of the
+                // packing centre's building are used.
                 var locationIds = _eggGrader.LayingHouses?
                     .Where(x => x.LocationId != null)
                     .Select(x => x.LocationId!.Value)
@@ -202,10 +203,10 @@ namespace Shared.Client.Wpf.TerminalDialogs
                     var parentId = _eggGrader.PackingCenterLocation.ParentId;
                     if (parentId == null)
                     {
-                        _ = _eggGrader.PackingCenterLocation.Id;
+                        parentId = _eggGrader.PackingCenterLocation.Id;
                     }
 
-                    await _locationService.GetAllAsync();
+                    locationIds = (await _locationService.GetAllAsync(filter: new LocationFilter { ParentId = parentId })).Select(l => l.Id!.Value).ToList();
                 }
 
                 var directoSearchDialog = new EggProducerSearchDialog(_eggProductionSystem?.Id, EggProducerTypeCode.PequenaGranjaPostura, locationIds);

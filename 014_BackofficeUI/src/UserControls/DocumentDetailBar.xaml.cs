@@ -1,5 +1,3 @@
-using Backoffice.UI.Commands;
-using Backoffice.UI.Events;
 using Shared.Common.Entities;
 using Shared.Common.Interfaces;
 using Shared.Services;
@@ -8,10 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using Shared.Common;
-using Shared.Common.DomainEvents;
-using Shared.Extensions;
-using Backoffice.UI.Services;
-using Backoffice.UI.Interfaces.Services;
 
 using System.Runtime.CompilerServices;
 

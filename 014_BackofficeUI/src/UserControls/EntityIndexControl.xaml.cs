@@ -13,10 +13,10 @@ namespace Backoffice.UI.UserControls
     public partial class EntityIndexControl : System.Windows.Controls.UserControl
     {
         /// <summary>
-        /// The default given is null for a bool property.
+        /// False unless the host sets it.
         /// </summary>
         public static readonly DependencyProperty ViewModeProperty =
-            DependencyProperty.Register("ViewMode", typeof(bool), typeof(EntityIndexControl), new PropertyMetadata(null));
+            DependencyProperty.Register("ViewMode", typeof(bool), typeof(EntityIndexControl), new PropertyMetadata(false));
         public bool ViewMode
         {
             get => (bool)GetValue(ViewModeProperty);
@@ -45,6 +45,19 @@ namespace Backoffice.UI.UserControls
             // Gives each instance its own list when none is set, so menu items are never shared
             // through a static default.
             MenuItems ??= [];
+        }
+
+        // Builds the grid's columns from the DataContext's ColumnDefinitions, looked up by name like SortCommand.
+        private void UserControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            dataGrid.Columns.Clear();
+            if (e.NewValue?.GetType().GetProperty("ColumnDefinitions")?.GetValue(e.NewValue) is IEnumerable<Shared.Wpf.Common.DataGridColumnModel> columns)
+            {
+                foreach (var column in columns)
+                {
+                    dataGrid.Columns.Add(column.CreateColumn());
+                }
+            }
         }
 
         // Generalized handler for sorting

@@ -145,7 +145,7 @@ public partial class LaneDisplayControl : UserControl
             rect.MouseLeftButtonDown += (s, e) =>
             {
                 this._messageDialogService.Show(string.Format("Lane {0} clicked.", lane.Number), "",
-                    MessageDialogButton.Ok);
+                    MessageDialogButton.OK);
             };
 
             this.canvas.Children.Add(container);

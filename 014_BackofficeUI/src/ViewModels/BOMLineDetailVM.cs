@@ -1,4 +1,3 @@
-using Backoffice.UI.Windows;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Shared.Client.Wpf.BackofficeWindows;

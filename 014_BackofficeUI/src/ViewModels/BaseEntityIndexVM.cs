@@ -11,7 +11,6 @@ using Shared.DI.Infrastructure;
 using Shared.ImportExport.Services;
 using Shared.Ui.Enums;
 using Shared.Ui.Interfaces;
-using Shared.Ui.ViewModels;
 
 namespace Backoffice.UI.ViewModels;
 

@@ -197,7 +197,7 @@ public partial class CarrierDetailVM : ObservableObject
         // the blank-name case, since "---" is not blank.
         if (checkVatResponse.Name == "---")
         {
-            _messageDialogService.Show("Contribuinte inválido", "Dados VIES", MessageDialogButton.Ok,
+            _messageDialogService.Show("Contribuinte inválido", "Dados VIES", MessageDialogButton.OK,
                 MessageDialogIcon.Information);
             return;
         }
@@ -205,7 +205,7 @@ public partial class CarrierDetailVM : ObservableObject
         if (string.IsNullOrWhiteSpace(checkVatResponse.Name))
         {
             _messageDialogService.Show("Dados não disponíveis no VIES", "Dados VIES",
-                MessageDialogButton.Ok, MessageDialogIcon.Information);
+                MessageDialogButton.OK, MessageDialogIcon.Information);
             return;
         }
 
@@ -379,4 +379,14 @@ public partial class CarrierDetailVM : ObservableObject
             return;
         await LoadCarrierAsync(carrier.Id.Value);
     }
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be duplicated.
+    /// </summary>
+    protected bool CanDuplicate() => CarrierModel.Id != null;
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be deleted.
+    /// </summary>
+    protected bool CanDelete() => CarrierModel.Id != null;
 }

@@ -4,7 +4,6 @@ using Shared.Common.Entities;
 using Shared.Common.Models;
 using Shared.Common.Validators;
 using Shared.DI.Infrastructure;
-using Shared.DI.Interfaces;
 using Shared.Interfaces;
 using Shared.Ui.Enums;
 using Shared.Ui.Interfaces;

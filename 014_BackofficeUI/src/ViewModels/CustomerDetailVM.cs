@@ -1,4 +1,5 @@
 using Backoffice.Services;
+using Microsoft.Extensions.Logging;
 using Backoffice.UI.ViewModels;
 using Backoffice.UI.Views;
 using Backoffice.UI.Views.Dialogs;
@@ -7,11 +8,8 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Shared.Client.Interfaces;
 using Shared.Common.Entities;
-using Shared.Common.Entities.Documents.Ennvoicing;
 using Shared.Common.Enums;
-using Shared.Common.Helpers;
 using Shared.Common.Interfaces;
-using Shared.Common.Logging;
 using Shared.Common.Models;
 using Shared.Common.Validators;
 using Shared.DI.Infrastructure;
@@ -485,5 +483,15 @@ namespace Backoffice.UI.ViewModels
         }
 
 
+
+        /// <summary>
+        /// Only a stored record (one with an Id) can be duplicated.
+        /// </summary>
+        protected bool CanDuplicate() => CustomerModel.Id != null;
+
+        /// <summary>
+        /// Only a stored record (one with an Id) can be deleted.
+        /// </summary>
+        protected bool CanDelete() => CustomerModel.Id != null;
     }
 }

@@ -9,13 +9,11 @@ using Backoffice.UI.Views.Dialogs;
 using CloneExtensions;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Shared.Attributes;
 using Shared.Client.Interfaces;
 using Shared.Client.Managers;
 using Shared.Client.Wpf.BackofficeWindows;
 using Shared.Common;
 using Shared.Common.Entities;
-using Shared.Common.Extensions;
 using Shared.Common.Filters;
 using Shared.Common.Models;
 using Shared.Common.Validators;
@@ -78,7 +76,6 @@ public partial class DocumentECDetailVM : ObservableValidator
      NotifyCanExecuteChangedFor(nameof(PrintDocumentCommand)),
      NotifyPropertyChangedFor(nameof(IsEditMode)),
      NotifyPropertyChangedFor(nameof(DocumentTitle))]
-     [ObservableExposedProperty]
     private DocumentModel documentModel = new();
 
     [ObservableProperty] private ObservableCollection<DocumentStatus> documentStatuses = new();
@@ -901,4 +898,14 @@ public partial class DocumentECDetailVM : ObservableValidator
             await LoadDocumentAsync(document.Id!.Value);
         }
     }
+
+    /// <summary>
+    /// True while a stored document is shown (it has an Id), false for a new one.
+    /// </summary>
+    public bool IsEditMode => DocumentModel.Id != null;
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be duplicated.
+    /// </summary>
+    protected bool CanDuplicate() => DocumentModel.Id != null;
 }

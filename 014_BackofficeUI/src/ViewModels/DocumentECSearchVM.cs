@@ -11,11 +11,8 @@ using GongSolutions.Wpf.DragDrop;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Common.Models;
-using Shared.Events.Contracts;
-using Shared.Events.Enums;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
-using Shared.Services.Data;
 using Shared.Ui.Enums;
 using Shared.Ui.Interfaces;
 

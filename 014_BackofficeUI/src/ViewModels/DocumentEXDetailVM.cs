@@ -1254,4 +1254,14 @@ public partial class DocumentEXDetailVM : ObservableObject
     }
     #endregion
 
+
+    /// <summary>
+    /// True while a stored document is shown (it has an Id), false for a new one.
+    /// </summary>
+    public bool IsEditMode => DocumentModel.Id != null;
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be duplicated.
+    /// </summary>
+    protected bool CanDuplicate() => DocumentModel.Id != null;
 }

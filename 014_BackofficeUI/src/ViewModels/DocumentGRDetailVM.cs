@@ -952,5 +952,20 @@ namespace Backoffice.UI.ViewModels
             }
             await LoadDocumentAsync(document.Id!.Value);
         }
+
+        /// <summary>
+        /// True while a stored document is shown (it has an Id), false for a new one.
+        /// </summary>
+        public bool IsEditMode => DocumentModel.Id != null;
+
+        /// <summary>
+        /// Only a stored record (one with an Id) can be duplicated.
+        /// </summary>
+        protected bool CanDuplicate() => DocumentModel.Id != null;
+
+        /// <summary>
+        /// Only a stored record (one with an Id) can be deleted.
+        /// </summary>
+        protected bool CanDelete() => DocumentModel.Id != null;
     }
 }

@@ -4,7 +4,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 
 using Shared.Common.Entities;
-using Shared.Common.Enumerations;
 using Shared.Common.Filters;
 using Shared.Events;
 using Shared.Events.Interfaces;

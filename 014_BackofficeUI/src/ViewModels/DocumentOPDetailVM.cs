@@ -1,4 +1,3 @@
-using Backoffice.UI.ViewModels.Base;
 using Backoffice.UI.Views;
 using CloneExtensions;
 using Microsoft.Extensions.Logging;

@@ -1,9 +1,7 @@
 using System.Collections.ObjectModel;
 using Backoffice.UI.Views;
-using Backoffice.UI.Views.Windows;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Shared.Common.Common;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Events;

@@ -6,7 +6,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Text;
 using Shared.Client.Managers;
-using Shared.Client.Wpf.BackofficeViews;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Common.Models;
@@ -15,7 +14,6 @@ using Shared.DI.Infrastructure;
 using Shared.Client.Wpf.BackofficeWindows;
 using Shared.Common.Validators;
 using Shared.Common;
-using Shared.Events.Domain.Events;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
 using System.Windows;
@@ -928,4 +926,14 @@ public partial class DocumentRFDetailVM : ObservableValidator
         }
         await LoadDocumentAsync(document.Id!.Value);
     }
+
+    /// <summary>
+    /// True while a stored document is shown (it has an Id), false for a new one.
+    /// </summary>
+    public bool IsEditMode => DocumentModel.Id != null;
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be duplicated.
+    /// </summary>
+    protected bool CanDuplicate() => DocumentModel.Id != null;
 }

@@ -1,6 +1,3 @@
-using Backoffice.UI.Dialogs.Dispose;
-using Backoffice.UI.Dialogs.ImportExport;
-using Backoffice.UI.Dialogs.Settings;
 using Backoffice.UI.Views;
 using Backoffice.UI.Views.Dialogs;
 using CloneExtensions;
@@ -15,15 +12,12 @@ using Shared.Common.Filters;
 using Shared.Common.Models;
 using Shared.Common.Validators;
 using Shared.DI.Infrastructure;
-using Shared.Events.Framework;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
 using Shared.Ui.Enums;
 using Shared.Ui.Interfaces;
-using Shared.Ui.Wpf.Dialogs;
 using Shared.Util;
 using Shared.Wpf.GroupDescriptions;
-using Shared.Wpf.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -1128,7 +1122,7 @@ namespace Backoffice.UI.ViewModels
                     dl.OrderedQuantity > 0m && dl.OrderedQuantity > (dl.DocumentLineAllocations ?? new List<DocumentLineAllocation>()).Sum(dla => dla.Quantity));
                 if (anyDocumentLineUnsatisfied)
                 {
-                    var cancelCloseDocumentAnswer = _messageDialogService.Show("Existem linha não satisfeitas\n Tem a certeza que quer fechar o documento?", "Confirmação", MessageDialogButton.ConfirmCancel, MessageDialogIcon.Alert);
+                    var cancelCloseDocumentAnswer = _messageDialogService.Show("Existem linha não satisfeitas\n Tem a certeza que quer fechar o documento?", "Confirmação", MessageDialogButton.OKCancel, MessageDialogIcon.Warning);
                     if (cancelCloseDocumentAnswer == MessageDialogResult.Cancel)
                         return false;
                 }
@@ -1187,7 +1181,7 @@ namespace Backoffice.UI.ViewModels
         [RelayCommand(CanExecute = nameof(CanCancelDocument))]
         public async Task CancelDocument()
         {
-            var answer = _messageDialogService.Show("Tem a certeza que quer cancelar este documento?\nEsta ação não pode ser anulada.", "Confirmação", MessageDialogButton.YesCancel , MessageDialogIcon.Alert);
+            var answer = _messageDialogService.Show("Tem a certeza que quer cancelar este documento?\nEsta ação não pode ser anulada.", "Confirmação", MessageDialogButton.YesNo , MessageDialogIcon.Warning);
             if (answer != MessageDialogResult.Yes)
                 return;
 
@@ -1228,7 +1222,7 @@ namespace Backoffice.UI.ViewModels
             if (!DocumentModel.Id.HasValue)
                 return;
 
-            var answer = _messageDialogService.Show("Tem a certeza que quer cancelar este documento?", "Confirmação", MessageDialogButton.YesCancel, MessageDialogIcon.Alert);
+            var answer = _messageDialogService.Show("Tem a certeza que quer cancelar este documento?", "Confirmação", MessageDialogButton.YesNo, MessageDialogIcon.Warning);
             if (answer != MessageDialogResult.Yes)
                 return;
 
@@ -1327,5 +1321,15 @@ namespace Backoffice.UI.ViewModels
 
             await Task.CompletedTask;
         }
+
+        /// <summary>
+        /// True while a stored document is shown (it has an Id), false for a new one.
+        /// </summary>
+        public bool IsEditMode => DocumentModel.Id != null;
+
+        /// <summary>
+        /// Only a stored record (one with an Id) can be duplicated.
+        /// </summary>
+        protected bool CanDuplicate() => DocumentModel.Id != null;
     }
 }

@@ -2,7 +2,6 @@ using Backoffice.UI.Views;
 using Shared.Client.Wpf.BackofficeWindows;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Shared.Client.Abstractions;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Events.Interfaces;

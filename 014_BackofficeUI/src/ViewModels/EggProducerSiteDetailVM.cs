@@ -187,7 +187,7 @@ public partial class EggProducerSiteDetailVM : ObservableObject
     private async Task Delete()
     {
         if (_messageDialogService.Show("Confirmação", "Tem a certeza que quer apagar este estabelecimento de postura?",
-                MessageDialogButton.YesCancel, MessageDialogIcon.Question) != MessageDialogResult.Yes)
+                MessageDialogButton.YesNo, MessageDialogIcon.Question) != MessageDialogResult.Yes)
         {
             return;
         }
@@ -450,4 +450,14 @@ public partial class EggProducerSiteDetailVM : ObservableObject
     }
     #endregion
 
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be duplicated.
+    /// </summary>
+    protected bool CanDuplicate() => EggProducerSiteModel.Id != null;
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be deleted.
+    /// </summary>
+    protected bool CanDelete() => EggProducerSiteModel.Id != null;
 }

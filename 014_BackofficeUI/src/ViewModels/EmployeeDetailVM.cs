@@ -2,11 +2,8 @@ using Backoffice.UI.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Shared.Client.Interfaces;
-using Shared.Client.Models;
 using Shared.Common;
-using Shared.Common.Criterias;
 using Shared.Common.Entities;
-using Shared.Common.Extensions;
 using Shared.Common.Models;
 using Shared.Common.Validators;
 using Shared.DI.Infrastructure;
@@ -375,4 +372,14 @@ public partial class EmployeeDetailVM : ObservableObject
             newValue.PropertyChanged += EmployeeModel_PropertyChanged;
         }
     }
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be duplicated.
+    /// </summary>
+    protected bool CanDuplicate() => EmployeeModel.Id != null;
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be deleted.
+    /// </summary>
+    protected bool CanDelete() => EmployeeModel.Id != null;
 }

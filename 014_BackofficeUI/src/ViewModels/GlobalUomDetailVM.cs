@@ -1,4 +1,3 @@
-using Backoffice.UI.Services;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Data.Entities.Enums;
@@ -145,19 +144,19 @@ namespace Backoffice.UI.ViewModels
         {
             if (UomModel.Category == null)
             {
-                _messageDialogService.Show("Categoria inválida ou vazia", "Erro Validação", MessageDialogButton.Ok, MessageDialogIcon.Warning);
+                _messageDialogService.Show("Categoria inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Warning);
                 return false;
             }
 
             if (string.IsNullOrWhiteSpace(UomModel.Abbreviation))
             {
-                _messageDialogService.Show("Abreviatura inválida ou vazia", "Erro Validação", MessageDialogButton.Ok, MessageDialogIcon.Warning);
+                _messageDialogService.Show("Abreviatura inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Warning);
                 return false;
             }
 
             if (UomModel.Factor <= 0)
             {
-                _messageDialogService.Show("Fator de Conversão inválido ou vazio", "Erro Validação", MessageDialogButton.Ok, MessageDialogIcon.Warning);
+                _messageDialogService.Show("Fator de Conversão inválido ou vazio", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Warning);
                 return false;
             }
 
@@ -173,7 +172,7 @@ namespace Backoffice.UI.ViewModels
             // comparison is exact and case-sensitive.
             if (uomWithSameAbbreviation != null && uomWithSameAbbreviation.Id != UomModel.Id)
             {
-                _messageDialogService.Show("Abreviatura já existe", "Erro Validação", MessageDialogButton.Ok, MessageDialogIcon.Warning);
+                _messageDialogService.Show("Abreviatura já existe", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Warning);
                 return false;
             }
 
@@ -187,13 +186,13 @@ namespace Backoffice.UI.ViewModels
             {
                 if (!categoryUoms.Any(u => u.IsReferenceUnit ))
                 {
-                    _messageDialogService.Show("Categoria não tem nenhuma unidade de referência", "Erro Validação", MessageDialogButton.Ok, MessageDialogIcon.Warning);
+                    _messageDialogService.Show("Categoria não tem nenhuma unidade de referência", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Warning);
                     return false;
                 }
             }
             else if (categoryUoms.Any(u => u.IsReferenceUnit && u.Id != UomModel.Id))
             {
-                _messageDialogService.Show("Categoria já tem uma unidade de referência", "Erro Validação", MessageDialogButton.Ok, MessageDialogIcon.Warning);
+                _messageDialogService.Show("Categoria já tem uma unidade de referência", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Warning);
                 return false;
             }
 
@@ -221,7 +220,7 @@ namespace Backoffice.UI.ViewModels
 				// Reloading with the returned Id shows the stored state. Replacing UomModel
 				// re-evaluates Duplicate and Delete.
 				await LoadUomAsync(uomId);
-				_messageDialogService.Show(message, "Successo", MessageDialogButton.Ok, MessageDialogIcon.Information);
+				_messageDialogService.Show(message, "Successo", MessageDialogButton.OK, MessageDialogIcon.Information);
 			}
 			catch (Exception ex)
 			{
@@ -264,7 +263,7 @@ namespace Backoffice.UI.ViewModels
             }
             catch (Exception ex)
             {
-                _messageDialogService.Show("Erro ao apagar unidade: " + ex.Message, "Apagar Unidade", MessageDialogButton.Ok, MessageDialogIcon.Warning);
+                _messageDialogService.Show("Erro ao apagar unidade: " + ex.Message, "Apagar Unidade", MessageDialogButton.OK, MessageDialogIcon.Warning);
             }
         }
 
@@ -309,5 +308,10 @@ namespace Backoffice.UI.ViewModels
             if (uom != null && uom.Id != UomModel.Id)
                 await LoadUomAsync(uom.Id!.Value);
         }
+
+        /// <summary>
+        /// Only a stored record (one with an Id) can be duplicated.
+        /// </summary>
+        protected bool CanDuplicate() => UomModel.Id != null;
     }
 }

@@ -6,26 +6,15 @@ using System.Windows;
 using System.Windows.Controls;
 using Shared.Common;
 using Shared.Common.Entities;
-using Shared.Common.Constants;
-using Shared.Common.Core.Data.Filters;
-using Shared.Common.Extensions;
-using Shared.Common.Utils;
 using Shared.Common.ValueObjects;
-using Shared.Common.ViewModels;
-using Shared.DataAccess.Repositories;
-using Shared.DataAccess.Services;
 using Shared.DI.Infrastructure;
-using Shared.ImportExport.Interfaces;
 using Shared.Interfaces;
-using Shared.Ui.Dialogs.MessageDialog;
 using Shared.Ui.Enums;
 using Shared.Ui.Interfaces;
 using System.Text.Json;
 using Backoffice.UI.Views;
-using Shared.Ui.Messages;
 using Microsoft.Win32;
 using CommunityToolkit.Mvvm.Messaging;
-using Shared.Ui.Dialogs;
 
 namespace Backoffice.UI.ViewModels
 {
@@ -197,7 +186,7 @@ namespace Backoffice.UI.ViewModels
     private async Task Delete()
     {
       var args = _messageDialogService.Show("Tem a certeza que quer apagar este tipo de unidade de manuseamento?",
-        "Confirmação", MessageDialogButton.OKCancel, MessageDialogIcon.Quest);
+        "Confirmação", MessageDialogButton.OKCancel, MessageDialogIcon.Question);
 
       // Cancel or closing the dialog both abort the delete.
       if (args != MessageDialogResult.OK) return;
@@ -268,5 +257,15 @@ namespace Backoffice.UI.ViewModels
       await LoadHandlingUnitTypeAsync((Guid)entity.Id!);
     }
 
+
+        /// <summary>
+        /// Only a stored record (one with an Id) can be duplicated.
+        /// </summary>
+        protected bool CanDuplicate() => HandlingUnitTypeModel.Id != null;
+
+        /// <summary>
+        /// Only a stored record (one with an Id) can be deleted.
+        /// </summary>
+        protected bool CanDelete() => HandlingUnitTypeModel.Id != null;
   }
 }

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Backoffice.UI.Messages.Default;
 using Backoffice.UI.Views;
 using CommunityToolkit.Mvvm.Messaging;
 using Shared.Common.Entities;

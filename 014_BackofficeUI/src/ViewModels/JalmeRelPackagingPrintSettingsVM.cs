@@ -1,10 +1,8 @@
-using Backoffice.UI.Interfaces;
 using Shared.Client.Interfaces;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Common.Models;
 using Shared.DI.Infrastructure;
-using Shared.DI.Interfaces;
 using Shared.Interfaces;
 using Shared.Ui.Enums;
 using Shared.Ui.Interfaces;

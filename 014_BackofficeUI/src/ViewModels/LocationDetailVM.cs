@@ -1,5 +1,4 @@
 using Backoffice.UI.Views;
-using Shared.Client.Factories;
 using Shared.Common;
 using Shared.Common.Entities;
 using Shared.Common.Enums;
@@ -471,4 +470,14 @@ public partial class LocationDetailVM : ObservableObject
         }
         await LoadLocationAsync(location.Id!.Value);
     }
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be duplicated.
+    /// </summary>
+    protected bool CanDuplicate() => LocationModel.Id != null;
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be deleted.
+    /// </summary>
+    protected bool CanDelete() => LocationModel.Id != null;
 }

@@ -566,4 +566,14 @@ public partial class PackSpecDetailVM : ObservableObject
     }
 
     #endregion
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be duplicated.
+    /// </summary>
+    protected bool CanDuplicate() => PackSpecModel.Id != null;
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be deleted.
+    /// </summary>
+    protected bool CanDelete() => PackSpecModel.Id != null;
 }

@@ -71,7 +71,7 @@ public partial class PackSpecMaterialDetailVM : ObservableObject
         catch (Exception ex)
         {
             _messageDialogService.Show(ex.Message, "",
-                MessageDialogButton.Ok, MessageDialogIcon.Information);
+                MessageDialogButton.OK, MessageDialogIcon.Information);
         }
     }
 

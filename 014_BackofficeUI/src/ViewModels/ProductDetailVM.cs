@@ -1316,7 +1316,7 @@ public partial class ProductDetailVM : ObservableObject
     [RelayCommand(CanExecute = nameof(CanDelete))]
     private async Task Delete()
     {
-        if (_messageDialogService.Show("Tem a certeza que quer apagar este produto?", "Confirmação", MessageDialogButton.CancelYesNo, MessageDialogIcon.Question) != MessageDialogResult.Yes)
+        if (_messageDialogService.Show("Tem a certeza que quer apagar este produto?", "Confirmação", MessageDialogButton.YesNoCancel, MessageDialogIcon.Question) != MessageDialogResult.Yes)
         {
             return;
         }
@@ -1395,4 +1395,14 @@ public partial class ProductDetailVM : ObservableObject
     }
 
     #endregion
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be duplicated.
+    /// </summary>
+    protected bool CanDuplicate() => ProductModel.Id != null;
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be deleted.
+    /// </summary>
+    protected bool CanDelete() => ProductModel.Id != null;
 }

@@ -85,7 +85,7 @@ namespace Backoffice.UI.ViewModels
             // Only exactly zero is rejected here; negative quantities pass this check.
             if(ProductHandlingUnitTypeMappingModel.Quantity == 0)
             {
-                _messageDialogService.Show("Quantidade inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Attention);
+                _messageDialogService.Show("Quantidade inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Warning);
                 return false;
             }
 
@@ -93,13 +93,13 @@ namespace Backoffice.UI.ViewModels
             // per save attempt.
             if (ProductHandlingUnitTypeMappingModel.HandlingUnitType == null)
             {
-                _messageDialogService.Show("Unidade de Manuseamento inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Attention);
+                _messageDialogService.Show("Unidade de Manuseamento inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Warning);
                 return false;
             }
 
             if (ProductHandlingUnitTypeMappingModel.UOM == null)
             {
-                _messageDialogService.Show("Unidade de Medida inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Attention);
+                _messageDialogService.Show("Unidade de Medida inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Warning);
                 return false;
             }
 

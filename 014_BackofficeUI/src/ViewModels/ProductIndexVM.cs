@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
-using Backoffice.UI.Services;
 using Backoffice.UI.Views;
 using Backoffice.UI.Views.Dialogs;
 using CommunityToolkit.Mvvm.ComponentModel;

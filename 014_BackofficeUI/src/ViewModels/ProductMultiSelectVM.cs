@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Backoffice.UI.Assets;
 using Backoffice.UI.Common;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
@@ -15,7 +14,6 @@ using Shared.Events;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
 using Shared.Ui.Interfaces;
-using static Backoffice.UI.Common.Helpers.Debug;
 #pragma warning disable CS0169, CS0649, CA2263 // Property(ies) not generated correctly
 
 namespace Backoffice.UI.ViewModels

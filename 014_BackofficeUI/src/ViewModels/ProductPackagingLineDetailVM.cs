@@ -205,8 +205,8 @@ namespace Backoffice.UI.ViewModels
             if (productPackagingLine.Product == null)
             {
                 _messageDialogService.Show(
-                    message: "Produto inválido ou vazio",
-                    title: "Erro Validação",
+                    messageBoxText: "Produto inválido ou vazio",
+                    caption: "Erro Validação",
                     button: MessageDialogButton.OK,
                     icon: MessageDialogIcon.Error);
                 return false;
@@ -216,8 +216,8 @@ namespace Backoffice.UI.ViewModels
             if (productPackagingLine.Quantity <= 0)
             {
                 _messageDialogService.Show(
-                    message: "Quantidade inválida ou vazia",
-                    title: "Erro Validação",
+                    messageBoxText: "Quantidade inválida ou vazia",
+                    caption: "Erro Validação",
                     button: MessageDialogButton.OK,
                     icon: MessageDialogIcon.Error);
                 return false;
@@ -226,8 +226,8 @@ namespace Backoffice.UI.ViewModels
             if (productPackagingLine.UOM == null)
             {
                 _messageDialogService.Show(
-                    message: "Unidade inválida ou vazia",
-                    title: "Erro Validação",
+                    messageBoxText: "Unidade inválida ou vazia",
+                    caption: "Erro Validação",
                     button: MessageDialogButton.OK,
                     icon: MessageDialogIcon.Error);
                 return false;

@@ -273,5 +273,10 @@ namespace Backoffice.UI.ViewModels
             if (uom == null || uom.Id == UomModel.Id) return;
             await LoadUomAsync(uom.Id!.Value);
         }
+
+        /// <summary>
+        /// Only a stored record (one with an Id) can be duplicated.
+        /// </summary>
+        protected bool CanDuplicate() => UomModel.Id != null;
     }
 }

@@ -11,7 +11,6 @@ using Shared.Interfaces;
 using Shared.Events.Interfaces;
 using Shared.Events;
 using System.Windows;
-using Backoffice.UI.Common.Messages;
 using System.Collections.ObjectModel;
 using Shared.Common.Enums;
 

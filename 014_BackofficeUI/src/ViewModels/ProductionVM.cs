@@ -1,4 +1,3 @@
-using Backoffice.UI.Assets;
 using Backoffice.UI.Common;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;

@@ -237,5 +237,15 @@ namespace Backoffice.UI.ViewModels
             await LoadSeriesAsync(last.Id.Value);
         }
         #endregion
+
+        /// <summary>
+        /// Only a stored record (one with an Id) can be duplicated.
+        /// </summary>
+        protected bool CanDuplicate() => SeriesModel.Id != null;
+
+        /// <summary>
+        /// Only a stored record (one with an Id) can be deleted.
+        /// </summary>
+        protected bool CanDelete() => SeriesModel.Id != null;
     }
 }

@@ -5,7 +5,6 @@ using Backoffice.UI.Views;
 using Backoffice.UI.Views.Dialogs;
 using Shared.Common;
 using Shared.Common.Entities;
-using Shared.Common.Extensions;
 using Shared.Common.Filters;
 using Shared.Common.Interfaces;
 using Shared.Common.Models;
@@ -23,7 +22,6 @@ using Shared.Client.Interfaces;
 using Shared.Common.Enums;
 using Shared.DI.Infrastructure;
 using Shared.Ui;
-using Shared.Util.Config;
 
 namespace Backoffice.UI.ViewModels;
 
@@ -533,4 +531,14 @@ public partial class SupplierDetailVM : ObservableObject
 
         await LoadSupplierAsync(last.Id!.Value);
     }
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be duplicated.
+    /// </summary>
+    protected bool CanDuplicate() => SupplierModel.Id != null;
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be deleted.
+    /// </summary>
+    protected bool CanDelete() => SupplierModel.Id != null;
 }

@@ -883,4 +883,14 @@ public partial class TerminalDetailVM : ViewModelBase
         if (item is null || item.Id == TerminalModel.Id) return;
         await LoadTerminalAsync(item.Id!.Value);
     }
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be duplicated.
+    /// </summary>
+    protected bool CanDuplicate() => TerminalModel.Id != null;
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be deleted.
+    /// </summary>
+    protected bool CanDelete() => TerminalModel.Id != null;
 }

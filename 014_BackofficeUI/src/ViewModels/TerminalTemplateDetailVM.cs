@@ -2,8 +2,6 @@ using System.Collections.ObjectModel;
 using System.Text;
 using System.Windows;
 using System.Windows.Data;
-using Backoffice.UI.Models;
-using Backoffice.UI.Windows;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using GongSolutions.Wpf.DragDrop;
@@ -450,4 +448,14 @@ public partial class TerminalTemplateDetailVM : CommunityToolkit.Mvvm.ComponentM
         await LoadTerminalTemplateAsync(last.Id!.Value);
     }
     #endregion
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be duplicated.
+    /// </summary>
+    protected bool CanDuplicate() => TerminalTemplateModel.Id != null;
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be deleted.
+    /// </summary>
+    protected bool CanDelete() => TerminalTemplateModel.Id != null;
 }

@@ -6,7 +6,6 @@ using Shared.DI.Infrastructure;
 using Shared.Events;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
-using Shared.Ui.Helpers;
 using Shared.Ui.Interfaces;
 using System;
 using System.Collections.ObjectModel;

@@ -148,7 +148,7 @@ public partial class UserDetailVM : ObservableObject
             // Reloading from the service puts the saved Id into UserModel, so a later save updates
             // instead of inserting again. It also clears the typed password.
             await LoadUserAsync(id);
-            _messageDialogService.Show(message, "Successo", icon: Shared.Ui.Enums.MessageDialogIcon.Info);
+            _messageDialogService.Show(message, "Successo", icon: Shared.Ui.Enums.MessageDialogIcon.Information);
         }
         catch (Exception ex) {
             var sb = new System.Text.StringBuilder();
@@ -232,4 +232,14 @@ public partial class UserDetailVM : ObservableObject
             await LoadUserAsync(last.Id!.Value);
         }
     }
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be duplicated.
+    /// </summary>
+    protected bool CanDuplicate() => UserModel.Id != null;
+
+    /// <summary>
+    /// Only a stored record (one with an Id) can be deleted.
+    /// </summary>
+    protected bool CanDelete() => UserModel.Id != null;
 }

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using System.Windows;
 
 using Backoffice.Factories;
-using Backoffice.UI.Services;
 
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;

@@ -248,5 +248,15 @@ namespace Backoffice.UI.ViewModels
             await LoadVehicleAsync(vehicleFound.Id.Value);
         }
         #endregion
+
+        /// <summary>
+        /// Only a stored record (one with an Id) can be duplicated.
+        /// </summary>
+        protected bool CanDuplicate() => VehicleModel.Id != null;
+
+        /// <summary>
+        /// Only a stored record (one with an Id) can be deleted.
+        /// </summary>
+        protected bool CanDelete() => VehicleModel.Id != null;
     }
 }

@@ -7,7 +7,6 @@ using Shared.Common;
 using Shared.Events;
 using Shared.Common.Entities;
 using Shared.Common.Interfaces;
-using Shared.Extensions;
 using Shared.Interfaces;
 using Shared.Events.Interfaces;
 using Shared.Ui.Interfaces;

@@ -16,7 +16,7 @@ namespace Backoffice.UI.Views
             _viewModel = new DocumentGTDetailVM(documentId);
             _viewModel.Window = this;
             DataContext = _viewModel;
-            // Unlike in the GR window, DataGrid_EndOfLineReachedAsync is not subscribed here.
+            // Unlike in the GR window, DataGrid_EndOfLineReachedAsync is wired in the XAML, not here.
             _viewModel.RequestClose += ViewModel_RequestClose;
         }
         private void ViewModel_RequestClose()

@@ -1,4 +1,3 @@
-using Backoffice.UI.Components;
 using Backoffice.UI.ViewModels;
 using Shared.Common.Entities;
 using Shared.Wpf.Components;

@@ -4,7 +4,7 @@ using Shared.Common.Filters;
 
 namespace Shared.Interfaces;
 
-[PolyType.GenerateShape]
+[PolyType.GenerateShape(IncludeMethods = PolyType.MethodShapeFlags.PublicInstance)]
 public partial interface IApiHub
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using Backoffice.Configuration;
 using Backoffice.Factories;
 using Backoffice.Hubs;
-using Backoffice.Interfaces;
 using Backoffice.Services;
 using Backoffice.UI.UserControls;
 using Backoffice.UI.ViewModels;
@@ -33,12 +32,10 @@ using Shared.Common.Enums;
 using Shared.Common.Services;
 using Shared.Events.Interfaces;
 using Shared.Events.Services;
-using Shared.Extensions;
 using Shared.Common.Interfaces;
 using Shared.Interfaces;
 using Shared.Services;
 using Shared.Common.Entities;
-using Shared.Client.Extensions;
 using Shared.Ui.Interfaces;
 using Shared.Wpf.Helper;
 using Shared.Wpf.Managers;
@@ -115,7 +112,7 @@ public static class ServiceConfiguration
       return new AppHelperService(
         Shared.Common.Enums.ApplicationType.Frontoffice,
         velopackLocator.CurrentlyInstalledVersion != null,
-        velopackLocator.CurrentlyInstalledVersion);
+        velopackLocator.CurrentlyInstalledVersion == null ? null : NuGet.Versioning.SemanticVersion.Parse(velopackLocator.CurrentlyInstalledVersion.ToString()));
     });
     // Transient, so a new release service is created on each resolve.
     services.AddTransient<ApiReleaseService>();

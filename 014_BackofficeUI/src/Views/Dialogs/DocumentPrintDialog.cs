@@ -130,8 +130,8 @@ public partial class DocumentPrintDialog : BackofficeWindow
             return;
         }
 
-        // Always one copy, never marked as an invoice copy; the dialog stays open afterwards.
-        await _documentPrintingService.PrintDocument(_documentId, SelectedPrinter, SelectedReport.Id, copies: 1, isInvoiceCopy: false);
+        // Always one copy; the dialog stays open afterwards.
+        await _documentPrintingService.PrintDocument(_documentId, SelectedPrinter, SelectedReport.Id, numCopies: 1);
     }
 
     private bool CanConfirm()

@@ -9,14 +9,12 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Caching.Memory;
 using Microsoft.Extensions.DependencyInjection;
 using Shared.Common;
-using Shared.Common.Requests;
 using Shared.Common.Validators;
 using Shared.DI.Infrastructure;
 using Shared.Ui;
 using Shared.Ui.Interfaces;
 using Shared.Wpf.Components;
 using Shared.Wpf.Interfaces;
-using Shared.Wpf.Services;
 using Task = System.Threading.Tasks.Task;
 
 namespace Backoffice.UI.Views.Dialogs

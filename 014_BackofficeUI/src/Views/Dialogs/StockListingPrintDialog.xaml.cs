@@ -112,7 +112,8 @@ public partial class StockListingPrintDialog : BackofficeWindow
             PrinterType.Backoffice,
             SelectedPrinter,
             null,
-            SelectedReport.Id
+            SelectedReport.Id,
+            1
         );
         // Setting DialogResult on a modal window closes it.
         DialogResult = true;
