@@ -1545,6 +1545,768 @@ namespace Migrations.Sqlite.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("DocumentTypeDocumentStatusMappings");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000101"),
+                            AllowEdit = true,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("88024af3-02ef-4fed-a2bb-aced6d21d6a6"),
+                            DocumentTypeId = new Guid("494c21e5-a289-430d-9c6b-cc152906fe3d"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = true,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 1,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000104"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"),
+                            DocumentTypeId = new Guid("494c21e5-a289-430d-9c6b-cc152906fe3d"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = true,
+                            MovesStockOut = true,
+                            SortOrder = 4,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000105"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("5d435218-b277-40f2-9d4d-97fe58008188"),
+                            DocumentTypeId = new Guid("494c21e5-a289-430d-9c6b-cc152906fe3d"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 5,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000201"),
+                            AllowEdit = true,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("88024af3-02ef-4fed-a2bb-aced6d21d6a6"),
+                            DocumentTypeId = new Guid("e2317d70-68fd-4f8c-99bc-98e16a0fbb7c"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = true,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 1,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000204"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"),
+                            DocumentTypeId = new Guid("e2317d70-68fd-4f8c-99bc-98e16a0fbb7c"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = true,
+                            MovesStockOut = false,
+                            SortOrder = 4,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000205"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("5d435218-b277-40f2-9d4d-97fe58008188"),
+                            DocumentTypeId = new Guid("e2317d70-68fd-4f8c-99bc-98e16a0fbb7c"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 5,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000301"),
+                            AllowEdit = true,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("88024af3-02ef-4fed-a2bb-aced6d21d6a6"),
+                            DocumentTypeId = new Guid("a1bfca22-4622-489a-8cd7-af398c983009"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = true,
+                            MovesIncoming = false,
+                            MovesOutgoing = true,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 1,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000302"),
+                            AllowEdit = false,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("ba9abdb2-f8fb-48b9-85d6-8df26a3c8d24"),
+                            DocumentTypeId = new Guid("a1bfca22-4622-489a-8cd7-af398c983009"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = true,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 2,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000304"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"),
+                            DocumentTypeId = new Guid("a1bfca22-4622-489a-8cd7-af398c983009"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 4,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000305"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("5d435218-b277-40f2-9d4d-97fe58008188"),
+                            DocumentTypeId = new Guid("a1bfca22-4622-489a-8cd7-af398c983009"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 5,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000401"),
+                            AllowEdit = true,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("88024af3-02ef-4fed-a2bb-aced6d21d6a6"),
+                            DocumentTypeId = new Guid("5b6c87dd-55c7-49f3-a0ce-b2131d09a190"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = true,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 1,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000404"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"),
+                            DocumentTypeId = new Guid("5b6c87dd-55c7-49f3-a0ce-b2131d09a190"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = true,
+                            SortOrder = 4,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000405"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("5d435218-b277-40f2-9d4d-97fe58008188"),
+                            DocumentTypeId = new Guid("5b6c87dd-55c7-49f3-a0ce-b2131d09a190"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 5,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000501"),
+                            AllowEdit = true,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("88024af3-02ef-4fed-a2bb-aced6d21d6a6"),
+                            DocumentTypeId = new Guid("705915e7-5ee3-485d-9efb-f2856df97ce8"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = true,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 1,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000504"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"),
+                            DocumentTypeId = new Guid("705915e7-5ee3-485d-9efb-f2856df97ce8"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = true,
+                            MovesStockOut = false,
+                            SortOrder = 4,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000505"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("5d435218-b277-40f2-9d4d-97fe58008188"),
+                            DocumentTypeId = new Guid("705915e7-5ee3-485d-9efb-f2856df97ce8"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 5,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000601"),
+                            AllowEdit = true,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("88024af3-02ef-4fed-a2bb-aced6d21d6a6"),
+                            DocumentTypeId = new Guid("9a8d35a9-db03-4725-9e34-f01ff85d696d"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = true,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 1,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000604"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"),
+                            DocumentTypeId = new Guid("9a8d35a9-db03-4725-9e34-f01ff85d696d"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = true,
+                            MovesStockOut = true,
+                            SortOrder = 4,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000605"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("5d435218-b277-40f2-9d4d-97fe58008188"),
+                            DocumentTypeId = new Guid("9a8d35a9-db03-4725-9e34-f01ff85d696d"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 5,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000603"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("178a7bde-1ff8-40ca-aa2e-685412159003"),
+                            DocumentTypeId = new Guid("9a8d35a9-db03-4725-9e34-f01ff85d696d"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = true,
+                            SortOrder = 3,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000701"),
+                            AllowEdit = true,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("479c4560-9487-4c6c-9ed2-ccd2d29018dc"),
+                            DocumentTypeId = new Guid("add1af03-7a38-44dd-834f-29b1104c6f14"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = true,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = true,
+                            MovesStockOut = true,
+                            SortOrder = 1,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000702"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("ba9abdb2-f8fb-48b9-85d6-8df26a3c8d24"),
+                            DocumentTypeId = new Guid("add1af03-7a38-44dd-834f-29b1104c6f14"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = true,
+                            MovesStockOut = true,
+                            SortOrder = 2,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000704"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"),
+                            DocumentTypeId = new Guid("add1af03-7a38-44dd-834f-29b1104c6f14"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = true,
+                            MovesStockOut = true,
+                            SortOrder = 4,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000705"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("5d435218-b277-40f2-9d4d-97fe58008188"),
+                            DocumentTypeId = new Guid("add1af03-7a38-44dd-834f-29b1104c6f14"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 5,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000801"),
+                            AllowEdit = true,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("88024af3-02ef-4fed-a2bb-aced6d21d6a6"),
+                            DocumentTypeId = new Guid("36ee2dce-beb4-434a-89d7-921cadf8aed2"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = true,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 1,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000804"),
+                            AllowEdit = false,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"),
+                            DocumentTypeId = new Guid("36ee2dce-beb4-434a-89d7-921cadf8aed2"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = true,
+                            MovesStockOut = true,
+                            SortOrder = 4,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000805"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("5d435218-b277-40f2-9d4d-97fe58008188"),
+                            DocumentTypeId = new Guid("36ee2dce-beb4-434a-89d7-921cadf8aed2"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 5,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000901"),
+                            AllowEdit = true,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("88024af3-02ef-4fed-a2bb-aced6d21d6a6"),
+                            DocumentTypeId = new Guid("e5a5d53f-970e-409c-acfc-e72876b2bf35"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = true,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 1,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000904"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"),
+                            DocumentTypeId = new Guid("e5a5d53f-970e-409c-acfc-e72876b2bf35"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = true,
+                            MovesStockOut = true,
+                            SortOrder = 4,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000905"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("5d435218-b277-40f2-9d4d-97fe58008188"),
+                            DocumentTypeId = new Guid("e5a5d53f-970e-409c-acfc-e72876b2bf35"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 5,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000001001"),
+                            AllowEdit = true,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("88024af3-02ef-4fed-a2bb-aced6d21d6a6"),
+                            DocumentTypeId = new Guid("4764d6a9-0999-444c-848a-c75010728f35"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = true,
+                            MovesIncoming = true,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 1,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000001002"),
+                            AllowEdit = false,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("ba9abdb2-f8fb-48b9-85d6-8df26a3c8d24"),
+                            DocumentTypeId = new Guid("4764d6a9-0999-444c-848a-c75010728f35"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = false,
+                            MovesIncoming = true,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 2,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000001004"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"),
+                            DocumentTypeId = new Guid("4764d6a9-0999-444c-848a-c75010728f35"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 4,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000001005"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("5d435218-b277-40f2-9d4d-97fe58008188"),
+                            DocumentTypeId = new Guid("4764d6a9-0999-444c-848a-c75010728f35"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 5,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000001101"),
+                            AllowEdit = true,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("88024af3-02ef-4fed-a2bb-aced6d21d6a6"),
+                            DocumentTypeId = new Guid("6d064491-dd82-4862-9c67-f84323ae71ee"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = true,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 1,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000001104"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"),
+                            DocumentTypeId = new Guid("6d064491-dd82-4862-9c67-f84323ae71ee"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = true,
+                            MovesStockOut = false,
+                            SortOrder = 4,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000001105"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("5d435218-b277-40f2-9d4d-97fe58008188"),
+                            DocumentTypeId = new Guid("6d064491-dd82-4862-9c67-f84323ae71ee"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 5,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000001201"),
+                            AllowEdit = true,
+                            CanBeCanceled = true,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("88024af3-02ef-4fed-a2bb-aced6d21d6a6"),
+                            DocumentTypeId = new Guid("fde930e4-bcf3-4fc7-a366-103db4b4b355"),
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = true,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 1,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000001204"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"),
+                            DocumentTypeId = new Guid("fde930e4-bcf3-4fc7-a366-103db4b4b355"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = true,
+                            MovesStockOut = false,
+                            SortOrder = 4,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2b7e4f60-3c1a-4d8e-9f05-000000001205"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            CanBeSelected = true,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            DocumentStatusId = new Guid("5d435218-b277-40f2-9d4d-97fe58008188"),
+                            DocumentTypeId = new Guid("fde930e4-bcf3-4fc7-a366-103db4b4b355"),
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            MovesIncoming = false,
+                            MovesOutgoing = false,
+                            MovesStockIn = false,
+                            MovesStockOut = false,
+                            SortOrder = 5,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.Driver", b =>
@@ -2472,6 +3234,19 @@ namespace Migrations.Sqlite.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("HandlingUnitTypes");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("6a4c1e8b-2d5f-4e37-8b90-1f3a5c7e9d01"),
+                            Code = "pallet",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Palete",
+                            Quantity = 0.0,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.Location", b =>
@@ -2590,6 +3365,80 @@ namespace Migrations.Sqlite.Data.Migrations
                         .HasFilter("IsDeleted = 0 AND EggGraderId IS NOT NULL AND EggGraderTrackNum IS NOT NULL");
 
                     b.ToTable("Locations");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("8d0b7c3e-2a4f-4b19-8e6d-5c7a9f1b2e01"),
+                            Address = "",
+                            CanReceiveEggs = false,
+                            CanStoreFinishedProducts = false,
+                            CanSupplyProductionComponents = false,
+                            City = "",
+                            Code = "PRODUCAO",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            EggProducerCode = "",
+                            Gln = "",
+                            IsActive = true,
+                            IsDeleted = false,
+                            IsProduction = true,
+                            IsTransit = false,
+                            IsVirtual = true,
+                            Name = "Produção",
+                            PackingCentreAltCode = "",
+                            PackingCentreCode = "",
+                            PostalCode = "",
+                            TypeId = new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a01"),
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("8d0b7c3e-2a4f-4b19-8e6d-5c7a9f1b2e02"),
+                            Address = "",
+                            CanReceiveEggs = false,
+                            CanStoreFinishedProducts = false,
+                            CanSupplyProductionComponents = false,
+                            City = "",
+                            Code = "TRANSITO",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            EggProducerCode = "",
+                            Gln = "",
+                            IsActive = true,
+                            IsDeleted = false,
+                            IsProduction = false,
+                            IsTransit = true,
+                            IsVirtual = true,
+                            Name = "Em Trânsito",
+                            PackingCentreAltCode = "",
+                            PackingCentreCode = "",
+                            PostalCode = "",
+                            TypeId = new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a01"),
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("8d0b7c3e-2a4f-4b19-8e6d-5c7a9f1b2e03"),
+                            Address = "",
+                            CanReceiveEggs = false,
+                            CanStoreFinishedProducts = false,
+                            CanSupplyProductionComponents = false,
+                            City = "",
+                            Code = "QUEBRAS",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            EggProducerCode = "",
+                            Gln = "",
+                            IsActive = true,
+                            IsDeleted = false,
+                            IsProduction = false,
+                            IsTransit = false,
+                            IsVirtual = true,
+                            Name = "Quebras",
+                            PackingCentreAltCode = "",
+                            PackingCentreCode = "",
+                            PostalCode = "",
+                            TypeId = new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a01"),
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.LocationType", b =>
@@ -2640,6 +3489,47 @@ namespace Migrations.Sqlite.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("LocationTypes");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a01"),
+                            Code = "warehouse",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            HasStock = true,
+                            IsDeleted = false,
+                            IsRoot = false,
+                            IsSystem = true,
+                            Name = "Armazém",
+                            ProducesEggs = false,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a02"),
+                            Code = "packing_centre",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            HasStock = false,
+                            IsDeleted = false,
+                            IsRoot = false,
+                            IsSystem = true,
+                            Name = "Centro de Embalagem",
+                            ProducesEggs = false,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a03"),
+                            Code = "egg_production_site",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            HasStock = false,
+                            IsDeleted = false,
+                            IsRoot = false,
+                            IsSystem = true,
+                            Name = "Pavilhão",
+                            ProducesEggs = true,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.Lot", b =>
@@ -2818,6 +3708,64 @@ namespace Migrations.Sqlite.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("LotTypes");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("5a2d9e41-7c3b-4f86-b1e0-6d8c2a4f9b01"),
+                            BestBeforeDateRequirement = "Optional",
+                            Code = "rawegg",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            EggProducerCodeRequirement = "Required",
+                            EggProductionSystemRequirement = "Required",
+                            IsDeleted = false,
+                            LayDateRequirement = "Required",
+                            Name = "Ovo Cru",
+                            ProductionDateRequirement = "None",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5a2d9e41-7c3b-4f86-b1e0-6d8c2a4f9b02"),
+                            BestBeforeDateRequirement = "None",
+                            Code = "industryEgg",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            EggProducerCodeRequirement = "Optional",
+                            EggProductionSystemRequirement = "Required",
+                            IsDeleted = false,
+                            LayDateRequirement = "Optional",
+                            Name = "Ovo para Indústria",
+                            ProductionDateRequirement = "Required",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5a2d9e41-7c3b-4f86-b1e0-6d8c2a4f9b03"),
+                            BestBeforeDateRequirement = "Optional",
+                            Code = "finishedProduct",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            EggProducerCodeRequirement = "Optional",
+                            EggProductionSystemRequirement = "Optional",
+                            IsDeleted = false,
+                            LayDateRequirement = "Optional",
+                            Name = "Produto Acabado",
+                            ProductionDateRequirement = "Optional",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5a2d9e41-7c3b-4f86-b1e0-6d8c2a4f9b04"),
+                            BestBeforeDateRequirement = "Optional",
+                            Code = "custom",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            EggProducerCodeRequirement = "Optional",
+                            EggProductionSystemRequirement = "Optional",
+                            IsDeleted = false,
+                            LayDateRequirement = "Optional",
+                            Name = "Personalizado",
+                            ProductionDateRequirement = "Optional",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.OfflineShipment", b =>

@@ -1,21 +1,15 @@
-using Microsoft.Data.Sqlite;
-
 namespace Server.Tests;
 
 /// <summary>
-/// `migrations list` and `migrations rollback` on copies of the running Server's migrated database.
+/// `migrations list` and `migrations rollback` on copies of the database the Server migrated at its start.
 /// </summary>
 [Collection("server")]
 public class MaintenanceCommandTests(ServerFixture server)
 {
-    private string CopyOfServerDatabase()
+    private string CopyOfMigratedDatabase()
     {
         var path = Path.Combine(Path.GetDirectoryName(server.DatabasePath)!, $"copy-{Guid.NewGuid():N}.db");
-        // The server keeps its database in WAL mode, so the copy goes through SQLite's backup.
-        using var source = new SqliteConnection($"Data Source={server.DatabasePath}");
-        using var copy = new SqliteConnection($"Data Source={path}");
-        source.Open();
-        source.BackupDatabase(copy);
+        ServerFixture.BackupDatabase(server.MigratedDatabasePath, path);
         return path;
     }
 
@@ -29,7 +23,7 @@ public class MaintenanceCommandTests(ServerFixture server)
     [Fact]
     public async Task ListShowsEveryMigrationAppliedOnTheServersDatabase()
     {
-        var migrations = await ListAsync(CopyOfServerDatabase());
+        var migrations = await ListAsync(CopyOfMigratedDatabase());
 
         Assert.True(migrations.Count > 1);
         Assert.All(migrations, m => Assert.StartsWith("[x] ", m));
@@ -38,7 +32,7 @@ public class MaintenanceCommandTests(ServerFixture server)
     [Fact]
     public async Task RollbackUndoesStepsOrDownToANamedMigrationAndRejectsBadUsage()
     {
-        var database = CopyOfServerDatabase();
+        var database = CopyOfMigratedDatabase();
         var names = (await ListAsync(database)).Select(m => m[4..]).ToList();
 
         Assert.Equal(0, (await server.RunCommandAsync(database, "migrations", "rollback", "--step", "1")).ExitCode);

@@ -26,16 +26,19 @@ public class ProductionRunTests(ServerFixture server)
         var terminal = new Terminal { Id = Guid.NewGuid(), Name = "Terminal G1", Code = "PR-T1", TerminalTypeId = TerminalType.FixedId, TerminalTemplateId = template.Id, SeriesId = series.Id, EggGraderId = grader.Id, TradeLotCodeAlgorithmKey = "draralix_new" };
         var system = new EggProductionSystem { Id = Guid.NewGuid(), Code = 9, Name = "Solo" };
         var site = new EggProducerSite { Id = Guid.NewGuid(), Code = "2PT0001", AltCode = "", EggProductionSystemId = system.Id, IsActive = true };
-        var productType = new ProductType { Id = Guid.NewGuid(), Code = "pr-egg", Name = "Ovo" };
+        var lotType = new LotType { Id = LotType.FinishedProductId, Code = "finished", Name = "Produto acabado" };
+        var productType = new ProductType { Id = Guid.NewGuid(), Code = "pr-egg", Name = "Ovo", LotTypeId = lotType.Id };
+        var rawEggType = new ProductType { Id = Guid.NewGuid(), Code = "rawegg", Name = "Ovo cru" };
         var tracking = new StockTrackingType { Id = Guid.NewGuid(), Code = "pr-lot", Name = "Lote" };
         var product = new Product { Id = Guid.NewGuid(), Name = "Ovos M", Reference = "PR-M", AltReference = "", Barcode = "", GTIN = "", UOMId = unit.Id, ProductTypeId = productType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
+        var bom = new BOM { Id = Guid.NewGuid(), Name = "Ovos M", ProductId = product.Id!.Value, BaseQuantity = 1, IsActive = true, JalmeRelPackagingTemplateCode = "" };
         var packaging = new ProductPackaging { Id = Guid.NewGuid(), ProductId = product.Id, UOMId = unit.Id, Name = "Caixa", Quantity = 1, GTIN = "05601234000018", AltReference = "" };
         var inProgress = new ProductionRunStatus { Id = Guid.NewGuid(), Code = ProductionRunStatus.InProgress, Name = "Em curso" };
         var active = new ProductionRunSupplyStatus { Id = Guid.NewGuid(), Code = ProductionRunSupplyStatus.Active, Name = "Ativo", Color = "" };
         var waiting = new ProductionRunSupplyStatus { Id = Guid.NewGuid(), Code = ProductionRunSupplyStatus.Waiting, Name = "Em espera", Color = "" };
         server.Seed(unit, locationType, packingCentre, production, graderType, grader, series, screen, template,
             new TerminalTemplateScreen { TerminalTemplateId = template.Id, TerminalScreenId = screen.Id }, terminal, system, site,
-            productType, tracking, product, packaging, inProgress, active, waiting,
+            lotType, productType, rawEggType, tracking, product, bom, packaging, inProgress, active, waiting,
             new ProductionState { Id = ProductionState.DraftId, Code = ProductionState.DraftCode, Name = "Rascunho", Color = "" },
             new ProductionState { Id = ProductionState.InProgressId, Code = ProductionState.InProgressCode, Name = "Em curso", Color = "" },
             new ProductionState { Id = ProductionState.StoppedId, Code = ProductionState.StoppedCode, Name = "Parado", Color = "" });
@@ -59,7 +62,13 @@ public class ProductionRunTests(ServerFixture server)
         });
         var supplyId = Assert.Single((await hub.ProductionRun_FindByIdAsync(runId, ProductionRunUtil.Includes))!.ProductionRunSupplies!).Id!.Value;
         await hub.ProductionRun_ActivateSupplyAsync(runId, supplyId);
-        await hub.ProductionRun_AddProductAsync(runId, new ProductionRunProduct { ProductId = product.Id, ProductPackagingId = packaging.Id, LanesStr = "1,2", ProductionStateId = ProductionState.DraftId, PlannedQuantity = 10 });
+        await hub.ProductionRun_AddProductAsync(runId, new ProductionRunProduct
+        {
+            Product = await hub.Product_FindByIdAsync(product.Id!.Value), BOM = await hub.BOM_FindByIdAsync(bom.Id!.Value),
+            ProductPackaging = (await hub.ProductPackaging_GetAllAsync()).Single(p => p.Id == packaging.Id),
+            ProductionState = (await hub.ProductionState_GetAllAsync()).Single(s => s.Code == ProductionState.DraftCode),
+            LanesStr = "1,2", PlannedQuantity = 10, BestBeforeDate = DateTime.Today.AddDays(27),
+        });
         var run = await hub.ProductionRun_FindByIdAsync(runId, ProductionRunUtil.Includes);
         var runProduct = Assert.Single(run!.ProductionRunProducts!);
         var batch = Assert.Single(run.ProductionBatches!);

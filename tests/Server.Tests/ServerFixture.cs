@@ -32,6 +32,10 @@ public sealed class ServerFixture : IAsyncLifetime
     public string ServerDirectory => Path.Combine(_root, "server");
     public string MaintenanceDirectory => Path.Combine(_root, "maintenance");
     public string DatabasePath => Path.Combine(_root, "server.db");
+    /// <summary>
+    /// A copy of the server's database as its start left it: migrated, before any test wrote to it.
+    /// </summary>
+    public string MigratedDatabasePath => Path.Combine(_root, "migrated.db");
     public int Port { get; private set; }
     public HttpClient Http { get; } = new();
 
@@ -56,6 +60,18 @@ public sealed class ServerFixture : IAsyncLifetime
                 throw new InvalidOperationException("Server did not start:\n" + Output);
             await Task.Delay(200);
         }
+        BackupDatabase(DatabasePath, MigratedDatabasePath);
+    }
+
+    /// <summary>
+    /// The server keeps its database in WAL mode, so copies go through SQLite's backup.
+    /// </summary>
+    public static void BackupDatabase(string sourcePath, string targetPath)
+    {
+        using var source = new SqliteConnection($"Data Source={sourcePath}");
+        using var target = new SqliteConnection($"Data Source={targetPath}");
+        source.Open();
+        source.BackupDatabase(target);
     }
 
     public string Output { get { lock (_output) return _output.ToString(); } }

@@ -49,6 +49,30 @@ public sealed class EfCoreMigrationServiceTests : IDisposable
     }
 
     [Fact]
+    public void A_migrated_database_holds_the_rows_the_code_finds_by_fixed_id()
+    {
+        using var context = NewContext();
+        Service(context).ApplyPendingMigrations();
+
+        Assert.Equal(3, context.LocationTypes.Count(t => t.Id == LocationType.WarehouseId || t.Id == LocationType.PackingCentreId || t.Id == LocationType.EggProductionSiteId));
+        Assert.Equal("packing_centre", context.LocationTypes.Single(t => t.Id == LocationType.PackingCentreId).Code);
+        Assert.True(context.LocationTypes.Single(t => t.Id == LocationType.EggProductionSiteId).ProducesEggs);
+        Assert.Equal(["rawegg", "industryEgg", "finishedProduct", "custom"],
+            new[] { LotType.RawEggId, LotType.IndustryEggId, LotType.FinishedProductId, LotType.CustomId }.Select(id => context.LotTypes.Single(t => t.Id == id).Code));
+        var virtualLocations = context.Locations.Where(l => l.Id == Location.ProductionId || l.Id == Location.InTransitId || l.Id == Location.BreakageLossId).ToList();
+        Assert.Equal(3, virtualLocations.Count(l => l.IsVirtual && l.TypeId == LocationType.WarehouseId));
+        Assert.True(virtualLocations.Single(l => l.Id == Location.ProductionId).IsProduction);
+        Assert.True(virtualLocations.Single(l => l.Id == Location.InTransitId).IsTransit);
+        Assert.Single(context.HandlingUnitTypes, t => t.Code == HandlingUnitType.PalletCode && t.IsActive);
+
+        // Every document type starts in one status, and the stock helper finds a final, cancelable MS status.
+        var mappings = context.DocumentTypeDocumentStatusMappings.ToList();
+        Assert.All(context.DocumentTypes.ToList(), t => Assert.Single(mappings, m => m.DocumentTypeId == t.Id && m.IsInitial));
+        Assert.Contains(mappings, m => m.DocumentTypeId == DocumentType.MSId && m.IsFinal && m.CanBeCanceled && m.MovesStockOut && m.MovesStockIn);
+        Assert.Contains(mappings, m => m.DocumentTypeId == DocumentType.GTId && m.DocumentStatusId == DocumentStatus.InTransitId && m.MovesStockOut && !m.MovesStockIn);
+    }
+
+    [Fact]
     public void Migrated_schema_matches_the_schema_the_model_creates()
     {
         var created = _path + ".created";
@@ -73,10 +97,10 @@ public sealed class EfCoreMigrationServiceTests : IDisposable
         service.ApplyPendingMigrations();
         var all = context.Database.GetMigrations().ToList();
 
-        service.RollbackSteps(3);
+        service.RollbackSteps(4);
 
-        Assert.Equal(all.SkipLast(3), context.Database.GetAppliedMigrations());
-        Assert.Equal(all.TakeLast(3), context.Database.GetPendingMigrations());
+        Assert.Equal(all.SkipLast(4), context.Database.GetAppliedMigrations());
+        Assert.Equal(all.TakeLast(4), context.Database.GetPendingMigrations());
         // SQLite rebuilt the tables without the columns those migrations added.
         Assert.DoesNotContain("Terminals.FreedotFolder", Columns(context));
         Assert.DoesNotContain("BOMs.JalmeRelUseAltPackingCenterCode", Columns(context));

@@ -1,4 +1,5 @@
 using Shared.Interfaces;
+using System.IO;
 using System.Text.Json;
 
 namespace BarnEntry.Configuration;

@@ -26,6 +26,18 @@ using Shared.Data.Interceptors;
 using Shared.Data.DbContexts;
 using BarnEntry.Managers;
 using BarnEntry.Services;
+using BarnEntry.Views;
+using Reporting.Wpf.Managers;
+using Reporting.Wpf.Services;
+using Shared.Client.Wpf.Managers;
+using Shared.Client.Wpf.TerminalDialogs;
+using Shared.Client.Wpf.ViewModels;
+using Shared.Client.Wpf.Windows;
+using Shared.Data.Interfaces;
+using Shared.Data.Services;
+using Shared.Ui.Interfaces;
+using Shared.Wpf.Helper;
+using Shared.Wpf.Managers;
 
 namespace BarnEntry.Infrastructure
 {
@@ -73,6 +85,8 @@ namespace BarnEntry.Infrastructure
 
             // SQLite WAL interceptor
             collection.AddSingleton<SqliteWalInterceptor>();
+            // Migrates the local database at start, in its own scope.
+            collection.AddScoped<IMigrationService, EfCoreMigrationService>();
 
             // Shared repositories (direct DB access)
             collection.AddTransient<IVehicleRepository, DBVehicleRepository>();
@@ -245,6 +259,19 @@ namespace BarnEntry.Infrastructure
             collection.AddSingleton<IApiHubClient, ApiHubClient>();
             collection.AddSingleton<IApiClient, ApiClient>();
 
+            // Touch terminal UI: login, the terminal window and the egg entry screen
+            collection.AddSingleton<IMessageDialogService, TerminalMessageDialogService>();
+            collection.AddSingleton<IUIThreadHelper, WpfUIThreadHelper>();
+            collection.AddSingleton<TerminalInterfaceManager>();
+            collection.AddSingleton<IReportManager, ReportManager>();
+            collection.AddTransient<IPrintingService, PrintingService>();
+            collection.AddSingleton<DocumentPrintingService>();
+            collection.AddTransient<LoginWindowViewModel>();
+            collection.AddTransient<TerminalWindow>();
+            collection.AddTransient<StockEntryViewModel>();
+            collection.AddTransient<Func<ReprintLabelsViewModel, IReprintLabelsDialog>>(provider =>
+                viewModel => new ReprintLabelsDialog(viewModel));
+
             // App-owned database
             collection.AddDbContext<AppDbContext>((serviceProvider, options) =>
             {
@@ -260,6 +287,7 @@ namespace BarnEntry.Infrastructure
                 // ship with the app.
                 options.UseSqlite($"Data Source=\"{dbPath}\"",
                     b => b.MigrationsAssembly("Migrations.Sqlite"));
+                options.AddInterceptors(serviceProvider.GetRequiredService<SqliteWalInterceptor>());
                 // This puts parameter values from SQL commands into EF Core log messages. Those
                 // messages only appear if they reach the minimum level configured above.
                 options.EnableSensitiveDataLogging();

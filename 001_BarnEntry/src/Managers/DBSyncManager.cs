@@ -459,8 +459,8 @@ namespace BarnEntry.Managers;
         {
             var lastUpdatedAt = await _productHandlingUnitTypeMappingRepository.GetLastUpdatedAt();
             var list = null == lastUpdatedAt
-                ? await _apiHub.ProductHandlingUnitTypeMapping_GetAllAsync(include: [])
-                : await _apiHub.ProductHandlingUnitTypeMapping_GetAllAsync(include: []); // No GetUpdatedSince available
+                ? await _apiHub.ProductHandlingUnitTypeMapping_GetAllAsync(includes: [])
+                : await _apiHub.ProductHandlingUnitTypeMapping_GetAllAsync(includes: []); // No GetUpdatedSince available
             await _productHandlingUnitTypeMappingRepository.SyncManyAsync(list);
         }
 
@@ -484,8 +484,8 @@ namespace BarnEntry.Managers;
             var includes = new[] { "PackSpecLevels", "PackSpecLevels.PackSpecMaterials", "PackSpecOperationTypes", "PackSpecProducts" };
             var lastUpdatedAt = await _packSpecRepository.GetLastUpdatedAt();
             var packSpecList = null == lastUpdatedAt
-                ? await _apiHub.PackSpec_GetAllAsync(include: includes)
-                : await _apiHub.PackSpec_GetAllAsync(include: includes); // GetUpdatedSince not deserializable
+                ? await _apiHub.PackSpec_GetAllAsync(includes: includes)
+                : await _apiHub.PackSpec_GetAllAsync(includes: includes); // GetUpdatedSince not deserializable
             // Extract nested entities
             var packSpecOperationTypes = packSpecList
                 .SelectMany(x => x.PackSpecOperationTypes ?? new List<PackSpecOperationType>())
@@ -720,8 +720,8 @@ namespace BarnEntry.Managers;
             // pushed. Otherwise only local documents changed after the server's newest one are
             // pushed.
             var localEntityList = null == remoteLastUpdatedAt
-                ? await _dbDocumentService.GetAllAsync(filter: new DocumentFilter { SeriesId = _seriesId }, include: includes)
-                : await _dbDocumentService.GetUpdatedSinceAsync(remoteLastUpdatedAt.Value, _seriesId, include: includes);
+                ? await _dbDocumentService.GetAllAsync(filter: new DocumentFilter { SeriesId = _seriesId }, includes: includes)
+                : await _dbDocumentService.GetUpdatedSinceAsync(remoteLastUpdatedAt.Value, _seriesId, includes: includes);
 
             if (localEntityList.Count > 0)
                 await _apiDocumentService.SyncManyAsync(localEntityList);
@@ -729,7 +729,7 @@ namespace BarnEntry.Managers;
             // Documents of this type are pushed on every run, in addition to the above. They are
             // selected only by type, regardless of series or timestamp.
             var baleDocs = new DocumentFilter { DocumentTypeId = DocumentType.GTId };
-            var baleDocsList = await _dbDocumentService.GetAllAsync(filter: baleDocs, include: includes);
+            var baleDocsList = await _dbDocumentService.GetAllAsync(filter: baleDocs, includes: includes);
             if (baleDocsList.Count > 0)
                 await _apiDocumentService.SyncManyAsync(baleDocsList);
         }
@@ -772,8 +772,8 @@ namespace BarnEntry.Managers;
                     var remoteEntityList = await _apiDocumentService.GetUpdatedSinceAsync(
                         localLastUpdatedAt, 
                         seriesId: str.Id, 
-                        locationId: warehouse.Id,
-                        include: includes);
+                        destinationLocationId: warehouse.Id,
+                        includes: includes);
 
                     if (remoteEntityList.Count > 0)
                         await _dbDocumentService.SyncManyAsync(remoteEntityList);
@@ -851,7 +851,7 @@ namespace BarnEntry.Managers;
 
         public async Task SyncReportFiles()
         {
-            var serviceResponse = await _apiHub.ReportFile_GetAllAsync();
+            var serviceResponse = await _apiHub.ReportFile_GetAllAsync(includeContent: true);
             var requestFileList = serviceResponse;
             await _reportFileService.SyncAllAsync(requestFileList);
         }

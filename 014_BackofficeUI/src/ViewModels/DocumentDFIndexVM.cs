@@ -115,7 +115,7 @@ public partial class DocumentDFIndexVM : BaseEntityIndexVM<Document>
     {
         await _uiThreadHelper.RunOnUIThreadAsync(async () =>
         {
-            var series = await _seriesService.GetAllAsync(includes: null, includeInactive: false);
+            var series = await _seriesService.GetAllAsync(includes: null, includeDeleted: false);
 
             var options = new List<KeyValuePair<Guid?, string>>
             {

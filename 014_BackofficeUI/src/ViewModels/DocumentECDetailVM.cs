@@ -112,7 +112,7 @@ public partial class DocumentECDetailVM : ObservableValidator
         // Any Document change event triggers a refresh, not only one for the loaded document. The
         // refresh itself reads DocumentModel.Id when it runs, so it always targets whatever
         // document is shown at that moment.
-        _entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(_ =>
+        _entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(evt =>
         {
             // Fire-and-forget: repopulate FulfilledQuantity for the loaded doc's lines
             _ = RefreshFulfilledQuantitiesAsync();

@@ -615,14 +615,22 @@ public partial class DocumentLPDetailVM : ObservableValidator
     }
 
 
+    /// <summary>
+    /// The document takes the product's active BOM (BOMs carry no validity dates); none when the
+    /// product is cleared.
+    /// </summary>
+    private async Task RefreshBomAsync()
+    {
+        List<BOM> boms = DocumentModel.ProductId == null ? [] : await _bomService.GetByProductIdAsync(DocumentModel.ProductId.Value);
+        DocumentModel.BOM = boms.FirstOrDefault(b => b.IsActive);
+    }
+
     private void DocumentModel_PropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
         switch (e.PropertyName)
         {
             case nameof(DocumentModel.Product):
-                // ProductId is cast without a check, so clearing the product (ProductClear sets it
-                // to null) throws here when ProductId is null.
-                DocumentModel.BOM = _bomService.GetBOMByProductIdAndDate((Guid)DocumentModel.ProductId!, DocumentModel.Date);
+                _ = RefreshBomAsync();
                 DocumentModel.ProductPackaging = DocumentModel.Product?.ProductPackagings?.FirstOrDefault();
                 break;
             case nameof(DocumentModel.OriginLocation):

@@ -124,11 +124,11 @@ namespace Backoffice.UI.ViewModels
 
 			var paginatedResults = await _documentService.GetPaginatedOfTypeAndSeriesAsync(
 				documentTypeId: _documentType.Id,
-				documentSeriesId: null,
-				page: CurrentPage,
+				seriesId: null,
+				pageNumber: CurrentPage,
 				pageSize: PageSize,
-				query: SearchQuery,
-				include: includes
+				search: SearchQuery,
+				includes: includes
 			);
 
 			// Items is bound to the grid, so it is changed only on the UI thread; the service call

@@ -169,9 +169,9 @@ public partial class DocumentMSIndexVM : BaseEntityIndexVM<Document>
             var result = await _documentService.GetPaginatedOfTypeAndSeriesAsync(
                 documentTypeId: _msDocumentType!.Id!.Value,
                 seriesId: SelectedSeriesId,
-                currentPage: CurrentPage,
+                pageNumber: CurrentPage,
                 pageSize: PageSize,
-                searchQuery: SearchQuery,
+                search: SearchQuery,
                 includes: includes
             );
 

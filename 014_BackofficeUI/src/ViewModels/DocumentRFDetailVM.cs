@@ -582,7 +582,7 @@ public partial class DocumentRFDetailVM : ObservableValidator
             nameof(Product.DefaultSalesUOM),
             nameof(Product.ProductType),
             nameof(Product.ProductUoms),
-            $"{nameof(Product.ProductUoms)}.{nameof(ProductUOM.UOM)}",
+            $"{nameof(Product.ProductUoms)}.{nameof(ProductUom.UOM)}",
             nameof(Product.StockTrackingType),
             nameof(Product.UOM)
         };

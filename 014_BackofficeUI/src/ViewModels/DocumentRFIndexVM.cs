@@ -168,7 +168,7 @@ namespace Backoffice.UI.ViewModels
                 var paginatedItems = await _documentService.GetPaginatedOfTypeAndSeriesAsync(
                     documentTypeId: _rfDocumentType!.Id!.Value,
                     seriesId: SelectedSeriesId!,
-                    page: CurrentPage,
+                    pageNumber: CurrentPage,
                     pageSize: PageSize,
                     search: SearchQuery,
                     includes: includes);

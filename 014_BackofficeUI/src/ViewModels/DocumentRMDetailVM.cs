@@ -813,10 +813,10 @@ namespace Backoffice.UI.ViewModels
             // Each source document has one Information header line. If it is missing, the header
             // is appended and new lines go after it. If it exists, new lines go just after the
             // last line from that document, so the group stays together.
-            var documentLineModel = DocumentModel.DocumentLines
+            var headerLineModel = DocumentModel.DocumentLines
                 .FirstOrDefault(l => l.OriginDocumentId == newDocument.Id && l.DocumentLineType == DocumentLineType.Information);
             var insertPosition = DocumentModel.DocumentLines.Count;
-            if (documentLineModel == null)
+            if (headerLineModel == null)
             {
                 DocumentModel.DocumentLines.Add(new DocumentLineModel()
                 {

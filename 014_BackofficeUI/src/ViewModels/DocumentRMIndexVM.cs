@@ -267,7 +267,7 @@ public partial class DocumentRMIndexVM : BaseEntityIndexVM<Document>
         // First throws if no report is registered under "palletlabels".
         var report = reports.First();
 
-        await _documentPrintingService.PrintPalletLabels(SelectedItem.Id!.Value, "CITIZEN CT-S310II", report.Id);
+        await _documentPrintingService.PrintPalletLabels(SelectedItem.Id!.Value, "CITIZEN CT-S310II", report.Id, 1);
     }
     protected bool CanPrintLabels()
     {

@@ -54,7 +54,7 @@ public partial class EggProducerSiteIndexVM : BaseEntityIndexVM<EggProducerSite>
         // Every change to any EggProducerSite reloads the current page, so added, edited or
         // deleted rows appear without a manual refresh. Both this reload and the one on the next
         // line are fire-and-forget, and LoadDataAsync catches its own exceptions.
-        _entityEventStore.RegisterHandler<EntitiesChangedEvent<EggProducerSite, Guid>>(_ => { _ = LoadDataAsync(); });
+        _entityEventStore.RegisterHandler<EntitiesChangedEvent<EggProducerSite, Guid>>(evt => { _ = LoadDataAsync(); });
         _ = LoadDataAsync();
     }
 

@@ -113,7 +113,7 @@ namespace Backoffice.UI.ViewModels
         [RelayCommand]
         private void Add()
         {
-            var dialog = new EggProducerSiteDetailWindow(eggProducerSiteId: default, eggProducerTypeCode: _filter!.EggProducerTypeCode, canSelect: true);
+            var dialog = new EggProducerSiteDetailWindow(eggProducerSiteId: default, eggProducerTypeCode: _filter!.EggProducerTypeCode, fast: true);
             var dialogResult = dialog.ShowDialog();
 
             // A dialog result of true or null is accepted, but only when the detail window

@@ -91,7 +91,7 @@ public partial class EmployeeIndexVM : BaseEntityIndexVM<Employee>, IEntityIndex
             CurrentPage,
             PageSize,
             SearchQuery,
-            nameof(User)
+            [nameof(User)]
         );
 
         // Items and the paging properties are bound to the view, and a reload can start from the

@@ -85,9 +85,7 @@ namespace Backoffice.UI.ViewModels
                 IsVirtual = false,
             };
 
-            // Change tracking is off because these entities are only displayed; edits go through
-            // the detail window.
-            var locations = await _locationService.GetAllAsync(filter: filter, includes: includes, enableChangeTracking: false);
+            var locations = await _locationService.GetAllAsync(filter: filter, includes: includes);
 
             // The query may resume off the UI thread, and the ObservableCollection bound to the
             // grid must be changed on it.

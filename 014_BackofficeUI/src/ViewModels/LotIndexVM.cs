@@ -52,7 +52,7 @@ namespace Backoffice.UI.ViewModels
             {
                 ProductId = SelectedProduct?.Id,
                 CodeSearch = LotCode,
-            }, includes: [nameof(Lot.Product)], enableChangeTracking: false);
+            }, includes: [nameof(Lot.Product)]);
 
 
             // Runs after the await without marshalling, so it depends on resuming on the UI thread

@@ -215,7 +215,7 @@ public partial class MainWindowVM(
         // The view model is resolved before the open-window check, so a new instance is created
         // even when an existing preview window is just brought forward and the instance goes
         // unused.
-        var viewModel = ServiceLocator.GetRequiredService<Shared.Ui.ProductionRunPreview.ProductionRunPreviewVM>();
+        var viewModel = ServiceLocator.GetRequiredService<ProductionRunPreviewVM>();
         ShowSingletonWindow(()
             => new ProductionRunPreviewWindow(viewModel));
     }

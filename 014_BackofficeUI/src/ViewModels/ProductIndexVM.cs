@@ -85,7 +85,7 @@ public partial class ProductIndexVM : BaseEntityIndexVM<Product>, IEntityIndexVM
             {
                 Header = "Stock Atual",
                 Width = "75",
-                Binding = nameof(Product.CurrentStock),
+                Binding = nameof(ProductModel.CurrentStock),
                 StringFormat = "N2",
                 HorizontalAlignment = ColumnHorizontalAlignment.Right
             },

@@ -130,7 +130,7 @@ namespace Backoffice.UI.ViewModels
             // The chosen supplier is loaded with its SupplierProductTypes.
             IEnumerable<string> includes = ["SupplierProductTypes"];
 
-            SupplierSearchWindow window = new SupplierSearchWindow(preLoadIncludes, includes, false)
+            SupplierSearchWindow window = new SupplierSearchWindow(null, [.. includes], false)
             {
                 Owner = Window
             };

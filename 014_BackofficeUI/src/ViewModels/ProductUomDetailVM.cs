@@ -55,7 +55,7 @@ namespace Backoffice.UI.ViewModels
 
             // Any change to unit categories reloads the base list so the grouping by category
             // stays current; the task is discarded, so failures there are not reported.
-            _entityEventStore.RegisterHandler<EntitiesChangedEvent<UOMCategory, Guid>>(_ => { _ = RefreshBaseUoms(); });
+            _entityEventStore.RegisterHandler<EntitiesChangedEvent<UOMCategory, Guid>>(evt => { _ = RefreshBaseUoms(); });
             BaseUomsView.GroupDescriptions.Add(new EntityByIdGroupDescription<UOM, UOMCategory>(u => u.Category));
             // Fire-and-forget: the constructor cannot await, and the base list must load before a
             // unit is loaded or prepared so its base unit can be matched by Id.

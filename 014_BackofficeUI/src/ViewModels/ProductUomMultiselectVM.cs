@@ -132,7 +132,7 @@ namespace Backoffice.UI.ViewModels
 			// Selection is kept by Id rather than by object, because every refresh rebuilds the
 			// items from new instances; only ids still returned by the query stay selected.
 			var selectedIds = GetSelectedItems().Select(i => i.Id).ToList();
-			var freshItems = await _uomService.GetAllAsync(searchQuery: SearchQuery, filter: _filter, includes: _includes, noTracking: false);
+			var freshItems = await _uomService.GetAllAsync(search: SearchQuery, filter: _filter, includes: _includes);
 			await _uiThreadHelper.RunOnUIThreadAsync(async () =>
 			{
 				// Clearing raises a Reset with null OldItems, so handlers on the removed items are
@@ -149,7 +149,7 @@ namespace Backoffice.UI.ViewModels
 		[RelayCommand]
 		private async Task Add()
 		{
-			var add = new ProductUomDetailWindow(add: true);
+			var add = new ProductUomDetailWindow(fast: true);
 
 			// A closed, cancelled or resultless detail window leaves the list unchanged.
 			if (add.ShowDialog() == false || !add.Result.HasValue)

@@ -134,9 +134,7 @@ public partial class StockLevelIndexOrigVM : ObservableObject
                 LocationIds = SelectedLocation is null ? null : new List<Guid> { SelectedLocation.Id.Value },
                 ProductIds = SelectedProduct is null ? null : new List<Guid> { SelectedProduct.Id.Value },
                 LotCodeSearch = LotCode
-            },
-            includeLocation: true,
-            includeLot: true);
+            });
 
         _rawStockLevels = loaded.ToList();
         RebuildTree();

@@ -403,9 +403,9 @@ public partial class StockLevelIndexVM: ObservableObject
                     var first = g.First();
                     var label = first.Location?.Name;
                     return new StockItemGroup2(
-                        label: string.IsNullOrWhiteSpace(label) ? "(Sem local)" : label!,
-                        items: g.ToList(),
-                        sortLast: string.IsNullOrWhiteSpace(label));
+                        Label: string.IsNullOrWhiteSpace(label) ? "(Sem local)" : label!,
+                        Items: g.ToList(),
+                        SortLast: string.IsNullOrWhiteSpace(label));
                 })
                 .ToList(),
 
@@ -416,9 +416,9 @@ public partial class StockLevelIndexVM: ObservableObject
                     var first = g.First();
                     var label = first.Lot?.Code;
                     return new StockItemGroup2(
-                        label: string.IsNullOrWhiteSpace(label) ? "(Sem lote)" : label!,
-                        items: g.ToList(),
-                        sortLast: string.IsNullOrWhiteSpace(label));
+                        Label: string.IsNullOrWhiteSpace(label) ? "(Sem lote)" : label!,
+                        Items: g.ToList(),
+                        SortLast: string.IsNullOrWhiteSpace(label));
                 })
                 .ToList(),
 
@@ -429,9 +429,9 @@ public partial class StockLevelIndexVM: ObservableObject
                     var first = g.First();
                     var label = first.HandlingUnit?.HandlingUnitIdentifier;
                     return new StockItemGroup2(
-                        label: string.IsNullOrWhiteSpace(label) ? "(Sem HU)" : label!,
-                        items: g.ToList(),
-                        sortLast: string.IsNullOrWhiteSpace(label));
+                        Label: string.IsNullOrWhiteSpace(label) ? "(Sem HU)" : label!,
+                        Items: g.ToList(),
+                        SortLast: string.IsNullOrWhiteSpace(label));
                 })
                 .ToList(),
 

@@ -86,6 +86,9 @@ namespace Backoffice.UI.ViewModels
         public DateTime? LayDate => Lot?.LayDate;
         public DateTime? ProductionDate => Lot?.ProductionDate;
         public DateTime? BestBeforeDate => Lot?.BestBeforeDate;
+        public bool HasLayDate => LayDate != null;
+        public bool HasProductionDate => ProductionDate != null;
+        public bool HasBestBeforeDate => BestBeforeDate != null;
 
         /// <summary>
         /// This is always false without a lot, even though each date property on its own just

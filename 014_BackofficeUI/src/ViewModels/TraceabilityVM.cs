@@ -549,7 +549,7 @@ public partial class TraceabilityVM : ObservableObject, IDisposable
         };
 
         if (productId.HasValue)
-            inv.ProductIds = new List<Guid> { productId.Value };
+            inv = inv with { ProductIds = new List<Guid> { productId.Value } };
 
         var movs = await _inventoryService.GetStockHistoryAsync(inv).ConfigureAwait(false) ?? new List<StockMovement>();
         cache[key] = movs;
@@ -697,8 +697,8 @@ public partial class TraceabilityVM : ObservableObject, IDisposable
                 Document = doc,
                 Product = anyMov.Product,
                 Lot = anyMov.Lot,
-                Supplier = anyMov.Supplier,
-                Customer = anyMov.Customer,
+                Supplier = anyMov.Document?.Supplier,
+                Customer = anyMov.Document?.Customer,
                 Date = g.Items.Max(x => x.Date),
                 Quantity = g.Items.Sum(x => Math.Abs(x.Quantity)),
                 UOM = anyMov.UOM,
@@ -900,7 +900,7 @@ public partial class TraceabilityVM : ObservableObject, IDisposable
                 Document = doc,
                 Product = anyMov.Product,
                 Lot = anyMov.Lot,
-                Customer = anyMov.Customer,
+                Customer = anyMov.Document?.Customer,
                 Date = g.Min(x => x.Date),
                 Quantity = g.Sum(x => Math.Abs(x.Quantity)),
                 UOM = anyMov.UOM,
@@ -1019,11 +1019,11 @@ public partial class TraceabilityVM : ObservableObject, IDisposable
             // in absolute values. Delta = outputs − inputs, for example 100 in and 95 out gives
             // -5.
             inputs += movs
-                .Where(m => m.Direction == StockMovementDirection.In && m.ToLocation?.IsVirtual == true)
+                .Where(m => m.Direction == StockMovementDirection.In && m.Location?.IsVirtual == true)
                 .Sum(m => Math.Abs(m.Quantity));
 
             outputs += movs
-                .Where(m => m.Direction == StockMovementDirection.In && m.ToLocation != null && !m.ToLocation.IsVirtual)
+                .Where(m => m.Direction == StockMovementDirection.In && m.Location != null && !m.Location.IsVirtual)
                 .Sum(m => Math.Abs(m.Quantity));
         }
 
@@ -1036,20 +1036,20 @@ public partial class TraceabilityVM : ObservableObject, IDisposable
 
     private static bool IsCreatorMovement(StockMovement m) =>
         m.Direction == StockMovementDirection.In &&
-        m.ToLocation != null &&
-        !m.ToLocation.IsVirtual &&
+        m.Location != null &&
+        !m.Location.IsVirtual &&
         IsIdentityCreatorDoc(m.Document);
 
     private static bool IsLpInputToVirtual(StockMovement m) =>
         IsLp(m.Document) &&
         m.Direction == StockMovementDirection.In &&
-        m.ToLocation?.IsVirtual == true;
+        m.Location?.IsVirtual == true;
 
     private static bool IsLpOutputToReal(StockMovement m) =>
         IsLp(m.Document) &&
         m.Direction == StockMovementDirection.In &&
-        m.ToLocation != null &&
-        !m.ToLocation.IsVirtual;
+        m.Location != null &&
+        !m.Location.IsVirtual;
 
     private static string KindForDoc(Document? d)
     {

@@ -108,7 +108,7 @@ public partial class UserDetailVM : ObservableObject
 
     protected async Task<bool> ValidateDatabase() {
         // Verificar se já existe
-        User? user = await _userService.FindByUsernameAsync(UserModel.Username, includedProperties: null);
+        User? user = await _userService.FindByUsernameAsync(UserModel.Username, includes: null);
         // The match may be the record being edited. For a new user, Id is null, so any existing
         // match blocks the save.
         if (user != null && user.Id != UserModel.Id) {

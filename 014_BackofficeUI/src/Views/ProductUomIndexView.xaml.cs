@@ -13,6 +13,6 @@ public partial class ProductUomIndexView : UserControl
         DataContext = viewModel;
         // The grid takes its column layout from the view model, so the same definitions drive both
         // the bound data and the headers.
-        DataTable.ColumnsDefinitions = viewModel.ColumnDefinitions;
+        foreach (var column in viewModel.ColumnDefinitions) DataTable.Columns.Add(column.CreateColumn());
     }
 }

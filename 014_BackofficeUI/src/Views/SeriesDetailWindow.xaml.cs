@@ -3,7 +3,6 @@ using Backoffice.UI.ViewModels;
 using Shared.Common.Entities;
 using Shared.Wpf.Components;
 using Shared.DI.Infrastructure;
-using Shared.Wpf.Controls;
 
 namespace Backoffice.UI.Views;
 

@@ -6,13 +6,10 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
 using Shared.Common.Entities;
 using Shared.Common.Exceptions;
-using Shared.Common.Extensions;
 using Shared.Common.Filters;
-using Shared.Common.Miscellaneous;
 using Shared.Common.ValueObjects;
 using Shared.DI.Infrastructure;
 using Shared.Wpf.Components;
-using Shared.Wpf.Controls;
 
 namespace Backoffice.UI.Views
 {

@@ -83,4 +83,5 @@ namespace Migrations.Sqlite.Data.Migrations
     public partial class AddFreedotFolderToTerminals { protected override void BuildTargetModel(ModelBuilder modelBuilder) => MigrationTargetModels.Build(modelBuilder, this); }
     public partial class AddJalmeRelUseAltPackingCenterCodeToBOM { protected override void BuildTargetModel(ModelBuilder modelBuilder) => MigrationTargetModels.Build(modelBuilder, this); }
     public partial class AddIsJalmeRelPackagingPrintActiveToTerminals { protected override void BuildTargetModel(ModelBuilder modelBuilder) => MigrationTargetModels.Build(modelBuilder, this); }
+    public partial class SeedSystemReferenceRows { protected override void BuildTargetModel(ModelBuilder modelBuilder) => MigrationTargetModels.Build(modelBuilder, this); }
 }

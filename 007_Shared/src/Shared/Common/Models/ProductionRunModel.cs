@@ -39,20 +39,22 @@ public class ProductionRunModel : BaseEntityModel<ProductionRun>
 
     public ProductionRunModel(ProductionRun productionRun) : base(productionRun)
     {
-        // Products and supplies come first: the batch models read them when they are built.
-        productionRun.ProductionRunProducts ??= [];
-        SyncCollection(productionRun.ProductionRunProducts, ProductionRunProducts, e => new ProductionRunProductModel(e, this),
-            (sender, args) => ProductionRunProductPropertyChanged?.Invoke(sender, args));
-        productionRun.ProductionRunSupplies ??= [];
-        SyncCollection(productionRun.ProductionRunSupplies, ProductionRunSupplies, e => new ProductionRunSupplyModel(e, this),
-            (sender, args) => ProductionRunSupplyPropertyChanged?.Invoke(sender, args));
-
+        // The Active views are bound first: the supply models subscribe to ActiveProductionRunSupplies
+        // when they are built.
         _disposables.Add(ProductionRunProducts.ToObservableChangeSet().AutoRefresh(p => p.IsActive).Filter(p => p.IsActive)
             .Bind(out _activeProductionRunProducts).Subscribe());
         _disposables.Add(ProductionRunSupplies.ToObservableChangeSet().AutoRefresh(s => s.IsActive).Filter(s => s.IsActive)
             .Bind(out _activeProductionRunSupplies).Subscribe());
         _disposables.Add(ProductionBatches.ToObservableChangeSet().AutoRefresh(b => b.IsActive).Filter(b => b.IsActive)
             .Bind(out _activeProductionBatches).Subscribe());
+
+        // Products and supplies come next: the batch models read them when they are built.
+        productionRun.ProductionRunProducts ??= [];
+        SyncCollection(productionRun.ProductionRunProducts, ProductionRunProducts, e => new ProductionRunProductModel(e, this),
+            (sender, args) => ProductionRunProductPropertyChanged?.Invoke(sender, args));
+        productionRun.ProductionRunSupplies ??= [];
+        SyncCollection(productionRun.ProductionRunSupplies, ProductionRunSupplies, e => new ProductionRunSupplyModel(e, this),
+            (sender, args) => ProductionRunSupplyPropertyChanged?.Invoke(sender, args));
 
         productionRun.ProductionBatches ??= [];
         SyncCollection(productionRun.ProductionBatches, ProductionBatches, e => new ProductionBatchModel(e, this),
