@@ -37,7 +37,7 @@ namespace Migrations.Sqlite.Data.Migrations
                     { new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000304"), false, false, true, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"), new Guid("a1bfca22-4622-489a-8cd7-af398c983009"), false, true, false, false, false, false, false, 4, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null },
                     { new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000305"), false, false, true, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, new Guid("5d435218-b277-40f2-9d4d-97fe58008188"), new Guid("a1bfca22-4622-489a-8cd7-af398c983009"), false, true, false, false, false, false, false, 5, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null },
                     { new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000401"), true, true, true, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, new Guid("88024af3-02ef-4fed-a2bb-aced6d21d6a6"), new Guid("5b6c87dd-55c7-49f3-a0ce-b2131d09a190"), false, false, true, false, false, false, false, 1, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null },
-                    { new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000404"), false, false, true, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"), new Guid("5b6c87dd-55c7-49f3-a0ce-b2131d09a190"), false, true, false, false, false, false, true, 4, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null },
+                    { new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000404"), false, false, true, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"), new Guid("5b6c87dd-55c7-49f3-a0ce-b2131d09a190"), false, true, false, false, false, true, true, 4, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null },
                     { new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000405"), false, false, true, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, new Guid("5d435218-b277-40f2-9d4d-97fe58008188"), new Guid("5b6c87dd-55c7-49f3-a0ce-b2131d09a190"), false, true, false, false, false, false, false, 5, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null },
                     { new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000501"), true, true, true, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, new Guid("88024af3-02ef-4fed-a2bb-aced6d21d6a6"), new Guid("705915e7-5ee3-485d-9efb-f2856df97ce8"), false, false, true, false, false, false, false, 1, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null },
                     { new Guid("2b7e4f60-3c1a-4d8e-9f05-000000000504"), false, false, true, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, new Guid("05d014b8-ca90-4b98-8a24-eb972eef0bbc"), new Guid("705915e7-5ee3-485d-9efb-f2856df97ce8"), false, true, false, false, false, true, false, 4, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null },
@@ -80,7 +80,8 @@ namespace Migrations.Sqlite.Data.Migrations
                 {
                     { new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a01"), "warehouse", new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, true, false, false, true, "Armazém", false, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null },
                     { new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a02"), "packing_centre", new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, false, false, false, true, "Centro de Embalagem", false, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null },
-                    { new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a03"), "egg_production_site", new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, false, false, false, true, "Pavilhão", true, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null }
+                    { new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a03"), "egg_production_site", new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, false, false, false, true, "Pavilhão", true, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null },
+                    { new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a04"), "site", new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, false, false, true, true, "Instalação", false, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null }
                 });
 
             migrationBuilder.InsertData(
@@ -322,6 +323,11 @@ namespace Migrations.Sqlite.Data.Migrations
                 table: "LocationTypes",
                 keyColumn: "Id",
                 keyValue: new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a03"));
+
+            migrationBuilder.DeleteData(
+                table: "LocationTypes",
+                keyColumn: "Id",
+                keyValue: new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a04"));
 
             migrationBuilder.DeleteData(
                 table: "Locations",

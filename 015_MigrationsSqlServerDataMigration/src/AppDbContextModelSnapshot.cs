@@ -1770,7 +1770,7 @@ namespace Migrations.SqlServer.Data.Migrations
                             IsInitial = false,
                             MovesIncoming = false,
                             MovesOutgoing = false,
-                            MovesStockIn = false,
+                            MovesStockIn = true,
                             MovesStockOut = true,
                             SortOrder = 4,
                             UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
@@ -3528,6 +3528,19 @@ namespace Migrations.SqlServer.Data.Migrations
                             IsSystem = true,
                             Name = "Pavilhão",
                             ProducesEggs = true,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a04"),
+                            Code = "site",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            HasStock = false,
+                            IsDeleted = false,
+                            IsRoot = true,
+                            IsSystem = true,
+                            Name = "Instalação",
+                            ProducesEggs = false,
                             UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
                         });
                 });

@@ -17,7 +17,6 @@ public class ProductionRunTests(ServerFixture server)
         var unit = new UOM { Id = UOM.BaseUnitId, Name = "Unidade", Abbreviation = "un", Factor = 1, IsActive = true };
         var locationType = new LocationType { Id = Guid.NewGuid(), Code = "pr-pc", Name = "Centro", HasStock = true };
         var packingCentre = new Location { Id = Guid.NewGuid(), Code = "PR-PC", Name = "Centro", TypeId = locationType.Id, IsActive = true, PackingCentreCode = "PT01" };
-        var production = new Location { Id = Location.ProductionId, Code = "PR-PROD", Name = "Produção", TypeId = locationType.Id, IsActive = true };
         var graderType = new EggGraderType { Id = Guid.NewGuid(), Code = "pr-grader", Name = "Classificadora" };
         var grader = new EggGrader { Id = Guid.NewGuid(), Code = "PR-G1", Name = "G1", EggGraderTypeId = graderType.Id, PackingCenterLocationId = packingCentre.Id, NumTracks = 2, NumEggGraderLanes = 2, TrackGroupLaneMappingStr = "1,2" };
         var series = new Series { Id = Guid.NewGuid(), Code = "PR", Name = "Produção", IsActive = true };
@@ -26,8 +25,7 @@ public class ProductionRunTests(ServerFixture server)
         var terminal = new Terminal { Id = Guid.NewGuid(), Name = "Terminal G1", Code = "PR-T1", TerminalTypeId = TerminalType.FixedId, TerminalTemplateId = template.Id, SeriesId = series.Id, EggGraderId = grader.Id, TradeLotCodeAlgorithmKey = "draralix_new" };
         var system = new EggProductionSystem { Id = Guid.NewGuid(), Code = 9, Name = "Solo" };
         var site = new EggProducerSite { Id = Guid.NewGuid(), Code = "2PT0001", AltCode = "", EggProductionSystemId = system.Id, IsActive = true };
-        var lotType = new LotType { Id = LotType.FinishedProductId, Code = "finished", Name = "Produto acabado" };
-        var productType = new ProductType { Id = Guid.NewGuid(), Code = "pr-egg", Name = "Ovo", LotTypeId = lotType.Id };
+        var productType = new ProductType { Id = Guid.NewGuid(), Code = "pr-egg", Name = "Ovo", LotTypeId = LotType.FinishedProductId };
         var rawEggType = new ProductType { Id = Guid.NewGuid(), Code = "rawegg", Name = "Ovo cru" };
         var tracking = new StockTrackingType { Id = Guid.NewGuid(), Code = "pr-lot", Name = "Lote" };
         var product = new Product { Id = Guid.NewGuid(), Name = "Ovos M", Reference = "PR-M", AltReference = "", Barcode = "", GTIN = "", UOMId = unit.Id, ProductTypeId = productType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
@@ -36,9 +34,9 @@ public class ProductionRunTests(ServerFixture server)
         var inProgress = new ProductionRunStatus { Id = Guid.NewGuid(), Code = ProductionRunStatus.InProgress, Name = "Em curso" };
         var active = new ProductionRunSupplyStatus { Id = Guid.NewGuid(), Code = ProductionRunSupplyStatus.Active, Name = "Ativo", Color = "" };
         var waiting = new ProductionRunSupplyStatus { Id = Guid.NewGuid(), Code = ProductionRunSupplyStatus.Waiting, Name = "Em espera", Color = "" };
-        server.Seed(unit, locationType, packingCentre, production, graderType, grader, series, screen, template,
+        server.Seed(unit, locationType, packingCentre, graderType, grader, series, screen, template,
             new TerminalTemplateScreen { TerminalTemplateId = template.Id, TerminalScreenId = screen.Id }, terminal, system, site,
-            lotType, productType, rawEggType, tracking, product, bom, packaging, inProgress, active, waiting,
+            productType, rawEggType, tracking, product, bom, packaging, inProgress, active, waiting,
             new ProductionState { Id = ProductionState.DraftId, Code = ProductionState.DraftCode, Name = "Rascunho", Color = "" },
             new ProductionState { Id = ProductionState.InProgressId, Code = ProductionState.InProgressCode, Name = "Em curso", Color = "" },
             new ProductionState { Id = ProductionState.StoppedId, Code = ProductionState.StoppedCode, Name = "Parado", Color = "" });

@@ -18,6 +18,7 @@ using BarnEntry.Hubs;
 using Shared.DB.Interfaces;
 using Shared.DB.Repositories;
 using Shared.DB.Services;
+using Shared.DB.Validators;
 using Shared.Events.Interfaces;
 using Shared.Events.Services;
 using Shared.Interfaces;
@@ -94,6 +95,7 @@ namespace BarnEntry.Infrastructure
             // state between them has to come from a scoped or singleton dependency, not from the
             // repository itself.
             collection.AddTransient<ISupplierRepository, DBSupplierRepository>();
+            collection.AddTransient<ISupplierProductTypeRepository, DBSupplierProductTypeRepository>();
             collection.AddTransient<IUserRepository, DBUserRepository>();
             collection.AddTransient<IUOMCategoryRepository, DBUOMCategoryRepository>();
             collection.AddTransient<IUOMRepository, DBUOMRepository>();
@@ -194,6 +196,7 @@ namespace BarnEntry.Infrastructure
             collection.AddTransient<ITerminalScreenService, DBTerminalScreenService>();
             collection.AddTransient<TerminalHelperService>();
             collection.AddTransient<ITerminalService, DBTerminalService>();
+            collection.AddTransient<DBSupplierValidator>();
             collection.AddTransient<ISupplierService, DBSupplierService>();
             collection.AddTransient<SeriesHelperService>();
             collection.AddTransient<ISeriesService, DBSeriesService>();

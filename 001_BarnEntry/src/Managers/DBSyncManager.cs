@@ -12,6 +12,7 @@ using Shared.DB.Interfaces;
 using Shared.Extensions;
 using Shared.Interfaces;
 using Shared.Models;
+using Shared.Ui.Interfaces;
 using System.Diagnostics;
 
 namespace BarnEntry.Managers;
@@ -118,7 +119,8 @@ namespace BarnEntry.Managers;
             IUOMRepository uomRepository,
             IUserRepository userRepository,
             IVehicleRepository vehicleRepository,
-            IReportFileService reportFileService)
+            IReportFileService reportFileService,
+            IUIThreadHelper uiThreadHelper)
         {
             _apiClient = apiClient;
             _sessionManager = sessionManager;
@@ -170,9 +172,10 @@ namespace BarnEntry.Managers;
             _apiClient.Connected += async () =>
             {
                 // Reconnect triggers a full resync, but only once an earlier SyncAll has
-                // completed.
+                // completed. The event comes on a pool thread; the resync runs on the UI thread,
+                // where its parallel waves take turns on the one local database context.
                 if (IsInitialSyncDone)
-                    await SyncAll();
+                    await uiThreadHelper.RunOnUIThreadAsync(SyncAll);
             };
         }
 

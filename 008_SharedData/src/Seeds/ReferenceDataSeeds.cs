@@ -87,6 +87,8 @@ public static class ReferenceDataSeeds
         Fixed(new LocationType { Id = LocationType.WarehouseId, Code = "warehouse", Name = "Armazém", IsSystem = true, HasStock = true }),
         Fixed(new LocationType { Id = LocationType.PackingCentreId, Code = "packing_centre", Name = "Centro de Embalagem", IsSystem = true }),
         Fixed(new LocationType { Id = LocationType.EggProductionSiteId, Code = "egg_production_site", Name = "Pavilhão", IsSystem = true, ProducesEggs = true }),
+        // The root type: a site with an address, under which the other locations hang (LocationDetailVM).
+        Fixed(new LocationType { Id = new Guid("3c1e2f0a-6b7d-4e55-9a21-0f4d8b6c1a04"), Code = "site", Name = "Instalação", IsSystem = true, IsRoot = true }),
     ];
 
     /// <summary>
@@ -123,8 +125,9 @@ public static class ReferenceDataSeeds
     /// The statuses each document type passes through, as the code sets them: new documents start
     /// open (production lots in progress), the screens finish or cancel them, orders are confirmed,
     /// transports go in transit first. Stock moves on the statuses the type's allocations move it
-    /// (InventoryQueryUtil): receipts and collections only bring stock in, shipments only take it
-    /// out (fulfilment counts them), the rest move it from origin to destination. Open and
+    /// (InventoryQueryUtil): receipts and collections only bring stock in, the rest move it from
+    /// origin to destination (a shipment has no destination, so its stock just leaves; out without
+    /// in would park it in the in-transit location, which only GT uses). Open and
     /// confirmed orders count as pending outgoing (EC) or incoming (RF) quantities.
     /// StockMovementHelperService needs a final, cancelable MS status.
     /// </summary>
@@ -136,7 +139,7 @@ public static class ReferenceDataSeeds
         Map(3, 2, DocumentType.ECId, DocumentStatus.ConfirmedId, cancelable: true, outgoing: true),
         Map(3, 4, DocumentType.ECId, DocumentStatus.FinishedId, final: true),
         Map(3, 5, DocumentType.ECId, DocumentStatus.CanceledId, final: true),
-        .. StockDocument(4, DocumentType.EXId, stockOut: true, stockIn: false),
+        .. StockDocument(4, DocumentType.EXId, stockOut: true, stockIn: true),
         .. StockDocument(5, DocumentType.GRId, stockOut: false, stockIn: true),
         .. StockDocument(6, DocumentType.GTId, stockOut: true, stockIn: true),
         Map(6, 3, DocumentType.GTId, DocumentStatus.InTransitId, stockOut: true),

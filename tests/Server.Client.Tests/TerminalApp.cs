@@ -1,0 +1,96 @@
+using System.Text.Json;
+using Blazored.LocalStorage;
+using Bunit;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using MudBlazor.Services;
+using MudExtensions.Services;
+using Reporting.Interfaces;
+using Server.Client;
+using Server.Client.Hubs;
+using Server.Client.Lib;
+using Server.Client.Services;
+using Server.Tests;
+using Shared.Client.Interfaces;
+using Shared.Client.Network;
+using Shared.Client.Services;
+using Shared.Common.Caching;
+using Shared.Common.Enums;
+using Shared.Common.Services;
+using Shared.DI.Infrastructure;
+using Shared.Events.Interfaces;
+using Shared.Events.Services;
+using Shared.Interfaces;
+using Shared.Services;
+
+namespace Server.Client.Tests;
+
+/// <summary>
+/// The scanning terminal rendered by bUnit with the services Program.Main registers, its page at
+/// http://127.0.0.1:PORT/scan-terminal/ of the test's Server and its browser storage in memory.
+/// </summary>
+public sealed class TerminalApp : BunitContext
+{
+    public TerminalApp(ServerFixture server)
+    {
+        JSInterop.Mode = JSRuntimeMode.Loose;
+        var s = Services;
+        s.AddSingleton<NavigationManager>(new PageNavigation($"http://127.0.0.1:{server.Port}/scan-terminal/"));
+        s.AddTransient<IVehicleService, ApiVehicleService>(); s.AddTransient<IUOMService, ApiUOMService>();
+        s.AddTransient<ITerminalPrinterService, ApiTerminalPrinterService>(); s.AddTransient<ITerminalService, ApiTerminalService>();
+        s.AddTransient<ISupplierService, ApiSupplierService>(); s.AddSingleton<IServiceCache, MemoryServiceCache>();
+        s.AddTransient<ISequenceCounterService, ApiSequenceCounterService>(); s.AddTransient<StockMovementHelperService>();
+        s.AddTransient<ISeriesService, ApiSeriesService>(); s.AddTransient<IReportFileService, ApiReportFileService>();
+        s.AddTransient<ApiReleaseService>(); s.AddTransient<IProductionRunService, ApiProductionRunService>();
+        s.AddTransient<ProductionReplenishmentService>(); s.AddTransient<IProductTypeService, ApiProductTypeService>();
+        s.AddTransient<IProductService, ApiProductService>(); s.AddTransient<IPackSpecProductService, ApiPackSpecProductService>();
+        s.AddTransient<IPackSpecService, ApiPackSpecService>(); s.AddTransient<IOfflineShipmentService, ApiOfflineShipmentService>();
+        s.AddTransient<ILotTypeService, ApiLotTypeService>(); s.AddTransient<ILotService, ApiLotService>();
+        s.AddTransient<ILocationService, ApiLocationService>(); s.AddTransient<IInventoryService, ApiInventoryService>();
+        s.AddTransient<IHandlingUnitTypeService, ApiHandlingUnitTypeService>(); s.AddTransient<IHandlingUnitService, ApiHandlingUnitService>();
+        s.AddTransient<IGS1Encoder, JsGS1Encoder>(); s.AddSingleton<IEntityEventStore, EntityEventStore>();
+        s.AddTransient<IDriverService, ApiDriverService>(); s.AddTransient<IDocumentTypeDocumentStatusMappingService, ApiDocumentTypeDocumentStatusMappingService>();
+        s.AddTransient<IDocumentTypeService, ApiDocumentTypeService>(); s.AddTransient<IDocumentStatusService, ApiDocumentStatusService>();
+        s.AddTransient<IDocumentLeaseStore, ApiDocumentLeaseStore>(); s.AddTransient<IDocumentService, ApiDocumentService>();
+        s.AddTransient<IDiagnosticsService, ApiDiagnosticsService>(); s.AddTransient<ICustomerService, ApiCustomerService>();
+        s.AddTransient<ICompanyService, ApiCompanyService>(); s.AddTransient<ICarrierService, ApiCarrierService>();
+        s.AddTransient<BarcodeProcessor>(); s.AddSingleton<ApiHubService>(); s.AddSingleton<ApiPrintServerService>();
+        s.AddSingleton<IApiHubClient, ApiHubClient>(); s.AddSingleton<IApiClient, ApiClient>();
+        s.AddSingleton<LayoutService>(); s.AddMemoryCache(); s.AddBlazoredLocalStorage();
+        s.AddMudServices(); s.AddMudExtensions();
+        s.AddSingleton<IAppHelperService, AppHelperService>(_ => new AppHelperService(ApplicationType.Server, false, (NuGet.Versioning.SemanticVersion?)null));
+        ServiceLocator.ServiceProvider = Services;
+    }
+
+    /// <summary>
+    /// What the browser's localStorage holds under the key before the app starts.
+    /// </summary>
+    public void Store(string key, object value) => JSInterop.Setup<string>("localStorage.getItem", key).SetResult(JsonSerializer.Serialize(value));
+
+    /// <summary>
+    /// The last value the app wrote to localStorage under the key.
+    /// </summary>
+    public string? Stored(string key) => JSInterop.Invocations["localStorage.setItem"].LastOrDefault(i => Equals(i.Arguments[0], key)).Arguments?[1] as string;
+
+    public T Get<T>() where T : notnull => Services.GetRequiredService<T>();
+
+    /// <summary>
+    /// Waits until the rendered markup satisfies the check (the app awaits the Server on its own).
+    /// </summary>
+    public static void Until(IRenderedComponent<IComponent> app, Func<string, bool> check, int seconds = 20)
+        => app.WaitForAssertion(() => Assert.True(check(app.Markup), app.Markup.Length > 3000 ? app.Markup[..3000] : app.Markup), TimeSpan.FromSeconds(seconds));
+
+    /// <summary>
+    /// The page address the app reads its Server's host and port from.
+    /// </summary>
+    private sealed class PageNavigation : NavigationManager
+    {
+        public PageNavigation(string baseUri) => Initialize(baseUri, baseUri);
+
+        protected override void NavigateToCore(string uri, NavigationOptions options)
+        {
+            Uri = ToAbsoluteUri(uri).ToString();
+            NotifyLocationChanged(false);
+        }
+    }
+}

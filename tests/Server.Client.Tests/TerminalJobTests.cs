@@ -1,0 +1,119 @@
+using Bunit;
+using Microsoft.AspNetCore.Components;
+using MudBlazor;
+using Server.Client.Components;
+using Server.Client.Dialogs;
+using Server.Tests;
+using Shared.Client.Interfaces;
+using Shared.Common.Entities;
+
+namespace Server.Client.Tests;
+
+/// <summary>
+/// The jobs of the scanning terminal: its own router, layout, pages and dialogs with their real
+/// Api* services, against the Server started by the fixture.
+/// </summary>
+[Collection("server")]
+public class TerminalJobTests(ServerFixture server)
+{
+    private static readonly Guid HandheldTypeId = new("8156F882-E953-43E5-9F34-0F960B3F32C8");
+    private static readonly Guid FixedTypeId = new("310D05B5-0217-45F5-BE41-1AD235537EA1");
+    private static readonly Guid WarehouseTypeId = new("3C1E2F0A-6B7D-4E55-9A21-0F4D8B6C1A01");
+    private static readonly object SeedLock = new();
+    private static ServerFixture? _seeded;
+    private static Terminal Handheld = null!, Fixed = null!;
+    private static Location Origin = null!, Destination = null!;
+
+    /// <summary>
+    /// A packing centre with two warehouses, a series, one handheld and one fixed terminal there.
+    /// </summary>
+    private void Seed()
+    {
+        lock (SeedLock)
+        {
+            if (_seeded == server) return;
+            var centre = new Location { Id = Guid.NewGuid(), Code = "HH-CE", Name = "Centro", TypeId = WarehouseTypeId, IsActive = true };
+            Origin = new Location { Id = Guid.NewGuid(), Code = "HH-A1", Name = "Armazém 1", ParentId = centre.Id, TypeId = WarehouseTypeId, IsActive = true, CanStoreFinishedProducts = true };
+            Destination = new Location { Id = Guid.NewGuid(), Code = "HH-A2", Name = "Armazém 2", ParentId = centre.Id, TypeId = WarehouseTypeId, IsActive = true, CanStoreFinishedProducts = true };
+            var series = new Series { Id = Guid.NewGuid(), Code = "HH", Name = "Série", IsActive = true };
+            Handheld = new Terminal { Id = Guid.NewGuid(), Code = "PDA1", Name = "PDA Armazém", TerminalTypeId = HandheldTypeId, LocationId = centre.Id, SeriesId = series.Id, IsActive = true };
+            Fixed = new Terminal { Id = Guid.NewGuid(), Code = "FIX1", Name = "Terminal Fixo", TerminalTypeId = FixedTypeId, LocationId = centre.Id, SeriesId = series.Id, IsActive = true };
+            server.Seed(centre, Origin, Destination, series, Handheld, Fixed);
+            _seeded = server;
+        }
+    }
+
+    /// <summary>
+    /// The app opened with the given terminal in the browser's storage.
+    /// </summary>
+    private (TerminalApp App, IRenderedComponent<IComponent> Page) Open(Guid? terminalId)
+    {
+        Seed();
+        var app = new TerminalApp(server);
+        if (terminalId != null) app.Store("terminalId", terminalId.Value);
+        var page = (IRenderedComponent<IComponent>)(object)app.Render<Routes>();
+        return (app, page);
+    }
+
+    private static void GoTo(TerminalApp app, IRenderedComponent<IComponent> page, string route, string shows)
+    {
+        TerminalApp.Until(page, m => m.Contains("Movimentos Internos"));
+        page.InvokeAsync(() => app.Get<NavigationManager>().NavigateTo("/scan-terminal/" + route));
+        TerminalApp.Until(page, m => m.Contains(shows));
+    }
+
+    [Fact]
+    public async Task AFixedTerminalAsksAgainAmongHandheldsOnlyAndTheChoiceIsStoredAndOpensTheHome()
+    {
+        var (app, page) = Open(Fixed.Id ?? Guid.Empty);
+        await using var _ = app;
+
+        TerminalApp.Until(page, m => m.Contains("Confirmar"));
+        var select = page.FindComponent<MudSelect<Terminal>>();
+        var names = page.FindComponents<MudSelectItem<Terminal>>().Select(i => i.Instance.Value!.Code).ToList();
+        Assert.Contains("PDA1", names);
+        Assert.DoesNotContain("FIX1", names);
+        await page.InvokeAsync(() => select.Instance.ValueChanged.InvokeAsync(select.FindComponents<MudSelectItem<Terminal>>().First(i => i.Instance.Value!.Code == "PDA1").Instance.Value));
+        page.FindAll("button").First(b => b.TextContent.Contains("Confirmar")).Click();
+
+        TerminalApp.Until(page, m => m.Contains("Movimentos Internos") && m.Contains("Expedições Offline"));
+        Assert.Equal($"\"{Handheld.Id}\"", app.Stored("terminalId"));
+        Assert.Equal(Handheld.Id, app.Get<IApiClient>().TerminalId);
+    }
+
+    [Theory]
+    [InlineData("Documents/MS", "Movimento Interno")]
+    [InlineData("Transport", "Recebimento de Transporte")]
+    [InlineData("ProductionRuns", "Produções")]
+    [InlineData("offline-shipments", "Expedições Offline")]
+    public async Task EachListPageOpensThroughTheRouter(string route, string title)
+    {
+        var (app, page) = Open(Handheld.Id ?? Guid.Empty);
+        await using var _ = app;
+
+        GoTo(app, page, route, title);
+
+        Assert.DoesNotContain("Erro", page.Markup);
+    }
+
+    [Fact]
+    public async Task AnInternalMovementIsCreatedOpenedUnderItsLeaseAndFindsProductsInTheSearchDialog()
+    {
+        var (app, page) = Open(Handheld.Id ?? Guid.Empty);
+        await using var _ = app;
+        GoTo(app, page, "Documents/MS/new", "Armazem Destino");
+
+        var selects = page.FindComponents<LocationSelect>();
+        await page.InvokeAsync(() => selects[0].Instance.ValueChanged.InvokeAsync(selects[0].Instance.LocationsByParent.Values.SelectMany(l => l).First(l => l.Id == Origin.Id)));
+        await page.InvokeAsync(() => selects[1].Instance.ValueChanged.InvokeAsync(selects[1].Instance.LocationsByParent.Values.SelectMany(l => l).First(l => l.Id == Destination.Id)));
+        page.FindAll("button").First(b => b.TextContent.Contains("Confirmar", StringComparison.OrdinalIgnoreCase)).Click();
+
+        TerminalApp.Until(page, m => m.Contains("GRAVAR", StringComparison.OrdinalIgnoreCase) && m.Contains("Armazém 2"));
+        var barcode = app.Get<NavigationManager>().Uri.Split('/').Last();
+        var (other, _) = await server.ConnectAsync();
+        var document = await other.Hub.Document_FindByBarcodeAsync(barcode, []);
+        Assert.Equal((Origin.Id, Destination.Id), (document!.OriginLocationId, document.DestinationLocationId));
+        Assert.Equal(Handheld.Id, (await other.Hub.DocumentLease_FindByDocumentIdAsync(document.Id!.Value))?.TerminalId);
+        await other.DisconnectAsync();
+    }
+}
