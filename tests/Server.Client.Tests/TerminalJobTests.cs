@@ -3,9 +3,11 @@ using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using Server.Client.Components;
 using Server.Client.Dialogs;
+using Server.Client.Services;
 using Server.Tests;
 using Shared.Client.Interfaces;
 using Shared.Common.Entities;
+using Shared.DI.Infrastructure;
 
 namespace Server.Client.Tests;
 
@@ -21,8 +23,11 @@ public class TerminalJobTests(ServerFixture server)
     private static readonly Guid WarehouseTypeId = new("3C1E2F0A-6B7D-4E55-9A21-0F4D8B6C1A01");
     private static readonly object SeedLock = new();
     private static ServerFixture? _seeded;
-    private static Terminal Handheld = null!, Fixed = null!;
+    private static readonly Guid GtTypeId = new("9A8D35A9-DB03-4725-9E34-F01FF85D696D");
+    private static Terminal Handheld = null!, Fixed = null!, PrintServer = null!;
+    private static Series Series = null!;
     private static Location Origin = null!, Destination = null!;
+    private static Product Eggs = null!;
 
     /// <summary>
     /// A packing centre with two warehouses, a series, one handheld and one fixed terminal there.
@@ -35,10 +40,16 @@ public class TerminalJobTests(ServerFixture server)
             var centre = new Location { Id = Guid.NewGuid(), Code = "HH-CE", Name = "Centro", TypeId = WarehouseTypeId, IsActive = true };
             Origin = new Location { Id = Guid.NewGuid(), Code = "HH-A1", Name = "Armazém 1", ParentId = centre.Id, TypeId = WarehouseTypeId, IsActive = true, CanStoreFinishedProducts = true };
             Destination = new Location { Id = Guid.NewGuid(), Code = "HH-A2", Name = "Armazém 2", ParentId = centre.Id, TypeId = WarehouseTypeId, IsActive = true, CanStoreFinishedProducts = true };
-            var series = new Series { Id = Guid.NewGuid(), Code = "HH", Name = "Série", IsActive = true };
+            var series = Series = new Series { Id = Guid.NewGuid(), Code = "HH", Name = "Série", IsActive = true };
             Handheld = new Terminal { Id = Guid.NewGuid(), Code = "PDA1", Name = "PDA Armazém", TerminalTypeId = HandheldTypeId, LocationId = centre.Id, SeriesId = series.Id, IsActive = true };
             Fixed = new Terminal { Id = Guid.NewGuid(), Code = "FIX1", Name = "Terminal Fixo", TerminalTypeId = FixedTypeId, LocationId = centre.Id, SeriesId = series.Id, IsActive = true };
-            server.Seed(centre, Origin, Destination, series, Handheld, Fixed);
+            var unit = new UOM { Id = Guid.NewGuid(), Name = "Unidade", Abbreviation = "un", Factor = 1, IsActive = true };
+            var productType = new ProductType { Id = Guid.NewGuid(), Code = "hh-egg", Name = "Ovo" };
+            var tracking = new StockTrackingType { Id = Guid.NewGuid(), Code = "hh-none", Name = "Sem lote" };
+            Eggs = new Product { Id = Guid.NewGuid(), Name = "Ovos classe L", Reference = "HH-E1", AltReference = "", Barcode = "5601234000017", GTIN = "", UOMId = unit.Id, ProductTypeId = productType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
+            PrintServer = new Terminal { Id = Guid.NewGuid(), Code = "PS1", Name = "Impressão", TerminalTypeId = new Guid("9AA0F7BE-B667-4340-A392-D1CA54C9A2F7"), IsActive = true };
+            var rule = new TerminalDocumentTemplateRule { TerminalId = Handheld.Id, DocumentTypeId = GtTypeId, PrinterTerminalId = PrintServer.Id, Printer = "Zebra GT", Report = "guia-transporte", NumCopies = 2 };
+            server.Seed(centre, Origin, Destination, series, Handheld, Fixed, PrintServer, rule, unit, productType, tracking, Eggs);
             _seeded = server;
         }
     }
@@ -46,11 +57,11 @@ public class TerminalJobTests(ServerFixture server)
     /// <summary>
     /// The app opened with the given terminal in the browser's storage.
     /// </summary>
-    private (TerminalApp App, IRenderedComponent<IComponent> Page) Open(Guid? terminalId)
+    private (TerminalApp App, IRenderedComponent<IComponent> Page) Open(Func<Terminal> stored)
     {
         Seed();
         var app = new TerminalApp(server);
-        if (terminalId != null) app.Store("terminalId", terminalId.Value);
+        app.Store("terminalId", stored().Id!.Value);
         var page = (IRenderedComponent<IComponent>)(object)app.Render<Routes>();
         return (app, page);
     }
@@ -65,11 +76,13 @@ public class TerminalJobTests(ServerFixture server)
     [Fact]
     public async Task AFixedTerminalAsksAgainAmongHandheldsOnlyAndTheChoiceIsStoredAndOpensTheHome()
     {
-        var (app, page) = Open(Fixed.Id ?? Guid.Empty);
+        var (app, page) = Open(() => Fixed);
         await using var _ = app;
 
         TerminalApp.Until(page, m => m.Contains("Confirmar"));
         var select = page.FindComponent<MudSelect<Terminal>>();
+        await select.InvokeAsync(select.Instance.OpenMenu);
+        page.WaitForAssertion(() => Assert.NotEmpty(page.FindComponents<MudSelectItem<Terminal>>()), TimeSpan.FromSeconds(10));
         var names = page.FindComponents<MudSelectItem<Terminal>>().Select(i => i.Instance.Value!.Code).ToList();
         Assert.Contains("PDA1", names);
         Assert.DoesNotContain("FIX1", names);
@@ -88,7 +101,7 @@ public class TerminalJobTests(ServerFixture server)
     [InlineData("offline-shipments", "Expedições Offline")]
     public async Task EachListPageOpensThroughTheRouter(string route, string title)
     {
-        var (app, page) = Open(Handheld.Id ?? Guid.Empty);
+        var (app, page) = Open(() => Handheld);
         await using var _ = app;
 
         GoTo(app, page, route, title);
@@ -97,9 +110,9 @@ public class TerminalJobTests(ServerFixture server)
     }
 
     [Fact]
-    public async Task AnInternalMovementIsCreatedOpenedUnderItsLeaseAndFindsProductsInTheSearchDialog()
+    public async Task AnInternalMovementIsCreatedUnderItsLeaseAndAScannedProductIsSavedWithItsTrace()
     {
-        var (app, page) = Open(Handheld.Id ?? Guid.Empty);
+        var (app, page) = Open(() => Handheld);
         await using var _ = app;
         GoTo(app, page, "Documents/MS/new", "Armazem Destino");
 
@@ -114,6 +127,42 @@ public class TerminalJobTests(ServerFixture server)
         var document = await other.Hub.Document_FindByBarcodeAsync(barcode, []);
         Assert.Equal((Origin.Id, Destination.Id), (document!.OriginLocationId, document.DestinationLocationId));
         Assert.Equal(Handheld.Id, (await other.Hub.DocumentLease_FindByDocumentIdAsync(document.Id!.Value))?.TerminalId);
+
+        await page.InvokeAsync(() => app.Get<LayoutService>().BroadcastTextInput(Eggs.Barcode));
+        TerminalApp.Until(page, m => m.Contains(Eggs.Name));
+        page.FindAll("button").First(b => b.TextContent.Trim() == "Gravar").Click();
+        TerminalApp.Until(page, m => m.Contains("Documento Atualizado"));
+        var saved = await other.Hub.Document_FindByIdAsync(document.Id.Value, ["DocumentLines"]);
+        Assert.Equal(Eggs.Id, Assert.Single(saved!.DocumentLines!).ProductId);
+        Assert.Contains("PerfTrace", server.Output);
         await other.DisconnectAsync();
+    }
+
+    [Fact]
+    public async Task AGuideIsPrintedThroughThePrintServerAndItsTransportIsReceivedByItsBarcode()
+    {
+        var (app, page) = Open(() => Handheld);
+        await using var _ = app;
+        var (other, _) = await server.ConnectAsync();
+        var (printClient, printer) = await PrintTerminal.ConnectAsync(server, PrintServer.Id!.Value);
+        ServiceLocator.ServiceProvider = app.Services;
+        var id = await other.Hub.Document_SaveDocumentAsync(new Document { DocumentTypeId = GtTypeId, SeriesId = Series.Id, Date = DateTime.Today, OriginLocationId = Origin.Id, DestinationLocationId = Destination.Id });
+        var barcode = (await other.Hub.Document_FindByIdAsync(id, []))!.Barcode;
+
+        GoTo(app, page, "Documents/GT/" + barcode, barcode);
+        var menu = page.FindComponents<MudMenu>().First(m => m.Markup.Contains("mud-menu"));
+        await page.InvokeAsync(() => menu.Instance.OpenMenuAsync(EventArgs.Empty));
+        page.WaitForAssertion(() => page.FindAll(".mud-menu-item").First(i => i.TextContent.Contains("Documento")).Click(), TimeSpan.FromSeconds(10));
+        Assert.Equal((id, "Zebra GT", "guia-transporte", 2), await printer.Document.Task.WaitAsync(TimeSpan.FromSeconds(10)));
+
+        await other.Hub.Document_SetDocumentStatusAsync(id, "in_transit");
+        await page.InvokeAsync(() => app.Get<NavigationManager>().NavigateTo("/scan-terminal/Transport"));
+        TerminalApp.Until(page, m => m.Contains("Recebimento de Transporte"));
+        page.FindAll("a, .mud-link").First().Click();
+        await page.InvokeAsync(() => app.Get<LayoutService>().BroadcastTextInput(barcode));
+        TerminalApp.Until(page, m => m.Contains("transporte concluido"));
+        Assert.Equal("finished", (await other.Hub.Document_FindByIdAsync(id, ["DocumentStatus"]))!.DocumentStatus!.Code);
+        await other.DisconnectAsync();
+        await printClient.DisconnectAsync();
     }
 }

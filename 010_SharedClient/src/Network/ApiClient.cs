@@ -153,9 +153,14 @@ public class ApiClient : IApiClient
     }
 
     private async Task ReconnectInBackground(CancellationToken cancellationToken) {
-        while (!cancellationToken.IsCancellationRequested && !IsConnected) {
-            if (await TryConnectAsync()) break;
-            await Task.Delay(5000, cancellationToken);
+        try {
+            while (!cancellationToken.IsCancellationRequested && !IsConnected) {
+                if (await TryConnectAsync()) break;
+                await Task.Delay(5000, cancellationToken);
+            }
+        }
+        finally {
+            _isReconnecting = false;
         }
     }
 }

@@ -29,7 +29,7 @@ public partial class Lot : BaseDbEntity
     public DateTime? LayDate { get; set; }
     public DateTime? ProductionDate { get; set; }
     public DateTime? BestBeforeDate { get; set; }
-    public string SupplierLotCode { get; set; } = null!;
+    public string SupplierLotCode { get; set; } = string.Empty;
     public long? SequenceNumber { get; set; }
     public PropertyRequirement EggProductionSystemRequirement { get; set; }
     public PropertyRequirement EggProducerCodeRequirement { get; set; }
