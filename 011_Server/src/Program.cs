@@ -294,7 +294,8 @@ namespace Server
             {
                 PerfOverSchemaStability = true,
                 PreserveReferences = ReferencePreservationMode.RejectCycles,
-                MaxAsyncBuffer = 10 * 1024 * 1024
+                MaxAsyncBuffer = 10 * 1024 * 1024,
+                DeserializeDefaultValues = DeserializeDefaultValuesPolicy.AllowNullValuesForNonNullableProperties
             }.WithHiFiDateTime());
             
             services.AddRazorComponents().AddInteractiveWebAssemblyComponents();

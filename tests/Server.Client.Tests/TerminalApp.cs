@@ -78,7 +78,10 @@ public sealed class TerminalApp : BunitContext
     /// Waits until the rendered markup satisfies the check (the app awaits the Server on its own).
     /// </summary>
     public static void Until(IRenderedComponent<IComponent> app, Func<string, bool> check, int seconds = 20)
-        => app.WaitForAssertion(() => Assert.True(check(app.Markup), app.Markup.Length > 3000 ? app.Markup[..3000] : app.Markup), TimeSpan.FromSeconds(seconds));
+        => app.WaitForAssertion(() => Assert.True(check(app.Markup), Text(app.Markup)), TimeSpan.FromSeconds(seconds));
+
+    private static string Text(string markup)
+        => System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(markup, "(?s)<style.*?</style>|<[^>]+>", " "), @"\s+", " ");
 
     /// <summary>
     /// The page address the app reads its Server's host and port from.

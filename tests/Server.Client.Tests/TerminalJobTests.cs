@@ -7,7 +7,6 @@ using Server.Client.Services;
 using Server.Tests;
 using Shared.Client.Interfaces;
 using Shared.Common.Entities;
-using Shared.DI.Infrastructure;
 
 namespace Server.Client.Tests;
 
@@ -49,7 +48,8 @@ public class TerminalJobTests(ServerFixture server)
             Eggs = new Product { Id = Guid.NewGuid(), Name = "Ovos classe L", Reference = "HH-E1", AltReference = "", Barcode = "5601234000017", GTIN = "", UOMId = unit.Id, ProductTypeId = productType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
             PrintServer = new Terminal { Id = Guid.NewGuid(), Code = "PS1", Name = "Impressão", TerminalTypeId = new Guid("9AA0F7BE-B667-4340-A392-D1CA54C9A2F7"), IsActive = true };
             var rule = new TerminalDocumentTemplateRule { TerminalId = Handheld.Id, DocumentTypeId = GtTypeId, PrinterTerminalId = PrintServer.Id, Printer = "Zebra GT", Report = "guia-transporte", NumCopies = 2 };
-            server.Seed(centre, Origin, Destination, series, Handheld, Fixed, PrintServer, rule, unit, productType, tracking, Eggs);
+            var customer = new Customer { Id = Guid.NewGuid(), Code = "HH-C1", Name = "Quinta do Vale", VatNumber = "501234567", IsActive = true };
+            server.Seed(customer, centre, Origin, Destination, series, Handheld, Fixed, PrintServer, rule, unit, productType, tracking, Eggs);
             _seeded = server;
         }
     }
@@ -141,11 +141,11 @@ public class TerminalJobTests(ServerFixture server)
     [Fact]
     public async Task AGuideIsPrintedThroughThePrintServerAndItsTransportIsReceivedByItsBarcode()
     {
-        var (app, page) = Open(() => Handheld);
-        await using var _ = app;
+        Seed();
         var (other, _) = await server.ConnectAsync();
         var (printClient, printer) = await PrintTerminal.ConnectAsync(server, PrintServer.Id!.Value);
-        ServiceLocator.ServiceProvider = app.Services;
+        var (app, page) = Open(() => Handheld);
+        await using var _ = app;
         var id = await other.Hub.Document_SaveDocumentAsync(new Document { DocumentTypeId = GtTypeId, SeriesId = Series.Id, Date = DateTime.Today, OriginLocationId = Origin.Id, DestinationLocationId = Destination.Id });
         var barcode = (await other.Hub.Document_FindByIdAsync(id, []))!.Barcode;
 
@@ -158,11 +158,30 @@ public class TerminalJobTests(ServerFixture server)
         await other.Hub.Document_SetDocumentStatusAsync(id, "in_transit");
         await page.InvokeAsync(() => app.Get<NavigationManager>().NavigateTo("/scan-terminal/Transport"));
         TerminalApp.Until(page, m => m.Contains("Recebimento de Transporte"));
-        page.FindAll("a, .mud-link").First().Click();
+        page.FindAll(".mud-link").First(l => l.InnerHtml.Contains("fa-barcode")).Click();
         await page.InvokeAsync(() => app.Get<LayoutService>().BroadcastTextInput(barcode));
         TerminalApp.Until(page, m => m.Contains("transporte concluido"));
         Assert.Equal("finished", (await other.Hub.Document_FindByIdAsync(id, ["DocumentStatus"]))!.DocumentStatus!.Code);
         await other.DisconnectAsync();
         await printClient.DisconnectAsync();
+    }
+
+    [Theory]
+    [InlineData("product", "Ovos classe L")]
+    [InlineData("customer", "Quinta do Vale")]
+    public async Task SearchDialogsListWhatTheServerHolds(string search, string shows)
+    {
+        var (app, page) = Open(() => Handheld);
+        await using var _ = app;
+        TerminalApp.Until(page, m => m.Contains("Movimentos Internos"));
+        var dialogs = app.Get<IDialogService>();
+
+        await page.InvokeAsync(() => search switch
+        {
+            "product" => dialogs.ShowAsync<ProductSearchDialog>(null, new DialogParameters()),
+            _ => dialogs.ShowAsync<CustomerSearchDialog>(null, new DialogParameters { ["CustomerFilter"] = new Shared.Common.Filters.CustomerFilter() }),
+        });
+
+        TerminalApp.Until(page, m => m.Contains(shows));
     }
 }

@@ -55,7 +55,7 @@ public class ProductionRunTests(ServerFixture server)
         {
             TracksStr = "1,2", LayDate = DateTime.Today.AddDays(-1), InfeedTypeCode = InfeedTypeCode.Direct, Quantity = 1000,
             EggProducerSite = await hub.EggProducerSite_FindByIdAsync(site.Id!.Value), EggProducerCode = site.Code,
-            EggProductionSystemId = system.Id,
+            EggProductionSystem = (await hub.EggProductionSystem_GetAllAsync()).Single(s => s.Id == system.Id),
             ProductionRunSupplyStatus = (await hub.ProductionRunSupplyStatus_GetAllAsync()).Single(s => s.Code == ProductionRunSupplyStatus.Waiting),
         });
         var supplyId = Assert.Single((await hub.ProductionRun_FindByIdAsync(runId, ProductionRunUtil.Includes))!.ProductionRunSupplies!).Id!.Value;

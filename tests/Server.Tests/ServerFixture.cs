@@ -90,12 +90,13 @@ public sealed class ServerFixture : IAsyncLifetime
     }
 
     /// <summary>
-    /// A hub connection through Shared.Client's ApiClient, whose notices go to its own event store.
+    /// A hub connection through Shared.Client's ApiClient, whose notices go to its own event store;
+    /// hubClient builds another hub client over that store, as a terminal that prints does.
     /// </summary>
-    public async Task<(ApiClient Client, EntityEventStore Events)> ConnectAsync(Guid? terminalId = null)
+    public async Task<(ApiClient Client, EntityEventStore Events)> ConnectAsync(Guid? terminalId = null, Func<EntityEventStore, IApiHubClient>? hubClient = null)
     {
         var events = new EntityEventStore();
-        var services = new ServiceCollection().AddSingleton<IApiHubClient>(new BaseApiHubClient(events)).BuildServiceProvider();
+        var services = new ServiceCollection().AddSingleton<IApiHubClient>(hubClient?.Invoke(events) ?? new BaseApiHubClient(events)).BuildServiceProvider();
         var client = new ApiClient();
         await ClientLock.WaitAsync();
         try

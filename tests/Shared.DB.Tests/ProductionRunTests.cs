@@ -1,4 +1,5 @@
 using Shared.Common.Entities;
+using Shared.Common.Enums;
 using Shared.Data.DbContexts;
 using Shared.DB.Repositories;
 using Shared.DB.Services;
@@ -85,6 +86,27 @@ public class ProductionRunTests : IDisposable
 
         Assert.StartsWith("Ciclo produção inválido", error.Message);
         Assert.Empty(await service.GetAllAsync());
+    }
+
+    [Fact]
+    public async Task AddSupplyStoresASupplyCarryingItsOriginNavigations()
+    {
+        var system = new EggProductionSystem { Id = Guid.NewGuid(), Code = 9, Name = "Solo" };
+        var site = new EggProducerSite { Id = Guid.NewGuid(), Code = "2PT0001", AltCode = "", EggProductionSystemId = system.Id, IsActive = true };
+        var waiting = new ProductionRunSupplyStatus { Id = Guid.NewGuid(), Code = ProductionRunSupplyStatus.Waiting, Name = "Waiting", Color = "" };
+        _db.Seed(system, site, waiting);
+        using var context = _db.NewContext();
+        var service = NewService(context);
+        var runId = await service.SaveAsync(NewRun());
+
+        await service.AddSupplyAsync(runId, new ProductionRunSupply
+        {
+            TracksStr = "1", LayDate = DateTime.Today, InfeedTypeCode = InfeedTypeCode.Direct, EggProducerCode = site.Code,
+            EggProducerSite = site, EggProductionSystem = system, ProductionRunSupplyStatus = waiting,
+        });
+
+        var supply = Assert.Single(await new DBProductionRunSupplyRepository(context).GetByAsync(x => x.ProductionRunId, runId));
+        Assert.Equal((system.Id, site.Id, waiting.Id), (supply.EggProductionSystemId, supply.EggProducerSiteId, supply.ProductionRunSupplyStatusId));
     }
 
     [Fact]

@@ -548,8 +548,8 @@ public class LocalReportFileService : IReportFileService
 
         foreach (var item in recordsToAdd)
         {
-            // AddAsync only creates an empty file, so new records get no content here.
-            await AddAsync(item);
+            // UpdateAsync writes the content and creates the file and its folder when missing.
+            await UpdateAsync(item);
         }
 
         foreach (var item in recordsToUpdate)

@@ -385,6 +385,11 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
     public async Task SaveProductionRunSupplyAsync(ProductionRunSupply productionRunSupply)
     {
         #region Detachment
+        if (productionRunSupply.EggProductionSystem != null)
+        {
+            productionRunSupply.EggProductionSystemId = productionRunSupply.EggProductionSystem.Id;
+            productionRunSupply.EggProductionSystem = null;
+        }
         if (productionRunSupply.EggProducerSite != null)
         {
             productionRunSupply.EggProducerSiteId = productionRunSupply.EggProducerSite.Id;
