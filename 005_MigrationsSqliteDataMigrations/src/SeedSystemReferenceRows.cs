@@ -21,6 +21,13 @@ namespace Migrations.Sqlite.Data.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // The company is one row under the empty Guid (DBCompanyService); it starts blank and is
+            // filled in on the company screen.
+            migrationBuilder.InsertData(
+                table: "Company",
+                columns: new[] { "Id", "Address", "City", "CountryId", "CreatedAt", "CreatedByUserId", "GS1Prefix", "Gln", "IsDeleted", "Name", "Phone", "PostalCode", "UpdatedAt", "UpdatedByUserId", "VatNumber" },
+                values: new object[] { Guid.Empty, "", "", null, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, "", "", false, "", "", "", new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, "" });
+
             migrationBuilder.InsertData(
                 table: "DocumentTypeDocumentStatusMappings",
                 columns: new[] { "Id", "AllowEdit", "CanBeCanceled", "CanBeSelected", "CreatedAt", "CreatedByUserId", "DocumentStatusId", "DocumentTypeId", "IsDeleted", "IsFinal", "IsInitial", "MovesIncoming", "MovesOutgoing", "MovesStockIn", "MovesStockOut", "SortOrder", "UpdatedAt", "UpdatedByUserId" },
@@ -109,6 +116,11 @@ namespace Migrations.Sqlite.Data.Migrations
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
+            migrationBuilder.DeleteData(
+                table: "Company",
+                keyColumn: "Id",
+                keyValue: Guid.Empty);
+
             migrationBuilder.DeleteData(
                 table: "DocumentTypeDocumentStatusMappings",
                 keyColumn: "Id",

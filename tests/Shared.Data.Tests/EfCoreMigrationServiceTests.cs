@@ -64,6 +64,8 @@ public sealed class EfCoreMigrationServiceTests : IDisposable
         Assert.True(virtualLocations.Single(l => l.Id == Location.ProductionId).IsProduction);
         Assert.True(virtualLocations.Single(l => l.Id == Location.InTransitId).IsTransit);
         Assert.Single(context.HandlingUnitTypes, t => t.Code == HandlingUnitType.PalletCode && t.IsActive);
+        Assert.Single(context.LocationTypes, t => t.IsRoot);
+        Assert.Single(context.Set<Company>(), c => c.Id == Guid.Empty);
 
         // Every document type starts in one status, and the stock helper finds a final, cancelable MS status.
         var mappings = context.DocumentTypeDocumentStatusMappings.ToList();
