@@ -53,6 +53,11 @@ public partial class ShippingViewModel : ViewModelBase, ITextInputHandler
 
     private int _isProcessingBarcode;
 
+    // The document type, includes and barcode prefix of this screen; SupplierReceiptViewModel overrides them.
+    protected virtual Guid ListDocumentTypeId => DocumentType.EXId;
+    protected virtual string[] ListDocumentIncludes => DocumentUtil.DocumentEXIncludes;
+    protected virtual string BarcodePrefix => "EX";
+
     public ShippingViewModel(IDocumentService documentService,
         IDocumentLeaseStore documentLeaseStore,
         IDocumentStatusService documentStatusService,
@@ -134,7 +139,7 @@ public partial class ShippingViewModel : ViewModelBase, ITextInputHandler
         // for today and 3 from earlier days, the screen shows open 8 and late 3.
         var openFilter = new DocumentFilter
         {
-            DocumentTypeId = DocumentType.EXId,
+            DocumentTypeId = ListDocumentTypeId,
             DocumentStatusIds = [DocumentStatus.OpenId],
             MaxDate = DateTime.Today,
         };
@@ -143,7 +148,7 @@ public partial class ShippingViewModel : ViewModelBase, ITextInputHandler
         // "Closed" counts only documents dated today, whether closed or finished.
         var closedFilter = new DocumentFilter
         {
-            DocumentTypeId = DocumentType.EXId,
+            DocumentTypeId = ListDocumentTypeId,
             DocumentStatusIds = [DocumentStatus.ClosedId, DocumentStatus.FinishedId],
             Date = DateTime.Today,
         };
@@ -151,7 +156,7 @@ public partial class ShippingViewModel : ViewModelBase, ITextInputHandler
 
         var lateFilter = new DocumentFilter
         {
-            DocumentTypeId = DocumentType.EXId,
+            DocumentTypeId = ListDocumentTypeId,
             DocumentStatusIds = [DocumentStatus.OpenId],
             MaxDate = DateTime.Today.AddDays(-1),
         };
@@ -173,10 +178,10 @@ public partial class ShippingViewModel : ViewModelBase, ITextInputHandler
     {
         var filter = new DocumentFilter
         {
-            DocumentTypeId = DocumentType.EXId,
+            DocumentTypeId = ListDocumentTypeId,
             DocumentStatusIds = [DocumentStatus.OpenId]
         };
-        var documents = await _documentService.GetAllAsync(OpenSearchQuery, filter, DocumentUtil.DocumentEXIncludes);
+        var documents = await _documentService.GetAllAsync(OpenSearchQuery, filter, ListDocumentIncludes);
 
         // Highest number first, so the newest documents are at the top.
         documents = documents.OrderByDescending(d => d.Number)
@@ -219,10 +224,10 @@ public partial class ShippingViewModel : ViewModelBase, ITextInputHandler
         // open appears here.
         var filter = new DocumentFilter
         {
-            DocumentTypeId = DocumentType.EXId,            
+            DocumentTypeId = ListDocumentTypeId,            
             ExcludedDocumentStatusIds = [DocumentStatus.OpenId]
         };
-        var documents = await _documentService.GetAllAsync(PreviousSearchQuery, filter, DocumentUtil.DocumentEXIncludes);
+        var documents = await _documentService.GetAllAsync(PreviousSearchQuery, filter, ListDocumentIncludes);
 
         documents = documents.OrderByDescending(d => d.Number)
             .ToList();
@@ -304,7 +309,7 @@ public partial class ShippingViewModel : ViewModelBase, ITextInputHandler
         new ProductionStockMapDialog(viewModel).ShowDialog();
     }
 
-    protected async Task ShowDocumentDetailDialogAsync(Guid? documentId = null, Guid? fromDocumentId = null)
+    protected virtual async Task ShowDocumentDetailDialogAsync(Guid? documentId = null, Guid? fromDocumentId = null)
     {
         _ = new DocumentEXDetailDialog(documentId, fromDocumentId).ShowDialog();
     }
@@ -430,7 +435,7 @@ public partial class ShippingViewModel : ViewModelBase, ITextInputHandler
         // example, "ex.123" has the prefix "ex" and is accepted. Any other prefix is rejected
         // before the service is called.
         var prefix = barcode[..separatorIndex];
-        if (!string.Equals(prefix, "EX", StringComparison.OrdinalIgnoreCase))
+        if (!string.Equals(prefix, BarcodePrefix, StringComparison.OrdinalIgnoreCase))
         {
             _toastManager.ShowError($"Código de barras inválido: {barcode}");
             return false;

@@ -1,41 +1,17 @@
 using Backoffice.UI.Views;
-using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.Mvvm.Input;
 using Shared.Common.Entities;
-using Shared.Common.Filters;
 using Shared.Events.Interfaces;
 using Shared.ImportExport.Services;
 using Shared.Interfaces;
 using Shared.Ui.Enums;
 using Shared.Ui.Interfaces;
 using Shared.Wpf.Common;
-using System.Collections.ObjectModel;
 using System.Windows;
-using Shared.Common;
-using Shared.Events;
 
 namespace Backoffice.UI.ViewModels;
 
-public partial class CustomerIndexVM : BaseEntityIndexVM<Customer>, IEntityIndexVM<Customer>
+public class CustomerIndexVM : PagedEntityIndexVM<Customer>
 {
-    private readonly ICustomerService _customerService;
-    private readonly IEntityEventStore _entityEventStore;
-    private readonly IMessageDialogService _messageDialogService;
-    private readonly IUIThreadHelper _uiThreadHelper;
-
-    public ObservableCollection<Customer> Items { get; }
-
-    /// <summary>
-    /// Changing the selection re-evaluates CanEdit and CanDelete so the Edit and Delete buttons
-    /// enable or disable with it.
-    /// </summary>
-    [ObservableProperty]
-    [NotifyCanExecuteChangedFor(nameof(EditCommand))]
-    [NotifyCanExecuteChangedFor(nameof(DeleteCommand))]
-    private Customer selectedItem;
-
-    public ObservableCollection<DataGridColumnModel> ColumnDefinitions { get; }
-
     public CustomerIndexVM(
         IEntityEventStore entityEventStore,
         ExportService exportService,
@@ -44,192 +20,26 @@ public partial class CustomerIndexVM : BaseEntityIndexVM<Customer>, IEntityIndex
         IMessageDialogService messageDialogService,
         IUIThreadHelper uiThreadHelper
     )
-    {
-        Items = [];
-
-        _customerService = customerService;
-        _entityEventStore = entityEventStore;
-
-        _messageDialogService = messageDialogService;
-        _uiThreadHelper = uiThreadHelper;
-
-        ColumnDefinitions =
-        [
-            new TextDataGridColumnModel { Header = "Código", Width = "75", Binding = nameof(Customer.Code) },
-            new TextDataGridColumnModel { Header = "NIF", Width = "100", Binding = nameof(Customer.VatNumber) },
-            new TextDataGridColumnModel { Header = "Nome", Width = "*", Binding = nameof(Customer.Name) },
-            new TextDataGridColumnModel { Header = "Telefone", Width = "100", Binding = nameof(Customer.Phone) },
-            new TextDataGridColumnModel { Header = "Email", Width = "175", Binding = nameof(Customer.Email) },
-            new TextDataGridColumnModel { Header = "País", Width = "100", Binding = $"{nameof(Customer.Country)}.{nameof(Customer.Country.Name)}" },
-            new BoolSymbolDataGridColumnModel { Header = "Ativo", Width = "50", Binding = nameof(Customer.IsActive), HorizontalAlignment = ColumnHorizontalAlignment.Center }
-        ];
-
-        // Any change to customers reloads the current page with the current search; the returned
-        // task is not awaited, so overlapping loads can run.
-        entityEventStore.RegisterHandler<EntitiesChangedEvent<Customer, Guid>>(evt => LoadDataAsync());
-
-        LoadDataAsync();
-    }
-
-    [ObservableProperty] private int currentPage = 1;
-    [ObservableProperty] private int totalPages = 1;
-    [ObservableProperty] private int pageSize = 250;
-    [ObservableProperty] private string searchQuery = string.Empty;
-
-    private async Task LoadDataAsync()
-    {
-        // The whole reload runs on the UI thread because Items is an ObservableCollection bound to
-        // the grid and must be changed on its dispatcher thread.
-        await _uiThreadHelper.RunOnUIThreadAsync(async () =>
-        {
-            string[] includes = [nameof(Customer.Country)];
-
-            PaginatedResult<Customer> paginated = await _customerService.GetPaginatedAsync(CurrentPage, PageSize, SearchQuery, null, includes);
-
-            // The list is cleared only after the fetch completes, so the old rows stay visible
-            // while the request is in flight.
-            Items.Clear();
-
-            // CurrentPage is overwritten with the page the service returned, so a requested page
-            // such as -1, 0 or one past TotalPages ends up as the page the service chose.
-            CurrentPage = paginated.CurrentPage;
-            TotalPages = paginated.TotalPages;
-
-            foreach (Customer item in paginated.Items)
-            {
-                Items.Add(item);
-            }
-        });
-    }
-
-    /// <summary>
-    /// CanAdd always returns true; it exists so the command follows the same CanExecute pattern as
-    /// Edit and Delete.
-    /// </summary>
-    [RelayCommand(CanExecute = nameof(CanAdd))]
-    public async Task Add()
-    {
-        Window window = new CustomerDetailWindow();
-        window.Owner = Window;
-        // ShowDialog blocks until the window closes; the list is not reloaded here and relies on
-        // the change event to refresh.
-        window.ShowDialog();
-
-        await Task.CompletedTask;
-    }
-
-    protected bool CanAdd()
-    {
-        return true;
-    }
-
-    [RelayCommand(CanExecute = nameof(CanEdit))]
-    public async Task Edit()
-    {
-        if (SelectedItem == null)
-            return;
-
-        Window window = new CustomerDetailWindow(SelectedItem.Id);
-        window.Owner = Window;
-        window.ShowDialog();
-
-        await Task.CompletedTask;
-    }
-
-    protected bool CanEdit()
-    {
-        return SelectedItem != null;
-    }
-
-    [RelayCommand(CanExecute = nameof(CanDelete))]
-    public async Task Delete()
-    {
-        if (SelectedItem == null)
-            return;
-
-        MessageDialogResult confirmationResult = _messageDialogService.Show(
+        : base(
+            entityEventStore,
+            messageDialogService,
+            uiThreadHelper,
+            (page, pageSize, search, includes) => customerService.GetPaginatedAsync(page, pageSize, search, null, includes),
+            customerService.DeleteAsync,
+            [nameof(Customer.Country)],
             "Tem a certeza que quer apagar este cliente?",
-            "Confirmação",
-            MessageDialogButton.YesNo,
-            MessageDialogIcon.Question
-        );
-
-        if (confirmationResult != MessageDialogResult.Yes)
-            return;
-
-        // SelectedItem is read again after the dialog, so the row deleted is the one selected when
-        // the user confirmed.
-        await _customerService.DeleteAsync(SelectedItem);
-        await LoadDataAsync();
-    }
-
-    protected bool CanDelete()
+            [
+                new TextDataGridColumnModel { Header = "Código", Width = "75", Binding = nameof(Customer.Code) },
+                new TextDataGridColumnModel { Header = "NIF", Width = "100", Binding = nameof(Customer.VatNumber) },
+                new TextDataGridColumnModel { Header = "Nome", Width = "*", Binding = nameof(Customer.Name) },
+                new TextDataGridColumnModel { Header = "Telefone", Width = "100", Binding = nameof(Customer.Phone) },
+                new TextDataGridColumnModel { Header = "Email", Width = "175", Binding = nameof(Customer.Email) },
+                new TextDataGridColumnModel { Header = "País", Width = "100", Binding = $"{nameof(Customer.Country)}.{nameof(Customer.Country.Name)}" },
+                new BoolSymbolDataGridColumnModel { Header = "Ativo", Width = "50", Binding = nameof(Customer.IsActive), HorizontalAlignment = ColumnHorizontalAlignment.Center }
+            ]
+        )
     {
-        return SelectedItem != null;
     }
 
-    [RelayCommand]
-    public async Task GoFirst()
-    {
-        CurrentPage = 1;
-        await LoadDataAsync();
-    }
-
-    [RelayCommand]
-    public async Task GoLast()
-    {
-        // -1 is passed to the service as the page number; the page actually shown is whatever
-        // CurrentPage the paginated result reports back.
-        CurrentPage = -1;
-        await LoadDataAsync();
-    }
-
-    [RelayCommand]
-    public async Task GoPrevious()
-    {
-        // No bounds check here; the value returned by the service decides the page actually shown.
-        CurrentPage--;
-        await LoadDataAsync();
-    }
-
-    [RelayCommand]
-    public async Task GoNext()
-    {
-        CurrentPage++;
-        await LoadDataAsync();
-    }
-
-    [RelayCommand]
-    public async Task GoPage(object page)
-    {
-        // The command parameter must be a boxed int, otherwise the cast throws
-        // InvalidCastException.
-        CurrentPage = (int)page;
-        await LoadDataAsync();
-    }
-
-    [RelayCommand]
-    public async Task Refresh()
-    {
-        await LoadDataAsync();
-    }
-
-    [RelayCommand]
-    public async Task GridDoubleClick()
-    {
-        await Edit();
-    }
-
-    [RelayCommand]
-    public async Task Search()
-    {
-        await LoadDataAsync();
-    }
-
-    [RelayCommand]
-    public async Task ClearSearch()
-    {
-        SearchQuery = string.Empty;
-        await LoadDataAsync();
-    }
+    protected override Window CreateDetailWindow(Guid? id) => new CustomerDetailWindow(id);
 }
