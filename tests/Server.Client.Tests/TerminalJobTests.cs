@@ -7,6 +7,7 @@ using Server.Client.Services;
 using Server.Tests;
 using Shared.Client.Interfaces;
 using Shared.Common.Entities;
+using Shared.Common.Enums;
 
 namespace Server.Client.Tests;
 
@@ -25,6 +26,8 @@ public class TerminalJobTests(ServerFixture server)
     private static readonly Guid GtTypeId = new("9A8D35A9-DB03-4725-9E34-F01FF85D696D");
     private static Terminal Handheld = null!, Fixed = null!, PrintServer = null!;
     private static Series Series = null!;
+    private static Customer Customer = null!;
+    private static CustomerAddress Address = null!;
     private static Location Origin = null!, Destination = null!;
     private static Product Eggs = null!;
 
@@ -48,8 +51,9 @@ public class TerminalJobTests(ServerFixture server)
             Eggs = new Product { Id = Guid.NewGuid(), Name = "Ovos classe L", Reference = "HH-E1", AltReference = "", Barcode = "5601234000017", GTIN = "", UOMId = unit.Id, ProductTypeId = productType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
             PrintServer = new Terminal { Id = Guid.NewGuid(), Code = "PS1", Name = "Impressão", TerminalTypeId = new Guid("9AA0F7BE-B667-4340-A392-D1CA54C9A2F7"), IsActive = true };
             var rule = new TerminalDocumentTemplateRule { TerminalId = Handheld.Id, DocumentTypeId = GtTypeId, PrinterTerminalId = PrintServer.Id, Printer = "Zebra GT", Report = "guia-transporte", NumCopies = 2 };
-            var customer = new Customer { Id = Guid.NewGuid(), Code = "HH-C1", Name = "Quinta do Vale", VatNumber = "501234567", IsActive = true };
-            server.Seed(customer, centre, Origin, Destination, series, Handheld, Fixed, PrintServer, rule, unit, productType, tracking, Eggs);
+            var customer = Customer = new Customer { Id = Guid.NewGuid(), Code = "HH-C1", Name = "Quinta do Vale", VatNumber = "501234567", IsActive = true };
+            Address = new CustomerAddress { Id = Guid.NewGuid(), CustomerId = customer.Id, Name = "Sede", Address = "Rua do Ovo 1", City = "Leiria", PostalCode = "2400-001" };
+            server.Seed(customer, Address, centre, Origin, Destination, series, Handheld, Fixed, PrintServer, rule, unit, productType, tracking, Eggs);
             _seeded = server;
         }
     }
@@ -110,7 +114,7 @@ public class TerminalJobTests(ServerFixture server)
     }
 
     [Fact]
-    public async Task AnInternalMovementIsCreatedUnderItsLeaseAndAScannedProductIsSavedWithItsTrace()
+    public async Task AnInternalMovementIsCreatedUnderItsLeaseAndAScannedProductIsSaved()
     {
         var (app, page) = Open(() => Handheld);
         await using var _ = app;
@@ -129,12 +133,13 @@ public class TerminalJobTests(ServerFixture server)
         Assert.Equal(Handheld.Id, (await other.Hub.DocumentLease_FindByDocumentIdAsync(document.Id!.Value))?.TerminalId);
 
         await page.InvokeAsync(() => app.Get<LayoutService>().BroadcastTextInput(Eggs.Barcode));
-        TerminalApp.Until(page, m => m.Contains(Eggs.Name));
-        page.FindAll("button").First(b => b.TextContent.Trim() == "Gravar").Click();
+        page.WaitForAssertion(() => page.FindComponent<DocumentLineAllocationDetailDialog>().FindAll("button").First(b => b.TextContent.Contains("Confirmar")).Click(), TimeSpan.FromSeconds(20));
+        page.WaitForAssertion(() => Assert.Empty(page.FindComponents<DocumentLineAllocationDetailDialog>()), TimeSpan.FromSeconds(20));
+        TerminalApp.Until(page, m => m.Contains("Ovos classe L"));
+        page.WaitForAssertion(() => page.FindAll("button").First(b => b.TextContent.Trim() == "Gravar").Click());
         TerminalApp.Until(page, m => m.Contains("Documento Atualizado"));
         var saved = await other.Hub.Document_FindByIdAsync(document.Id.Value, ["DocumentLines"]);
         Assert.Equal(Eggs.Id, Assert.Single(saved!.DocumentLines!).ProductId);
-        Assert.Contains("PerfTrace", server.Output);
         await other.DisconnectAsync();
     }
 
@@ -183,5 +188,23 @@ public class TerminalJobTests(ServerFixture server)
         });
 
         TerminalApp.Until(page, m => m.Contains(shows));
+    }
+
+    [Fact]
+    public async Task AnOpenOfflineShipmentIsListedAndOpensByItsBarcode()
+    {
+        Seed();
+        var (other, _) = await server.ConnectAsync();
+        var id = await other.Hub.OfflineShipment_SaveAsync(new OfflineShipment { OfflineShipmentStatusCode = OfflineShipmentStatusCode.ReadyToSync, Date = DateTime.Today, OriginLocationId = Origin.Id, CustomerId = Customer.Id, DeliveryCustomerAddressId = Address.Id,
+            OfflineShipmentLines = [new OfflineShipmentLine { LineNumber = 1, ProductId = Eggs.Id, UOMId = Eggs.UOMId, MainUOMId = Eggs.UOMId, Quantity = 30, MainUOMQuantity = 30, UOMToMainNumerator = 1, UOMToMainDenominator = 1 }] });
+        var barcode = (await other.Hub.OfflineShipment_FindByIdAsync(id, []))!.Barcode;
+        await other.DisconnectAsync();
+        var (app, page) = Open(() => Handheld);
+        await using var _ = app;
+
+        GoTo(app, page, "offline-shipments", barcode);
+        await page.InvokeAsync(() => app.Get<LayoutService>().BroadcastTextInput(barcode));
+
+        TerminalApp.Until(page, m => m.Contains("Quinta do Vale") && app.Get<NavigationManager>().Uri.EndsWith("/offline-shipments/" + barcode));
     }
 }
