@@ -58,7 +58,8 @@ public class ApiClient : IApiClient
             {
                 PerfOverSchemaStability = true,
                 PreserveReferences = ReferencePreservationMode.RejectCycles,
-                MaxAsyncBuffer = 10485760
+                MaxAsyncBuffer = 10485760,
+                DeserializeDefaultValues = DeserializeDefaultValuesPolicy.AllowNullValuesForNonNullableProperties
             }.WithHiFiDateTime())
             .WithAutomaticReconnect(new RetryPolicy())
             .Build();
