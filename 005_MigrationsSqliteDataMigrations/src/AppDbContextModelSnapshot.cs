@@ -1351,7 +1351,7 @@ namespace Migrations.Sqlite.Data.Migrations
                             IsAvailableInFixedTerminal = true,
                             IsAvailableInMobileTerminal = true,
                             IsDeleted = false,
-                            OperationTypeCode = "Shipment",
+                            OperationTypeCode = "Outgoing",
                             UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
                             UsesInTransitLocation = false
                         },
@@ -1456,7 +1456,7 @@ namespace Migrations.Sqlite.Data.Migrations
                             IsAvailableInFixedTerminal = true,
                             IsAvailableInMobileTerminal = true,
                             IsDeleted = false,
-                            OperationTypeCode = "Receipt",
+                            OperationTypeCode = "Incoming",
                             UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
                             UsesInTransitLocation = false
                         },
@@ -3855,6 +3855,8 @@ namespace Migrations.Sqlite.Data.Migrations
 
                     b.HasIndex("Number");
 
+                    b.HasIndex("OfflineShipmentStatusCode");
+
                     b.HasIndex("OriginLocationId");
 
                     b.HasIndex("UpdatedAt");
@@ -4037,6 +4039,173 @@ namespace Migrations.Sqlite.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("OfflineShipmentLineAllocations");
+                });
+
+            modelBuilder.Entity("Shared.Common.Entities.OfflineShipmentStatus", b =>
+                {
+                    b.Property<Guid>("Id")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("TEXT");
+
+                    b.Property<bool>("AllowEdit")
+                        .HasColumnType("INTEGER");
+
+                    b.Property<bool>("CanBeCanceled")
+                        .HasColumnType("INTEGER");
+
+                    b.Property<int>("Code")
+                        .HasColumnType("INTEGER");
+
+                    b.Property<string>("Color")
+                        .IsRequired()
+                        .HasColumnType("TEXT");
+
+                    b.Property<DateTime>("CreatedAt")
+                        .HasColumnType("TEXT");
+
+                    b.Property<Guid?>("CreatedByUserId")
+                        .HasColumnType("TEXT");
+
+                    b.Property<string>("Description")
+                        .IsRequired()
+                        .HasColumnType("TEXT");
+
+                    b.Property<bool>("IsDeleted")
+                        .HasColumnType("INTEGER");
+
+                    b.Property<bool>("IsFinal")
+                        .HasColumnType("INTEGER");
+
+                    b.Property<bool>("IsInitial")
+                        .HasColumnType("INTEGER");
+
+                    b.Property<DateTime>("UpdatedAt")
+                        .HasColumnType("TEXT");
+
+                    b.Property<Guid?>("UpdatedByUserId")
+                        .HasColumnType("TEXT");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("IsDeleted");
+
+                    b.HasIndex("UpdatedAt");
+
+                    b.ToTable("OfflineShipmentStatuses", (string)null);
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("7c3d9a12-5e4b-4f81-a6d0-000000000000"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            Code = 0,
+                            Color = "#FF6B6B",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "Cancelada",
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("7c3d9a12-5e4b-4f81-a6d0-000000000001"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            Code = 1,
+                            Color = "#4CAF50",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "Terminada",
+                            IsDeleted = false,
+                            IsFinal = true,
+                            IsInitial = false,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("7c3d9a12-5e4b-4f81-a6d0-000000000002"),
+                            AllowEdit = true,
+                            CanBeCanceled = true,
+                            Code = 2,
+                            Color = "#28A745",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "Aberta",
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = true,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("7c3d9a12-5e4b-4f81-a6d0-000000000003"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            Code = 3,
+                            Color = "#F59E0B",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "Bloqueada",
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = false,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("7c3d9a12-5e4b-4f81-a6d0-000000000004"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            Code = 4,
+                            Color = "#007BFF",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "Recebida",
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = false,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("7c3d9a12-5e4b-4f81-a6d0-000000000005"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            Code = 5,
+                            Color = "#17A2B8",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "Pronta a Sincronizar",
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = false,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("7c3d9a12-5e4b-4f81-a6d0-000000000006"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            Code = 6,
+                            Color = "#A0AEC0",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "Pendente",
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = false,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("7c3d9a12-5e4b-4f81-a6d0-000000000007"),
+                            AllowEdit = false,
+                            CanBeCanceled = false,
+                            Code = 7,
+                            Color = "#6C757D",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "Concluída",
+                            IsDeleted = false,
+                            IsFinal = false,
+                            IsInitial = false,
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.PackSpec", b =>
@@ -7551,6 +7720,13 @@ namespace Migrations.Sqlite.Data.Migrations
                         .HasForeignKey("DeliveryCustomerAddressId")
                         .OnDelete(DeleteBehavior.NoAction);
 
+                    b.HasOne("Shared.Common.Entities.OfflineShipmentStatus", "OfflineShipmentStatus")
+                        .WithMany()
+                        .HasForeignKey("OfflineShipmentStatusCode")
+                        .HasPrincipalKey("Code")
+                        .OnDelete(DeleteBehavior.NoAction)
+                        .IsRequired();
+
                     b.HasOne("Shared.Common.Entities.Location", "OriginLocation")
                         .WithMany()
                         .HasForeignKey("OriginLocationId")
@@ -7561,6 +7737,8 @@ namespace Migrations.Sqlite.Data.Migrations
                     b.Navigation("Customer");
 
                     b.Navigation("DeliveryCustomerAddress");
+
+                    b.Navigation("OfflineShipmentStatus");
 
                     b.Navigation("OriginLocation");
                 });

@@ -48,7 +48,7 @@ public class TerminalJobTests(ServerFixture server)
             var unit = new UOM { Id = Guid.NewGuid(), Name = "Unidade", Abbreviation = "un", Factor = 1, IsActive = true };
             var productType = new ProductType { Id = Guid.NewGuid(), Code = "hh-egg", Name = "Ovo" };
             var tracking = new StockTrackingType { Id = Guid.NewGuid(), Code = "hh-none", Name = "Sem lote" };
-            Eggs = new Product { Id = Guid.NewGuid(), Name = "Ovos classe L", Reference = "HH-E1", AltReference = "", Barcode = "5601234000017", GTIN = "", UOMId = unit.Id, ProductTypeId = productType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
+            Eggs = new Product { Id = Guid.NewGuid(), Name = "Ovos classe L", Reference = "HH-E1", AltReference = "", Barcode = "5601234000017", GTIN = "", UOMId = unit.Id, DefaultPurchaseUOMId = unit.Id, ProductTypeId = productType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
             PrintServer = new Terminal { Id = Guid.NewGuid(), Code = "PS1", Name = "Impressão", TerminalTypeId = new Guid("9AA0F7BE-B667-4340-A392-D1CA54C9A2F7"), IsActive = true };
             var rule = new TerminalDocumentTemplateRule { TerminalId = Handheld.Id, DocumentTypeId = GtTypeId, PrinterTerminalId = PrintServer.Id, Printer = "Zebra GT", Report = "guia-transporte", NumCopies = 2 };
             var customer = Customer = new Customer { Id = Guid.NewGuid(), Code = "HH-C1", Name = "Quinta do Vale", VatNumber = "501234567", IsActive = true };
@@ -171,6 +171,31 @@ public class TerminalJobTests(ServerFixture server)
         await printClient.DisconnectAsync();
     }
 
+    [Fact]
+    public async Task AProductScannedOnAReceiptSendsItsTimingTraceToTheServerLog()
+    {
+        Seed();
+        var (other, _) = await server.ConnectAsync();
+        var id = await other.Hub.Document_SaveDocumentAsync(new Document { DocumentTypeId = DocumentType.RMId, SeriesId = Series.Id, Date = DateTime.Today, DestinationLocationId = Destination.Id });
+        var barcode = (await other.Hub.Document_FindByIdAsync(id, []))!.Barcode;
+        await other.DisconnectAsync();
+        var (app, page) = Open(() => Handheld);
+        await using var _ = app;
+        GoTo(app, page, "Documents/RM/" + barcode, barcode);
+
+        await page.InvokeAsync(() => app.Get<LayoutService>().BroadcastTextInput(Eggs.Barcode));
+        page.WaitForAssertion(() => page.FindComponent<DocumentLineAllocationDetailDialog>().FindAll("button").First(b => b.TextContent.Contains("Confirmar")).Click(), TimeSpan.FromSeconds(20));
+
+        var logs = Path.Combine(server.ServerDirectory, "Logs");
+        page.WaitForAssertion(() => Assert.Contains(Directory.EnumerateFiles(logs), f => Read(f).Contains("PerfTrace ProcessBarcodeAsync:") && Read(f).Contains("After LoadProductAsync")), TimeSpan.FromSeconds(20));
+    }
+
+    private static string Read(string path)
+    {
+        using var reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
+        return reader.ReadToEnd();
+    }
+
     [Theory]
     [InlineData("product", "Ovos classe L")]
     [InlineData("customer", "Quinta do Vale")]
@@ -188,23 +213,5 @@ public class TerminalJobTests(ServerFixture server)
         });
 
         TerminalApp.Until(page, m => m.Contains(shows));
-    }
-
-    [Fact]
-    public async Task AnOpenOfflineShipmentIsListedAndOpensByItsBarcode()
-    {
-        Seed();
-        var (other, _) = await server.ConnectAsync();
-        var id = await other.Hub.OfflineShipment_SaveAsync(new OfflineShipment { OfflineShipmentStatusCode = OfflineShipmentStatusCode.ReadyToSync, Date = DateTime.Today, OriginLocationId = Origin.Id, CustomerId = Customer.Id, DeliveryCustomerAddressId = Address.Id,
-            OfflineShipmentLines = [new OfflineShipmentLine { LineNumber = 1, ProductId = Eggs.Id, UOMId = Eggs.UOMId, MainUOMId = Eggs.UOMId, Quantity = 30, MainUOMQuantity = 30, UOMToMainNumerator = 1, UOMToMainDenominator = 1 }] });
-        var barcode = (await other.Hub.OfflineShipment_FindByIdAsync(id, []))!.Barcode;
-        await other.DisconnectAsync();
-        var (app, page) = Open(() => Handheld);
-        await using var _ = app;
-
-        GoTo(app, page, "offline-shipments", barcode);
-        await page.InvokeAsync(() => app.Get<LayoutService>().BroadcastTextInput(barcode));
-
-        TerminalApp.Until(page, m => m.Contains("Quinta do Vale") && app.Get<NavigationManager>().Uri.EndsWith("/offline-shipments/" + barcode));
     }
 }

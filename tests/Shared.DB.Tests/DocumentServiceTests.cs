@@ -44,7 +44,8 @@ public class DocumentServiceTests : IDisposable
     private static DBDocumentService NewService(AppDbContext context, TestDatabase db) => new(
         context, new DBDocumentRepository(context), new DBDocumentLineRepository(context), new DBDocumentLineAllocationRepository(context),
         new DBPackagingMaterialAllocationRepository(context), new DBDocumentStatusRepository(context), new DBDocumentStatusChangeRepository(context),
-        new DBDocumentTypeRepository(context), new DBDocumentTypeDocumentStatusMappingRepository(context), new DBSeriesRepository(context), db.Events);
+        new DBDocumentTypeRepository(context), new DBDocumentTypeDocumentStatusMappingRepository(context), new DBSeriesRepository(context),
+        new DBLotService(context, new DBLotRepository(context), db.Events), new DBProductRepository(context), db.Events);
 
     private static DBInventoryRepository NewInventory(AppDbContext context) => new(
         context, new DBEggProductionSystemRepository(context), new DBLocationRepository(context), new DBProductRepository(context),

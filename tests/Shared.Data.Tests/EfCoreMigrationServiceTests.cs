@@ -2,6 +2,8 @@ using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging.Abstractions;
 using Shared.Common.Entities;
+using Shared.Common.Enums;
+using Shared.Common.ValueObjects;
 using Shared.Data.DbContexts;
 using Shared.Data.Services;
 
@@ -72,6 +74,12 @@ public sealed class EfCoreMigrationServiceTests : IDisposable
         Assert.All(context.DocumentTypes.ToList(), t => Assert.Single(mappings, m => m.DocumentTypeId == t.Id && m.IsInitial));
         Assert.Contains(mappings, m => m.DocumentTypeId == DocumentType.MSId && m.IsFinal && m.CanBeCanceled && m.MovesStockOut && m.MovesStockIn);
         Assert.Contains(mappings, m => m.DocumentTypeId == DocumentType.GTId && m.DocumentStatusId == DocumentStatus.InTransitId && m.MovesStockOut && !m.MovesStockIn);
+        Assert.All(context.DocumentTypes.ToList(), t => OperationType.FromCode(t.OperationTypeCode));
+
+        // Each offline shipment status code has its row; shipments start open.
+        var offlineStatuses = context.Set<OfflineShipmentStatus>().ToList();
+        Assert.Equal(Enum.GetValues<OfflineShipmentStatusCode>().Order(), offlineStatuses.Select(s => s.Code).Order());
+        Assert.Equal(OfflineShipmentStatusCode.Open, Assert.Single(offlineStatuses, s => s.IsInitial).Code);
     }
 
     [Fact]
@@ -99,10 +107,10 @@ public sealed class EfCoreMigrationServiceTests : IDisposable
         service.ApplyPendingMigrations();
         var all = context.Database.GetMigrations().ToList();
 
-        service.RollbackSteps(4);
+        service.RollbackSteps(5);
 
-        Assert.Equal(all.SkipLast(4), context.Database.GetAppliedMigrations());
-        Assert.Equal(all.TakeLast(4), context.Database.GetPendingMigrations());
+        Assert.Equal(all.SkipLast(5), context.Database.GetAppliedMigrations());
+        Assert.Equal(all.TakeLast(5), context.Database.GetPendingMigrations());
         // SQLite rebuilt the tables without the columns those migrations added.
         Assert.DoesNotContain("Terminals.FreedotFolder", Columns(context));
         Assert.DoesNotContain("BOMs.JalmeRelUseAltPackingCenterCode", Columns(context));

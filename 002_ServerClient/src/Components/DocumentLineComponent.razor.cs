@@ -372,7 +372,7 @@ public class DocumentLineComponent : ComponentBase
                 // Shipments show the internal lot code, and all other operation types show the
                 // supplier's lot code. If the chosen code is empty or whitespace, only a grey
                 // barcode icon is drawn.
-                var lotCode = OperationType.Code == OperationTypeCode.Shipment
+                var lotCode = OperationType.Code == OperationTypeCode.Outgoing
                     ? documentLineAllocation.Lot?.Code
                     : documentLineAllocation.Lot?.SupplierLotCode;
 
@@ -451,7 +451,7 @@ public class DocumentLineComponent : ComponentBase
             if (!IsViewMode)
             {
                 // Duplicating is offered only on receipts.
-                if (OperationType.Code == OperationTypeCode.Receipt)
+                if (OperationType.Code == OperationTypeCode.Incoming)
                 {
                     builder.OpenComponent<MudButton>(92);
                     builder.AddComponentParameter(93, "Variant", Variant.Filled);

@@ -113,21 +113,22 @@ public class DocumentIntegrationDialog : ComponentBase, IDisposable
 
                 foreach (Document document in documents)
                 {
+                    Document check = await documentService.FindByIdAsync(document.Id.Value);
 
-                    // A document with code "GT" always gets the already-integrated warning. The
-                    // lookup result is not checked first.
-                    if (document.DocumentTypeCode == "GT")
+                    // A document the server already holds is only reported. The others are stored
+                    // under their own ids with the lines, lots and pallets the QR carries.
+                    if (check != null)
                     {
-                        Document check = await documentService.FindByIdAsync(document.Id.Value);
-
                         snackbar.Add($"Documento já integrado", Severity.Warning, c => { c.SnackbarVariant = Variant.Filled; });
                     } else
                     {
 
-                        Document saved = await documentService.FindByIdAsync(document.Id.Value);
-
+                        await documentService.SyncManyAsync([document]);
+                        snackbar.Add($"Documento {document.Barcode} integrado", Severity.Success, c => { c.SnackbarVariant = Variant.Filled; });
                     }
                 }
+
+                Close();
 
             }
         }

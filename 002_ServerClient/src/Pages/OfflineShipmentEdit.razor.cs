@@ -77,14 +77,14 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
     private int LineCount => offlineShipmentModel?.OfflineShipmentLines?.Count() ?? 0;
     private bool DocIsNull => offlineShipmentModel == null;
     private string DocumentTitle => offlineShipmentModel.Id != null ? $"Expedição Offline {Barcode}" : "Criar Expedição Offline";
-    private bool ShowSaveAndClose => offlineShipmentModel.OfflineShipmentStatusCode == OfflineShipmentStatusCode.Locked;
-    private bool ShowCancelDocument => offlineShipmentModel.OfflineShipmentStatusCode == OfflineShipmentStatusCode.Locked;
+    private bool ShowSaveAndClose => offlineShipmentModel.OfflineShipmentStatusCode == OfflineShipmentStatusCode.Open;
+    private bool ShowCancelDocument => offlineShipmentModel.OfflineShipmentStatusCode == OfflineShipmentStatusCode.Open;
 
     /// <summary>
     /// Read-only either when a reload from an external change locked the model, or when the status
-    /// is anything other than Locked (for example Finished or Canceled).
+    /// is anything other than Open (for example Finished or Canceled).
     /// </summary>
-    private bool isViewMode => offlineShipmentModel.IsLocked || offlineShipmentModel.OfflineShipmentStatusCode != OfflineShipmentStatusCode.Locked;
+    private bool isViewMode => offlineShipmentModel.IsLocked || offlineShipmentModel.OfflineShipmentStatusCode != OfflineShipmentStatusCode.Open;
 
     private string OperationDescription => selectedLine?.Product.StockTrackingType.Code == "lot"
         ? "Leia Lote do Produto"

@@ -112,11 +112,11 @@ public partial class OfflineShipmentList : ComponentBase, IDisposable
         {
             OfflineShipmentStatusCodes = new List<OfflineShipmentStatusCode>()
             {
-                OfflineShipmentStatusCode.ReadyToSync
+                OfflineShipmentStatusCode.Open
             }
         };
 
-        // Only ReadyToSync shipments appear under "Em Aberto"; Pending and Completed go to
+        // Only Open shipments appear under "Em Aberto"; Finished and Canceled go to
         // history. Both lists are newest first by CreatedAt.
         var documents = await OfflineShipmentService.GetAllAsync(null, filter, OfflineShipmentUtil.PdaListIncludes);
         documents = documents.OrderByDescending(d => d.CreatedAt).ToList();
@@ -130,8 +130,8 @@ public partial class OfflineShipmentList : ComponentBase, IDisposable
         {
             OfflineShipmentStatusCodes = new List<OfflineShipmentStatusCode>()
             {
-                OfflineShipmentStatusCode.Pending,
-                OfflineShipmentStatusCode.Completed
+                OfflineShipmentStatusCode.Finished,
+                OfflineShipmentStatusCode.Canceled
             }
         };
 

@@ -407,10 +407,10 @@ public class OfflineShipmentNew : ComponentBase
 
             await RefreshDataAsync();
 
-            // New shipments start in the Received status.
+            // New shipments start in the Open status.
             var offlineShipmentModel = new OfflineShipmentModel(new OfflineShipment()
             {
-                OfflineShipmentStatusCode = OfflineShipmentStatusCode.Received,
+                OfflineShipmentStatusCode = OfflineShipmentStatusCode.Open,
             });
 
             var locations = OriginLocations

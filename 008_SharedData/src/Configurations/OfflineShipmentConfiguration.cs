@@ -6,7 +6,7 @@ namespace Shared.Data.Configurations;
 
 /// <summary>
 /// Maps offline shipment headers; relations here never cascade, so deleting a shipment leaves its
-/// lines, location, customer, address and carrier rows in place.
+/// lines, location, customer, address, carrier and status rows in place.
 /// </summary>
 internal class OfflineShipmentConfiguration : BaseEntityConfiguration<OfflineShipment>
 {
@@ -14,10 +14,6 @@ internal class OfflineShipmentConfiguration : BaseEntityConfiguration<OfflineShi
     {
         // Runs the shared base mapping first so the settings below build on it.
         base.Configure(builder);
-
-        // The status row is not a table of its own: only OfflineShipmentStatusCode is stored, and
-        // the offline shipment tables created by CreateOfflineShipments have no status table.
-        builder.Ignore(c => c.OfflineShipmentStatus);
 
         builder.HasIndex(e => e.Date);
         builder.HasIndex(e => e.Number);
@@ -47,6 +43,13 @@ internal class OfflineShipmentConfiguration : BaseEntityConfiguration<OfflineShi
         builder.HasOne<Carrier>(c => c.Carrier)
             .WithMany()
             .HasForeignKey(c => c.CarrierId)
+            .OnDelete(DeleteBehavior.NoAction);
+
+        // The stored status code points at the status row with that Code.
+        builder.HasOne(c => c.OfflineShipmentStatus)
+            .WithMany()
+            .HasForeignKey(c => c.OfflineShipmentStatusCode)
+            .HasPrincipalKey(s => s.Code)
             .OnDelete(DeleteBehavior.NoAction);
 
     }

@@ -221,6 +221,7 @@ public sealed class AppDbContext : DbContext
         modelBuilder.ApplyConfiguration(new OfflineShipmentConfiguration());
         modelBuilder.ApplyConfiguration(new OfflineShipmentLineConfiguration());
         modelBuilder.ApplyConfiguration(new OfflineShipmentLineAllocationConfiguration());
+        modelBuilder.ApplyConfiguration(new OfflineShipmentStatusConfiguration());
         modelBuilder.ApplyConfiguration(new DocumentProductionBatchConfiguration());
         modelBuilder.ApplyConfiguration(new SequenceCounterConfiguration());
         modelBuilder.ApplyConfiguration(new SeriesConfiguration());

@@ -11,7 +11,7 @@ namespace Data.Context.Seeds;
 /// database: the initial migration adds all but the Sanovo grader type, which
 /// InsertSanovoEggGraderType adds. A row added here later needs a migration of its own; the
 /// location and lot types, the virtual locations, the pallet type and the status mappings came
-/// with SeedSystemReferenceRows.
+/// with SeedSystemReferenceRows, the offline shipment statuses with CreateOfflineShipmentStatuses.
 /// </summary>
 public static class ReferenceDataSeeds
 {
@@ -26,6 +26,7 @@ public static class ReferenceDataSeeds
         modelBuilder.Entity<LotType>().HasData(LotTypes);
         modelBuilder.Entity<HandlingUnitType>().HasData(HandlingUnitTypes);
         modelBuilder.Entity<DocumentTypeDocumentStatusMapping>().HasData(DocumentTypeDocumentStatusMappings);
+        modelBuilder.Entity<OfflineShipmentStatus>().HasData(OfflineShipmentStatuses);
     }
 
     /// <summary>
@@ -37,14 +38,14 @@ public static class ReferenceDataSeeds
         DocType(DocumentType.ASId, DocumentType.ASCode, "Acerto de Stock", OperationTypeCode.Adjustment, true, false, false, false),
         DocType(DocumentType.DFId, DocumentType.DFCode, "Recolha DF", OperationTypeCode.Hatchery, true, false, true, false),
         DocType(DocumentType.ECId, DocumentType.ECCode, "Encomenda de Cliente", OperationTypeCode.Outgoing, false, false, false, false),
-        DocType(DocumentType.EXId, DocumentType.EXCode, "Expedição", OperationTypeCode.Shipment, true, false, true, true),
+        DocType(DocumentType.EXId, DocumentType.EXCode, "Expedição", OperationTypeCode.Outgoing, true, false, true, true),
         DocType(DocumentType.GRId, DocumentType.GRCode, "Guia de Recolha", OperationTypeCode.Hatchery, true, false, true, false),
         DocType(DocumentType.GTId, DocumentType.GTCode, "Guia de Transporte", OperationTypeCode.External, true, true, true, true),
         DocType(DocumentType.LPId, DocumentType.LPCode, "Lote de Produção", OperationTypeCode.Production, true, false, true, false),
         DocType(DocumentType.MSId, DocumentType.MSCode, "Movimento Interno", OperationTypeCode.Internal, true, false, true, true),
         DocType(DocumentType.OPId, DocumentType.OPCode, "Ordem de Produção", OperationTypeCode.Production, false, false, true, false),
         DocType(DocumentType.RFId, DocumentType.RFCode, "Receção de Fornecedor", OperationTypeCode.Incoming, false, false, false, true),
-        DocType(DocumentType.RMId, DocumentType.RMCode, "Receção de Mercadoria", OperationTypeCode.Receipt, true, false, true, true),
+        DocType(DocumentType.RMId, DocumentType.RMCode, "Receção de Mercadoria", OperationTypeCode.Incoming, true, false, true, true),
         DocType(DocumentType.SIId, DocumentType.SICode, "Stock Inicial", OperationTypeCode.Adjustment, true, false, false, false),
     ];
 
@@ -157,6 +158,22 @@ public static class ReferenceDataSeeds
         .. StockDocument(12, DocumentType.SIId, stockOut: false, stockIn: true),
     ];
 
+    /// <summary>
+    /// One row per OfflineShipmentStatusCode; the id ends in the code's value. New shipments open,
+    /// and end finished or canceled.
+    /// </summary>
+    public static OfflineShipmentStatus[] OfflineShipmentStatuses =>
+    [
+        OfflineStatus(OfflineShipmentStatusCode.Canceled, "Cancelada", "#FF6B6B", final: true),
+        OfflineStatus(OfflineShipmentStatusCode.Finished, "Terminada", "#4CAF50", final: true),
+        OfflineStatus(OfflineShipmentStatusCode.Open, "Aberta", "#28A745", initial: true, edit: true, cancelable: true),
+        OfflineStatus(OfflineShipmentStatusCode.Locked, "Bloqueada", "#F59E0B"),
+        OfflineStatus(OfflineShipmentStatusCode.Received, "Recebida", "#007BFF"),
+        OfflineStatus(OfflineShipmentStatusCode.ReadyToSync, "Pronta a Sincronizar", "#17A2B8"),
+        OfflineStatus(OfflineShipmentStatusCode.Pending, "Pendente", "#A0AEC0"),
+        OfflineStatus(OfflineShipmentStatusCode.Completed, "Concluída", "#6C757D"),
+    ];
+
     private static DocumentTypeDocumentStatusMapping[] StockDocument(int type, Guid documentTypeId, bool stockOut, bool stockIn, bool cancelableWhenFinished = false) =>
     [
         Map(type, 1, documentTypeId, DocumentStatus.OpenId, initial: true, edit: true, cancelable: true),
@@ -186,6 +203,20 @@ public static class ReferenceDataSeeds
             MovesIncoming = incoming,
             CanBeCanceled = cancelable,
             CanBeSelected = true,
+        });
+
+    private static OfflineShipmentStatus OfflineStatus(OfflineShipmentStatusCode code, string description, string color,
+        bool initial = false, bool final = false, bool edit = false, bool cancelable = false) =>
+        Fixed(new OfflineShipmentStatus
+        {
+            Id = new Guid($"7C3D9A12-5E4B-4F81-A6D0-{(int)code:D12}"),
+            Code = code,
+            Description = description,
+            IsInitial = initial,
+            IsFinal = final,
+            AllowEdit = edit,
+            CanBeCanceled = cancelable,
+            Color = color,
         });
 
     private static Location VirtualLocation(Guid id, string code, string name, bool isProduction = false, bool isTransit = false) =>

@@ -1,5 +1,6 @@
 using System.Linq.Expressions;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Common.Interfaces;
@@ -358,14 +359,19 @@ public abstract class DBBaseEntityRepository<TEntity> : IBaseEntityRepository<TE
     /// <summary>
     /// Stores a record received from elsewhere under its own Id, together with the records it
     /// carries: each one is updated when a row with its Id exists (deleted or not), inserted
-    /// otherwise.
+    /// otherwise. The graph comes back without the references to a parent that tracking sets (a
+    /// line's document), their keys kept, so it has no cycles and can be serialized.
     /// </summary>
     public async Task<TEntity> SyncAsync(TEntity entity)
     {
         _dbContext.ChangeTracker.TrackGraph(entity, node => node.Entry.State = node.Entry.IsKeySet ? EntityState.Unchanged : EntityState.Added);
         foreach (var entry in _dbContext.ChangeTracker.Entries().Where(e => e.State == EntityState.Unchanged).ToList())
             entry.State = await entry.GetDatabaseValuesAsync() is null ? EntityState.Added : EntityState.Modified;
+        var backReferences = _dbContext.ChangeTracker.Entries()
+            .SelectMany(e => e.References.Where(r => r.Metadata is INavigation { IsOnDependent: true, Inverse: not null }).Select(r => (e.Entity, r.Metadata)))
+            .ToList();
         await SaveAndDetachAsync();
+        foreach (var (owner, navigation) in backReferences) navigation.PropertyInfo?.SetValue(owner, null);
         return entity;
     }
 

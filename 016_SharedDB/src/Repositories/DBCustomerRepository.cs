@@ -9,7 +9,7 @@ using System.Linq.Expressions;
 namespace Shared.DB.Repositories;
 
 /// <summary>
-/// Customer repository with a CustomerFilter type but no filter override here.
+/// Customer repository, narrowed by CustomerFilter.
 /// </summary>
 public class DBCustomerRepository 
     : DBBaseEntityRepository<Customer, CustomerFilter>, ICustomerRepository
@@ -34,10 +34,16 @@ public class DBCustomerRepository
         ];
     }
 
+    /// <summary>
+    /// A pending order is a confirmed customer order (EC), as the order search lists them.
+    /// </summary>
     protected override IQueryable<Customer> ApplyFilters(IQueryable<Customer> query, CustomerFilter filter)
     {
         if (filter?.IsActive != null)
             query = query.Where(c => c.IsActive == filter.IsActive);
+
+        if (filter?.HasPendingOrders != null)
+            query = query.Where(c => _dbContext.Set<Document>().Any(d => d.CustomerId == c.Id && d.DocumentTypeId == DocumentType.ECId && d.DocumentStatusId == DocumentStatus.ConfirmedId) == filter.HasPendingOrders);
 
         return query;
     }

@@ -29,7 +29,8 @@ public class DBSupplierRepository : DBBaseEntityRepository<Supplier, SupplierFil
 
     /// <summary>
     /// Each set criterion narrows the query; a supplier supplies eggs when one of its product types
-    /// is the raw egg type. HasPendingRequests has no stored counterpart here and is not applied.
+    /// is the raw egg type; a pending request is a confirmed supplier order (RF), as the order search
+    /// lists them.
     /// </summary>
     protected override IQueryable<Supplier> ApplyFilters(IQueryable<Supplier> query, SupplierFilter filter)
     {
@@ -46,6 +47,9 @@ public class DBSupplierRepository : DBBaseEntityRepository<Supplier, SupplierFil
 
         if (filter.HasEggProducerSites != null)
             query = query.Where(s => s.EggProducerSites!.Any() == filter.HasEggProducerSites);
+
+        if (filter.HasPendingRequests != null)
+            query = query.Where(s => _dbContext.Set<Document>().Any(d => d.SupplierId == s.Id && d.DocumentTypeId == DocumentType.RFId && d.DocumentStatusId == DocumentStatus.ConfirmedId) == filter.HasPendingRequests);
 
         return query;
     }

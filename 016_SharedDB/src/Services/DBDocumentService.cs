@@ -30,6 +30,8 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
     private readonly IDocumentTypeRepository _documentTypeRepository;
     private readonly IDocumentTypeDocumentStatusMappingRepository _documentTypeDocumentStatusMappingRepository;
     private readonly ISeriesRepository _seriesRepository;
+    private readonly ILotService _lotService;
+    private readonly IProductRepository _productRepository;
 
     public DBDocumentService(
         AppDbContext dbContext,
@@ -42,6 +44,8 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
         IDocumentTypeRepository documentTypeRepository,
         IDocumentTypeDocumentStatusMappingRepository documentTypeDocumentStatusMappingRepository,
         ISeriesRepository seriesRepository,
+        ILotService lotService,
+        IProductRepository productRepository,
         IEntityEventStore entityEventStore) : base(dbContext, documentRepository, entityEventStore)
     {
         _documentRepository = documentRepository;
@@ -53,6 +57,8 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
         _documentTypeRepository = documentTypeRepository;
         _documentTypeDocumentStatusMappingRepository = documentTypeDocumentStatusMappingRepository;
         _seriesRepository = seriesRepository;
+        _lotService = lotService;
+        _productRepository = productRepository;
     }
 
     #region Queries
@@ -320,6 +326,11 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
             document.Barcode = document.DocumentTypeCode + document.SeriesCode + document.Number.ToString("D6");
     }
 
+    /// <summary>
+    /// Lines, like allocations, get the base-unit fields the stock queries read, as the offline
+    /// shipment save fills them: the product's unit, and Quantity * UOMToMainNumerator /
+    /// UOMToMainDenominator (e.g. 3 boxes at 12/1 give 36) when the ratio is set.
+    /// </summary>
     private async Task SyncLinesAsync(Document document, List<DocumentLine> lines)
     {
         var existing = await _documentLineRepository.GetByAsync(l => l.DocumentId, document.Id);
@@ -331,6 +342,11 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
             DetachReferences(line);
             line.DocumentId = document.Id;
             line.DocumentLineAllocations = null;
+            if (line.ProductId is Guid productId)
+            {
+                line.MainUOMId = (await _productRepository.FindByIdAsync(productId))?.UOMId ?? line.MainUOMId;
+                if (line.UOMToMainDenominator != 0) line.MainUOMQuantity = line.Quantity * line.UOMToMainNumerator / line.UOMToMainDenominator;
+            }
             if (line.Id.HasValue) await _documentLineRepository.UpdateAsync(line);
             else await _documentLineRepository.AddAsync(line);
         }
@@ -338,7 +354,9 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
 
     /// <summary>
     /// Allocations are the document's stock moves; each keeps the line it belongs to, and the ones
-    /// that hold a line object get that line's (possibly new) Id.
+    /// that hold a line object get that line's (possibly new) Id. A lot made with the document (no
+    /// Id yet, as on a receipt) is saved first, as a lot, and the allocation takes its Id; without a
+    /// code of its own it gets its series' default code.
     /// </summary>
     private async Task SyncAllocationsAsync(Document document, List<DocumentLineAllocation> allocations)
     {
@@ -354,8 +372,18 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
 
         foreach (var allocation in allocations)
         {
+            if (allocation.Lot is { Id: null } lot)
+            {
+                if (string.IsNullOrWhiteSpace(lot.Code)) lot.Code = LotUtil.GenerateDefaultCode(lot.Series?.Code ?? document.SeriesCode);
+                allocation.LotId = await _lotService.SaveAsync(lot);
+            }
             DetachReferences(allocation);
             allocation.DocumentId = document.Id;
+            if (allocation.ProductId is Guid productId)
+            {
+                allocation.MainUOMId = (await _productRepository.FindByIdAsync(productId))?.UOMId ?? allocation.MainUOMId;
+                if (allocation.UOMToMainDenominator != 0) allocation.MainUOMQuantity = allocation.Quantity * allocation.UOMToMainNumerator / allocation.UOMToMainDenominator;
+            }
             await _documentLineAllocationRepository.AddOrUpdateAsync(allocation);
         }
     }

@@ -152,6 +152,8 @@ public class DBOfflineShipmentService : DBBaseEntityService<OfflineShipment, Off
         offlineShipment.DeliveryCustomerAddress = null;
         offlineShipment.OriginLocation = null;
         offlineShipment.Carrier = null;
+        // The status row loaded with the shipment is never written; its code is what is stored.
+        offlineShipment.OfflineShipmentStatus = null;
 
         // Lines are detached from the header and saved separately by SyncOfflineShipmentLines once
         // the header has an Id.

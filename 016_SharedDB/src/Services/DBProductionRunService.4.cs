@@ -256,7 +256,7 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
 
                 var document = await _stockMovementHelperService.CreateMSDocumentAsync(replenishmentSeries,
                     stockLevelReference, quantity,
-                    productionRunModel.OriginLocation.Id!.Value, false);
+                    productionRunModel.OriginLocation.Id!.Value, true);
 
             // The stock document and the run are both saved inside the transaction handled here.
             await _documentService.SaveDocumentAsync(document);

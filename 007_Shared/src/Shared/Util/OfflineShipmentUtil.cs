@@ -17,6 +17,7 @@ public static class OfflineShipmentUtil
     /// </summary>
     public static string[] PdaListIncludes =>
     [
+        nameof(OfflineShipment.OfflineShipmentStatus),
         nameof(OfflineShipment.OriginLocation),
         nameof(OfflineShipment.Customer),
         nameof(OfflineShipment.Carrier),

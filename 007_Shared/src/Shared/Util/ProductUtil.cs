@@ -9,7 +9,7 @@ public static class ProductUtil
 {
     /// <summary>
     /// The references a product needs wherever it is shown or counted: type, units, grade, size,
-    /// production system, defect and stock tracking.
+    /// production system, defect, stock tracking and packagings.
     /// </summary>
     public static string[] MinimalIncludes =>
     [
@@ -26,6 +26,7 @@ public static class ProductUtil
         nameof(Product.StockTrackingType),
         nameof(Product.ProductUoms),
         $"{nameof(Product.ProductUoms)}.{nameof(ProductUom.UOM)}",
+        nameof(Product.ProductPackagings),
     ];
 
     /// <summary>
@@ -35,7 +36,6 @@ public static class ProductUtil
     [
         .. MinimalIncludes,
         nameof(Product.PackagingMaterialType),
-        nameof(Product.ProductPackagings),
         nameof(Product.ProductSuppliers),
         nameof(Product.ProductEggSizeMappings),
         $"{nameof(Product.ProductEggSizeMappings)}.{nameof(ProductEggSizeMapping.EggSize)}",
@@ -49,7 +49,6 @@ public static class ProductUtil
     public static string[] ProductionRunIncludes =>
     [
         .. MinimalIncludes,
-        nameof(Product.ProductPackagings),
         nameof(Product.ProductEggSizeMappings),
         $"{nameof(Product.ProductEggSizeMappings)}.{nameof(ProductEggSizeMapping.EggSize)}",
         nameof(Product.BOMs),

@@ -13,9 +13,9 @@ public static class ProductionRunUtil
 
     /// <summary>
     /// Includes to be used *when fetching* entity for production run operations: grader (with its
-    /// production run includes), locations, status, products (with product, BOM lines, packagings,
-    /// state, batches and boxes), supplies (with producer site, system, supplier, lot, pavillion,
-    /// status and batches) and production batches.
+    /// production run includes), locations, status, products (with product, BOM lines, packagings
+    /// and their lines, state, batches and boxes), supplies (with producer site, system, supplier,
+    /// lot, pavillion, status and batches) and production batches.
     /// </summary>
     public static string[] Includes =>
     [
@@ -35,7 +35,9 @@ public static class ProductionRunUtil
         $"{Products}.{nameof(ProductionRunProduct.BOM)}.{nameof(BOM.Lines)}.{nameof(BOMLine.Product)}.{nameof(Product.UOM)}",
         $"{Products}.{nameof(ProductionRunProduct.BOM)}.{nameof(BOM.Lines)}.{nameof(BOMLine.UOM)}",
         $"{Products}.{nameof(ProductionRunProduct.ProductPackaging)}",
+        .. PackagingLineIncludes.Select(i => $"{Products}.{nameof(ProductionRunProduct.ProductPackaging)}.{i}"),
         $"{Products}.{nameof(ProductionRunProduct.NextProductPackaging)}",
+        .. PackagingLineIncludes.Select(i => $"{Products}.{nameof(ProductionRunProduct.NextProductPackaging)}.{i}"),
         $"{Products}.{nameof(ProductionRunProduct.ProductionState)}",
         $"{Products}.{nameof(ProductionRunProduct.ProductionRunProductBatches)}",
         $"{Products}.{nameof(ProductionRunProduct.ProductionRunProductBatches)}.{nameof(ProductionRunProductBatch.ProductionRunBoxes)}",
@@ -50,5 +52,17 @@ public static class ProductionRunUtil
         $"{Supplies}.{nameof(ProductionRunSupply.ProductionRunSupplyBatches)}",
         Batches,
         .. ProductionBatchUtil.Includes.Select(i => $"{Batches}.{i}"),
+    ];
+
+    /// <summary>
+    /// A packaging's lines with the product type, unit and stock tracking the replenishments read.
+    /// </summary>
+    private static string[] PackagingLineIncludes =>
+    [
+        nameof(ProductPackaging.ProductPackagingLines),
+        $"{nameof(ProductPackaging.ProductPackagingLines)}.{nameof(ProductPackagingLine.Product)}",
+        $"{nameof(ProductPackaging.ProductPackagingLines)}.{nameof(ProductPackagingLine.Product)}.{nameof(Product.ProductType)}",
+        $"{nameof(ProductPackaging.ProductPackagingLines)}.{nameof(ProductPackagingLine.Product)}.{nameof(Product.UOM)}",
+        $"{nameof(ProductPackaging.ProductPackagingLines)}.{nameof(ProductPackagingLine.Product)}.{nameof(Product.StockTrackingType)}",
     ];
 }

@@ -49,6 +49,12 @@ namespace Migrations.SqlServer.Data.Migrations
                 mb.Entity(Entities + "BOM").Property<string>("JalmeRelPackagingTemplateCode").HasColumnName("JalmeRelCode");
             }),
             ("20260512122659_AddIsJalmeRelPackagingPrintActiveToTerminals", mb => mb.Entity(Entities + "Terminal").Ignore("IsJalmeRelPackagingPrintActive")),
+            ("20261213130000_CreateOfflineShipmentStatuses", mb =>
+            {
+                mb.Ignore(Entities + "OfflineShipmentStatus");
+                var shipment = mb.Entity(Entities + "OfflineShipment").Metadata;
+                shipment.RemoveIndex(shipment.FindIndex(shipment.FindProperty("OfflineShipmentStatusCode")));
+            }),
         ];
 
         public static void Build(ModelBuilder modelBuilder, Migration migration)
@@ -84,4 +90,5 @@ namespace Migrations.SqlServer.Data.Migrations
     public partial class AddJalmeRelUseAltPackingCenterCodeToBOM { protected override void BuildTargetModel(ModelBuilder modelBuilder) => MigrationTargetModels.Build(modelBuilder, this); }
     public partial class AddIsJalmeRelPackagingPrintActiveToTerminals { protected override void BuildTargetModel(ModelBuilder modelBuilder) => MigrationTargetModels.Build(modelBuilder, this); }
     public partial class SeedSystemReferenceRows { protected override void BuildTargetModel(ModelBuilder modelBuilder) => MigrationTargetModels.Build(modelBuilder, this); }
+    public partial class CreateOfflineShipmentStatuses { protected override void BuildTargetModel(ModelBuilder modelBuilder) => MigrationTargetModels.Build(modelBuilder, this); }
 }

@@ -10,7 +10,7 @@ public class OfflineShipment : BaseDbEntity
 {
     public int Number { get; set; }
     public string Barcode { get; set; } = string.Empty;
-    public OfflineShipmentStatusCode OfflineShipmentStatusCode { get; set; } = OfflineShipmentStatusCode.Received;
+    public OfflineShipmentStatusCode OfflineShipmentStatusCode { get; set; } = OfflineShipmentStatusCode.Open;
     public DateTime Date { get; set; }
     public Guid? OriginLocationId { get; set; }
     public Guid? CustomerId { get; set; }

@@ -10,7 +10,5 @@ public enum OperationTypeCode
     Adjustment,
     Production,
     ProductionIn,
-    ProductionOut,
-    Receipt,
-    Shipment
+    ProductionOut
 }

@@ -4,14 +4,16 @@ namespace Shared.Common.Validators;
 
 /// <summary>
 /// Header and lines are checked separately so a screen can report each step; Validate runs both and
-/// returns the first failure.
+/// returns the first failure. Validate, the Server's check, takes a shipment with no lines or with
+/// lines not yet picked, as the handheld creates it before scanning into it; only the edit page's
+/// ValidateLines asks for lines with quantities.
 /// </summary>
 public class OfflineShipmentValidator
 {
     public ValidationResult Validate(OfflineShipment offlineShipment)
     {
         var header = ValidateHeader(offlineShipment);
-        return header.IsValid ? ValidateLines(offlineShipment) : header;
+        return header.IsValid ? ValidateLines(offlineShipment, false) : header;
     }
 
     public ValidationResult ValidateHeader(OfflineShipment offlineShipment)
@@ -31,13 +33,15 @@ public class OfflineShipmentValidator
         return ValidationResult.Success();
     }
 
-    public ValidationResult ValidateLines(OfflineShipment offlineShipment)
+    public ValidationResult ValidateLines(OfflineShipment offlineShipment) => ValidateLines(offlineShipment, true);
+
+    private ValidationResult ValidateLines(OfflineShipment offlineShipment, bool picked)
     {
-        if (offlineShipment.OfflineShipmentLines == null || offlineShipment.OfflineShipmentLines.Count == 0)
+        if (picked && (offlineShipment.OfflineShipmentLines == null || offlineShipment.OfflineShipmentLines.Count == 0))
         {
             return ValidationResult.Fail("Expedição - Sem linhas");
         }
-        foreach (var line in offlineShipment.OfflineShipmentLines)
+        foreach (var line in offlineShipment.OfflineShipmentLines ?? [])
         {
             if (line.ProductId == null)
             {
@@ -47,7 +51,7 @@ public class OfflineShipmentValidator
             {
                 return ValidationResult.Fail($"Linha {line.LineNumber} - Unidade inválida ou vazia");
             }
-            if (line.Quantity <= 0)
+            if (picked && line.Quantity <= 0)
             {
                 return ValidationResult.Fail($"Linha {line.LineNumber} - Quantidade inválida");
             }

@@ -7,12 +7,10 @@ using System.Runtime.Serialization;
 namespace Shared.Common.Entities;
 
 /// <summary>
-/// Mapped to QRCore.BOM; IsReference keeps one instance per object when a graph is data-contract
-/// serialized, so shared lines are not duplicated.
+/// Mapped to QRCore.BOM.
 /// </summary>
 [Table("BOM", Schema = "QRCore")]
 [Serializable]
-[DataContract(IsReference = true)]
 public class BOM : BaseDbEntity
 {
     [MaxLength(50)]

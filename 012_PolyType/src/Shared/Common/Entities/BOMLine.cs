@@ -7,7 +7,6 @@ namespace Shared.Common.Entities;
 
 [Table("BOMLines", Schema = "QRCore")]
 [Serializable]
-[DataContract(IsReference = true)]
 public class BOMLine : BaseDbEntity
 {
     /// <summary>

@@ -8,7 +8,6 @@ namespace Shared.Common.Entities;
 
 [Table("Carriers", Schema = "QRCore")]
 [Serializable]
-[DataContract(IsReference = true)]
 public class Carrier: BaseDbEntity
 {
     public string Code { get; set; } = null!;
