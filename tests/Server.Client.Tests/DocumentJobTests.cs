@@ -68,11 +68,8 @@ public class DocumentJobTests(ServerFixture server)
     {
         Seed();
         var app = new TerminalApp(server);
-        app.Store("terminalId", Handheld.Id!.Value);
-        var page = (IRenderedComponent<IComponent>)(object)app.Render<Routes>();
-        TerminalApp.Until(page, m => m.Contains("Movimentos Internos"));
-        page.InvokeAsync(() => app.Get<NavigationManager>().NavigateTo("/scan-terminal/" + route));
-        TerminalApp.Until(page, m => m.Contains(shows));
+        var page = app.Start(Handheld.Id!.Value);
+        app.GoTo(page, route, shows);
         return (app, page);
     }
 
@@ -88,7 +85,7 @@ public class DocumentJobTests(ServerFixture server)
     /// </summary>
     private static async Task Scan(TerminalApp app, IRenderedComponent<IComponent> page, string code, int allocations = 0)
     {
-        await page.InvokeAsync(() => app.Get<LayoutService>().BroadcastTextInput(code));
+        await app.Scan(page, code);
         if (allocations == 0) return;
         page.WaitForAssertion(() => page.FindComponent<DocumentLineAllocationDetailDialog>().FindAll("button").First(b => b.TextContent.Contains("Confirmar")).Click(), TimeSpan.FromSeconds(20));
         TerminalApp.Until(page, m => m.Split("fa-pen-to-square").Length - 1 == allocations);
@@ -235,7 +232,7 @@ public class DocumentJobTests(ServerFixture server)
         var (app, page) = Open("Documents/" + type, barcode);
         await using var _ = app;
 
-        await page.InvokeAsync(() => app.Get<LayoutService>().BroadcastTextInput(barcode));
+        await app.Scan(page, barcode);
         TerminalApp.Until(page, m => m.Contains("Gravar") && app.Get<NavigationManager>().Uri.EndsWith(barcode));
         await Scan(app, page, code, 1);
         Click(page, b => b.TextContent.Trim() == "Gravar");

@@ -90,19 +90,8 @@ public class RunAndOfflineJobTests(ServerFixture server)
     {
         Seed();
         var app = new TerminalApp(server);
-        app.Store("terminalId", Handheld.Id!.Value);
-        return (app, (IRenderedComponent<IComponent>)(object)app.Render<Routes>());
+        return (app, app.Start(Handheld.Id!.Value));
     }
-
-    private static void GoTo(TerminalApp app, IRenderedComponent<IComponent> page, string route, string shows)
-    {
-        TerminalApp.Until(page, m => m.Contains("Movimentos Internos"));
-        page.InvokeAsync(() => app.Get<NavigationManager>().NavigateTo("/scan-terminal/" + route));
-        TerminalApp.Until(page, m => m.Contains(shows));
-    }
-
-    private static Task Scan(TerminalApp app, IRenderedComponent<IComponent> page, string code)
-        => page.InvokeAsync(() => app.Get<LayoutService>().BroadcastTextInput(code));
 
     /// <summary>
     /// A pallet in the store holding the given products, of the lot if any (a finished initial-stock document puts them there).
@@ -137,7 +126,7 @@ public class RunAndOfflineJobTests(ServerFixture server)
             LanesStr = "", PlannedQuantity = 10, BestBeforeDate = DateTime.Today.AddDays(27),
         });
         var (app, page) = Open();
-        GoTo(app, page, "ProductionRuns", "Classificadora RO");
+        app.GoTo(page, "ProductionRuns", "Classificadora RO");
         var link = page.FindAll("a").Select(a => a.GetAttribute("href")).First(h => h?.EndsWith(runId.ToString()) == true);
         await page.InvokeAsync(() => app.Get<NavigationManager>().NavigateTo(link!));
         TerminalApp.Until(page, m => m.Contains("Leia Código do Volume"));
@@ -154,10 +143,10 @@ public class RunAndOfflineJobTests(ServerFixture server)
         await using var _ = app;
         TerminalApp.Until(page, m => m.Contains("Caixa RO") && m.Contains("0/10"));
 
-        await Scan(app, page, pallet.Code);
+        await app.Scan(page, pallet.Code);
         TerminalApp.Until(page, m => m.Contains("6/10"));
 
-        await Scan(app, page, pallet.Code);
+        await app.Scan(page, pallet.Code);
         page.WaitForAssertion(() => page.FindComponent<ProductionMovementDialog>().FindAll("button").First(b => b.TextContent.Contains("Confirmar")).Click(), TimeSpan.FromSeconds(20));
         TerminalApp.Until(page, m => m.Contains("0/10"));
         var back = Assert.Single(await client.Hub.Inventory_GetStockLevelsAsync(new InventoryFilter { HandlingUnitId = pallet.Id }));
@@ -176,7 +165,7 @@ public class RunAndOfflineJobTests(ServerFixture server)
         var (app, page) = await OpenRunAsync(client.Hub);
         await using var _ = app;
 
-        await Scan(app, page, pallet.Code);
+        await app.Scan(page, pallet.Code);
 
         TerminalApp.Until(page, m => m.Contains(refusal + pallet.Code));
         Assert.All(await client.Hub.Inventory_GetStockLevelsAsync(new InventoryFilter { HandlingUnitId = pallet.Id }), l => Assert.Equal(Store.Id, l.Location.Id));
@@ -210,7 +199,7 @@ public class RunAndOfflineJobTests(ServerFixture server)
     {
         var (app, page) = Open();
         await using var _ = app;
-        GoTo(app, page, "offline-shipments", "Em Aberto");
+        app.GoTo(page, "offline-shipments", "Em Aberto");
 
         Click(page, ".mud-fab", _ => true);
         TerminalApp.Until(page, m => m.Contains("Criar Expedição Offline") && m.Contains("Armazém RO"));
@@ -246,9 +235,9 @@ public class RunAndOfflineJobTests(ServerFixture server)
         }
         var (app, page) = Open();
         await using var _ = app;
-        GoTo(app, page, "offline-shipments/" + barcode, "Gravar");
+        app.GoTo(page, "offline-shipments/" + barcode, "Gravar");
 
-        await Scan(app, page, code);
+        await app.Scan(page, code);
         page.WaitForAssertion(() => page.FindComponent<OfflineShipmentLineAllocationDetailDialog>().FindAll("button").First(b => b.TextContent.Contains("Confirmar")).Click(), TimeSpan.FromSeconds(20));
         TerminalApp.Until(page, m => m.Contains(lot));
         Click(page, "Gravar");
@@ -268,7 +257,7 @@ public class RunAndOfflineJobTests(ServerFixture server)
         var barcode = await OpenShipmentAsync(client, "RO-L8");
         var (app, page) = Open();
         await using var _ = app;
-        GoTo(app, page, "offline-shipments/" + barcode, "RO-L8");
+        app.GoTo(page, "offline-shipments/" + barcode, "RO-L8");
 
         Click(page, "button", b => b.InnerHtml.Contains("fa-pallet-boxes"));
 
@@ -295,7 +284,7 @@ public class RunAndOfflineJobTests(ServerFixture server)
         var barcode = await OpenShipmentAsync(client, "RO-L10", ordered: 60);
         var (app, page) = Open();
         await using var _ = app;
-        GoTo(app, page, "offline-shipments/" + barcode, "RO-L10");
+        app.GoTo(page, "offline-shipments/" + barcode, "RO-L10");
 
         await ChooseAsync(page, "Finalizar");
         TerminalApp.Until(page, m => m.Contains("O documento não foi totalmente satisfeito!"));
@@ -318,7 +307,7 @@ public class RunAndOfflineJobTests(ServerFixture server)
         {
             var (app, page) = Open();
             await using var _ = app;
-            GoTo(app, page, "offline-shipments/" + barcode, "RO-L9");
+            app.GoTo(page, "offline-shipments/" + barcode, "RO-L9");
             Click(page, "button", b => b.InnerHtml.Contains("fa-pallet-boxes"));
 
             TerminalApp.Until(page, m => m.Contains("O prefixo GS1 da empresa não está definido."));
@@ -343,9 +332,9 @@ public class RunAndOfflineJobTests(ServerFixture server)
         var (app, page) = Open();
         await using var _ = app;
 
-        GoTo(app, page, "offline-shipments", barcode);
+        app.GoTo(page, "offline-shipments", barcode);
         Assert.Contains("Aberta", page.Markup);
-        await Scan(app, page, barcode);
+        await app.Scan(page, barcode);
         TerminalApp.Until(page, m => m.Contains("Aviário do Monte") && m.Contains("Gravar") && app.Get<NavigationManager>().Uri.EndsWith("/offline-shipments/" + barcode));
 
         await ChooseAsync(page, "Cancelar Documento");
@@ -354,7 +343,7 @@ public class RunAndOfflineJobTests(ServerFixture server)
         Click(page, ".mud-tab", t => t.TextContent.Contains("Histórico"));
         TerminalApp.Until(page, m => m.Contains(barcode) && m.Contains("Cancelada"));
         Assert.Equal(OfflineShipmentStatusCode.Canceled, (await client.Hub.OfflineShipment_FindByBarcodeAsync(barcode))!.OfflineShipmentStatusCode);
-        await Scan(app, page, barcode);
+        await app.Scan(page, barcode);
         TerminalApp.Until(page, m => m.Contains("Aviário do Monte") && app.Get<NavigationManager>().Uri.EndsWith("/offline-shipments/" + barcode));
         Assert.DoesNotContain("Gravar", page.Markup);
         await client.DisconnectAsync();

@@ -95,8 +95,7 @@ public class SearchDialogTests(ServerFixture server)
     {
         Seed();
         var app = new TerminalApp(server);
-        app.Store("terminalId", Handheld.Id!.Value);
-        var page = (IRenderedComponent<IComponent>)(object)app.Render<Routes>();
+        var page = app.Start(Handheld.Id!.Value);
         TerminalApp.Until(page, m => m.Contains("Movimentos Internos"));
         return (app, page);
     }

@@ -75,6 +75,30 @@ public sealed class TerminalApp : BunitContext
     public T Get<T>() where T : notnull => Services.GetRequiredService<T>();
 
     /// <summary>
+    /// The app's router rendered with the terminal already in the browser's storage.
+    /// </summary>
+    public IRenderedComponent<IComponent> Start(Guid terminalId)
+    {
+        Store("terminalId", terminalId);
+        return (IRenderedComponent<IComponent>)(object)Render<Routes>();
+    }
+
+    /// <summary>
+    /// Once the home has loaded, goes to the route and waits until the page shows the text.
+    /// </summary>
+    public void GoTo(IRenderedComponent<IComponent> page, string route, string shows)
+    {
+        Until(page, m => m.Contains("Movimentos Internos"));
+        page.InvokeAsync(() => Get<NavigationManager>().NavigateTo("/scan-terminal/" + route));
+        Until(page, m => m.Contains(shows));
+    }
+
+    /// <summary>
+    /// A code read by the scanner, as the layout hands it to the open page.
+    /// </summary>
+    public Task Scan(IRenderedComponent<IComponent> page, string code) => page.InvokeAsync(() => Get<LayoutService>().BroadcastTextInput(code));
+
+    /// <summary>
     /// Waits until the rendered markup satisfies the check (the app awaits the Server on its own).
     /// </summary>
     public static void Until(IRenderedComponent<IComponent> app, Func<string, bool> check, int seconds = 20)

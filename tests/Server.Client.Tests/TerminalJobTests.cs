@@ -65,16 +65,8 @@ public class TerminalJobTests(ServerFixture server)
     {
         Seed();
         var app = new TerminalApp(server);
-        app.Store("terminalId", stored().Id!.Value);
-        var page = (IRenderedComponent<IComponent>)(object)app.Render<Routes>();
+        var page = app.Start(stored().Id!.Value);
         return (app, page);
-    }
-
-    private static void GoTo(TerminalApp app, IRenderedComponent<IComponent> page, string route, string shows)
-    {
-        TerminalApp.Until(page, m => m.Contains("Movimentos Internos"));
-        page.InvokeAsync(() => app.Get<NavigationManager>().NavigateTo("/scan-terminal/" + route));
-        TerminalApp.Until(page, m => m.Contains(shows));
     }
 
     [Fact]
@@ -108,7 +100,7 @@ public class TerminalJobTests(ServerFixture server)
         var (app, page) = Open(() => Handheld);
         await using var _ = app;
 
-        GoTo(app, page, route, title);
+        app.GoTo(page, route, title);
 
         Assert.DoesNotContain("Erro", page.Markup);
     }
@@ -118,7 +110,7 @@ public class TerminalJobTests(ServerFixture server)
     {
         var (app, page) = Open(() => Handheld);
         await using var _ = app;
-        GoTo(app, page, "Documents/MS/new", "Armazem Destino");
+        app.GoTo(page, "Documents/MS/new", "Armazem Destino");
 
         var selects = page.FindComponents<LocationSelect>();
         await page.InvokeAsync(() => selects[0].Instance.ValueChanged.InvokeAsync(selects[0].Instance.LocationsByParent.Values.SelectMany(l => l).First(l => l.Id == Origin.Id)));
@@ -132,7 +124,7 @@ public class TerminalJobTests(ServerFixture server)
         Assert.Equal((Origin.Id, Destination.Id), (document!.OriginLocationId, document.DestinationLocationId));
         Assert.Equal(Handheld.Id, (await other.Hub.DocumentLease_FindByDocumentIdAsync(document.Id!.Value))?.TerminalId);
 
-        await page.InvokeAsync(() => app.Get<LayoutService>().BroadcastTextInput(Eggs.Barcode));
+        await app.Scan(page, Eggs.Barcode);
         page.WaitForAssertion(() => page.FindComponent<DocumentLineAllocationDetailDialog>().FindAll("button").First(b => b.TextContent.Contains("Confirmar")).Click(), TimeSpan.FromSeconds(20));
         page.WaitForAssertion(() => Assert.Empty(page.FindComponents<DocumentLineAllocationDetailDialog>()), TimeSpan.FromSeconds(20));
         TerminalApp.Until(page, m => m.Contains("Ovos classe L"));
@@ -154,7 +146,7 @@ public class TerminalJobTests(ServerFixture server)
         var id = await other.Hub.Document_SaveDocumentAsync(new Document { DocumentTypeId = GtTypeId, SeriesId = Series.Id, Date = DateTime.Today, OriginLocationId = Origin.Id, DestinationLocationId = Destination.Id });
         var barcode = (await other.Hub.Document_FindByIdAsync(id, []))!.Barcode;
 
-        GoTo(app, page, "Documents/GT/" + barcode, barcode);
+        app.GoTo(page, "Documents/GT/" + barcode, barcode);
         var menu = page.FindComponents<MudMenu>().First(m => m.Markup.Contains("mud-menu"));
         await page.InvokeAsync(() => menu.Instance.OpenMenuAsync(EventArgs.Empty));
         page.WaitForAssertion(() => page.FindAll(".mud-menu-item").First(i => i.TextContent.Contains("Documento")).Click(), TimeSpan.FromSeconds(10));
@@ -164,7 +156,7 @@ public class TerminalJobTests(ServerFixture server)
         await page.InvokeAsync(() => app.Get<NavigationManager>().NavigateTo("/scan-terminal/Transport"));
         TerminalApp.Until(page, m => m.Contains("Recebimento de Transporte"));
         page.FindAll(".mud-link").First(l => l.InnerHtml.Contains("fa-barcode")).Click();
-        await page.InvokeAsync(() => app.Get<LayoutService>().BroadcastTextInput(barcode));
+        await app.Scan(page, barcode);
         TerminalApp.Until(page, m => m.Contains("transporte concluido"));
         Assert.Equal("finished", (await other.Hub.Document_FindByIdAsync(id, ["DocumentStatus"]))!.DocumentStatus!.Code);
         await other.DisconnectAsync();
@@ -181,21 +173,14 @@ public class TerminalJobTests(ServerFixture server)
         await other.DisconnectAsync();
         var (app, page) = Open(() => Handheld);
         await using var _ = app;
-        GoTo(app, page, "Documents/RM/" + barcode, barcode);
+        app.GoTo(page, "Documents/RM/" + barcode, barcode);
 
-        await page.InvokeAsync(() => app.Get<LayoutService>().BroadcastTextInput(Eggs.Barcode));
+        await app.Scan(page, Eggs.Barcode);
         page.WaitForAssertion(() => page.FindComponent<DocumentLineAllocationDetailDialog>().FindAll("button").First(b => b.TextContent.Contains("Confirmar")).Click(), TimeSpan.FromSeconds(20));
 
         var logs = Path.Combine(server.ServerDirectory, "Logs");
-        page.WaitForAssertion(() => Assert.Contains(Directory.EnumerateFiles(logs), f => Read(f).Contains("PerfTrace ProcessBarcodeAsync:") && Read(f).Contains("After LoadProductAsync")), TimeSpan.FromSeconds(20));
+        page.WaitForAssertion(() => Assert.Contains(Directory.EnumerateFiles(logs), f => ServerFixture.ReadShared(f).Contains("PerfTrace ProcessBarcodeAsync:") && ServerFixture.ReadShared(f).Contains("After LoadProductAsync")), TimeSpan.FromSeconds(20));
     }
-
-    private static string Read(string path)
-    {
-        using var reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
-        return reader.ReadToEnd();
-    }
-
     [Theory]
     [InlineData("product", "Ovos classe L")]
     [InlineData("customer", "Quinta do Vale")]

@@ -174,9 +174,9 @@ public class HubAreaTests(ServerFixture server)
 
         var logs = Path.Combine(server.ServerDirectory, "Logs");
         var deadline = DateTime.UtcNow + Wait;
-        while (!Directory.EnumerateFiles(logs).Any(f => ReadShared(f).Contains("abrir-guia: 12.5 ms")) && DateTime.UtcNow < deadline)
+        while (!Directory.EnumerateFiles(logs).Any(f => ServerFixture.ReadShared(f).Contains("abrir-guia: 12.5 ms")) && DateTime.UtcNow < deadline)
             await Task.Delay(200);
-        Assert.Contains(Directory.EnumerateFiles(logs), f => ReadShared(f).Contains("abrir-guia: 12.5 ms"));
+        Assert.Contains(Directory.EnumerateFiles(logs), f => ServerFixture.ReadShared(f).Contains("abrir-guia: 12.5 ms"));
         await client.DisconnectAsync();
     }
 
@@ -224,12 +224,6 @@ public class HubAreaTests(ServerFixture server)
         Assert.False(await client.Hub.PrintServer_PrintPalletLabelsAsync(Guid.NewGuid(), documentId, "Zebra", "palletlabels/palete.frx", 2, ["HU-1"]));
         await client.DisconnectAsync();
         await printServer.DisconnectAsync();
-    }
-
-    private static string ReadShared(string path)
-    {
-        using var reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
-        return reader.ReadToEnd();
     }
 
     /// <summary>

@@ -77,6 +77,15 @@ public sealed class ServerFixture : IAsyncLifetime
     public string Output { get { lock (_output) return _output.ToString(); } }
 
     /// <summary>
+    /// A file the server may still be writing (its log), read without blocking it.
+    /// </summary>
+    public static string ReadShared(string path)
+    {
+        using var reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
+        return reader.ReadToEnd();
+    }
+
+    /// <summary>
     /// Runs `dotnet Server.dll args` in the maintenance copy against the given SQLite file.
     /// </summary>
     public async Task<(int ExitCode, string Output)> RunCommandAsync(string databasePath, params string[] args)
