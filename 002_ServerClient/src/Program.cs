@@ -27,74 +27,12 @@ namespace Server.Client
     /// Entry point: registers services, builds the host, wires error logging, then runs until the
     /// host stops.
     /// </summary>
-    internal static class Program
+    public static class Program
     {
         static async Task Main(string[] args)
         {
             var builder = WebAssemblyHostBuilder.CreateDefault(args);
-            builder.Services.AddTransient<IVehicleService, ApiVehicleService>();
-            builder.Services.AddTransient<IUOMService, ApiUOMService>();
-            builder.Services.AddTransient<ITerminalPrinterService, ApiTerminalPrinterService>();
-            builder.Services.AddTransient<ITerminalService, ApiTerminalService>();
-            builder.Services.AddTransient<ISupplierService, ApiSupplierService>();
-            // Singleton so cached service results are shared across every transient API service
-            // for the whole lifetime of the app, rather than rebuilt per resolution.
-            builder.Services.AddSingleton<IServiceCache, MemoryServiceCache>();
-            builder.Services.AddTransient<ISequenceCounterService, ApiSequenceCounterService>();
-            builder.Services.AddTransient<StockMovementHelperService>();
-            builder.Services.AddTransient<ISeriesService, ApiSeriesService>();
-            builder.Services.AddTransient<IReportFileService, ApiReportFileService>();
-            builder.Services.AddTransient<ApiReleaseService>();
-            builder.Services.AddTransient<IProductionRunService, ApiProductionRunService>();
-            builder.Services.AddTransient<ProductionReplenishmentService>();
-            builder.Services.AddTransient<IProductTypeService, ApiProductTypeService>();
-            builder.Services.AddTransient<IProductService, ApiProductService>();
-            builder.Services.AddTransient<IPackSpecProductService, ApiPackSpecProductService>();
-            builder.Services.AddTransient<IPackSpecService, ApiPackSpecService>();
-            builder.Services.AddTransient<IOfflineShipmentService, ApiOfflineShipmentService>();
-            builder.Services.AddTransient<ILotTypeService, ApiLotTypeService>();
-            builder.Services.AddTransient<ILotService, ApiLotService>();
-            builder.Services.AddTransient<ILocationService, ApiLocationService>();
-            builder.Services.AddTransient<IInventoryService, ApiInventoryService>();
-            builder.Services.AddTransient<IHandlingUnitTypeService, ApiHandlingUnitTypeService>();
-            builder.Services.AddTransient<IHandlingUnitService, ApiHandlingUnitService>();
-            builder.Services.AddTransient<IGS1Encoder, JsGS1Encoder>();
-            // One event store for the whole app, so entity events raised by one component reach
-            // every subscriber.
-            builder.Services.AddSingleton<IEntityEventStore, EntityEventStore>();
-            builder.Services.AddTransient<IDriverService, ApiDriverService>();
-            builder.Services.AddTransient<IDocumentTypeDocumentStatusMappingService, ApiDocumentTypeDocumentStatusMappingService>();
-            builder.Services.AddTransient<IDocumentTypeService, ApiDocumentTypeService>();
-            builder.Services.AddTransient<IDocumentStatusService, ApiDocumentStatusService>();
-            builder.Services.AddTransient<IDocumentLeaseStore, ApiDocumentLeaseStore>();
-            builder.Services.AddTransient<IDocumentService, ApiDocumentService>();
-            builder.Services.AddTransient<IDiagnosticsService, ApiDiagnosticsService>();
-            builder.Services.AddTransient<ICustomerService, ApiCustomerService>();
-            builder.Services.AddTransient<ICompanyService, ApiCompanyService>();
-            builder.Services.AddTransient<ICarrierService, ApiCarrierService>();
-            builder.Services.AddTransient<BarcodeProcessor>();
-            builder.Services.AddSingleton<ApiHubService>();
-            builder.Services.AddSingleton<ApiPrintServerService>();
-            // Hub client and API client are singletons, so one connection and one client instance
-            // serve every transient service that depends on them.
-            builder.Services.AddSingleton<IApiHubClient, ApiHubClient>();
-            builder.Services.AddSingleton<IApiClient, ApiClient>();
-            builder.Services.AddSingleton<LayoutService>();
-            builder.Services.AddMemoryCache();
-            builder.Services.AddBlazoredLocalStorage();
-            builder.Services.AddMudServices((MudBlazor.Services.MudServicesConfiguration config) =>
-			{
-                // Zero transition durations make snackbars appear and vanish instantly, with no
-                // fade animation.
-                config.SnackbarConfiguration.ShowTransitionDuration = 0;
-				config.SnackbarConfiguration.HideTransitionDuration = 0;
-            });
-            builder.Services.AddMudExtensions();
-            // The factory builds one instance for the app, marked as the server application type,
-            // with no version supplied.
-            builder.Services.AddSingleton<IAppHelperService, AppHelperService>(serviceProvider => new AppHelperService(ApplicationType.Server, false, (SemanticVersion)null)
-            {
-            });
+            ConfigureServices(builder.Services);
             //Service Locator
             var host = builder.Build();
             // Only writes the message to the browser console; the handler does not stop the
@@ -125,6 +63,76 @@ namespace Server.Client
             {
                 Console.WriteLine($"Caught exception: {ex.Message}");
             }
+        }
+
+        /// <summary>
+        /// The app's services, as Main registers them before building the host.
+        /// </summary>
+        public static void ConfigureServices(IServiceCollection services)
+        {
+            services.AddTransient<IVehicleService, ApiVehicleService>();
+            services.AddTransient<IUOMService, ApiUOMService>();
+            services.AddTransient<ITerminalPrinterService, ApiTerminalPrinterService>();
+            services.AddTransient<ITerminalService, ApiTerminalService>();
+            services.AddTransient<ISupplierService, ApiSupplierService>();
+            // Singleton so cached service results are shared across every transient API service
+            // for the whole lifetime of the app, rather than rebuilt per resolution.
+            services.AddSingleton<IServiceCache, MemoryServiceCache>();
+            services.AddTransient<ISequenceCounterService, ApiSequenceCounterService>();
+            services.AddTransient<StockMovementHelperService>();
+            services.AddTransient<ISeriesService, ApiSeriesService>();
+            services.AddTransient<IReportFileService, ApiReportFileService>();
+            services.AddTransient<ApiReleaseService>();
+            services.AddTransient<IProductionRunService, ApiProductionRunService>();
+            services.AddTransient<ProductionReplenishmentService>();
+            services.AddTransient<IProductTypeService, ApiProductTypeService>();
+            services.AddTransient<IProductService, ApiProductService>();
+            services.AddTransient<IPackSpecProductService, ApiPackSpecProductService>();
+            services.AddTransient<IPackSpecService, ApiPackSpecService>();
+            services.AddTransient<IOfflineShipmentService, ApiOfflineShipmentService>();
+            services.AddTransient<ILotTypeService, ApiLotTypeService>();
+            services.AddTransient<ILotService, ApiLotService>();
+            services.AddTransient<ILocationService, ApiLocationService>();
+            services.AddTransient<IInventoryService, ApiInventoryService>();
+            services.AddTransient<IHandlingUnitTypeService, ApiHandlingUnitTypeService>();
+            services.AddTransient<IHandlingUnitService, ApiHandlingUnitService>();
+            services.AddTransient<IGS1Encoder, JsGS1Encoder>();
+            // One event store for the whole app, so entity events raised by one component reach
+            // every subscriber.
+            services.AddSingleton<IEntityEventStore, EntityEventStore>();
+            services.AddTransient<IDriverService, ApiDriverService>();
+            services.AddTransient<IDocumentTypeDocumentStatusMappingService, ApiDocumentTypeDocumentStatusMappingService>();
+            services.AddTransient<IDocumentTypeService, ApiDocumentTypeService>();
+            services.AddTransient<IDocumentStatusService, ApiDocumentStatusService>();
+            services.AddTransient<IDocumentLeaseStore, ApiDocumentLeaseStore>();
+            services.AddTransient<IDocumentService, ApiDocumentService>();
+            services.AddTransient<IDiagnosticsService, ApiDiagnosticsService>();
+            services.AddTransient<ICustomerService, ApiCustomerService>();
+            services.AddTransient<ICompanyService, ApiCompanyService>();
+            services.AddTransient<ICarrierService, ApiCarrierService>();
+            services.AddTransient<BarcodeProcessor>();
+            services.AddSingleton<ApiHubService>();
+            services.AddSingleton<ApiPrintServerService>();
+            // Hub client and API client are singletons, so one connection and one client instance
+            // serve every transient service that depends on them.
+            services.AddSingleton<IApiHubClient, ApiHubClient>();
+            services.AddSingleton<IApiClient, ApiClient>();
+            services.AddSingleton<LayoutService>();
+            services.AddMemoryCache();
+            services.AddBlazoredLocalStorage();
+            services.AddMudServices((MudBlazor.Services.MudServicesConfiguration config) =>
+			{
+                // Zero transition durations make snackbars appear and vanish instantly, with no
+                // fade animation.
+                config.SnackbarConfiguration.ShowTransitionDuration = 0;
+				config.SnackbarConfiguration.HideTransitionDuration = 0;
+            });
+            services.AddMudExtensions();
+            // The factory builds one instance for the app, marked as the server application type,
+            // with no version supplied.
+            services.AddSingleton<IAppHelperService, AppHelperService>(serviceProvider => new AppHelperService(ApplicationType.Server, false, (SemanticVersion)null)
+            {
+            });
         }
     }
 }

@@ -212,9 +212,11 @@ public class DocumentJobTests(ServerFixture server)
         await Scan(app, page, "0105609876000012" + "10SUP-L7\u001d3712", 1);
         Click(page, b => b.InnerHtml.Contains("fa-pallet-boxes"));
 
-        var (documentId, labelPrinter, report, units) = await printer.PalletLabels.Task.WaitAsync(TimeSpan.FromSeconds(20));
-        var saved = await other.Hub.Document_FindByIdAsync(id, ["DocumentLines", "DocumentLines.DocumentLineAllocations", "DocumentLines.DocumentLineAllocations.DestinationHandlingUnit"]);
-        var allocation = Assert.Single(Assert.Single(saved!.DocumentLines!).DocumentLineAllocations!);
+        var (documentId, labelPrinter, report, _, units) = await printer.PalletLabels.Task.WaitAsync(TimeSpan.FromSeconds(20));
+        var saved = await other.Hub.Document_FindByIdAsync(id, ["DocumentLines", "DocumentLines.DocumentLineAllocations", "DocumentLines.DocumentLineAllocations.DestinationHandlingUnit", "DocumentLines.DocumentLineAllocations.Lot"]);
+        var line = Assert.Single(saved!.DocumentLines!);
+        var allocation = Assert.Single(line.DocumentLineAllocations!);
+        Assert.Equal((Eggs.Id, "SUP-L7"), (line.ProductId, allocation.Lot?.SupplierLotCode));
         Assert.Equal((id, "Zebra PL", "etiqueta-palete"), (documentId, labelPrinter, report));
         Assert.Equal(allocation.DestinationHandlingUnit!.HandlingUnitIdentifier, Assert.Single(units!));
         await other.DisconnectAsync();
@@ -223,12 +225,11 @@ public class DocumentJobTests(ServerFixture server)
 
     [Theory]
     [InlineData("EX", "01" + Gtin + "10DJL1", "DJL1")]
-    [InlineData("RM", "0105609876000012" + "10SUP-L8\u001d3712", "SUP-L8")]
     [InlineData("MS", "DJ-HU-0001", "DJL1")]
     public async Task DocumentsAreListedOpenedByTheirBarcodeAndTakeAScannedProductOrPalletWithItsLot(string type, string code, string lot)
     {
         var (other, _) = await server.ConnectAsync();
-        var (id, barcode) = await NewDocumentAsync(other, type switch { "EX" => DocumentType.EXId, "RM" => DocumentType.RMId, _ => DocumentType.MSId });
+        var (id, barcode) = await NewDocumentAsync(other, type == "EX" ? DocumentType.EXId : DocumentType.MSId);
         var (app, page) = Open("Documents/" + type, barcode);
         await using var _ = app;
 

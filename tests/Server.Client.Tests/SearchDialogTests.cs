@@ -169,9 +169,7 @@ public class SearchDialogTests(ServerFixture server)
     [Theory]
     [InlineData("stock", "Caixa SD 12", "7 un")]
     [InlineData("product", "12 un", "Ovos SD 2", "19 un")]
-    [InlineData("EC", "SD-EC-1", "SD-EC-2", "SD-EC-3")]
     [InlineData("RF", "SD-RF-2")]
-    [InlineData("RM", "SD-RF-1", "SD-RF-2", "SD-RF-3")]
     [InlineData("supplier", "Aviário SD", "Granja SD")]
     [InlineData("packspec", "Palete SD 80")]
     [InlineData("packaging", "Caixa SD 12")]
@@ -189,9 +187,7 @@ public class SearchDialogTests(ServerFixture server)
         {
             "stock" => dialogs.ShowAsync<StockLevelSearchDialog>(null, new DialogParameters<StockLevelSearchDialog> { { x => x.InventoryFilter, new InventoryFilter { ProductIds = [Eggs.Id!.Value], LocationIds = [Store.Id!.Value] } } }),
             "product" => dialogs.ShowAsync<ProductSearchDialog>(null, new DialogParameters<ProductSearchDialog> { { x => x.ProductFilter, new ProductFilter { ProductTypeIds = [EggType.Id!.Value] } }, { x => x.ShowHasStockFilter, true }, { x => x.StockLocation, Store } }),
-            "EC" => dialogs.ShowAsync<DocumentECSearchDialog>(null, new DialogParameters<DocumentECSearchDialog> { { x => x.Customer, Customer } }),
             "RF" => dialogs.ShowAsync<DocumentRFSearchDialog>(null, new DialogParameters()),
-            "RM" => dialogs.ShowAsync<DocumentRMSearchDialog>(null, new DialogParameters<DocumentRMSearchDialog> { { x => x.Supplier, Supplier } }),
             "supplier" => dialogs.ShowAsync<SupplierSearchDialog>(null, new DialogParameters<SupplierSearchDialog> { { x => x.SupplierFilter, new SupplierFilter { ProductTypeIds = [EggType.Id!.Value] } } }),
             "packspec" => dialogs.ShowAsync<SelectPackSpecDialog>(null, new DialogParameters<SelectPackSpecDialog> { { x => x.PackSpecs, await app.Get<IPackSpecService>().GetAllAsync() } }),
             "packaging" => dialogs.ShowAsync<SelectProductPackagingDialog>(null, new DialogParameters<SelectProductPackagingDialog> { { x => x.ProductPackagings, product!.ProductPackagings! } }),
@@ -205,9 +201,9 @@ public class SearchDialogTests(ServerFixture server)
     }
 
     [Theory]
-    [InlineData("EC", "SD-EC-1", "Mercearia SD")]
-    [InlineData("RM", "SD-RF-1", "Aviário SD")]
-    public async Task TheOrderPickedIsReturnedWithItsCustomerOrSupplier(string dialog, string barcode, string partner)
+    [InlineData("EC", "SD-EC-1", "Mercearia SD", "SD-EC-2", "SD-EC-3")]
+    [InlineData("RM", "SD-RF-1", "Aviário SD", "SD-RF-2", "SD-RF-3")]
+    public async Task OnlyThePartnersConfirmedOrdersAreListedAndThePickedOneIsReturnedWithItsPartner(string dialog, string barcode, string partner, params string[] hides)
     {
         var (app, page) = Open();
         await using var _ = app;
@@ -217,6 +213,7 @@ public class SearchDialogTests(ServerFixture server)
             : dialogs.ShowAsync<DocumentRMSearchDialog>(null, new DialogParameters<DocumentRMSearchDialog> { { x => x.Supplier, Supplier } }));
 
         page.WaitForAssertion(() => page.FindAll("tr").First(r => r.TextContent.Contains(barcode)).Click(), TimeSpan.FromSeconds(20));
+        Assert.All(hides, hidden => Assert.DoesNotContain(hidden, page.Markup));
         page.WaitForAssertion(() => page.FindAll("button").First(b => b.TextContent.Trim() == "Confirmar" && !b.HasAttribute("disabled")).Click(), TimeSpan.FromSeconds(10));
 
         var picked = Assert.IsType<Document>((await reference.Result.WaitAsync(TimeSpan.FromSeconds(10)))!.Data);

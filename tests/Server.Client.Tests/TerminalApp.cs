@@ -1,64 +1,25 @@
 using System.Text.Json;
-using Blazored.LocalStorage;
 using Bunit;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
-using MudBlazor.Services;
-using MudExtensions.Services;
-using Reporting.Interfaces;
-using Server.Client;
-using Server.Client.Hubs;
-using Server.Client.Lib;
 using Server.Client.Services;
 using Server.Tests;
-using Shared.Client.Interfaces;
-using Shared.Client.Network;
-using Shared.Client.Services;
-using Shared.Common.Caching;
-using Shared.Common.Enums;
-using Shared.Common.Services;
 using Shared.DI.Infrastructure;
-using Shared.Events.Interfaces;
-using Shared.Events.Services;
-using Shared.Interfaces;
-using Shared.Services;
 
 namespace Server.Client.Tests;
 
 /// <summary>
-/// The scanning terminal rendered by bUnit with the services Program.Main registers, its page at
-/// http://127.0.0.1:PORT/scan-terminal/ of the test's Server and its browser storage in memory.
+/// The scanning terminal rendered by bUnit with the services Program.Main registers (its own
+/// Program.ConfigureServices), its page at http://127.0.0.1:PORT/scan-terminal/ of the test's Server
+/// and its browser storage in memory.
 /// </summary>
 public sealed class TerminalApp : BunitContext
 {
     public TerminalApp(ServerFixture server)
     {
         JSInterop.Mode = JSRuntimeMode.Loose;
-        var s = Services;
-        s.AddSingleton<NavigationManager>(new PageNavigation($"http://127.0.0.1:{server.Port}/scan-terminal/"));
-        s.AddTransient<IVehicleService, ApiVehicleService>(); s.AddTransient<IUOMService, ApiUOMService>();
-        s.AddTransient<ITerminalPrinterService, ApiTerminalPrinterService>(); s.AddTransient<ITerminalService, ApiTerminalService>();
-        s.AddTransient<ISupplierService, ApiSupplierService>(); s.AddSingleton<IServiceCache, MemoryServiceCache>();
-        s.AddTransient<ISequenceCounterService, ApiSequenceCounterService>(); s.AddTransient<StockMovementHelperService>();
-        s.AddTransient<ISeriesService, ApiSeriesService>(); s.AddTransient<IReportFileService, ApiReportFileService>();
-        s.AddTransient<ApiReleaseService>(); s.AddTransient<IProductionRunService, ApiProductionRunService>();
-        s.AddTransient<ProductionReplenishmentService>(); s.AddTransient<IProductTypeService, ApiProductTypeService>();
-        s.AddTransient<IProductService, ApiProductService>(); s.AddTransient<IPackSpecProductService, ApiPackSpecProductService>();
-        s.AddTransient<IPackSpecService, ApiPackSpecService>(); s.AddTransient<IOfflineShipmentService, ApiOfflineShipmentService>();
-        s.AddTransient<ILotTypeService, ApiLotTypeService>(); s.AddTransient<ILotService, ApiLotService>();
-        s.AddTransient<ILocationService, ApiLocationService>(); s.AddTransient<IInventoryService, ApiInventoryService>();
-        s.AddTransient<IHandlingUnitTypeService, ApiHandlingUnitTypeService>(); s.AddTransient<IHandlingUnitService, ApiHandlingUnitService>();
-        s.AddTransient<IGS1Encoder, JsGS1Encoder>(); s.AddSingleton<IEntityEventStore, EntityEventStore>();
-        s.AddTransient<IDriverService, ApiDriverService>(); s.AddTransient<IDocumentTypeDocumentStatusMappingService, ApiDocumentTypeDocumentStatusMappingService>();
-        s.AddTransient<IDocumentTypeService, ApiDocumentTypeService>(); s.AddTransient<IDocumentStatusService, ApiDocumentStatusService>();
-        s.AddTransient<IDocumentLeaseStore, ApiDocumentLeaseStore>(); s.AddTransient<IDocumentService, ApiDocumentService>();
-        s.AddTransient<IDiagnosticsService, ApiDiagnosticsService>(); s.AddTransient<ICustomerService, ApiCustomerService>();
-        s.AddTransient<ICompanyService, ApiCompanyService>(); s.AddTransient<ICarrierService, ApiCarrierService>();
-        s.AddTransient<BarcodeProcessor>(); s.AddSingleton<ApiHubService>(); s.AddSingleton<ApiPrintServerService>();
-        s.AddSingleton<IApiHubClient, ApiHubClient>(); s.AddSingleton<IApiClient, ApiClient>();
-        s.AddSingleton<LayoutService>(); s.AddMemoryCache(); s.AddBlazoredLocalStorage();
-        s.AddMudServices(); s.AddMudExtensions();
-        s.AddSingleton<IAppHelperService, AppHelperService>(_ => new AppHelperService(ApplicationType.Server, false, (NuGet.Versioning.SemanticVersion?)null));
+        Program.ConfigureServices(Services);
+        Services.AddSingleton<NavigationManager>(new PageNavigation($"http://127.0.0.1:{server.Port}/scan-terminal/"));
         ServiceLocator.ServiceProvider = Services;
     }
 
@@ -84,13 +45,14 @@ public sealed class TerminalApp : BunitContext
     }
 
     /// <summary>
-    /// Once the home has loaded, goes to the route and waits until the page shows the text.
+    /// Once the home has loaded, goes to the route and waits until the page shows the text, and no error.
     /// </summary>
     public void GoTo(IRenderedComponent<IComponent> page, string route, string shows)
     {
         Until(page, m => m.Contains("Movimentos Internos"));
         page.InvokeAsync(() => Get<NavigationManager>().NavigateTo("/scan-terminal/" + route));
         Until(page, m => m.Contains(shows));
+        Assert.DoesNotContain("Erro", page.Markup);
     }
 
     /// <summary>

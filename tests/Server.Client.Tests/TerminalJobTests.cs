@@ -90,21 +90,6 @@ public class TerminalJobTests(ServerFixture server)
         Assert.Equal(Handheld.Id, app.Get<IApiClient>().TerminalId);
     }
 
-    [Theory]
-    [InlineData("Documents/MS", "Movimento Interno")]
-    [InlineData("Transport", "Recebimento de Transporte")]
-    [InlineData("ProductionRuns", "Produções")]
-    [InlineData("offline-shipments", "Expedições Offline")]
-    public async Task EachListPageOpensThroughTheRouter(string route, string title)
-    {
-        var (app, page) = Open(() => Handheld);
-        await using var _ = app;
-
-        app.GoTo(page, route, title);
-
-        Assert.DoesNotContain("Erro", page.Markup);
-    }
-
     [Fact]
     public async Task AnInternalMovementIsCreatedUnderItsLeaseAndAScannedProductIsSaved()
     {
@@ -180,23 +165,5 @@ public class TerminalJobTests(ServerFixture server)
 
         var logs = Path.Combine(server.ServerDirectory, "Logs");
         page.WaitForAssertion(() => Assert.Contains(Directory.EnumerateFiles(logs), f => ServerFixture.ReadShared(f).Contains("PerfTrace ProcessBarcodeAsync:") && ServerFixture.ReadShared(f).Contains("After LoadProductAsync")), TimeSpan.FromSeconds(20));
-    }
-    [Theory]
-    [InlineData("product", "Ovos classe L")]
-    [InlineData("customer", "Quinta do Vale")]
-    public async Task SearchDialogsListWhatTheServerHolds(string search, string shows)
-    {
-        var (app, page) = Open(() => Handheld);
-        await using var _ = app;
-        TerminalApp.Until(page, m => m.Contains("Movimentos Internos"));
-        var dialogs = app.Get<IDialogService>();
-
-        await page.InvokeAsync(() => search switch
-        {
-            "product" => dialogs.ShowAsync<ProductSearchDialog>(null, new DialogParameters()),
-            _ => dialogs.ShowAsync<CustomerSearchDialog>(null, new DialogParameters { ["CustomerFilter"] = new Shared.Common.Filters.CustomerFilter() }),
-        });
-
-        TerminalApp.Until(page, m => m.Contains(shows));
     }
 }

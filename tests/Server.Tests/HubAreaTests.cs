@@ -1,9 +1,7 @@
-using Shared.Client.Hubs;
 using Shared.Common.Diagnostics;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Events;
-using Shared.Events.Services;
 using Shared.Interfaces;
 
 namespace Server.Tests;
@@ -212,31 +210,18 @@ public class HubAreaTests(ServerFixture server)
     {
         var terminal = new Terminal { Id = Guid.NewGuid(), Name = "Impressão", Code = "PRT-1", TerminalTypeId = TerminalType.PrintServerId };
         server.Seed(terminal);
-        var printer = default(PrintServerClient);
-        var (printServer, _) = await server.ConnectAsync(terminal.Id, events => printer = new PrintServerClient(events));
+        var (printServer, printer) = await PrintTerminal.ConnectAsync(server, terminal.Id!.Value);
         var (client, _) = await server.ConnectAsync();
         var documentId = Guid.NewGuid();
 
         var printed = await client.Hub.PrintServer_PrintPalletLabelsAsync(terminal.Id!.Value, documentId, "Zebra", "palletlabels/palete.frx", 2, ["HU-1"]);
 
         Assert.True(printed);
-        Assert.Equal((documentId, "Zebra", "palletlabels/palete.frx", 2, "HU-1"), printer!.Job);
+        var job = await printer.PalletLabels.Task.WaitAsync(Wait);
+        Assert.Equal((documentId, "Zebra", "palletlabels/palete.frx", 2), (job.DocumentId, job.Printer, job.ReportId, job.NumCopies));
+        Assert.Equal(["HU-1"], job.HandlingUnits!);
         Assert.False(await client.Hub.PrintServer_PrintPalletLabelsAsync(Guid.NewGuid(), documentId, "Zebra", "palletlabels/palete.frx", 2, ["HU-1"]));
         await client.DisconnectAsync();
         await printServer.DisconnectAsync();
-    }
-
-    /// <summary>
-    /// A print-server terminal's hub client that takes the pallet labels it is sent.
-    /// </summary>
-    private sealed class PrintServerClient(EntityEventStore events) : BaseApiHubClient(events)
-    {
-        public (Guid, string, string, int, string)? Job { get; private set; }
-
-        public override Task<bool> Terminal_PrintPalletLabelsAsync(Guid documentId, string printer, string reportId, int numCopies, List<string>? handlingUnitIdentifiers = null)
-        {
-            Job = (documentId, printer, reportId, numCopies, string.Join(",", handlingUnitIdentifiers ?? []));
-            return Task.FromResult(true);
-        }
     }
 }

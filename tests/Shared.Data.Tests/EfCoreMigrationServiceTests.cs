@@ -48,14 +48,6 @@ public sealed class EfCoreMigrationServiceTests : IDisposable
         Assert.Equal(TerminalType.HandheldCode, context.TerminalTypes.Single(t => t.Id == TerminalType.HandheldId).Code);
         Assert.Equal([EggGraderType.SanovoId, EggGraderType.MobaId],
             context.EggGraderTypes.OrderBy(t => t.Code == EggGraderType.MobaCode).Select(t => t.Id!.Value).ToList());
-    }
-
-    [Fact]
-    public void A_migrated_database_holds_the_rows_the_code_finds_by_fixed_id()
-    {
-        using var context = NewContext();
-        Service(context).ApplyPendingMigrations();
-
         Assert.Equal(3, context.LocationTypes.Count(t => t.Id == LocationType.WarehouseId || t.Id == LocationType.PackingCentreId || t.Id == LocationType.EggProductionSiteId));
         Assert.Equal("packing_centre", context.LocationTypes.Single(t => t.Id == LocationType.PackingCentreId).Code);
         Assert.True(context.LocationTypes.Single(t => t.Id == LocationType.EggProductionSiteId).ProducesEggs);
