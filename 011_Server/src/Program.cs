@@ -220,7 +220,9 @@ namespace Server
                 rootCommand.Add(migrations);
                 
                 var parseResult = rootCommand.Parse(args);
-                return parseResult.Invoke();
+                var exitCode = parseResult.Invoke();
+                // A parse error (such as `--step abc`) is bad usage: exit 2, as the README says.
+                return parseResult.Action is System.CommandLine.Invocation.ParseErrorAction ? 2 : exitCode;
             }
             catch (Exception ex)
             {

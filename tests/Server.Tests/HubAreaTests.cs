@@ -140,6 +140,24 @@ public class HubAreaTests(ServerFixture server)
     }
 
     [Fact]
+    public async Task TemplateNamedWithCapitalsReadsBackAndIsAnnouncedAsTheSavedFile()
+    {
+        var (writer, _) = await server.ConnectAsync();
+        var (reader, readerEvents) = await server.ConnectAsync();
+        var announced = new TaskCompletionSource<string>(TaskCreationOptions.RunContinuationsAsynchronously);
+        using var onCreated = readerEvents.RegisterHandler<EntityCreatedEvent<ReportFile, string>>(e => announced.TrySetResult(e.EntityId));
+
+        var added = await writer.Hub.ReportFile_AddAsync(new ReportFile { Name = "Etiqueta", ReportTypeId = "productlabels" });
+        await writer.Hub.ReportFile_UpdateAsync(new ReportFile { Id = added.Id, Content = "<Report/>"u8.ToArray() });
+
+        Assert.Equal(("productlabels/Etiqueta.frx", "Etiqueta"), (added.Id, added.Name));
+        Assert.Equal(added.Id, await announced.Task.WaitAsync(Wait));
+        Assert.Equal("<Report/>"u8.ToArray(), (await reader.Hub.ReportFile_FindByIdAsync(added.Id, true))!.Content);
+        await writer.DisconnectAsync();
+        await reader.DisconnectAsync();
+    }
+
+    [Fact]
     public async Task JalmeRelSettingsUpdateOnlyChangedRows()
     {
         var locationType = new LocationType { Id = Guid.NewGuid(), Code = "jr-pc", Name = "Centro", HasStock = true };

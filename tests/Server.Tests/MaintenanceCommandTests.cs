@@ -40,6 +40,7 @@ public class MaintenanceCommandTests(ServerFixture server)
         Assert.Equal(0, (await server.RunCommandAsync(database, "migrations", "rollback", "--to", names[0])).ExitCode);
         Assert.Equal(["[x] " + names[0]], (await ListAsync(database)).Where(m => m.StartsWith("[x]")));
         Assert.Equal(2, (await server.RunCommandAsync(database, "migrations", "rollback")).ExitCode);
+        Assert.Equal(2, (await server.RunCommandAsync(database, "migrations", "rollback", "--step", "abc")).ExitCode);
         Assert.Equal(1, (await server.RunCommandAsync(database, "migrations", "rollback", "--to", "NoSuchMigration")).ExitCode);
     }
 }

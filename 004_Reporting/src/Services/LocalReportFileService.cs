@@ -28,7 +28,8 @@ public class LocalReportFileService : IReportFileService
 
     /// <summary>
     /// Ids are compared and hashed as strings, so every id has to pass through here to get the same
-    /// form. Example: "\\Documents\\Inv.FRX" becomes "documents/inv.frx".
+    /// form. The case is kept, so the id names the file on a case-sensitive file system too.
+    /// Example: "\\Documents\\Inv.FRX" becomes "Documents/Inv.FRX".
     /// </summary>
     private static string NormalizeId(string id)
     {
@@ -50,9 +51,6 @@ public class LocalReportFileService : IReportFileService
         // Disallow absolute paths
         if (Path.IsPathRooted(normalized))
             throw new ArgumentException("Id must be relative", nameof(id));
-
-        // Case-insensitive normalization for IDs (unix) to avoid duplicate entries differing by case
-        normalized = normalized.ToLowerInvariant();
 
         return normalized;
     }

@@ -68,13 +68,13 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     public async Task<ReportFile> ReportFile_AddAsync(ReportFile reportFile)
     {
 	ReportFile result = await _reportFileService.AddAsync(reportFile);
-	_ = Clients.Others.ReportFile_Created(reportFile);
+	_ = Clients.Others.ReportFile_Created(result);
 	return result;
     }
     public async Task<ReportFile> ReportFile_UpdateAsync(ReportFile reportFile)
     {
 	ReportFile result = await _reportFileService.UpdateAsync(reportFile);
-	_ = Clients.Others.ReportFile_Updated(reportFile);
+	_ = Clients.Others.ReportFile_Updated(result);
 	return result;
     }
     public async Task<ReportFile> ReportFile_RenameAsync(string id, string name)
