@@ -32,6 +32,26 @@ public class HubTests(ServerFixture server)
     }
 
     [Fact]
+    public async Task SavedManyCustomersReturnTheirIdsAndAreAnnouncedToTheOtherConnection()
+    {
+        var (writer, _) = await server.ConnectAsync();
+        var (reader, readerEvents) = await server.ConnectAsync();
+        var announced = new TaskCompletionSource<IReadOnlyList<Guid>>(TaskCreationOptions.RunContinuationsAsynchronously);
+        using var onReader = readerEvents.RegisterHandler<EntitiesChangedEvent<Customer, Guid>>(e => { if (e.CreatedIds.Count == 2) announced.TrySetResult(e.CreatedIds); });
+
+        var result = await writer.Hub.Customer_SaveManyAsync(
+        [
+            new Customer { Code = "C-MANY1", Name = "Quinta A", VatNumber = "501234567", IsActive = true },
+            new Customer { Code = "C-MANY2", Name = "Quinta B", VatNumber = "501234568", IsActive = true },
+        ]);
+
+        Assert.Equal(result.CreatedIds, await announced.Task.WaitAsync(Wait));
+        Assert.Equal("C-MANY2", (await reader.Hub.Customer_FindByIdAsync(result.CreatedIds[1]))!.Code);
+        await writer.DisconnectAsync();
+        await reader.DisconnectAsync();
+    }
+
+    [Fact]
     public async Task SavedDocumentIsNumberedAndReadsBackWithItsLines()
     {
         var unit = new UOM { Id = Guid.NewGuid(), Name = "Unidade", Abbreviation = "un", Factor = 1, IsActive = true };

@@ -1,3 +1,4 @@
+using Microsoft.Extensions.Logging.Abstractions;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Data.DbContexts;
@@ -45,7 +46,9 @@ public class DocumentServiceTests : IDisposable
         context, new DBDocumentRepository(context), new DBDocumentLineRepository(context), new DBDocumentLineAllocationRepository(context),
         new DBPackagingMaterialAllocationRepository(context), new DBDocumentStatusRepository(context), new DBDocumentStatusChangeRepository(context),
         new DBDocumentTypeRepository(context), new DBDocumentTypeDocumentStatusMappingRepository(context), new DBSeriesRepository(context),
-        new DBLotService(context, new DBLotRepository(context), db.Events), new DBProductRepository(context), db.Events);
+        new DBLotService(context, new DBLotRepository(context), db.Events), new DBProductRepository(context),
+        new DBSequenceCounterService(context, NullLogger<DBSequenceCounterService>.Instance, new DBSequenceCounterRepository(context), db.Events),
+        new DBHandlingUnitService(context, new DBHandlingUnitRepository(context), db.Events), db.Events);
 
     private static DBInventoryRepository NewInventory(AppDbContext context) => new(
         context, new DBEggProductionSystemRepository(context), new DBLocationRepository(context), new DBProductRepository(context),
@@ -149,5 +152,55 @@ public class DocumentServiceTests : IDisposable
 
         var movement = Assert.Single(history);
         Assert.Equal((-3m, -8m, _destination.Id), (movement.Quantity, movement.Total, movement.CounterpartLocationId));
+    }
+
+    [Fact]
+    public async Task AnEntryWithANewPalletStoresThePalletAndASecondEntryThatDayTakesTheStoredLot()
+    {
+        var pallet = new Guid("6A4C1E8B-2D5F-4E37-8B90-1F3A5C7E9D01");
+        var date = new DateTime(2026, 3, 1);
+        var allocations = new List<DocumentLineAllocation>();
+        foreach (var quantity in new[] { 5m, 3m })
+        {
+            using var context = _db.NewContext();
+            var service = NewService(context, _db);
+            var entry = NewTransfer(quantity, date);
+            entry.DestinationLocationId = _destination.Id;
+            var allocation = entry.DocumentLines![0].DocumentLineAllocations![0];
+            allocation.Lot = new Lot { Code = "S1-06026PT01", Product = _product, SeriesId = _series.Id, LotTypeId = LotType.RawEggId, LayDate = date };
+            allocation.DestinationHandlingUnit = new HandlingUnit { HandlingUnitTypeId = pallet, SeriesId = _series.Id };
+
+            var id = await service.SaveDocumentAsync(entry);
+            allocations.Add(Assert.Single((await service.FindByIdAsync(id, ["DocumentLineAllocations"]))!.DocumentLineAllocations!));
+        }
+
+        using var readContext = _db.NewContext();
+        Assert.Equal(allocations[0].LotId, allocations[1].LotId);
+        var handlingUnits = new DBHandlingUnitRepository(readContext);
+        var first = await handlingUnits.FindByIdAsync(allocations[0].DestinationHandlingUnitId!.Value);
+        var second = await handlingUnits.FindByIdAsync(allocations[1].DestinationHandlingUnitId!.Value);
+        Assert.Equal(("S1B2603010001", 1, "S1B2603010002", 2), (first!.HandlingUnitIdentifier, first.Counter, second!.HandlingUnitIdentifier, second.Counter));
+    }
+
+    [Fact]
+    public async Task OutstandingOrderDemandListsWhatAPartlyShippedOrderStillAsksFor()
+    {
+        var customer = new Customer { Id = Guid.NewGuid(), Code = "C1", Name = "Quinta", VatNumber = "501234567", IsActive = true };
+        _db.Seed(customer);
+        var promised = new DateTime(2026, 3, 10);
+        using var context = _db.NewContext();
+        var service = NewService(context, _db);
+        var order = NewTransfer(30);
+        (order.DocumentTypeId, order.DocumentStatusId, order.CustomerId, order.PromisedDeliveryDate) = (DocumentType.ECId, DocumentStatus.ConfirmedId, customer.Id, promised);
+        order.DocumentLines![0].DocumentLineAllocations = null;
+        var orderLineId = (await service.FindByIdAsync(await service.SaveDocumentAsync(order), ["DocumentLines"]))!.DocumentLines!.Single().Id;
+        var shipment = NewTransfer(12);
+        (shipment.DocumentTypeId, shipment.DocumentStatusId) = (DocumentType.EXId, DocumentStatus.FinishedId);
+        shipment.DocumentLines![0].OriginDocumentLineId = orderLineId;
+        await service.SaveDocumentAsync(shipment);
+
+        var entry = Assert.Single(await service.GetOutstandingOrderDemandAsync());
+
+        Assert.Equal((promised, customer.Id, _product.Id, 18m), (entry.PromisedDeliveryDate, entry.Customer.Id, entry.Product.Id, entry.TotalQuantity));
     }
 }

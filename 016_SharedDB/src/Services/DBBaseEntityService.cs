@@ -192,6 +192,7 @@ public class DBBaseEntityService<TEntity> where TEntity : BaseDbEntity
     public async Task<SaveManyResult> SaveManyAsync(List<TEntity> entities)
     {
         using var transaction = await _dbContext.Database.BeginTransactionAsync();
+        var committed = false;
 
         try
         {
@@ -213,14 +214,15 @@ public class DBBaseEntityService<TEntity> where TEntity : BaseDbEntity
             }
 
             await transaction.CommitAsync();
+            committed = true;
 
-            await _entityEventStore.Raise(new EntitiesChangedEvent<TEntity, Guid>(createdIds, updatedIds, null));
+            await _entityEventStore.Raise(new EntitiesChangedEvent<TEntity, Guid>(createdIds, updatedIds, []));
 
             return new SaveManyResult(createdIds, updatedIds);
         }
         catch
         {
-            await transaction.RollbackAsync();
+            if (!committed) await transaction.RollbackAsync();
             throw;
         }
     }

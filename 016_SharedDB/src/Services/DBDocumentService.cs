@@ -32,6 +32,8 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
     private readonly ISeriesRepository _seriesRepository;
     private readonly ILotService _lotService;
     private readonly IProductRepository _productRepository;
+    private readonly ISequenceCounterService _sequenceCounterService;
+    private readonly IHandlingUnitService _handlingUnitService;
 
     public DBDocumentService(
         AppDbContext dbContext,
@@ -46,6 +48,8 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
         ISeriesRepository seriesRepository,
         ILotService lotService,
         IProductRepository productRepository,
+        ISequenceCounterService sequenceCounterService,
+        IHandlingUnitService handlingUnitService,
         IEntityEventStore entityEventStore) : base(dbContext, documentRepository, entityEventStore)
     {
         _documentRepository = documentRepository;
@@ -59,6 +63,8 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
         _seriesRepository = seriesRepository;
         _lotService = lotService;
         _productRepository = productRepository;
+        _sequenceCounterService = sequenceCounterService;
+        _handlingUnitService = handlingUnitService;
     }
 
     #region Queries
@@ -356,7 +362,9 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
     /// Allocations are the document's stock moves; each keeps the line it belongs to, and the ones
     /// that hold a line object get that line's (possibly new) Id. A lot made with the document (no
     /// Id yet, as on a receipt) is saved first, as a lot, and the allocation takes its Id; without a
-    /// code of its own it gets its series' default code.
+    /// code of its own it gets its series' default code, and a stored lot of the same product and
+    /// code is taken instead of a new one. A pallet made with the document is created as
+    /// DocumentUtil.TryCreateHandlingUnitAsync does.
     /// </summary>
     private async Task SyncAllocationsAsync(Document document, List<DocumentLineAllocation> allocations)
     {
@@ -375,8 +383,12 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
             if (allocation.Lot is { Id: null } lot)
             {
                 if (string.IsNullOrWhiteSpace(lot.Code)) lot.Code = LotUtil.GenerateDefaultCode(lot.Series?.Code ?? document.SeriesCode);
-                allocation.LotId = await _lotService.SaveAsync(lot);
+                var lotProductId = lot.Product?.Id ?? lot.ProductId;
+                var stored = (await _lotService.GetAllAsync(filter: new LotFilter { ProductId = lotProductId, Code = lot.Code })).FirstOrDefault(l => l.ProductId == lotProductId);
+                allocation.LotId = stored?.Id ?? await _lotService.SaveAsync(lot);
             }
+            if (allocation.DestinationHandlingUnit is { Id: null } handlingUnit)
+                allocation.DestinationHandlingUnitId = await CreateHandlingUnitAsync(document, handlingUnit);
             DetachReferences(allocation);
             allocation.DocumentId = document.Id;
             if (allocation.ProductId is Guid productId)
@@ -386,6 +398,25 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
             }
             await _documentLineAllocationRepository.AddOrUpdateAsync(allocation);
         }
+    }
+
+    /// <summary>
+    /// Numbers a new pallet with the next LPN counter of the document's series, destination and
+    /// date and saves it through the handling-unit service.
+    /// </summary>
+    private async Task<Guid> CreateHandlingUnitAsync(Document document, HandlingUnit handlingUnit)
+    {
+        var series = (document.SeriesId is Guid seriesId ? await _seriesRepository.FindByIdAsync(seriesId) : null)
+            ?? throw new Exception("A serie do documento não está definida.");
+        var destination = await _dbContext.Locations.AsNoTracking().FirstOrDefaultAsync(l => l.Id == document.DestinationLocationId)
+            ?? throw new Exception("O local de destino não está definido.");
+        handlingUnit.Counter = (int)await _sequenceCounterService.AllocateNextLpnNumberAsync(series, destination, document.Date);
+        handlingUnit.Date = document.Date;
+        handlingUnit.LocationCode = destination.Code;
+        handlingUnit.Series = series;
+        handlingUnit.SeriesCode = series.Code;
+        handlingUnit.HandlingUnitIdentifier = $"{handlingUnit.SeriesCode}{handlingUnit.LocationCode}{handlingUnit.Date:yyMMdd}{handlingUnit.Counter:D4}";
+        return await _handlingUnitService.SaveAsync(handlingUnit);
     }
 
     private async Task SyncPackagingMaterialAllocationsAsync(Document document, List<PackagingMaterialAllocation> allocations)

@@ -159,9 +159,9 @@ namespace Shared.DB.Services
                     throw new ArgumentNullException(nameof(location.ParentId));
             }
 
-            // Always opens its own transaction, so this throws if the context already has one
-            // running.
-            using var transaction = await _dbContext.Database.BeginTransactionAsync();
+            using var transaction = _dbContext.Database.CurrentTransaction == null
+                ? await _dbContext.Database.BeginTransactionAsync()
+                : null;
             try
             {
                 if (!location.Id.HasValue)
@@ -172,13 +172,13 @@ namespace Shared.DB.Services
                 {
                     location = await _locationRepository.UpdateAsync(location);
                 }
-                await transaction.CommitAsync();
+                if (transaction != null) await transaction.CommitAsync();
 
                 return location.Id!.Value;
             }
             catch
             {
-                await transaction.RollbackAsync();
+                if (transaction != null) await transaction.RollbackAsync();
                 throw;
             }
         }

@@ -63,8 +63,8 @@ namespace Shared.DB.Services
                     var createdCodes = new List<string>();
 
                     // The first code from the repository is used as is and each next one comes
-                    // from IncBoxCode, so a quantity of 3 starting at "AB000000010" yields
-                    // "AB000000010", "AB000000011" and "AB000000012". A quantity of zero or less
+                    // from IncBoxCode, so a quantity of 3 starting at "910000010" yields
+                    // "910000010", "910000011" and "910000012". A quantity of zero or less
                     // creates no boxes but still saves the run and returns an empty list.
                     string boxCode = lastBoxCode;
                     for (int i = 1; i <= quantity; i++)
@@ -109,10 +109,10 @@ namespace Shared.DB.Services
 
 
         /// <summary>
-        /// Keeps the first two characters as a prefix and treats the rest as a number in
-        /// 0..999,999,999, padded back to nine digits. "AB000000041" becomes "AB000000042";
-        /// "AB999999999" wraps to "AB000000000". Requires at least two characters and a parsable
-        /// remainder, otherwise Substring or long.Parse throws.
+        /// Keeps the first two characters as a prefix and treats the rest as a number, padded back
+        /// to the remainder's own width. "910000041" becomes "910000042"; "919999999" wraps to
+        /// "910000000". Requires at least two characters and a parsable remainder, otherwise
+        /// Substring or long.Parse throws.
         /// </summary>
         private string IncBoxCode(string boxCode)
         {
@@ -120,13 +120,14 @@ namespace Shared.DB.Services
             string prefix = boxCode.Substring(0, 2);
 
             // Parte numérica → converter para long
-            long number = long.Parse(boxCode.Substring(2));
+            string digits = boxCode.Substring(2);
+            long number = long.Parse(digits);
 
-            // Incrementar (listar 0 ... 999 999 999 ... inclusive)
-            number = (number + 1) % 1_000_000_000;
+            // Incrementar (listar 0 ... 9 999 999 ... inclusive)
+            number = (number + 1) % (long)Math.Pow(10, digits.Length);
 
             // Reconstruir código com a mesma largura
-            return prefix + number.ToString("D9");
+            return prefix + number.ToString("D" + digits.Length);
         }
 
 
@@ -372,15 +373,16 @@ namespace Shared.DB.Services
 
 
                     var existingStockLevel = replenishment.StockLevel;
-                    // Searches the run's origin location for the latest outgoing movement that has
-                    // a different counterpart location, and returns the stock to that counterpart.
-                    // With no such movement the line is only logged and nothing is returned.
+                    // Searches the run's origin location for the latest incoming movement (the
+                    // replenishment) that has a different counterpart location, and returns the
+                    // stock to that counterpart, where it came from. With no such movement the
+                    // line is only logged and nothing is returned.
                     var lastMovement = (await _inventoryService.GetStockHistoryAsync(new InventoryFilter
                     {
                         LocationIds = new List<Guid> { productionRunModel.OriginLocation!.Id!.Value },
                         HandlingUnitId = existingStockLevel.HandlingUnit.Id,
                         ProductIds = new List<Guid> { existingStockLevel.Product.Id!.Value }
-                    })).Where(m => m.Direction == StockMovementDirection.Negative && m.CounterpartLocationId != null && m.LocationId != m.CounterpartLocationId).OrderByDescending(m => m.Date).FirstOrDefault();
+                    })).Where(m => m.Direction == StockMovementDirection.In && m.CounterpartLocationId != null && m.LocationId != m.CounterpartLocationId).OrderByDescending(m => m.Date).FirstOrDefault();
                     if (lastMovement == null)
                     {
                         Console.WriteLine("lastMovement is null");

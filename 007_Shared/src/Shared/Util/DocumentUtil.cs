@@ -733,7 +733,7 @@ namespace Shared.Util
             // Rebuild filtered document list from remaining lines
             return [
                 .. lines
-                    .GroupBy(x => x.Line.Document!.Id)
+                    .GroupBy(x => x.Order.Id)
                     .Select(g => g.First().Order)
                     .Where(x => x.DocumentLines.Count > 0)
             ];

@@ -328,13 +328,13 @@ public class ProductionBatchModel : BaseEntityModel<Entities.ProductionBatch>
             .Subscribe()
       );
 
-      // The published streams are connected only after every downstream Bind has subscribed;
-      // connecting earlier would push the initial items before the bound collections exist,
-      // leaving them empty until the next change.
-      _disposables.Add(productionRunSupplyBatchesConnectable.Connect());
+      // The published streams are connected only after every downstream Bind has subscribed, and
+      // each derived stream before its source; connecting earlier would push the initial items
+      // before the bound collections exist, leaving them empty until the next change.
       _disposables.Add(productionRunSuppliesConnectable.Connect());
-      _disposables.Add(productionRunProductBatchesConnectable.Connect());
+      _disposables.Add(productionRunSupplyBatchesConnectable.Connect());
       _disposables.Add(productionRunProductsConnectable.Connect());
+      _disposables.Add(productionRunProductBatchesConnectable.Connect());
    }
 
    public bool IsActive => EndDateTime is null;
