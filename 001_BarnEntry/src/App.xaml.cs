@@ -5,6 +5,7 @@ using BarnEntry.Infrastructure;
 using BarnEntry.Managers;
 using BarnEntry.Views;
 using Microsoft.Extensions.DependencyInjection;
+using Reporting.Interfaces;
 using Serilog;
 using Shared.Client.Enums;
 using Shared.Client.Interfaces;
@@ -42,6 +43,9 @@ public partial class App : Application
 
         try
         {
+            // The report engine's locale, designer menu and preview buttons are set once, before
+            // anything prints or previews.
+            _serviceProvider.GetRequiredService<IReportManager>().Init();
             await StartAsync();
         }
         catch (Exception ex)

@@ -5,6 +5,7 @@ using Backoffice.Infrastructure;
 using Backoffice.UI.Views;
 using Backoffice.UI.Views.Dialogs;
 using Microsoft.Extensions.DependencyInjection;
+using Reporting.Interfaces;
 using Serilog;
 using Shared.Client.Enums;
 using Shared.Client.Interfaces;
@@ -43,6 +44,9 @@ public partial class App : Application
 
         try
         {
+            // The report engine's locale, designer menu and preview buttons are set once, before
+            // anything prints or previews.
+            _serviceProvider.GetRequiredService<IReportManager>().Init();
             await StartAsync();
         }
         catch (Exception ex)

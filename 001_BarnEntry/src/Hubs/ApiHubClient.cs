@@ -2,21 +2,26 @@ using BarnEntry.Managers;
 using Shared.Client.Hubs;
 using Shared.Common.Entities;
 using Shared.Events.Interfaces;
+using Shared.Ui.Interfaces;
 
 namespace BarnEntry.Hubs;
 
 /// <summary>
 /// Reacts to server change notifications by resyncing the local copy of the affected entity set
 /// before letting the base class handle the event. The entity id is not used for the sync itself,
-/// so every handler refreshes its whole set rather than the single changed record.
+/// so every handler refreshes its whole set rather than the single changed record. Notices come
+/// on SignalR's thread; each sync runs on the UI thread, where the screens and SyncAll use the same
+/// local database context.
 /// </summary>
 public class ApiHubClient : BaseApiHubClient
 {
     private readonly DBSyncManager _dbSyncManager;
+    private readonly IUIThreadHelper _uiThreadHelper;
 
-    public ApiHubClient(IEntityEventStore entityEventStore, DBSyncManager dbSyncManager) : base(entityEventStore)
+    public ApiHubClient(IEntityEventStore entityEventStore, DBSyncManager dbSyncManager, IUIThreadHelper uiThreadHelper) : base(entityEventStore)
     {
         _dbSyncManager = dbSyncManager;
+        _uiThreadHelper = uiThreadHelper;
     }
 
     #region Carrier
@@ -28,19 +33,19 @@ public class ApiHubClient : BaseApiHubClient
     /// </summary>
     public override async Task Carrier_Created(Guid carrier)
     {
-        await _dbSyncManager.SyncCarriers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncCarriers);
         await base.Carrier_Created(carrier);
     }
 
     public override async Task Carrier_Updated(Guid carrier)
     {
-        await _dbSyncManager.SyncCarriers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncCarriers);
         await base.Carrier_Updated(carrier);
     }
 
     public override async Task Carrier_Deleted(Guid carrier)
     {
-        await _dbSyncManager.SyncCarriers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncCarriers);
         await base.Carrier_Deleted(carrier);
     }
     #endregion
@@ -53,7 +58,7 @@ public class ApiHubClient : BaseApiHubClient
     /// </summary>
     public override async Task Company_Updated(Guid company)
     {
-        await _dbSyncManager.SyncCompany();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncCompany);
         await base.Company_Updated(company);
     }
     #endregion
@@ -62,19 +67,19 @@ public class ApiHubClient : BaseApiHubClient
 
     public override async Task Customer_Created(Guid customer)
     {
-        await _dbSyncManager.SyncCustomers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncCustomers);
         await base.Customer_Created(customer);
     }
 
     public override async Task Customer_Updated(Guid customer)
     {
-        await _dbSyncManager.SyncCustomers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncCustomers);
         await base.Customer_Updated(customer);
     }
 
     public override async Task Customer_Deleted(Guid customer)
     {
-        await _dbSyncManager.SyncCustomers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncCustomers);
         await base.Customer_Deleted(customer);
     }
     #endregion
@@ -86,13 +91,13 @@ public class ApiHubClient : BaseApiHubClient
     /// </summary>
     public override async Task Document_Created(Guid document)
     {
-        await _dbSyncManager.SyncDocuments();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncDocuments);
         await base.Document_Created(document);
     }
 
     public override async Task Document_Updated(Guid document)
     {
-        await _dbSyncManager.SyncDocuments();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncDocuments);
         await base.Document_Updated(document);
     }
     #endregion
@@ -101,19 +106,19 @@ public class ApiHubClient : BaseApiHubClient
 
     public override async Task Driver_Created(Guid driver)
     {
-        await _dbSyncManager.SyncDrivers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncDrivers);
         await base.Driver_Created(driver);
     }
 
     public override async Task Driver_Updated(Guid driver)
     {
-        await _dbSyncManager.SyncDrivers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncDrivers);
         await base.Driver_Updated(driver);
     }
 
     public override async Task Driver_Deleted(Guid driver)
     {
-        await _dbSyncManager.SyncDrivers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncDrivers);
         await base.Driver_Deleted(driver);
     }
 
@@ -123,7 +128,7 @@ public class ApiHubClient : BaseApiHubClient
     /// </summary>
     public override async Task Drivers_Changed(List<Guid> createdIds, List<Guid> updatedIds, List<Guid> deletedIds)
     {
-        await _dbSyncManager.SyncDrivers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncDrivers);
         await base.Drivers_Changed(createdIds, updatedIds, deletedIds);
     }
     #endregion
@@ -132,19 +137,19 @@ public class ApiHubClient : BaseApiHubClient
 
     public override async Task Employee_Created(Guid employee)
     {
-        await _dbSyncManager.SyncEmployees();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncEmployees);
         await base.Employee_Created(employee);
     }
 
     public override async Task Employee_Deleted(Guid employee)
     {
-        await _dbSyncManager.SyncEmployees();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncEmployees);
         await base.Employee_Deleted(employee);
     }
 
     public override async Task Employee_Updated(Guid employee)
     {
-        await _dbSyncManager.SyncEmployees();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncEmployees);
         await base.Employee_Updated(employee);
     }
 
@@ -153,7 +158,7 @@ public class ApiHubClient : BaseApiHubClient
     /// </summary>
     public override async Task Employees_Changed(List<Guid> createdIds, List<Guid> updatedIds, List<Guid> deletedIds)
     {
-        await _dbSyncManager.SyncEmployees();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncEmployees);
         await base.Employees_Changed(createdIds, updatedIds, deletedIds);
     }
     #endregion
@@ -162,19 +167,19 @@ public class ApiHubClient : BaseApiHubClient
 
     public override async Task HandlingUnitType_Created(Guid handlingUnitType)
     {
-        await _dbSyncManager.SyncHandlingUnitTypes();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncHandlingUnitTypes);
         await base.HandlingUnitType_Created(handlingUnitType);
     }
 
     public override async Task HandlingUnitType_Updated(Guid handlingUnitType)
     {
-        await _dbSyncManager.SyncHandlingUnitTypes();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncHandlingUnitTypes);
         await base.HandlingUnitType_Updated(handlingUnitType);
     }
 
     public override async Task HandlingUnitType_Deleted(Guid handlingUnitType)
     {
-        await _dbSyncManager.SyncHandlingUnitTypes();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncHandlingUnitTypes);
         await base.HandlingUnitType_Deleted(handlingUnitType);
     }
     #endregion
@@ -183,19 +188,19 @@ public class ApiHubClient : BaseApiHubClient
 
     public override async Task Location_Created(Guid location)
     {
-        await _dbSyncManager.SyncLocations();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncLocations);
         await base.Location_Created(location);
     }
 
     public override async Task Location_Deleted(Guid location)
     {
-        await _dbSyncManager.SyncLocations();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncLocations);
         await base.Location_Deleted(location);
     }
 
     public override async Task Location_Updated(Guid location)
     {
-        await _dbSyncManager.SyncLocations();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncLocations);
         await base.Location_Updated(location);
     }
     #endregion
@@ -204,19 +209,19 @@ public class ApiHubClient : BaseApiHubClient
 
     public override async Task Lot_Created(Guid lot)
     {
-        await _dbSyncManager.SyncLots();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncLots);
         await base.Lot_Created(lot);
     }
 
     public override async Task Lot_Updated(Guid lot)
     {
-        await _dbSyncManager.SyncLots();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncLots);
         await base.Lot_Updated(lot);
     }
 
     public override async Task Lot_Deleted(Guid lot)
     {
-        await _dbSyncManager.SyncLots();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncLots);
         await base.Lot_Deleted(lot);
     }
     #endregion
@@ -225,19 +230,19 @@ public class ApiHubClient : BaseApiHubClient
 
     public override async Task PackSpec_Created(Guid packSpec)
     {
-        await _dbSyncManager.SyncPackSpecs();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncPackSpecs);
         await base.PackSpec_Created(packSpec);
     }
 
     public override async Task PackSpec_Updated(Guid packSpec)
     {
-        await _dbSyncManager.SyncPackSpecs();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncPackSpecs);
         await base.PackSpec_Updated(packSpec);
     }
 
     public override async Task PackSpec_Deleted(Guid packSpec)
     {
-        await _dbSyncManager.SyncPackSpecs();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncPackSpecs);
         await base.PackSpec_Deleted(packSpec);
     }
     #endregion
@@ -251,25 +256,25 @@ public class ApiHubClient : BaseApiHubClient
     /// </summary>
     public override async Task Product_Created(Guid product)
     {
-        await _dbSyncManager.SyncProducts();
-        await _dbSyncManager.SyncProductHandlingUnitTypeMappings();
-        await _dbSyncManager.SyncPackSpecProducts();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncProducts);
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncProductHandlingUnitTypeMappings);
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncPackSpecProducts);
         await base.Product_Created(product);
     }
 
     public override async Task Product_Deleted(Guid product)
     {
-        await _dbSyncManager.SyncProducts();
-        await _dbSyncManager.SyncProductHandlingUnitTypeMappings();
-        await _dbSyncManager.SyncPackSpecProducts();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncProducts);
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncProductHandlingUnitTypeMappings);
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncPackSpecProducts);
         await base.Product_Deleted(product);
     }
 
     public override async Task Product_Updated(Guid product)
     {
-        await _dbSyncManager.SyncProducts();
-        await _dbSyncManager.SyncProductHandlingUnitTypeMappings();
-        await _dbSyncManager.SyncPackSpecProducts();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncProducts);
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncProductHandlingUnitTypeMappings);
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncPackSpecProducts);
         await base.Product_Updated(product);
     }
 
@@ -279,7 +284,7 @@ public class ApiHubClient : BaseApiHubClient
     /// </summary>
     public override async Task Products_Changed(List<Guid> createdIds, List<Guid> updatedIds, List<Guid> deletedIds)
     {
-        await _dbSyncManager.SyncProducts();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncProducts);
         await base.Products_Changed(createdIds, updatedIds, deletedIds);
     }
     #endregion
@@ -288,19 +293,19 @@ public class ApiHubClient : BaseApiHubClient
 
     public override async Task ProductHandlingUnitTypeMapping_Created(Guid productHandlingUnitTypeMappingId)
     {
-        await _dbSyncManager.SyncProductHandlingUnitTypeMappings();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncProductHandlingUnitTypeMappings);
         await base.ProductHandlingUnitTypeMapping_Created(productHandlingUnitTypeMappingId);
     }
 
     public override async Task ProductHandlingUnitTypeMapping_Updated(Guid productHandlingUnitTypeMappingId)
     {
-        await _dbSyncManager.SyncProductHandlingUnitTypeMappings();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncProductHandlingUnitTypeMappings);
         await base.ProductHandlingUnitTypeMapping_Updated(productHandlingUnitTypeMappingId);
     }
 
     public override async Task ProductHandlingUnitTypeMapping_Deleted(Guid productHandlingUnitTypeMappingId)
     {
-        await _dbSyncManager.SyncProductHandlingUnitTypeMappings();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncProductHandlingUnitTypeMappings);
         await base.ProductHandlingUnitTypeMapping_Deleted(productHandlingUnitTypeMappingId);
     }
     #endregion
@@ -313,19 +318,19 @@ public class ApiHubClient : BaseApiHubClient
     /// </summary>
     public override async Task ReportFile_Created(ReportFile reportFile)
     {
-        await _dbSyncManager.SyncReportFiles();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncReportFiles);
         await base.ReportFile_Created(reportFile);
     }
 
     public override async Task ReportFile_Updated(ReportFile reportFile)
     {
-        await _dbSyncManager.SyncReportFiles();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncReportFiles);
         await base.ReportFile_Updated(reportFile);
     }
 
     public override async Task ReportFile_Deleted(ReportFile reportFile)
     {
-        await _dbSyncManager.SyncReportFiles();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncReportFiles);
         await base.ReportFile_Deleted(reportFile);
     }
     #endregion
@@ -334,19 +339,19 @@ public class ApiHubClient : BaseApiHubClient
 
     public override async Task Series_Created(Guid series)
     {
-        await _dbSyncManager.SyncSeries();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncSeries);
         await base.Series_Created(series);
     }
 
     public override async Task Series_Deleted(Guid series)
     {
-        await _dbSyncManager.SyncSeries();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncSeries);
         await base.Series_Deleted(series);
     }
 
     public override async Task Series_Updated(Guid series)
     {
-        await _dbSyncManager.SyncSeries();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncSeries);
         await base.Series_Updated(series);
     }
     #endregion
@@ -358,19 +363,19 @@ public class ApiHubClient : BaseApiHubClient
     /// </summary>
     public override async Task Supplier_Created(Guid pupplier)
     {
-        await _dbSyncManager.SyncSuppliers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncSuppliers);
         await base.Supplier_Created(pupplier);
     }
 
     public override async Task Supplier_Updated(Guid pupplier)
     {
-        await _dbSyncManager.SyncSuppliers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncSuppliers);
         await base.Supplier_Updated(pupplier);
     }
 
     public override async Task Supplier_Deleted(Guid pupplier)
     {
-        await _dbSyncManager.SyncSuppliers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncSuppliers);
         await base.Supplier_Deleted(pupplier);
     }
 
@@ -379,7 +384,7 @@ public class ApiHubClient : BaseApiHubClient
     /// </summary>
     public override async Task Suppliers_Changed(List<Guid> createdIds, List<Guid> updatedIds, List<Guid> deletedIds)
     {
-        await _dbSyncManager.SyncSuppliers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncSuppliers);
         await base.Suppliers_Changed(createdIds, updatedIds, deletedIds);
     }
     #endregion
@@ -388,19 +393,19 @@ public class ApiHubClient : BaseApiHubClient
 
     public override async Task Terminal_Created(Guid terminal)
     {
-        await _dbSyncManager.SyncTerminals();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncTerminals);
         await base.Terminal_Created(terminal);
     }
 
     public override async Task Terminal_Deleted(Guid terminal)
     {
-        await _dbSyncManager.SyncTerminals();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncTerminals);
         await base.Terminal_Deleted(terminal);
     }
 
     public override async Task Terminal_Updated(Guid terminal)
     {
-        await _dbSyncManager.SyncTerminals();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncTerminals);
         await base.Terminal_Updated(terminal);
     }
     #endregion
@@ -413,22 +418,22 @@ public class ApiHubClient : BaseApiHubClient
     /// </summary>
     public override async Task TerminalTemplate_Created(Guid terminalTemplate)
     {
-        await _dbSyncManager.SyncTerminalTemplates();
-        await _dbSyncManager.SyncTerminalTemplateScreens();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncTerminalTemplates);
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncTerminalTemplateScreens);
         await base.TerminalTemplate_Created(terminalTemplate);
     }
 
     public override async Task TerminalTemplate_Updated(Guid terminalTemplate)
     {
-        await _dbSyncManager.SyncTerminalTemplates();
-        await _dbSyncManager.SyncTerminalTemplateScreens();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncTerminalTemplates);
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncTerminalTemplateScreens);
         await base.TerminalTemplate_Updated(terminalTemplate);
     }
 
     public override async Task TerminalTemplate_Deleted(Guid terminalTemplate)
     {
-        await _dbSyncManager.SyncTerminalTemplates();
-        await _dbSyncManager.SyncTerminalTemplateScreens();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncTerminalTemplates);
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncTerminalTemplateScreens);
         await base.TerminalTemplate_Deleted(terminalTemplate);
     }
     #endregion
@@ -437,19 +442,19 @@ public class ApiHubClient : BaseApiHubClient
 
     public override async Task UOM_Created(Guid uom)
     {
-        await _dbSyncManager.SyncUOMs();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncUOMs);
         await base.UOM_Created(uom);
     }
 
     public override async Task UOM_Deleted(Guid uom)
     {
-        await _dbSyncManager.SyncUOMs();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncUOMs);
         await base.UOM_Deleted(uom);
     }
 
     public override async Task UOM_Updated(Guid uom)
     {
-        await _dbSyncManager.SyncUOMs();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncUOMs);
         await base.UOM_Updated(uom);
     }
     #endregion
@@ -458,19 +463,19 @@ public class ApiHubClient : BaseApiHubClient
 
     public override async Task User_Created(Guid user)
     {
-        await _dbSyncManager.SyncUsers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncUsers);
         await base.User_Created(user);
     }
 
     public override async Task User_Deleted(Guid user)
     {
-        await _dbSyncManager.SyncUsers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncUsers);
         await base.User_Deleted(user);
     }
 
     public override async Task User_Updated(Guid user)
     {
-        await _dbSyncManager.SyncUsers();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncUsers);
         await base.User_Updated(user);
     }
     #endregion
@@ -479,19 +484,19 @@ public class ApiHubClient : BaseApiHubClient
 
     public override async Task Vehicle_Created(Guid vehicle)
     {
-        await _dbSyncManager.SyncVehicles();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncVehicles);
         await base.Vehicle_Created(vehicle);
     }
 
     public override async Task Vehicle_Deleted(Guid vehicle)
     {
-        await _dbSyncManager.SyncVehicles();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncVehicles);
         await base.Vehicle_Deleted(vehicle);
     }
 
     public override async Task Vehicle_Updated(Guid vehicle)
     {
-        await _dbSyncManager.SyncVehicles();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncVehicles);
         await base.Vehicle_Updated(vehicle);
     }
 
@@ -500,7 +505,7 @@ public class ApiHubClient : BaseApiHubClient
     /// </summary>
     public override async Task Vehicles_Changed(List<Guid> createdIds, List<Guid> updatedIds, List<Guid> deletedIds)
     {
-        await _dbSyncManager.SyncVehicles();
+        await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncVehicles);
         await base.Vehicles_Changed(createdIds, updatedIds, deletedIds);
     }
     #endregion

@@ -13,9 +13,9 @@ public partial class CustomerSearchDialog : TerminalDialog
     /// The view model is created and the close handler attached before InitializeComponent, so
     /// bindings resolve against it from the start.
     /// </summary>
-    public CustomerSearchDialog(CustomerFilter? filter = null, string[]? includes = null, bool showHasPendingOrdersFilter = false)
+    public CustomerSearchDialog(CustomerFilter? filter = null, string[]? includes = null, bool showHasPendingOrdersFilter = false, bool searchBarCodeAreaVisible = false)
     {
-        var viewModel = new CustomerSearchViewModel(filter, includes, showHasPendingOrdersFilter);
+        var viewModel = new CustomerSearchViewModel(filter, includes, showHasPendingOrdersFilter, searchBarCodeAreaVisible);
         DataContext = viewModel;
         viewModel.RequestClose += ViewModel_RequestClose;
 

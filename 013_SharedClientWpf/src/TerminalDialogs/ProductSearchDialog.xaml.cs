@@ -2,6 +2,7 @@ using Shared.Client.Wpf.ViewModels;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Wpf.Components;
+using System.Windows;
 
 namespace Shared.Client.Wpf.TerminalDialogs;
 
@@ -9,10 +10,19 @@ public partial class ProductSearchDialog : TerminalDialog
 {
     public Product? Result;
 
-    public ProductSearchDialog(ProductFilter? filter = null, bool showOrderedColumn = false)
+    /// <summary>
+    /// showHasStockFilter shows the "only in stock" checkbox (checked at start); a stockLocation
+    /// adds a column with each product's current stock there.
+    /// </summary>
+    public ProductSearchDialog(ProductFilter? filter = null, bool showOrderedColumn = false, bool showHasStockFilter = false, Location? stockLocation = null)
     {
         InitializeComponent();
-        var viewModel = new ProductSearchViewModel(filter, showOrderedColumn);
+        if (stockLocation != null)
+        {
+            StockColumn.Header = $"Stock Arm. ({stockLocation.Code})";
+            StockColumn.Visibility = Visibility.Visible;
+        }
+        var viewModel = new ProductSearchViewModel(filter, showOrderedColumn, showHasStockFilter, stockLocation);
         DataContext = viewModel;
         viewModel.RequestClose += ViewModel_RequestClose;
     }

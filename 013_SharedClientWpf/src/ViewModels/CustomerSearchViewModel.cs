@@ -6,14 +6,16 @@ using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.DI.Infrastructure;
 using Shared.Interfaces;
+using Shared.Wpf.Interfaces;
 
 namespace Shared.Client.Wpf.ViewModels;
 
 /// <summary>
 /// Paged customer search of CustomerSearchDialog; the caller's filter is kept and only the
-/// pending-orders toggle is laid over a copy of it.
+/// pending-orders toggle is laid over a copy of it. While the barcode area shows, a scanned code
+/// (the dialog hands scanner text to its DataContext) becomes the search.
 /// </summary>
-public partial class CustomerSearchViewModel : ObservableObject
+public partial class CustomerSearchViewModel : ObservableObject, ITextInputHandler
 {
     private readonly ICustomerService _customerService;
     private readonly CustomerFilter? _filter;
@@ -33,13 +35,15 @@ public partial class CustomerSearchViewModel : ObservableObject
     [ObservableProperty] private string searchQuery = string.Empty;
     [ObservableProperty] private bool showHasPendingOrdersFilter;
     [ObservableProperty] private bool hasPendingOrders;
+    [ObservableProperty] private bool searchBarCodeAreaVisible;
 
-    public CustomerSearchViewModel(CustomerFilter? filter = null, string[]? includes = null, bool showHasPendingOrdersFilter = false)
+    public CustomerSearchViewModel(CustomerFilter? filter = null, string[]? includes = null, bool showHasPendingOrdersFilter = false, bool searchBarCodeAreaVisible = false)
     {
         _customerService = ServiceLocator.GetRequiredService<ICustomerService>();
         _filter = filter;
         _includes = includes;
         ShowHasPendingOrdersFilter = showHasPendingOrdersFilter;
+        SearchBarCodeAreaVisible = searchBarCodeAreaVisible;
 
         // With the filter shown it starts ticked, and ticking it loads the first page.
         if (showHasPendingOrdersFilter)
@@ -72,6 +76,13 @@ public partial class CustomerSearchViewModel : ObservableObject
         if (newValue == oldValue) return;
         CurrentPage = 1;
         _ = RefreshItemsAsync();
+    }
+
+    public Task HandleTextInputAsync(string text)
+    {
+        if (SearchBarCodeAreaVisible)
+            SearchQuery = text;
+        return Task.CompletedTask;
     }
 
     partial void OnHasPendingOrdersChanged(bool oldValue, bool newValue)

@@ -578,7 +578,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
     private void CustomerSearch()
     {
         var includes = new[] { nameof(Customer.CustomerAddresses) };
-        var dialog = new CustomerSearchDialog(new CustomerFilter() { IsActive = true }, includes);
+        var dialog = new CustomerSearchDialog(new CustomerFilter() { IsActive = true }, includes, searchBarCodeAreaVisible: true);
         if (dialog.ShowDialog() == null || dialog.Result == null)
         {
             return;
@@ -908,7 +908,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
                 .Select(dl => dl.Product!.Id!.Value)
                 .Distinct()
                 .ToList();
-        var productSearchDialog = new ProductSearchDialog(new ProductFilter() { ExcludedIds = excludedProductIds, ProductTypeIds = [ProductType.PackagedEggId] }, true);
+        var productSearchDialog = new ProductSearchDialog(new ProductFilter() { ExcludedIds = excludedProductIds, ProductTypeIds = [ProductType.PackagedEggId] }, true, false, DocumentModel.OriginLocation);
         bool? dialogResult = productSearchDialog.ShowDialog();
         if (dialogResult == null || productSearchDialog.Result == null)
         {

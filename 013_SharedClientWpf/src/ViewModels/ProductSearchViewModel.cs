@@ -4,6 +4,7 @@ using CommunityToolkit.Mvvm.Input;
 using Shared.Common;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
+using Shared.Common.Models;
 using Shared.DI.Infrastructure;
 using Shared.Events;
 using Shared.Events.Interfaces;
@@ -25,9 +26,14 @@ namespace Shared.Client.Wpf.ViewModels
     {
         private readonly IProductService _productService;
         private readonly IEntityEventStore _entityEventStore;
+        private readonly IInventoryService _inventoryService;
         private readonly ProductFilter? _filter;
+        private readonly Location? _stockLocation;
 
-        public ObservableCollection<Product> Items { get; } = new ObservableCollection<Product>();
+        /// <summary>
+        /// Rows carry the product's current stock in the stock location, when one is given.
+        /// </summary>
+        public ObservableCollection<ProductModel> Items { get; } = new ObservableCollection<ProductModel>();
 
         /// <summary>
         /// Current page number
@@ -57,18 +63,31 @@ namespace Shared.Client.Wpf.ViewModels
         /// Currently selected Product
         /// </summary>
         [ObservableProperty]
-        private Product? selectedItem;
+        private ProductModel? selectedItem;
+
+        public bool ShowHasStockFilter { get; }
+
+        /// <summary>
+        /// Starts checked when the filter is shown, as a dialog without the checkbox never limits
+        /// the results to products in stock.
+        /// </summary>
+        [ObservableProperty]
+        private bool hasStock;
 
         /// <summary>
         /// Event raised when window should close
         /// </summary>
         public Action<bool, Product?>? RequestClose;
 
-        public ProductSearchViewModel(ProductFilter filter = null, bool showOrderedColumn = false)
+        public ProductSearchViewModel(ProductFilter filter = null, bool showOrderedColumn = false, bool showHasStockFilter = false, Location? stockLocation = null)
         {
             _productService = ServiceLocator.GetRequiredService<IProductService>();
             _entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
+            _inventoryService = ServiceLocator.GetRequiredService<IInventoryService>();
             _filter = filter;
+            _stockLocation = stockLocation;
+            ShowHasStockFilter = showHasStockFilter;
+            hasStock = showHasStockFilter;
             
             _entityEventStore.RegisterHandler<EntityChangedEvent<Product, Guid>>((evt) =>
             {
@@ -90,7 +109,15 @@ namespace Shared.Client.Wpf.ViewModels
             // The service returns the page it actually served, so CurrentPage is taken back from
             // the result below; this lets GoLast pass -1 and GoNext or GoPrevious step past either
             // end without local bounds checks.
-            var result = await _productService.GetPaginatedAsync(CurrentPage, PageSize, SearchQuery, _filter, null);
+            // The caller's filter is copied so the stock checkbox never changes it; unchecked
+            // leaves stock out of the query.
+            var filter = _filter?.GetClone() ?? new ProductFilter();
+            filter.HasStock = HasStock ? true : null;
+            var result = await _productService.GetPaginatedAsync(CurrentPage, PageSize, SearchQuery, filter, null);
+            // The stock of the page's products in the stock location, in one call.
+            var stocks = _stockLocation?.Id is Guid locationId
+                ? await _inventoryService.GetCurrentStockForProductsAsync(new InventoryFilter(LocationIds: [locationId], ProductIds: [.. result.Items.Select(p => p.Id!.Value)]))
+                : [];
             // Items is cleared only after the query returns, so the previous page stays visible
             // while loading and a failed query leaves it in place.
             Items.Clear();
@@ -99,8 +126,17 @@ namespace Shared.Client.Wpf.ViewModels
 
             foreach (var item in result.Items)
             {
-                Items.Add(item);
+                var model = new ProductModel(item);
+                if (stocks.TryGetValue(item.Id!.Value, out var stock))
+                    model.CurrentStock = stock;
+                Items.Add(model);
             }
+        }
+
+        partial void OnHasStockChanged(bool value)
+        {
+            CurrentPage = 1;
+            _ = LoadDataAsync();
         }
         
         /// <summary>
@@ -125,7 +161,7 @@ namespace Shared.Client.Wpf.ViewModels
             if (SelectedItem == null)
                 return;
                 
-            RequestClose?.Invoke(true, SelectedItem);
+            RequestClose?.Invoke(true, SelectedItem.GetEntity());
             await Task.CompletedTask;
         }
         
@@ -196,7 +232,7 @@ namespace Shared.Client.Wpf.ViewModels
         /// Handle grid double-click
         /// </summary>
         [RelayCommand]
-        public async Task GridDoubleClick(Product selectedProduct)
+        public async Task GridDoubleClick(ProductModel selectedProduct)
         {
             // The double-clicked row is ignored; SelectedItem, kept in step by the grid binding,
             // decides what is returned.

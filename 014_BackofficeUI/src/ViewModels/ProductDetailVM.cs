@@ -850,6 +850,9 @@ public partial class ProductDetailVM : ObservableObject
         _uomService = ServiceLocator.GetRequiredService<IUOMService>();
 
         UomsView.GroupDescriptions.Add(new EntityByIdGroupDescription<UOM, UOMCategory>(u => u.Category));
+        // Checking or unchecking an egg size is a change to save; loading a product clears the
+        // flag again once SelectedEggSizes is rebuilt.
+        SelectedEggSizes.CollectionChanged += (_, _) => ProductModel.IsChanged = true;
 
         // Fire-and-forget: the constructor returns before any data is loaded. Failures are caught
         // inside InitializeAsync, which reports them and asks the window to close.
