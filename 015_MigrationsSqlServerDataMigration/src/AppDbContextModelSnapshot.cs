@@ -365,6 +365,2747 @@ namespace Migrations.SqlServer.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("Countries", (string)null);
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000020"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AD",
+                            Iso3 = "AND",
+                            IsoNum = "020",
+                            Name = "Andorra",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000784"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AE",
+                            Iso3 = "ARE",
+                            IsoNum = "784",
+                            Name = "Emirados Árabes Unidos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000004"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AF",
+                            Iso3 = "AFG",
+                            IsoNum = "004",
+                            Name = "Afeganistão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000028"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AG",
+                            Iso3 = "ATG",
+                            IsoNum = "028",
+                            Name = "Antígua e Barbuda",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000660"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AI",
+                            Iso3 = "AIA",
+                            IsoNum = "660",
+                            Name = "Anguilla",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000008"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AL",
+                            Iso3 = "ALB",
+                            IsoNum = "008",
+                            Name = "Albânia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000051"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AM",
+                            Iso3 = "ARM",
+                            IsoNum = "051",
+                            Name = "Arménia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000024"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AO",
+                            Iso3 = "AGO",
+                            IsoNum = "024",
+                            Name = "Angola",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000010"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AQ",
+                            Iso3 = "ATA",
+                            IsoNum = "010",
+                            Name = "Antártida",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000032"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AR",
+                            Iso3 = "ARG",
+                            IsoNum = "032",
+                            Name = "Argentina",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000016"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AS",
+                            Iso3 = "ASM",
+                            IsoNum = "016",
+                            Name = "Samoa Americana",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000040"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AT",
+                            Iso3 = "AUT",
+                            IsoNum = "040",
+                            Name = "Áustria",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000036"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AU",
+                            Iso3 = "AUS",
+                            IsoNum = "036",
+                            Name = "Austrália",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000533"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AW",
+                            Iso3 = "ABW",
+                            IsoNum = "533",
+                            Name = "Aruba",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000248"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AX",
+                            Iso3 = "ALA",
+                            IsoNum = "248",
+                            Name = "Ilhas Alanda",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000031"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "AZ",
+                            Iso3 = "AZE",
+                            IsoNum = "031",
+                            Name = "Azerbaijão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000070"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BA",
+                            Iso3 = "BIH",
+                            IsoNum = "070",
+                            Name = "Bósnia e Herzegovina",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000052"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BB",
+                            Iso3 = "BRB",
+                            IsoNum = "052",
+                            Name = "Barbados",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000050"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BD",
+                            Iso3 = "BGD",
+                            IsoNum = "050",
+                            Name = "Bangladeche",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000056"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BE",
+                            Iso3 = "BEL",
+                            IsoNum = "056",
+                            Name = "Bélgica",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000854"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BF",
+                            Iso3 = "BFA",
+                            IsoNum = "854",
+                            Name = "Burkina Faso",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000100"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BG",
+                            Iso3 = "BGR",
+                            IsoNum = "100",
+                            Name = "Bulgária",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000048"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BH",
+                            Iso3 = "BHR",
+                            IsoNum = "048",
+                            Name = "Barém",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000108"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BI",
+                            Iso3 = "BDI",
+                            IsoNum = "108",
+                            Name = "Burundi",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000204"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BJ",
+                            Iso3 = "BEN",
+                            IsoNum = "204",
+                            Name = "Benim",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000652"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BL",
+                            Iso3 = "BLM",
+                            IsoNum = "652",
+                            Name = "Saint Barthélemy",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000060"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BM",
+                            Iso3 = "BMU",
+                            IsoNum = "060",
+                            Name = "Bermudas",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000096"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BN",
+                            Iso3 = "BRN",
+                            IsoNum = "096",
+                            Name = "Brunei",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000068"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BO",
+                            Iso3 = "BOL",
+                            IsoNum = "068",
+                            Name = "Bolívia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000535"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BQ",
+                            Iso3 = "BES",
+                            IsoNum = "535",
+                            Name = "Bonaire, Santo Eustáquio e Saba",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000076"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BR",
+                            Iso3 = "BRA",
+                            IsoNum = "076",
+                            Name = "Brasil",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000044"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BS",
+                            Iso3 = "BHS",
+                            IsoNum = "044",
+                            Name = "Bahamas",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000064"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BT",
+                            Iso3 = "BTN",
+                            IsoNum = "064",
+                            Name = "Butão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000074"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BV",
+                            Iso3 = "BVT",
+                            IsoNum = "074",
+                            Name = "Ilha Bouvet",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000072"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BW",
+                            Iso3 = "BWA",
+                            IsoNum = "072",
+                            Name = "Botsuana",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000112"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BY",
+                            Iso3 = "BLR",
+                            IsoNum = "112",
+                            Name = "Bielorússia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000084"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "BZ",
+                            Iso3 = "BLZ",
+                            IsoNum = "084",
+                            Name = "Belize",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000124"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CA",
+                            Iso3 = "CAN",
+                            IsoNum = "124",
+                            Name = "Canadá",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000166"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CC",
+                            Iso3 = "CCK",
+                            IsoNum = "166",
+                            Name = "Ilhas Cocos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000180"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CD",
+                            Iso3 = "COD",
+                            IsoNum = "180",
+                            Name = "Congo, República Democrática do",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000140"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CF",
+                            Iso3 = "CAF",
+                            IsoNum = "140",
+                            Name = "República Centro-Africana",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000178"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CG",
+                            Iso3 = "COG",
+                            IsoNum = "178",
+                            Name = "Congo",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000756"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CH",
+                            Iso3 = "CHE",
+                            IsoNum = "756",
+                            Name = "Suíça",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000384"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CI",
+                            Iso3 = "CIV",
+                            IsoNum = "384",
+                            Name = "Costa do Marfim",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000184"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CK",
+                            Iso3 = "COK",
+                            IsoNum = "184",
+                            Name = "Ilhas Cook",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000152"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CL",
+                            Iso3 = "CHL",
+                            IsoNum = "152",
+                            Name = "Chile",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000120"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CM",
+                            Iso3 = "CMR",
+                            IsoNum = "120",
+                            Name = "Camarões",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000156"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CN",
+                            Iso3 = "CHN",
+                            IsoNum = "156",
+                            Name = "China",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000170"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CO",
+                            Iso3 = "COL",
+                            IsoNum = "170",
+                            Name = "Colômbia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000188"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CR",
+                            Iso3 = "CRI",
+                            IsoNum = "188",
+                            Name = "Costa Rica",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000192"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CU",
+                            Iso3 = "CUB",
+                            IsoNum = "192",
+                            Name = "Cuba",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000132"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CV",
+                            Iso3 = "CPV",
+                            IsoNum = "132",
+                            Name = "Cabo Verde",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000531"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CW",
+                            Iso3 = "CUW",
+                            IsoNum = "531",
+                            Name = "Curação",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000162"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CX",
+                            Iso3 = "CXR",
+                            IsoNum = "162",
+                            Name = "Ilha Natal",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000196"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CY",
+                            Iso3 = "CYP",
+                            IsoNum = "196",
+                            Name = "Chipre",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000203"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "CZ",
+                            Iso3 = "CZE",
+                            IsoNum = "203",
+                            Name = "Chéquia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000276"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "DE",
+                            Iso3 = "DEU",
+                            IsoNum = "276",
+                            Name = "Alemanha",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000262"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "DJ",
+                            Iso3 = "DJI",
+                            IsoNum = "262",
+                            Name = "Djibouti",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000208"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "DK",
+                            Iso3 = "DNK",
+                            IsoNum = "208",
+                            Name = "Dinamarca",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000212"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "DM",
+                            Iso3 = "DMA",
+                            IsoNum = "212",
+                            Name = "Dominica",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000214"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "DO",
+                            Iso3 = "DOM",
+                            IsoNum = "214",
+                            Name = "República Dominicana",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000012"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "DZ",
+                            Iso3 = "DZA",
+                            IsoNum = "012",
+                            Name = "Argélia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000218"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "EC",
+                            Iso3 = "ECU",
+                            IsoNum = "218",
+                            Name = "Equador",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000233"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "EE",
+                            Iso3 = "EST",
+                            IsoNum = "233",
+                            Name = "Estónia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000818"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "EG",
+                            Iso3 = "EGY",
+                            IsoNum = "818",
+                            Name = "Egito",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000732"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "EH",
+                            Iso3 = "ESH",
+                            IsoNum = "732",
+                            Name = "Saara Ocidental",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000232"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "ER",
+                            Iso3 = "ERI",
+                            IsoNum = "232",
+                            Name = "Eritreia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000724"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "ES",
+                            Iso3 = "ESP",
+                            IsoNum = "724",
+                            Name = "Espanha",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000231"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "ET",
+                            Iso3 = "ETH",
+                            IsoNum = "231",
+                            Name = "Etiópia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000246"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "FI",
+                            Iso3 = "FIN",
+                            IsoNum = "246",
+                            Name = "Finlândia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000242"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "FJ",
+                            Iso3 = "FJI",
+                            IsoNum = "242",
+                            Name = "Fiji",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000238"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "FK",
+                            Iso3 = "FLK",
+                            IsoNum = "238",
+                            Name = "Ilhas Falkland (Malvinas)",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000583"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "FM",
+                            Iso3 = "FSM",
+                            IsoNum = "583",
+                            Name = "Micronésia, Estados Federados da",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000234"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "FO",
+                            Iso3 = "FRO",
+                            IsoNum = "234",
+                            Name = "Ilhas Faroé",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000250"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "FR",
+                            Iso3 = "FRA",
+                            IsoNum = "250",
+                            Name = "França",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000266"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GA",
+                            Iso3 = "GAB",
+                            IsoNum = "266",
+                            Name = "Gabão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000826"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GB",
+                            Iso3 = "GBR",
+                            IsoNum = "826",
+                            Name = "Reino Unido",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000308"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GD",
+                            Iso3 = "GRD",
+                            IsoNum = "308",
+                            Name = "Granada",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000268"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GE",
+                            Iso3 = "GEO",
+                            IsoNum = "268",
+                            Name = "Geórgia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000254"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GF",
+                            Iso3 = "GUF",
+                            IsoNum = "254",
+                            Name = "Guiana Francesa",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000831"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GG",
+                            Iso3 = "GGY",
+                            IsoNum = "831",
+                            Name = "Guernsey",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000288"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GH",
+                            Iso3 = "GHA",
+                            IsoNum = "288",
+                            Name = "Gana",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000292"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GI",
+                            Iso3 = "GIB",
+                            IsoNum = "292",
+                            Name = "Gibraltar",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000304"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GL",
+                            Iso3 = "GRL",
+                            IsoNum = "304",
+                            Name = "Gronelândia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000270"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GM",
+                            Iso3 = "GMB",
+                            IsoNum = "270",
+                            Name = "Gâmbia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000324"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GN",
+                            Iso3 = "GIN",
+                            IsoNum = "324",
+                            Name = "Guiné",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000312"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GP",
+                            Iso3 = "GLP",
+                            IsoNum = "312",
+                            Name = "Guadalupe",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000226"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GQ",
+                            Iso3 = "GNQ",
+                            IsoNum = "226",
+                            Name = "Guiné Equatorial",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000300"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GR",
+                            Iso3 = "GRC",
+                            IsoNum = "300",
+                            Name = "Grécia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000239"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GS",
+                            Iso3 = "SGS",
+                            IsoNum = "239",
+                            Name = "Ilhas Geórgia do Sul e Sandwich do Sul",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000320"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GT",
+                            Iso3 = "GTM",
+                            IsoNum = "320",
+                            Name = "Guatemala",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000316"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GU",
+                            Iso3 = "GUM",
+                            IsoNum = "316",
+                            Name = "Guam",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000624"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GW",
+                            Iso3 = "GNB",
+                            IsoNum = "624",
+                            Name = "Guiné-Bissáu",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000328"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "GY",
+                            Iso3 = "GUY",
+                            IsoNum = "328",
+                            Name = "Guiana",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000344"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "HK",
+                            Iso3 = "HKG",
+                            IsoNum = "344",
+                            Name = "Hong Kong",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000334"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "HM",
+                            Iso3 = "HMD",
+                            IsoNum = "334",
+                            Name = "Ilha Heard e Ilhas McDonald",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000340"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "HN",
+                            Iso3 = "HND",
+                            IsoNum = "340",
+                            Name = "Honduras",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000191"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "HR",
+                            Iso3 = "HRV",
+                            IsoNum = "191",
+                            Name = "Croácia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000332"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "HT",
+                            Iso3 = "HTI",
+                            IsoNum = "332",
+                            Name = "Haiti",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000348"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "HU",
+                            Iso3 = "HUN",
+                            IsoNum = "348",
+                            Name = "Hungria",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000360"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "ID",
+                            Iso3 = "IDN",
+                            IsoNum = "360",
+                            Name = "Indonésia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000372"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "IE",
+                            Iso3 = "IRL",
+                            IsoNum = "372",
+                            Name = "Irlanda",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000376"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "IL",
+                            Iso3 = "ISR",
+                            IsoNum = "376",
+                            Name = "Israel",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000833"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "IM",
+                            Iso3 = "IMN",
+                            IsoNum = "833",
+                            Name = "Ilha de Man",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000356"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "IN",
+                            Iso3 = "IND",
+                            IsoNum = "356",
+                            Name = "Índia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000086"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "IO",
+                            Iso3 = "IOT",
+                            IsoNum = "086",
+                            Name = "Território Britânico do Oceano Índico",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000368"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "IQ",
+                            Iso3 = "IRQ",
+                            IsoNum = "368",
+                            Name = "Iraque",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000364"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "IR",
+                            Iso3 = "IRN",
+                            IsoNum = "364",
+                            Name = "Irão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000352"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "IS",
+                            Iso3 = "ISL",
+                            IsoNum = "352",
+                            Name = "Islândia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000380"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "IT",
+                            Iso3 = "ITA",
+                            IsoNum = "380",
+                            Name = "Itália",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000832"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "JE",
+                            Iso3 = "JEY",
+                            IsoNum = "832",
+                            Name = "Jersey",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000388"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "JM",
+                            Iso3 = "JAM",
+                            IsoNum = "388",
+                            Name = "Jamaica",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000400"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "JO",
+                            Iso3 = "JOR",
+                            IsoNum = "400",
+                            Name = "Jordânia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000392"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "JP",
+                            Iso3 = "JPN",
+                            IsoNum = "392",
+                            Name = "Japão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000404"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "KE",
+                            Iso3 = "KEN",
+                            IsoNum = "404",
+                            Name = "Quénia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000417"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "KG",
+                            Iso3 = "KGZ",
+                            IsoNum = "417",
+                            Name = "Quirguistão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000116"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "KH",
+                            Iso3 = "KHM",
+                            IsoNum = "116",
+                            Name = "Camboja",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000296"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "KI",
+                            Iso3 = "KIR",
+                            IsoNum = "296",
+                            Name = "Kiribati",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000174"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "KM",
+                            Iso3 = "COM",
+                            IsoNum = "174",
+                            Name = "Comores",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000659"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "KN",
+                            Iso3 = "KNA",
+                            IsoNum = "659",
+                            Name = "São Cristóvão e Nevis",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000408"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "KP",
+                            Iso3 = "PRK",
+                            IsoNum = "408",
+                            Name = "Coreia do Norte",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000410"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "KR",
+                            Iso3 = "KOR",
+                            IsoNum = "410",
+                            Name = "Coreia do Sul",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000414"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "KW",
+                            Iso3 = "KWT",
+                            IsoNum = "414",
+                            Name = "Kuwait",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000136"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "KY",
+                            Iso3 = "CYM",
+                            IsoNum = "136",
+                            Name = "Ilhas Caimão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000398"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "KZ",
+                            Iso3 = "KAZ",
+                            IsoNum = "398",
+                            Name = "Cazaquistão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000418"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "LA",
+                            Iso3 = "LAO",
+                            IsoNum = "418",
+                            Name = "Laos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000422"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "LB",
+                            Iso3 = "LBN",
+                            IsoNum = "422",
+                            Name = "Líbano",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000662"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "LC",
+                            Iso3 = "LCA",
+                            IsoNum = "662",
+                            Name = "Santa Lúcia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000438"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "LI",
+                            Iso3 = "LIE",
+                            IsoNum = "438",
+                            Name = "Liechtenstein",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000144"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "LK",
+                            Iso3 = "LKA",
+                            IsoNum = "144",
+                            Name = "Sri Lanka",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000430"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "LR",
+                            Iso3 = "LBR",
+                            IsoNum = "430",
+                            Name = "Libéria",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000426"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "LS",
+                            Iso3 = "LSO",
+                            IsoNum = "426",
+                            Name = "Lesoto",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000440"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "LT",
+                            Iso3 = "LTU",
+                            IsoNum = "440",
+                            Name = "Lituânia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000442"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "LU",
+                            Iso3 = "LUX",
+                            IsoNum = "442",
+                            Name = "Luxemburgo",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000428"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "LV",
+                            Iso3 = "LVA",
+                            IsoNum = "428",
+                            Name = "Letónia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000434"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "LY",
+                            Iso3 = "LBY",
+                            IsoNum = "434",
+                            Name = "Líbia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000504"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MA",
+                            Iso3 = "MAR",
+                            IsoNum = "504",
+                            Name = "Marrocos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000492"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MC",
+                            Iso3 = "MCO",
+                            IsoNum = "492",
+                            Name = "Mónaco",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000498"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MD",
+                            Iso3 = "MDA",
+                            IsoNum = "498",
+                            Name = "Moldávia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000499"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "ME",
+                            Iso3 = "MNE",
+                            IsoNum = "499",
+                            Name = "Montenegro",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000663"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MF",
+                            Iso3 = "MAF",
+                            IsoNum = "663",
+                            Name = "São Martin (Território Francês)",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000450"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MG",
+                            Iso3 = "MDG",
+                            IsoNum = "450",
+                            Name = "Madagáscar",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000584"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MH",
+                            Iso3 = "MHL",
+                            IsoNum = "584",
+                            Name = "Ilhas Marshall",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000807"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MK",
+                            Iso3 = "MKD",
+                            IsoNum = "807",
+                            Name = "Macedónia do Norte",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000466"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "ML",
+                            Iso3 = "MLI",
+                            IsoNum = "466",
+                            Name = "Mali",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000104"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MM",
+                            Iso3 = "MMR",
+                            IsoNum = "104",
+                            Name = "Birmânia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000496"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MN",
+                            Iso3 = "MNG",
+                            IsoNum = "496",
+                            Name = "Mongólia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000446"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MO",
+                            Iso3 = "MAC",
+                            IsoNum = "446",
+                            Name = "Macau",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000580"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MP",
+                            Iso3 = "MNP",
+                            IsoNum = "580",
+                            Name = "Ilhas Marianas do Norte",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000474"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MQ",
+                            Iso3 = "MTQ",
+                            IsoNum = "474",
+                            Name = "Martinica",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000478"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MR",
+                            Iso3 = "MRT",
+                            IsoNum = "478",
+                            Name = "Mauritânia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000500"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MS",
+                            Iso3 = "MSR",
+                            IsoNum = "500",
+                            Name = "Monserrate",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000470"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MT",
+                            Iso3 = "MLT",
+                            IsoNum = "470",
+                            Name = "Malta",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000480"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MU",
+                            Iso3 = "MUS",
+                            IsoNum = "480",
+                            Name = "Maurícia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000462"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MV",
+                            Iso3 = "MDV",
+                            IsoNum = "462",
+                            Name = "Maldivas",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000454"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MW",
+                            Iso3 = "MWI",
+                            IsoNum = "454",
+                            Name = "Malawi",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000484"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MX",
+                            Iso3 = "MEX",
+                            IsoNum = "484",
+                            Name = "México",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000458"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MY",
+                            Iso3 = "MYS",
+                            IsoNum = "458",
+                            Name = "Malásia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000508"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "MZ",
+                            Iso3 = "MOZ",
+                            IsoNum = "508",
+                            Name = "Moçambique",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000516"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "NA",
+                            Iso3 = "NAM",
+                            IsoNum = "516",
+                            Name = "Namíbia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000540"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "NC",
+                            Iso3 = "NCL",
+                            IsoNum = "540",
+                            Name = "Nova Caledónia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000562"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "NE",
+                            Iso3 = "NER",
+                            IsoNum = "562",
+                            Name = "Níger",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000574"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "NF",
+                            Iso3 = "NFK",
+                            IsoNum = "574",
+                            Name = "Ilha Norfolk",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000566"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "NG",
+                            Iso3 = "NGA",
+                            IsoNum = "566",
+                            Name = "Nigéria",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000558"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "NI",
+                            Iso3 = "NIC",
+                            IsoNum = "558",
+                            Name = "Nicarágua",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000528"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "NL",
+                            Iso3 = "NLD",
+                            IsoNum = "528",
+                            Name = "Países Baixos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000578"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "NO",
+                            Iso3 = "NOR",
+                            IsoNum = "578",
+                            Name = "Noruega",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000524"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "NP",
+                            Iso3 = "NPL",
+                            IsoNum = "524",
+                            Name = "Nepal",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000520"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "NR",
+                            Iso3 = "NRU",
+                            IsoNum = "520",
+                            Name = "Nauru",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000570"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "NU",
+                            Iso3 = "NIU",
+                            IsoNum = "570",
+                            Name = "Niue",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000554"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "NZ",
+                            Iso3 = "NZL",
+                            IsoNum = "554",
+                            Name = "Nova Zelândia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000512"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "OM",
+                            Iso3 = "OMN",
+                            IsoNum = "512",
+                            Name = "Omã",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000591"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PA",
+                            Iso3 = "PAN",
+                            IsoNum = "591",
+                            Name = "Panamá",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000604"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PE",
+                            Iso3 = "PER",
+                            IsoNum = "604",
+                            Name = "Peru",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000258"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PF",
+                            Iso3 = "PYF",
+                            IsoNum = "258",
+                            Name = "Polinésia Francesa",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000598"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PG",
+                            Iso3 = "PNG",
+                            IsoNum = "598",
+                            Name = "Papua Nova Guiné",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000608"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PH",
+                            Iso3 = "PHL",
+                            IsoNum = "608",
+                            Name = "Filipinas",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000586"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PK",
+                            Iso3 = "PAK",
+                            IsoNum = "586",
+                            Name = "Paquistão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000616"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PL",
+                            Iso3 = "POL",
+                            IsoNum = "616",
+                            Name = "Polónia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000666"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PM",
+                            Iso3 = "SPM",
+                            IsoNum = "666",
+                            Name = "Saint Pierre e Miquelon",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000612"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PN",
+                            Iso3 = "PCN",
+                            IsoNum = "612",
+                            Name = "Pitcairn",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000630"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PR",
+                            Iso3 = "PRI",
+                            IsoNum = "630",
+                            Name = "Porto Rico",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000275"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PS",
+                            Iso3 = "PSE",
+                            IsoNum = "275",
+                            Name = "Palestina, Estado da",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000620"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PT",
+                            Iso3 = "PRT",
+                            IsoNum = "620",
+                            Name = "Portugal",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000585"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PW",
+                            Iso3 = "PLW",
+                            IsoNum = "585",
+                            Name = "Palau",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000600"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "PY",
+                            Iso3 = "PRY",
+                            IsoNum = "600",
+                            Name = "Paraguai",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000634"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "QA",
+                            Iso3 = "QAT",
+                            IsoNum = "634",
+                            Name = "Catar",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000638"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "RE",
+                            Iso3 = "REU",
+                            IsoNum = "638",
+                            Name = "Ilha Reunião",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000642"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "RO",
+                            Iso3 = "ROU",
+                            IsoNum = "642",
+                            Name = "Roménia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000688"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "RS",
+                            Iso3 = "SRB",
+                            IsoNum = "688",
+                            Name = "Sérvia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000643"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "RU",
+                            Iso3 = "RUS",
+                            IsoNum = "643",
+                            Name = "Federação Russa",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000646"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "RW",
+                            Iso3 = "RWA",
+                            IsoNum = "646",
+                            Name = "Ruanda",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000682"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SA",
+                            Iso3 = "SAU",
+                            IsoNum = "682",
+                            Name = "Arábia Saudita",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000090"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SB",
+                            Iso3 = "SLB",
+                            IsoNum = "090",
+                            Name = "Ilhas Salomão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000690"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SC",
+                            Iso3 = "SYC",
+                            IsoNum = "690",
+                            Name = "Seychelles",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000729"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SD",
+                            Iso3 = "SDN",
+                            IsoNum = "729",
+                            Name = "Sudão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000752"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SE",
+                            Iso3 = "SWE",
+                            IsoNum = "752",
+                            Name = "Suécia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000702"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SG",
+                            Iso3 = "SGP",
+                            IsoNum = "702",
+                            Name = "Singapura",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000654"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SH",
+                            Iso3 = "SHN",
+                            IsoNum = "654",
+                            Name = "Santa Helena, Ascensão e Tristão da Cunha",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000705"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SI",
+                            Iso3 = "SVN",
+                            IsoNum = "705",
+                            Name = "Eslovénia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000744"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SJ",
+                            Iso3 = "SJM",
+                            IsoNum = "744",
+                            Name = "Svalbard e Jan Mayen",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000703"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SK",
+                            Iso3 = "SVK",
+                            IsoNum = "703",
+                            Name = "Eslováquia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000694"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SL",
+                            Iso3 = "SLE",
+                            IsoNum = "694",
+                            Name = "Serra Leoa",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000674"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SM",
+                            Iso3 = "SMR",
+                            IsoNum = "674",
+                            Name = "San Marino",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000686"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SN",
+                            Iso3 = "SEN",
+                            IsoNum = "686",
+                            Name = "Senegal",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000706"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SO",
+                            Iso3 = "SOM",
+                            IsoNum = "706",
+                            Name = "Somália",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000740"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SR",
+                            Iso3 = "SUR",
+                            IsoNum = "740",
+                            Name = "Suriname",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000728"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SS",
+                            Iso3 = "SSD",
+                            IsoNum = "728",
+                            Name = "Sudão do Sul",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000678"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "ST",
+                            Iso3 = "STP",
+                            IsoNum = "678",
+                            Name = "São Tomé e Príncipe",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000222"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SV",
+                            Iso3 = "SLV",
+                            IsoNum = "222",
+                            Name = "El Salvador",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000534"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SX",
+                            Iso3 = "SXM",
+                            IsoNum = "534",
+                            Name = "São Martinho (Países Baixos)",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000760"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SY",
+                            Iso3 = "SYR",
+                            IsoNum = "760",
+                            Name = "Síria",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000748"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "SZ",
+                            Iso3 = "SWZ",
+                            IsoNum = "748",
+                            Name = "Suazilândia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000796"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TC",
+                            Iso3 = "TCA",
+                            IsoNum = "796",
+                            Name = "Ilhas Turcas e Caicos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000148"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TD",
+                            Iso3 = "TCD",
+                            IsoNum = "148",
+                            Name = "Chade",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000260"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TF",
+                            Iso3 = "ATF",
+                            IsoNum = "260",
+                            Name = "Territórios Franceses do Sul",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000768"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TG",
+                            Iso3 = "TGO",
+                            IsoNum = "768",
+                            Name = "Togo",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000764"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TH",
+                            Iso3 = "THA",
+                            IsoNum = "764",
+                            Name = "Tailândia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000762"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TJ",
+                            Iso3 = "TJK",
+                            IsoNum = "762",
+                            Name = "Tajiquistão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000772"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TK",
+                            Iso3 = "TKL",
+                            IsoNum = "772",
+                            Name = "Tokelau",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000626"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TL",
+                            Iso3 = "TLS",
+                            IsoNum = "626",
+                            Name = "Timor-Leste",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000795"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TM",
+                            Iso3 = "TKM",
+                            IsoNum = "795",
+                            Name = "Turquemenistão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000788"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TN",
+                            Iso3 = "TUN",
+                            IsoNum = "788",
+                            Name = "Tunísia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000776"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TO",
+                            Iso3 = "TON",
+                            IsoNum = "776",
+                            Name = "Tonga",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000792"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TR",
+                            Iso3 = "TUR",
+                            IsoNum = "792",
+                            Name = "Turquia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000780"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TT",
+                            Iso3 = "TTO",
+                            IsoNum = "780",
+                            Name = "Trindade e Tobago",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000798"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TV",
+                            Iso3 = "TUV",
+                            IsoNum = "798",
+                            Name = "Tuvalu",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000158"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TW",
+                            Iso3 = "TWN",
+                            IsoNum = "158",
+                            Name = "Taiwan",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000834"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "TZ",
+                            Iso3 = "TZA",
+                            IsoNum = "834",
+                            Name = "Tanzânia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000804"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "UA",
+                            Iso3 = "UKR",
+                            IsoNum = "804",
+                            Name = "Ucrânia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000800"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "UG",
+                            Iso3 = "UGA",
+                            IsoNum = "800",
+                            Name = "Uganda",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000581"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "UM",
+                            Iso3 = "UMI",
+                            IsoNum = "581",
+                            Name = "Ilhas Menores Distantes dos Estados Unidos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000840"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "US",
+                            Iso3 = "USA",
+                            IsoNum = "840",
+                            Name = "Estados Unidos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000858"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "UY",
+                            Iso3 = "URY",
+                            IsoNum = "858",
+                            Name = "Uruguai",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000860"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "UZ",
+                            Iso3 = "UZB",
+                            IsoNum = "860",
+                            Name = "Uzbequistão",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000336"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "VA",
+                            Iso3 = "VAT",
+                            IsoNum = "336",
+                            Name = "Santa Sé (Estado da Cidade do Vaticano)",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000670"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "VC",
+                            Iso3 = "VCT",
+                            IsoNum = "670",
+                            Name = "São Vicente e Granadinas",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000862"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "VE",
+                            Iso3 = "VEN",
+                            IsoNum = "862",
+                            Name = "Venezuela",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000092"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "VG",
+                            Iso3 = "VGB",
+                            IsoNum = "092",
+                            Name = "Ilhas Virgens, Britânicas",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000850"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "VI",
+                            Iso3 = "VIR",
+                            IsoNum = "850",
+                            Name = "Ilhas Virgens, Estados Unidos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000704"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "VN",
+                            Iso3 = "VNM",
+                            IsoNum = "704",
+                            Name = "Vietname",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000548"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "VU",
+                            Iso3 = "VUT",
+                            IsoNum = "548",
+                            Name = "Vanuatu",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000876"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "WF",
+                            Iso3 = "WLF",
+                            IsoNum = "876",
+                            Name = "Wallis e Futuna",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000882"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "WS",
+                            Iso3 = "WSM",
+                            IsoNum = "882",
+                            Name = "Samoa",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000887"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "YE",
+                            Iso3 = "YEM",
+                            IsoNum = "887",
+                            Name = "Iémen",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000175"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "YT",
+                            Iso3 = "MYT",
+                            IsoNum = "175",
+                            Name = "Mayotte",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000710"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "ZA",
+                            Iso3 = "ZAF",
+                            IsoNum = "710",
+                            Name = "África do Sul",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000894"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "ZM",
+                            Iso3 = "ZMB",
+                            IsoNum = "894",
+                            Name = "Zâmbia",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("5e1c7a20-8b3d-4c6f-9a41-000000000716"),
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Iso2 = "ZW",
+                            Iso3 = "ZWE",
+                            IsoNum = "716",
+                            Name = "Zimbábue",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.Customer", b =>
@@ -2401,6 +5142,26 @@ namespace Migrations.SqlServer.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("EggDefects");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("01d798b5-1f35-4158-aacf-ec229a5bf2e0"),
+                            Code = "dirty",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Sujo",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("527fda19-350b-4a68-a2af-9578a6bbba53"),
+                            Code = "cracked",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Partido",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.EggGrade", b =>
@@ -2443,6 +5204,28 @@ namespace Migrations.SqlServer.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("EggGrades");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("00810bea-164e-4f81-ab39-ace600a7876a"),
+                            Code = "A",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "",
+                            IsDeleted = false,
+                            Name = "Categoria A",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("63a469b5-ddc9-4625-bbf2-8183dac9dd02"),
+                            Code = "B",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "",
+                            IsDeleted = false,
+                            Name = "Categoria B",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.EggGrader", b =>
@@ -2952,6 +5735,48 @@ namespace Migrations.SqlServer.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("EggProductionSystems");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("22d00a39-55a7-40c9-9b3d-725ee3cc0e26"),
+                            Code = 0,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "",
+                            IsDeleted = false,
+                            Name = "Biológico",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("0bd5ca39-2d49-4a13-a272-00b17d92e2d2"),
+                            Code = 1,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "",
+                            IsDeleted = false,
+                            Name = "Ar Livre",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("0b895690-9c81-48ea-a8c0-8209c86b3baa"),
+                            Code = 2,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "",
+                            IsDeleted = false,
+                            Name = "Solo",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("1ff59cca-cda7-49c8-aad9-bceb0e667323"),
+                            Code = 3,
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Description = "",
+                            IsDeleted = false,
+                            Name = "Gaiola",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.EggSize", b =>
@@ -5137,6 +7962,74 @@ namespace Migrations.SqlServer.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("ProductTypes");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("8af6e5e7-4258-42f0-9c67-4482518079d1"),
+                            Code = "rawegg",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsComponent = true,
+                            IsDeleted = false,
+                            LotTypeId = new Guid("5a2d9e41-7c3b-4f86-b1e0-6d8c2a4f9b01"),
+                            Name = "Ovo Cru",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("0180263b-94ca-44c7-85f1-af1890782e62"),
+                            Code = "gradedegg",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsComponent = false,
+                            IsDeleted = false,
+                            LotTypeId = new Guid("5a2d9e41-7c3b-4f86-b1e0-6d8c2a4f9b03"),
+                            Name = "Ovo Classificado",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2e18a284-7d78-412f-b5a1-35433b4101a3"),
+                            Code = "packagedegg",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsComponent = false,
+                            IsDeleted = false,
+                            LotTypeId = new Guid("5a2d9e41-7c3b-4f86-b1e0-6d8c2a4f9b03"),
+                            Name = "Ovo Embalado",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("3f2bc49f-006e-4e8e-a2f7-a600417f2c07"),
+                            Code = "packingmaterial",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsComponent = true,
+                            IsDeleted = false,
+                            LotTypeId = new Guid("5a2d9e41-7c3b-4f86-b1e0-6d8c2a4f9b04"),
+                            Name = "Material de Embalagem",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("c61fd464-a81e-41a7-acf5-726619e7c56f"),
+                            Code = "byproduct",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsComponent = false,
+                            IsDeleted = false,
+                            LotTypeId = new Guid("5a2d9e41-7c3b-4f86-b1e0-6d8c2a4f9b02"),
+                            Name = "Subproduto",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("168d0edb-1e4d-47c1-b6cb-9cc76838eec3"),
+                            Code = "consumable",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsComponent = true,
+                            IsDeleted = false,
+                            LotTypeId = new Guid("5a2d9e41-7c3b-4f86-b1e0-6d8c2a4f9b04"),
+                            Name = "Consumível",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.ProductUom", b =>
@@ -5623,6 +8516,68 @@ namespace Migrations.SqlServer.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("ProductionRunStatuses");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("4e8b2c71-9d3a-4f06-b5e2-000000000001"),
+                            Code = "draft",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Rascunho",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("4e8b2c71-9d3a-4f06-b5e2-000000000002"),
+                            Code = "open",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Aberto",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("4e8b2c71-9d3a-4f06-b5e2-000000000003"),
+                            Code = "in_progress",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Em Curso",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("4e8b2c71-9d3a-4f06-b5e2-000000000004"),
+                            Code = "ready",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Pronto",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("4e8b2c71-9d3a-4f06-b5e2-000000000005"),
+                            Code = "stopped",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Parado",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("4e8b2c71-9d3a-4f06-b5e2-000000000006"),
+                            Code = "finished",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Terminado",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.ProductionRunSupply", b =>
@@ -5806,6 +8761,28 @@ namespace Migrations.SqlServer.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("ProductionRunSupplyStatuses");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("4e8b2c71-9d3a-4f06-b5e3-000000000001"),
+                            Code = "active",
+                            Color = "#28A745",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Ativo",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("4e8b2c71-9d3a-4f06-b5e3-000000000002"),
+                            Code = "waiting",
+                            Color = "#A0AEC0",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Em Espera",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.ProductionState", b =>
@@ -5848,6 +8825,88 @@ namespace Migrations.SqlServer.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("ProductionStates");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("181ea5e8-6161-449d-abd2-e92a87bf876d"),
+                            Code = "confirmed",
+                            Color = "#17A2B8",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Confirmado",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("8c5f1415-fd8c-41bf-afb4-01ab19cd724b"),
+                            Code = "draft",
+                            Color = "#A0AEC0",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Rascunho",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("cc90888c-2ef0-4a16-800c-8d6bae50c74a"),
+                            Code = "finished",
+                            Color = "#4CAF50",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Terminado",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("84b0b63b-0244-4228-bc82-4f4c7bec224d"),
+                            Code = "inProgress",
+                            Color = "#28A745",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Em Curso",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("e0dab92f-c683-4016-9b1b-d4719e86207e"),
+                            Code = "pending",
+                            Color = "#6F42C1",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Pendente",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("fb27836c-0f0d-4be2-a23e-8f85db834cca"),
+                            Code = "paused",
+                            Color = "#F59E0B",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Em Pausa",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("7df641f6-c58a-477c-bbbb-43585ec068b2"),
+                            Code = "ready",
+                            Color = "#007BFF",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Pronto",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("8536e131-0c24-40bd-84a4-2e6fd70246bc"),
+                            Code = "stopped",
+                            Color = "#6C757D",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Parado",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.SequenceCounter", b =>
@@ -6008,6 +9067,35 @@ namespace Migrations.SqlServer.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("StockTrackingTypes");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("d7941425-0836-4613-a9a5-c8f676b26b16"),
+                            Code = "none",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Sem Controlo",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("b850ab42-e99c-4a5b-b5a5-6b9d330d085b"),
+                            Code = "quantity",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Quantidade",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("7f162576-0291-499b-b893-c90d45c52b16"),
+                            Code = "lot",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsDeleted = false,
+                            Name = "Lote",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.Supplier", b =>
@@ -6428,6 +9516,128 @@ namespace Migrations.SqlServer.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("TerminalScreens");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("60fdc67f-8ea9-417c-b0ad-1869f18e2247"),
+                            Code = "eggEntry",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Entrada de Ovos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("2921e236-df13-4e63-8616-fa0445a7ec7e"),
+                            Code = "eggsReceipt",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Receção de Ovos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("8d83aac4-8d31-4746-b698-82b6dd770813"),
+                            Code = "eggTransport",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Transporte de Ovos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("c05e3783-2b82-4b9e-979e-3783739d5ae5"),
+                            Code = "internalMovement",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Movimento Interno",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("56c11c77-bb1d-4123-b881-cb1e1f2fb8bf"),
+                            Code = "packingMaterialTransport",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Transporte de Material de Embalagem",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("50e3dfea-b4c4-4480-a2ff-922a7cb7081d"),
+                            Code = "production",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Produção",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("aaaee241-3937-42fb-859c-6a76d7e5e3c1"),
+                            Code = "productionByproducts",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Subprodutos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("fe306012-55e3-4aa2-85d6-9a72201883dc"),
+                            Code = "productionConfirmation",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Confirmação de Produção",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("c09c06a9-63aa-4b09-a5fe-ab82c2d54abe"),
+                            Code = "productionReplenishments",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Abastecimentos",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("3d978b09-8712-4455-a60f-33b68a96f170"),
+                            Code = "shipping",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Expedição",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("17d7343b-9d23-4e6e-b00e-e05eaa99549c"),
+                            Code = "supplierReceipt",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Receção de Mercadoria",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        },
+                        new
+                        {
+                            Id = new Guid("0b18c620-e3f0-4e1a-b309-42ef9f3d77a1"),
+                            Code = "transportReceipt",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            IsActive = true,
+                            IsDeleted = false,
+                            Name = "Receção de Transporte",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.TerminalState", b =>
@@ -6735,6 +9945,22 @@ namespace Migrations.SqlServer.Data.Migrations
                     b.HasIndex("UpdatedAt");
 
                     b.ToTable("UOM");
+
+                    b.HasData(
+                        new
+                        {
+                            Id = new Guid("4f36f3fe-f2b6-4e92-8e3f-cce7c21c05d1"),
+                            Abbreviation = "un",
+                            CreatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            Factor = 1m,
+                            IsActive = true,
+                            IsDeleted = false,
+                            IsReferenceUnit = true,
+                            IsSystemBaseUnit = true,
+                            Name = "Unidade",
+                            UomType = "General",
+                            UpdatedAt = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified)
+                        });
                 });
 
             modelBuilder.Entity("Shared.Common.Entities.UOMCategory", b =>

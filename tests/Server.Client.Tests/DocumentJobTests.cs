@@ -44,9 +44,7 @@ public class DocumentJobTests(ServerFixture server)
             Handheld = new Terminal { Id = Guid.NewGuid(), Code = "DJ-PDA", Name = "PDA Cais", TerminalTypeId = TerminalType.HandheldId, LocationId = centre.Id, SeriesId = Series.Id, IsActive = true,
                 PalletLabelPrinterTerminalId = PrintServer.Id, PalletLabelPrinter = "Zebra PL", PalletLabelReport = "etiqueta-palete" };
             Unit = new UOM { Id = Guid.NewGuid(), Name = "Caixa", Abbreviation = "cx", Factor = 1, IsActive = true };
-            var productType = new ProductType { Id = Guid.NewGuid(), Code = "dj-egg", Name = "Ovo embalado" };
-            var tracking = new StockTrackingType { Id = Guid.NewGuid(), Code = "dj-lot", Name = "Lote" };
-            Eggs = new Product { Id = Guid.NewGuid(), Name = "Ovos DJ classe M", Reference = "DJ-E1", AltReference = "", Barcode = "DJ-E1-BC", GTIN = Gtin, UOMId = Unit.Id, DefaultPurchaseUOMId = Unit.Id, DefaultSalesUOMId = Unit.Id, ProductTypeId = productType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
+            Eggs = new Product { Id = Guid.NewGuid(), Name = "Ovos DJ classe M", Reference = "DJ-E1", AltReference = "", Barcode = "DJ-E1-BC", GTIN = Gtin, UOMId = Unit.Id, DefaultPurchaseUOMId = Unit.Id, DefaultSalesUOMId = Unit.Id, ProductTypeId = ProductType.GradedEggId, StockTrackingTypeId = StockTrackingType.LotId, IsActive = true };
             var packaging = new ProductPackaging { Id = Guid.NewGuid(), ProductId = Eggs.Id, UOMId = Unit.Id, Name = "Caixa 30", Quantity = 1, GTIN = Gtin, AltReference = "" };
             var lot = new Lot { Id = Guid.NewGuid(), Code = "DJL1", LotTypeId = LotType.FinishedProductId, SeriesId = Series.Id, ProductId = Eggs.Id };
             var stock = new Document { Id = Guid.NewGuid(), DocumentTypeId = DocumentType.SIId, DocumentStatusId = DocumentStatus.FinishedId, SeriesId = Series.Id, Number = 1, Date = DateTime.Today.AddDays(-1), Barcode = "DJ-SI-1" };
@@ -59,7 +57,7 @@ public class DocumentJobTests(ServerFixture server)
             Farm = new Supplier { Id = Guid.NewGuid(), Code = "DJ-F1", Name = "Granja DJ", VatNumber = "509000001", IsActive = true };
             var supplied = new ProductSupplier { Id = Guid.NewGuid(), ProductId = Eggs.Id, SupplierId = Farm.Id, GTIN = "05609876000012" };
             Shop = new Customer { Id = Guid.NewGuid(), Code = "DJ-C1", Name = "Mercearia DJ", VatNumber = "501111111", IsActive = true };
-            server.Seed(centre, Origin, Destination, Series, PrintServer, Handheld, Unit, productType, tracking, Eggs, packaging, lot, stock, line, allocation, pallet, onPallet, Farm, supplied, Shop);
+            server.Seed(centre, Origin, Destination, Series, PrintServer, Handheld, Unit, Eggs, packaging, lot, stock, line, allocation, pallet, onPallet, Farm, supplied, Shop);
             _seeded = server;
         }
     }

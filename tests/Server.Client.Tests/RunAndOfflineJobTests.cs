@@ -25,7 +25,6 @@ public class RunAndOfflineJobTests(ServerFixture server)
     private static Customer Customer = null!;
     private static CustomerAddress Address = null!;
     private static Series Series = null!;
-    private static UOM Unit = null!;
     private static Location Store = null!, Line = null!;
     private static EggGrader Grader = null!;
     private static Product Box = null!, Tray = null!, Eggs = null!;
@@ -41,13 +40,11 @@ public class RunAndOfflineJobTests(ServerFixture server)
         lock (SeedLock)
         {
             if (_seeded == server) return;
-            Unit = new UOM { Id = Guid.NewGuid(), Name = "Unidade", Abbreviation = "un", Factor = 1, IsActive = true };
             var centre = new Location { Id = Guid.NewGuid(), Code = "RO-CE", Name = "Centro RO", TypeId = LocationType.WarehouseId, IsActive = true };
             Store = new Location { Id = Guid.NewGuid(), Code = "RO-A1", Name = "Armazém RO", ParentId = centre.Id, TypeId = LocationType.WarehouseId, IsActive = true, CanStoreFinishedProducts = true };
             Line = new Location { Id = Guid.NewGuid(), Code = "RO-L1", Name = "Linha RO", ParentId = centre.Id, TypeId = LocationType.WarehouseId, IsActive = true };
             Series = new Series { Id = Guid.NewGuid(), Code = "RO", Name = "Série RO", IsActive = true };
             Grader = new EggGrader { Id = Guid.NewGuid(), Code = "RO-G1", Name = "Classificadora RO", EggGraderTypeId = EggGraderType.MobaId, PackingCenterLocationId = centre.Id, NumTracks = 1, NumEggGraderLanes = 1, TrackGroupLaneMappingStr = "1" };
-            var screen = new TerminalScreen { Id = Guid.NewGuid(), Code = TerminalScreen.ProductionCode, Name = "Produção", IsActive = true };
             var template = new TerminalTemplate { Id = Guid.NewGuid(), Name = "Produção RO" };
             var production = new Terminal { Id = Guid.NewGuid(), Code = "RO-T1", Name = "Terminal RO", TerminalTypeId = TerminalType.FixedId, TerminalTemplateId = template.Id, SeriesId = Series.Id, EggGraderId = Grader.Id, IsActive = true };
             PrintServer = new Terminal { Id = Guid.NewGuid(), Code = "RO-PS", Name = "Impressão RO", TerminalTypeId = TerminalType.PrintServerId, IsActive = true };
@@ -56,34 +53,22 @@ public class RunAndOfflineJobTests(ServerFixture server)
             var rule = new TerminalDocumentTemplateRule { TerminalId = Handheld.Id, DocumentTypeId = DocumentType.EXId, PrinterTerminalId = PrintServer.Id, Printer = "Laser EX", Report = "expedicao", NumCopies = 1 };
             Customer = new Customer { Id = Guid.NewGuid(), Code = "RO-C1", Name = "Aviário do Monte", VatNumber = "509876543", IsActive = true };
             Address = new CustomerAddress { Id = Guid.NewGuid(), CustomerId = Customer.Id, Name = "Armazém Norte", Address = "Rua 2", City = "Porto", PostalCode = "4000-001" };
-            var tracking = new StockTrackingType { Id = Guid.NewGuid(), Code = "ro-none", Name = "Sem lote" };
-            var eggType = new ProductType { Id = Guid.NewGuid(), Code = "ro-egg", Name = "Ovo" };
-            Box = new Product { Id = Guid.NewGuid(), Name = "Caixa RO", Reference = "RO-CX", AltReference = "", Barcode = "", GTIN = "", UOMId = Unit.Id, ProductTypeId = ProductType.PackingMaterialId, StockTrackingTypeId = tracking.Id, IsActive = true };
-            Tray = new Product { Id = Guid.NewGuid(), Name = "Tabuleiro RO", Reference = "RO-TB", AltReference = "", Barcode = "", GTIN = "", UOMId = Unit.Id, ProductTypeId = ProductType.PackingMaterialId, StockTrackingTypeId = tracking.Id, IsActive = true };
-            Eggs = new Product { Id = Guid.NewGuid(), Name = "Ovos RO", Reference = "RO-E1", AltReference = "", Barcode = "5601234000109", GTIN = "", UOMId = Unit.Id, DefaultSalesUOMId = Unit.Id, ProductTypeId = eggType.Id, StockTrackingTypeId = StockTrackingType.LotId, IsActive = true };
-            var dozen = new ProductPackaging { Id = Guid.NewGuid(), ProductId = Eggs.Id, UOMId = Unit.Id, Name = "Caixa 12", Quantity = 1, GTIN = "05601234000122", AltReference = "" };
+            Box = new Product { Id = Guid.NewGuid(), Name = "Caixa RO", Reference = "RO-CX", AltReference = "", Barcode = "", GTIN = "", UOMId = UOM.BaseUnitId, ProductTypeId = ProductType.PackingMaterialId, StockTrackingTypeId = StockTrackingType.NoneId, IsActive = true };
+            Tray = new Product { Id = Guid.NewGuid(), Name = "Tabuleiro RO", Reference = "RO-TB", AltReference = "", Barcode = "", GTIN = "", UOMId = UOM.BaseUnitId, ProductTypeId = ProductType.PackingMaterialId, StockTrackingTypeId = StockTrackingType.NoneId, IsActive = true };
+            Eggs = new Product { Id = Guid.NewGuid(), Name = "Ovos RO", Reference = "RO-E1", AltReference = "", Barcode = "5601234000109", GTIN = "", UOMId = UOM.BaseUnitId, DefaultSalesUOMId = UOM.BaseUnitId, ProductTypeId = ProductType.GradedEggId, StockTrackingTypeId = StockTrackingType.LotId, IsActive = true };
+            var dozen = new ProductPackaging { Id = Guid.NewGuid(), ProductId = Eggs.Id, UOMId = UOM.BaseUnitId, Name = "Caixa 12", Quantity = 1, GTIN = "05601234000122", AltReference = "" };
             Bom = new BOM { Id = Guid.NewGuid(), Name = "Ovos RO", ProductId = Eggs.Id!.Value, BaseQuantity = 1, IsActive = true, JalmeRelPackagingTemplateCode = "",
-                Lines = [new BOMLine { LineNumber = 1, ProductId = Box.Id, ProductQuantity = 1, UOMId = Unit.Id }] };
+                Lines = [new BOMLine { LineNumber = 1, ProductId = Box.Id, ProductQuantity = 1, UOMId = UOM.BaseUnitId }] };
             using (var db = ServerFixture.NewContext(server.DatabasePath))
             {
-                Missing(db, t => t.Id == ProductType.RawEggId, new ProductType { Id = ProductType.RawEggId, Code = ProductType.RawEggCode, Name = "Ovo cru" });
-                Missing(db, t => t.Id == ProductType.PackingMaterialId, new ProductType { Id = ProductType.PackingMaterialId, Code = ProductType.PackingMaterialCode, Name = "Material de embalagem" });
-                Missing(db, t => t.Id == StockTrackingType.LotId, new StockTrackingType { Id = StockTrackingType.LotId, Code = StockTrackingType.LotCode, Name = "Lote" });
-                Missing(db, s => s.Id == ProductionState.DraftId, new ProductionState { Id = ProductionState.DraftId, Code = ProductionState.DraftCode, Name = "Rascunho", Color = "" });
-                Missing(db, s => s.Code == ProductionRunStatus.InProgress, new ProductionRunStatus { Id = Guid.NewGuid(), Code = ProductionRunStatus.InProgress, Name = "Em curso" });
                 var company = db.Set<Company>().First();
                 if (string.IsNullOrEmpty(company.GS1Prefix)) company.GS1Prefix = "5601234";
                 db.SaveChanges();
             }
-            server.Seed(Unit, centre, Store, Line, Series, Grader, screen, template, new TerminalTemplateScreen { TerminalTemplateId = template.Id, TerminalScreenId = screen.Id },
-                production, PrintServer, Handheld, rule, Customer, Address, tracking, eggType, Box, Tray, Eggs, dozen, Bom);
+            server.Seed(centre, Store, Line, Series, Grader, template, new TerminalTemplateScreen { TerminalTemplateId = template.Id, TerminalScreenId = TerminalScreen.ProductionId },
+                production, PrintServer, Handheld, rule, Customer, Address, Box, Tray, Eggs, dozen, Bom);
             _seeded = server;
         }
-    }
-
-    private static void Missing<T>(AppDbContext db, Func<T, bool> present, T row) where T : class
-    {
-        if (!db.Set<T>().AsEnumerable().Any(present)) db.Add(row);
     }
 
     private (TerminalApp App, IRenderedComponent<IComponent> Page) Open()
@@ -100,8 +85,8 @@ public class RunAndOfflineJobTests(ServerFixture server)
     {
         var pallet = new HandlingUnit { Id = Guid.NewGuid(), HandlingUnitTypeId = new Guid("6A4C1E8B-2D5F-4E37-8B90-1F3A5C7E9D01"), HandlingUnitIdentifier = "RO-P" + Guid.NewGuid().ToString("N")[..8], HandlingUnitIdentifierScheme = HandlingUnitIdentifierScheme.Lpn, Date = DateTime.Today };
         server.Seed(pallet);
-        var lines = contents.Select((c, i) => new DocumentLine { LineNumber = i + 1, ProductId = c.Product.Id, UOMId = Unit.Id, MainUOMId = Unit.Id, Quantity = c.Quantity, MainUOMQuantity = c.Quantity, UOMToMainNumerator = 1, UOMToMainDenominator = 1,
-            DocumentLineAllocations = [new DocumentLineAllocation { ProductId = c.Product.Id, UOMId = Unit.Id, MainUOMId = Unit.Id, Quantity = c.Quantity, MainUOMQuantity = c.Quantity, UOMToMainNumerator = 1, UOMToMainDenominator = 1,
+        var lines = contents.Select((c, i) => new DocumentLine { LineNumber = i + 1, ProductId = c.Product.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, Quantity = c.Quantity, MainUOMQuantity = c.Quantity, UOMToMainNumerator = 1, UOMToMainDenominator = 1,
+            DocumentLineAllocations = [new DocumentLineAllocation { ProductId = c.Product.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, Quantity = c.Quantity, MainUOMQuantity = c.Quantity, UOMToMainNumerator = 1, UOMToMainDenominator = 1,
                 DestinationLocationId = Store.Id, DestinationHandlingUnitId = pallet.Id, LotId = lotId, UOMName = "Unidade", UOMAbbreviation = "un" }] }).ToList();
         if (lines.Count > 0) await hub.Document_SaveDocumentAsync(new Document { DocumentTypeId = DocumentType.SIId, DocumentStatusId = DocumentStatus.FinishedId, SeriesId = Series.Id, Date = DateTime.Today.AddDays(-1), DocumentLines = lines });
         return (pallet.Id!.Value, pallet.HandlingUnitIdentifier);
@@ -177,8 +162,8 @@ public class RunAndOfflineJobTests(ServerFixture server)
     /// </summary>
     private async Task<string> OpenShipmentAsync(Shared.Client.Network.ApiClient client, string? lot = null, decimal ordered = 0)
     {
-        var line = new OfflineShipmentLine { LineNumber = 1, OrderedQuantity = ordered, ProductId = Eggs.Id, UOMId = Unit.Id, MainUOMId = Unit.Id, Quantity = 30, MainUOMQuantity = 30, UOMToMainNumerator = 1, UOMToMainDenominator = 1 };
-        if (lot != null) line.OfflineShipmentLineAllocations = [new OfflineShipmentLineAllocation { ProductId = Eggs.Id, UOMId = Unit.Id, MainUOMId = Unit.Id, Quantity = 30, MainUOMQuantity = 30, UOMToMainNumerator = 1, UOMToMainDenominator = 1, LotCode = lot, BestBeforeDate = DateTime.Today.AddDays(28) }];
+        var line = new OfflineShipmentLine { LineNumber = 1, OrderedQuantity = ordered, ProductId = Eggs.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, Quantity = 30, MainUOMQuantity = 30, UOMToMainNumerator = 1, UOMToMainDenominator = 1 };
+        if (lot != null) line.OfflineShipmentLineAllocations = [new OfflineShipmentLineAllocation { ProductId = Eggs.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, Quantity = 30, MainUOMQuantity = 30, UOMToMainNumerator = 1, UOMToMainDenominator = 1, LotCode = lot, BestBeforeDate = DateTime.Today.AddDays(28) }];
         var id = await client.Hub.OfflineShipment_SaveAsync(new OfflineShipment { OfflineShipmentStatusCode = OfflineShipmentStatusCode.Open, Date = DateTime.Today, OriginLocationId = Store.Id, CustomerId = Customer.Id, DeliveryCustomerAddressId = Address.Id, OfflineShipmentLines = [line] });
         return (await client.Hub.OfflineShipment_FindByIdAsync(id, []))!.Barcode;
     }

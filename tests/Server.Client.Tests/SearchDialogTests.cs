@@ -29,7 +29,6 @@ public class SearchDialogTests(ServerFixture server)
     private static CustomerAddress Address = null!;
     private static Supplier Supplier = null!, OtherSupplier = null!;
     private static Product Eggs = null!;
-    private static ProductType EggType = null!;
     private static ProductPackaging Box = null!;
     private static PackSpec PackSpec = null!;
 
@@ -51,12 +50,9 @@ public class SearchDialogTests(ServerFixture server)
             Series = new Series { Id = Guid.NewGuid(), Code = "SD", Name = "Série SD", IsActive = true };
             Handheld = new Terminal { Id = Guid.NewGuid(), Code = "SD-PDA", Name = "PDA SD", TerminalTypeId = TerminalType.HandheldId, LocationId = centre.Id, SeriesId = Series.Id, IsActive = true };
             PrintServer = new Terminal { Id = Guid.NewGuid(), Code = "SD-PS", Name = "Impressão SD", TerminalTypeId = TerminalType.PrintServerId, IsActive = true };
-            var unit = new UOM { Id = Guid.NewGuid(), Name = "Unidade", Abbreviation = "un", Factor = 1, IsActive = true };
-            var tracking = new StockTrackingType { Id = Guid.NewGuid(), Code = "sd-none", Name = "Sem lote" };
-            var eggType = EggType = new ProductType { Id = Guid.NewGuid(), Code = "sd-egg", Name = "Ovo" };
-            Eggs = new Product { Id = Guid.NewGuid(), Name = "Ovos SD", Reference = "SD-E1", AltReference = "", Barcode = "", GTIN = "", UOMId = unit.Id, ProductTypeId = eggType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
-            var noStock = new Product { Id = Guid.NewGuid(), Name = "Ovos SD 2", Reference = "SD-E2", AltReference = "", Barcode = "", GTIN = "", UOMId = unit.Id, ProductTypeId = eggType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
-            Box = new ProductPackaging { Id = Guid.NewGuid(), ProductId = Eggs.Id, UOMId = unit.Id, Name = "Caixa SD 12", Quantity = 12, GTIN = "", AltReference = "" };
+            Eggs = new Product { Id = Guid.NewGuid(), Name = "Ovos SD", Reference = "SD-E1", AltReference = "", Barcode = "", GTIN = "", UOMId = UOM.BaseUnitId, ProductTypeId = ProductType.GradedEggId, StockTrackingTypeId = StockTrackingType.NoneId, IsActive = true };
+            var noStock = new Product { Id = Guid.NewGuid(), Name = "Ovos SD 2", Reference = "SD-E2", AltReference = "", Barcode = "", GTIN = "", UOMId = UOM.BaseUnitId, ProductTypeId = ProductType.GradedEggId, StockTrackingTypeId = StockTrackingType.NoneId, IsActive = true };
+            Box = new ProductPackaging { Id = Guid.NewGuid(), ProductId = Eggs.Id, UOMId = UOM.BaseUnitId, Name = "Caixa SD 12", Quantity = 12, GTIN = "", AltReference = "" };
             PackSpec = new PackSpec { Id = Guid.NewGuid(), Code = "SD-PS", Name = "Palete SD 80", IsActive = true };
             Customer = new Customer { Id = Guid.NewGuid(), Code = "SD-C1", Name = "Mercearia SD", VatNumber = "501234560", IsActive = true };
             OtherCustomer = new Customer { Id = Guid.NewGuid(), Code = "SD-C2", Name = "Padaria SD", VatNumber = "501234561", IsActive = true };
@@ -65,19 +61,20 @@ public class SearchDialogTests(ServerFixture server)
             Supplier = new Supplier { Id = Guid.NewGuid(), Code = "SD-F1", Name = "Aviário SD", IsActive = true };
             OtherSupplier = new Supplier { Id = Guid.NewGuid(), Code = "SD-F2", Name = "Granja SD", IsActive = true };
             var receipt = Doc(DocumentType.DFId, DocumentStatus.FinishedId, "SD-DF-1");
-            var line = new DocumentLine { Id = Guid.NewGuid(), DocumentId = receipt.Id, LineNumber = 1, ProductId = Eggs.Id, UOMId = unit.Id, MainUOMId = unit.Id, Quantity = 12, MainUOMQuantity = 12, UOMToMainNumerator = 1, UOMToMainDenominator = 1 };
-            var stock = new DocumentLineAllocation { Id = Guid.NewGuid(), DocumentId = receipt.Id, DocumentLineId = line.Id, ProductId = Eggs.Id, ProductPackagingId = Box.Id, UOMId = unit.Id, MainUOMId = unit.Id, UOMName = "Unidade", UOMAbbreviation = "un",
+            var line = new DocumentLine { Id = Guid.NewGuid(), DocumentId = receipt.Id, LineNumber = 1, ProductId = Eggs.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, Quantity = 12, MainUOMQuantity = 12, UOMToMainNumerator = 1, UOMToMainDenominator = 1 };
+            var stock = new DocumentLineAllocation { Id = Guid.NewGuid(), DocumentId = receipt.Id, DocumentLineId = line.Id, ProductId = Eggs.Id, ProductPackagingId = Box.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, UOMName = "Unidade", UOMAbbreviation = "un",
                 Quantity = 12, MainUOMQuantity = 12, UOMToMainNumerator = 1, UOMToMainDenominator = 1, DestinationLocationId = Store.Id };
-            var elsewhere = new DocumentLineAllocation { Id = Guid.NewGuid(), DocumentId = receipt.Id, DocumentLineId = line.Id, ProductId = Eggs.Id, ProductPackagingId = Box.Id, UOMId = unit.Id, MainUOMId = unit.Id, UOMName = "Unidade", UOMAbbreviation = "un",
+            var elsewhere = new DocumentLineAllocation { Id = Guid.NewGuid(), DocumentId = receipt.Id, DocumentLineId = line.Id, ProductId = Eggs.Id, ProductPackagingId = Box.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, UOMName = "Unidade", UOMAbbreviation = "un",
                 Quantity = 7, MainUOMQuantity = 7, UOMToMainNumerator = 1, UOMToMainDenominator = 1, DestinationLocationId = Other.Id };
             var grader = new EggGrader { Id = Guid.NewGuid(), Code = "SD-G1", Name = "Classificadora SD", EggGraderTypeId = EggGraderType.MobaId, PackingCenterLocationId = centre.Id, NumTracks = 1, NumEggGraderLanes = 1, TrackGroupLaneMappingStr = "1" };
-            var stopped = new ProductionRunStatus { Id = Guid.NewGuid(), Code = ProductionRunStatus.Stopped, Name = "Parada" };
-            server.Seed(centre, Site, Store, Other, Series, Handheld, PrintServer, new TerminalPrinter { Id = Guid.NewGuid(), TerminalId = PrintServer.Id, Name = "Zebra SD" }, unit, tracking, eggType, Eggs, noStock, Box, PackSpec, Customer, OtherCustomer, Address, Supplier, OtherSupplier, new SupplierProductType { Id = Guid.NewGuid(), SupplierId = Supplier.Id, ProductTypeId = eggType.Id }, receipt, line, stock, elsewhere,
+            ProductionRunStatus stopped;
+            using (var db = ServerFixture.NewContext(server.DatabasePath)) stopped = db.ProductionRunStatuses.Single(s => s.Code == ProductionRunStatus.Stopped);
+            server.Seed(centre, Site, Store, Other, Series, Handheld, PrintServer, new TerminalPrinter { Id = Guid.NewGuid(), TerminalId = PrintServer.Id, Name = "Zebra SD" }, Eggs, noStock, Box, PackSpec, Customer, OtherCustomer, Address, Supplier, OtherSupplier, new SupplierProductType { Id = Guid.NewGuid(), SupplierId = Supplier.Id, ProductTypeId = ProductType.GradedEggId }, receipt, line, stock, elsewhere,
                 Doc(DocumentType.ECId, DocumentStatus.ConfirmedId, "SD-EC-1", c: Customer, a: Address), Doc(DocumentType.ECId, DocumentStatus.OpenId, "SD-EC-2", c: Customer),
                 Doc(DocumentType.ECId, DocumentStatus.ConfirmedId, "SD-EC-3", c: OtherCustomer), butcher, Doc(DocumentType.ECId, DocumentStatus.FinishedId, "SD-EC-4", c: butcher),
                 Doc(DocumentType.RFId, DocumentStatus.ConfirmedId, "SD-RF-1", s: Supplier), Doc(DocumentType.RFId, DocumentStatus.OpenId, "SD-RF-2", s: Supplier),
                 Doc(DocumentType.RFId, DocumentStatus.ConfirmedId, "SD-RF-3", s: OtherSupplier),
-                grader, stopped, new ProductionRun { Id = Guid.NewGuid(), Date = DateTime.Today, EggGraderId = grader.Id, ProductionRunStatusId = stopped.Id, OriginLocationId = Store.Id, DestinationLocationId = Other.Id, PackingCenterLocationId = centre.Id },
+                grader, new ProductionRun { Id = Guid.NewGuid(), Date = DateTime.Today, EggGraderId = grader.Id, ProductionRunStatusId = stopped.Id, OriginLocationId = Store.Id, DestinationLocationId = Other.Id, PackingCenterLocationId = centre.Id },
                 new OfflineShipment { Id = Guid.NewGuid(), Barcode = "SD-OE-1", OfflineShipmentStatusCode = OfflineShipmentStatusCode.Open, Date = DateTime.Today, OriginLocationId = Store.Id, CustomerId = Customer.Id, DeliveryCustomerAddressId = Address.Id },
                 Doc(DocumentType.GTId, DocumentStatus.OpenId, "SD-GT-1"), Doc(DocumentType.GTId, DocumentStatus.InTransitId, "SD-GT-2"), Doc(DocumentType.GTId, DocumentStatus.FinishedId, "SD-GT-3"),
                 Doc(DocumentType.MSId, DocumentStatus.OpenId, "SD-MS-1"), Doc(DocumentType.EXId, DocumentStatus.OpenId, "SD-EX-1"), Doc(DocumentType.RMId, DocumentStatus.OpenId, "SD-RM-1"));
@@ -188,11 +185,11 @@ public class SearchDialogTests(ServerFixture server)
         await page.InvokeAsync(async () => await (dialog switch
         {
             "stock" => dialogs.ShowAsync<StockLevelSearchDialog>(null, new DialogParameters<StockLevelSearchDialog> { { x => x.InventoryFilter, new InventoryFilter { ProductIds = [Eggs.Id!.Value], LocationIds = [Store.Id!.Value] } } }),
-            "product" => dialogs.ShowAsync<ProductSearchDialog>(null, new DialogParameters<ProductSearchDialog> { { x => x.ProductFilter, new ProductFilter { ProductTypeIds = [EggType.Id!.Value] } }, { x => x.ShowHasStockFilter, true }, { x => x.StockLocation, Store } }),
+            "product" => dialogs.ShowAsync<ProductSearchDialog>(null, new DialogParameters<ProductSearchDialog> { { x => x.ProductFilter, new ProductFilter { ProductTypeIds = [ProductType.GradedEggId] } }, { x => x.ShowHasStockFilter, true }, { x => x.StockLocation, Store } }),
             "EC" => dialogs.ShowAsync<DocumentECSearchDialog>(null, new DialogParameters<DocumentECSearchDialog> { { x => x.Customer, Customer } }),
             "RF" => dialogs.ShowAsync<DocumentRFSearchDialog>(null, new DialogParameters()),
             "RM" => dialogs.ShowAsync<DocumentRMSearchDialog>(null, new DialogParameters<DocumentRMSearchDialog> { { x => x.Supplier, Supplier } }),
-            "supplier" => dialogs.ShowAsync<SupplierSearchDialog>(null, new DialogParameters<SupplierSearchDialog> { { x => x.SupplierFilter, new SupplierFilter { ProductTypeIds = [EggType.Id!.Value] } } }),
+            "supplier" => dialogs.ShowAsync<SupplierSearchDialog>(null, new DialogParameters<SupplierSearchDialog> { { x => x.SupplierFilter, new SupplierFilter { ProductTypeIds = [ProductType.GradedEggId] } } }),
             "packspec" => dialogs.ShowAsync<SelectPackSpecDialog>(null, new DialogParameters<SelectPackSpecDialog> { { x => x.PackSpecs, await app.Get<IPackSpecService>().GetAllAsync() } }),
             "packaging" => dialogs.ShowAsync<SelectProductPackagingDialog>(null, new DialogParameters<SelectProductPackagingDialog> { { x => x.ProductPackagings, product!.ProductPackagings! } }),
             "quality" => dialogs.ShowAsync<QualityControlDialog>(null, new DialogParameters<QualityControlDialog> { { x => x.DummyQualityControlModel, new DummyQualityControlModel() } }),

@@ -45,15 +45,12 @@ public class TerminalJobTests(ServerFixture server)
             var series = Series = new Series { Id = Guid.NewGuid(), Code = "HH", Name = "Série", IsActive = true };
             Handheld = new Terminal { Id = Guid.NewGuid(), Code = "PDA1", Name = "PDA Armazém", TerminalTypeId = HandheldTypeId, LocationId = centre.Id, SeriesId = series.Id, IsActive = true };
             Fixed = new Terminal { Id = Guid.NewGuid(), Code = "FIX1", Name = "Terminal Fixo", TerminalTypeId = FixedTypeId, LocationId = centre.Id, SeriesId = series.Id, IsActive = true };
-            var unit = new UOM { Id = Guid.NewGuid(), Name = "Unidade", Abbreviation = "un", Factor = 1, IsActive = true };
-            var productType = new ProductType { Id = Guid.NewGuid(), Code = "hh-egg", Name = "Ovo" };
-            var tracking = new StockTrackingType { Id = Guid.NewGuid(), Code = "hh-none", Name = "Sem lote" };
-            Eggs = new Product { Id = Guid.NewGuid(), Name = "Ovos classe L", Reference = "HH-E1", AltReference = "", Barcode = "5601234000017", GTIN = "", UOMId = unit.Id, DefaultPurchaseUOMId = unit.Id, ProductTypeId = productType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
+            Eggs = new Product { Id = Guid.NewGuid(), Name = "Ovos classe L", Reference = "HH-E1", AltReference = "", Barcode = "5601234000017", GTIN = "", UOMId = UOM.BaseUnitId, DefaultPurchaseUOMId = UOM.BaseUnitId, ProductTypeId = ProductType.GradedEggId, StockTrackingTypeId = StockTrackingType.NoneId, IsActive = true };
             PrintServer = new Terminal { Id = Guid.NewGuid(), Code = "PS1", Name = "Impressão", TerminalTypeId = new Guid("9AA0F7BE-B667-4340-A392-D1CA54C9A2F7"), IsActive = true };
             var rule = new TerminalDocumentTemplateRule { TerminalId = Handheld.Id, DocumentTypeId = GtTypeId, PrinterTerminalId = PrintServer.Id, Printer = "Zebra GT", Report = "guia-transporte", NumCopies = 2 };
             var customer = Customer = new Customer { Id = Guid.NewGuid(), Code = "HH-C1", Name = "Quinta do Vale", VatNumber = "501234567", IsActive = true };
             Address = new CustomerAddress { Id = Guid.NewGuid(), CustomerId = customer.Id, Name = "Sede", Address = "Rua do Ovo 1", City = "Leiria", PostalCode = "2400-001" };
-            server.Seed(customer, Address, centre, Origin, Destination, series, Handheld, Fixed, PrintServer, rule, unit, productType, tracking, Eggs);
+            server.Seed(customer, Address, centre, Origin, Destination, series, Handheld, Fixed, PrintServer, rule, Eggs);
             _seeded = server;
         }
     }

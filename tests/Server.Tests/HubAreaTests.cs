@@ -44,24 +44,21 @@ public class HubAreaTests(ServerFixture server)
     [Fact]
     public async Task DocumentThatMovesStockInShowsInStockLevelsWithItsLot()
     {
-        var unit = new UOM { Id = Guid.NewGuid(), Name = "Unidade", Abbreviation = "un", Factor = 1, IsActive = true };
         var locationType = new LocationType { Id = Guid.NewGuid(), Code = "stk-wh", Name = "Armazém", HasStock = true };
         var store = new Location { Id = Guid.NewGuid(), Code = "STK-A", Name = "A", TypeId = locationType.Id, IsActive = true };
-        var productType = new ProductType { Id = Guid.NewGuid(), Code = "stk-egg", Name = "Ovo" };
-        var tracking = new StockTrackingType { Id = Guid.NewGuid(), Code = "stk-lot", Name = "Lote" };
-        var product = new Product { Id = Guid.NewGuid(), Name = "Ovos", Reference = "STK-E1", AltReference = "", Barcode = "", GTIN = "", UOMId = unit.Id, ProductTypeId = productType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
+        var product = new Product { Id = Guid.NewGuid(), Name = "Ovos", Reference = "STK-E1", AltReference = "", Barcode = "", GTIN = "", UOMId = UOM.BaseUnitId, ProductTypeId = ProductType.PackagedEggId, StockTrackingTypeId = StockTrackingType.LotId, IsActive = true };
         var type = new DocumentType { Id = Guid.NewGuid(), Code = "SE", Description = "Entrada" };
         var series = new Series { Id = Guid.NewGuid(), Code = "SS", Name = "Série", IsActive = true };
         var received = new DocumentStatus { Id = Guid.NewGuid(), Code = "se_received", Description = "Recebido" };
-        server.Seed(unit, locationType, store, productType, tracking, product, type, series, received,
+        server.Seed(locationType, store, product, type, series, received,
             new DocumentTypeDocumentStatusMapping { DocumentTypeId = type.Id, DocumentStatusId = received.Id, IsInitial = true, AllowEdit = true, MovesStockIn = true });
         var (client, _) = await server.ConnectAsync();
         var lotId = await client.Hub.Lot_SaveAsync(new Lot { Code = "STK-L1", ProductId = product.Id, SeriesId = series.Id, LotTypeId = LotType.FinishedProductId, LayDate = new DateTime(2026, 3, 1) });
         Assert.Equal("STK-L1", (await client.Hub.Lot_FindByIdAsync(lotId))!.Code);
-        var line = new DocumentLine { LineNumber = 1, ProductId = product.Id, UOMId = unit.Id, MainUOMId = unit.Id, Quantity = 12, MainUOMQuantity = 12, UOMToMainNumerator = 1, UOMToMainDenominator = 1 };
+        var line = new DocumentLine { LineNumber = 1, ProductId = product.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, Quantity = 12, MainUOMQuantity = 12, UOMToMainNumerator = 1, UOMToMainDenominator = 1 };
         line.DocumentLineAllocations =
         [
-            new DocumentLineAllocation { ProductId = product.Id, UOMId = unit.Id, MainUOMId = unit.Id, Quantity = 12, MainUOMQuantity = 12, UOMToMainNumerator = 1, UOMToMainDenominator = 1, DestinationLocationId = store.Id, LotId = lotId, UOMName = "Unidade", UOMAbbreviation = "un" }
+            new DocumentLineAllocation { ProductId = product.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, Quantity = 12, MainUOMQuantity = 12, UOMToMainNumerator = 1, UOMToMainDenominator = 1, DestinationLocationId = store.Id, LotId = lotId, UOMName = "Unidade", UOMAbbreviation = "un" }
         ];
 
         await client.Hub.Document_SaveDocumentAsync(new Document { DocumentTypeId = type.Id, SeriesId = series.Id, Date = new DateTime(2026, 3, 2), DocumentLines = [line] });
@@ -95,21 +92,18 @@ public class HubAreaTests(ServerFixture server)
     [Fact]
     public async Task SavedOfflineShipmentIsFoundByIdAndBarcode()
     {
-        var unit = new UOM { Id = Guid.NewGuid(), Name = "Unidade", Abbreviation = "un", Factor = 1, IsActive = true };
         var locationType = new LocationType { Id = Guid.NewGuid(), Code = "os-wh", Name = "Armazém", HasStock = true };
         var origin = new Location { Id = Guid.NewGuid(), Code = "OS-A", Name = "A", TypeId = locationType.Id, IsActive = true };
-        var productType = new ProductType { Id = Guid.NewGuid(), Code = "os-egg", Name = "Ovo" };
-        var tracking = new StockTrackingType { Id = Guid.NewGuid(), Code = "os-lot", Name = "Lote" };
-        var product = new Product { Id = Guid.NewGuid(), Name = "Ovos", Reference = "OS-E1", AltReference = "", Barcode = "", GTIN = "", UOMId = unit.Id, ProductTypeId = productType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
+        var product = new Product { Id = Guid.NewGuid(), Name = "Ovos", Reference = "OS-E1", AltReference = "", Barcode = "", GTIN = "", UOMId = UOM.BaseUnitId, ProductTypeId = ProductType.PackagedEggId, StockTrackingTypeId = StockTrackingType.LotId, IsActive = true };
         var customer = new Customer { Id = Guid.NewGuid(), Code = "C-OS", Name = "Mercearia", VatNumber = "501234560", IsActive = true };
         var address = new CustomerAddress { Id = Guid.NewGuid(), CustomerId = customer.Id, Name = "Loja", Address = "Rua 1", City = "Leiria", PostalCode = "2400-000" };
-        server.Seed(unit, locationType, origin, productType, tracking, product, customer, address);
+        server.Seed(locationType, origin, product, customer, address);
         var (client, _) = await server.ConnectAsync();
 
         var id = await client.Hub.OfflineShipment_SaveAsync(new OfflineShipment
         {
             Date = new DateTime(2026, 3, 3), OriginLocationId = origin.Id, CustomerId = customer.Id, DeliveryCustomerAddressId = address.Id,
-            OfflineShipmentLines = [new OfflineShipmentLine { LineNumber = 1, ProductId = product.Id, UOMId = unit.Id, Quantity = 30, UOMToMainNumerator = 1, UOMToMainDenominator = 1 }],
+            OfflineShipmentLines = [new OfflineShipmentLine { LineNumber = 1, ProductId = product.Id, UOMId = UOM.BaseUnitId, Quantity = 30, UOMToMainNumerator = 1, UOMToMainDenominator = 1 }],
         });
 
         var shipment = await client.Hub.OfflineShipment_FindByIdAsync(id, ["OfflineShipmentLines"]);

@@ -1,4 +1,5 @@
 using Shared.Common.Entities;
+using Shared.Common.Validators;
 using Shared.Events;
 
 namespace Server.Tests;
@@ -34,22 +35,19 @@ public class HubTests(ServerFixture server)
     [Fact]
     public async Task SavedDocumentIsNumberedAndReadsBackWithItsLines()
     {
-        var unit = new UOM { Id = Guid.NewGuid(), Name = "Unidade", Abbreviation = "un", Factor = 1, IsActive = true };
         var locationType = new LocationType { Id = Guid.NewGuid(), Code = "doc-wh", Name = "Armazém", HasStock = true };
-        var productType = new ProductType { Id = Guid.NewGuid(), Code = "doc-egg", Name = "Ovo" };
-        var tracking = new StockTrackingType { Id = Guid.NewGuid(), Code = "doc-lot", Name = "Lote" };
         var origin = new Location { Id = Guid.NewGuid(), Code = "DOC-A", Name = "A", TypeId = locationType.Id, IsActive = true };
         var destination = new Location { Id = Guid.NewGuid(), Code = "DOC-B", Name = "B", TypeId = locationType.Id, IsActive = true };
-        var product = new Product { Id = Guid.NewGuid(), Name = "Ovos", Reference = "DOC-E1", AltReference = "", Barcode = "", GTIN = "", UOMId = unit.Id, ProductTypeId = productType.Id, StockTrackingTypeId = tracking.Id, IsActive = true };
+        var product = new Product { Id = Guid.NewGuid(), Name = "Ovos", Reference = "DOC-E1", AltReference = "", Barcode = "", GTIN = "", UOMId = UOM.BaseUnitId, ProductTypeId = ProductType.PackagedEggId, StockTrackingTypeId = StockTrackingType.LotId, IsActive = true };
         var type = new DocumentType { Id = Guid.NewGuid(), Code = "DT", Description = "Transferência" };
         var series = new Series { Id = Guid.NewGuid(), Code = "DS", Name = "Série", IsActive = true };
         var draft = new DocumentStatus { Id = Guid.NewGuid(), Code = "dt_draft", Description = "Rascunho" };
-        server.Seed(unit, locationType, productType, tracking, origin, destination, product, type, series, draft,
+        server.Seed(locationType, origin, destination, product, type, series, draft,
             new DocumentTypeDocumentStatusMapping { DocumentTypeId = type.Id, DocumentStatusId = draft.Id, IsInitial = true, AllowEdit = true });
-        var line = new DocumentLine { LineNumber = 1, ProductId = product.Id, UOMId = unit.Id, MainUOMId = unit.Id, Quantity = 5, MainUOMQuantity = 5, UOMToMainNumerator = 1, UOMToMainDenominator = 1 };
+        var line = new DocumentLine { LineNumber = 1, ProductId = product.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, Quantity = 5, MainUOMQuantity = 5, UOMToMainNumerator = 1, UOMToMainDenominator = 1 };
         line.DocumentLineAllocations =
         [
-            new DocumentLineAllocation { ProductId = product.Id, UOMId = unit.Id, MainUOMId = unit.Id, Quantity = 5, MainUOMQuantity = 5, UOMToMainNumerator = 1, UOMToMainDenominator = 1, OriginLocationId = origin.Id, DestinationLocationId = destination.Id, UOMName = "Unidade", UOMAbbreviation = "un" }
+            new DocumentLineAllocation { ProductId = product.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, Quantity = 5, MainUOMQuantity = 5, UOMToMainNumerator = 1, UOMToMainDenominator = 1, OriginLocationId = origin.Id, DestinationLocationId = destination.Id, UOMName = "Unidade", UOMAbbreviation = "un" }
         ];
         var (client, _) = await server.ConnectAsync();
 
@@ -60,6 +58,64 @@ public class HubTests(ServerFixture server)
         var savedLine = Assert.Single(document.DocumentLines!);
         Assert.Equal((product.Id, 5m), (savedLine.ProductId, savedLine.Quantity));
         Assert.Equal(savedLine.Id, Assert.Single(document.DocumentLineAllocations!).DocumentLineId);
+        await client.DisconnectAsync();
+    }
+
+    [Fact]
+    public async Task TerminalTemplatePicksSeededScreensAndReadsThemBackInOrder()
+    {
+        var (client, _) = await server.ConnectAsync();
+        var screens = await client.Hub.TerminalScreen_GetAllAsync();
+
+        var id = await client.Hub.TerminalTemplate_AddAsync(new TerminalTemplate
+        {
+            Name = "Pavilhão",
+            TerminalTemplateScreens =
+            [
+                new TerminalTemplateScreen { TerminalScreen = screens.Single(s => s.Code == TerminalScreen.EggEntryCode), SortOrder = 0 },
+                new TerminalTemplateScreen { TerminalScreen = screens.Single(s => s.Code == TerminalScreen.EggTransportCode), SortOrder = 1 },
+            ],
+        });
+
+        var template = await client.Hub.TerminalTemplate_FindByIdAsync(id, ["TerminalTemplateScreens", "TerminalTemplateScreens.TerminalScreen"]);
+        Assert.Equal([TerminalScreen.EggEntryId, TerminalScreen.EggTransportId], template!.TerminalTemplateScreens!.OrderBy(s => s.SortOrder).Select(s => s.TerminalScreen.Id!.Value));
+        Assert.Equal("Entrada de Ovos", template.TerminalTemplateScreens!.Single(s => s.SortOrder == 0).TerminalScreen.Name);
+        await client.DisconnectAsync();
+    }
+
+    [Fact]
+    public async Task RawEggProductPassesTheProductCheckAndIsSavedWithTheSeededLookups()
+    {
+        var (client, _) = await server.ConnectAsync();
+        var hub = client.Hub;
+        var product = new Product
+        {
+            Name = "Ovos crus", Reference = "SEED-RAW", AltReference = "", Barcode = "", GTIN = "", ExpirationDays = 28, IsActive = true,
+            ProductType = (await hub.ProductType_GetAllAsync(["LotType"])).Single(t => t.Code == ProductType.RawEggCode),
+            UOM = (await hub.UOM_GetAllAsync()).Single(u => u.IsSystemBaseUnit),
+            StockTrackingType = (await hub.StockTrackingType_GetAllAsync()).Single(t => t.Code == StockTrackingType.LotCode),
+            EggGrade = (await hub.EggGrade_GetAllAsync()).Single(g => g.Code == EggGrade.A),
+            EggProductionSystem = (await hub.EggProductionSystem_GetAllAsync()).Single(s => s.Code == EggProductionSystem.BarnCode),
+        };
+        Assert.True(new ProductValidator().Validate(product).IsValid);
+
+        var saved = await hub.Product_FindByIdAsync(await hub.Product_AddAsync(product));
+
+        Assert.Equal((ProductType.RawEggId, UOM.BaseUnitId, StockTrackingType.LotId, EggGrade.AId, EggProductionSystem.BarnId),
+            (saved!.ProductTypeId, saved.UOMId, saved.StockTrackingTypeId, saved.EggGradeId, saved.EggProductionSystemId));
+        await client.DisconnectAsync();
+    }
+
+    [Fact]
+    public async Task NewSupplierGetsPortugalAsItsCountry()
+    {
+        var (client, _) = await server.ConnectAsync();
+        var portugal = (await client.Hub.Country_GetAllAsync()).First(c => c.Iso2 == "PT");
+
+        var id = await client.Hub.Supplier_SaveAsync(new Supplier { Code = "F-PT", Name = "Granja do Lis", VatNumber = "509111222", IsActive = true, Country = portugal });
+
+        var supplier = await client.Hub.Supplier_FindByIdAsync(id, ["Country"]);
+        Assert.Equal(("Portugal", "PRT"), (supplier!.Country!.Name, supplier.Country.Iso3));
         await client.DisconnectAsync();
     }
 

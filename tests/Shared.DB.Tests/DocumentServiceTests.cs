@@ -19,22 +19,19 @@ public class DocumentServiceTests : IDisposable
     private readonly DocumentStatus _finished = new() { Code = "t_finished", Description = "Finished" };
     private readonly Location _origin;
     private readonly Location _destination;
-    private readonly UOM _unit = new() { Name = "Unit", Abbreviation = "un", Factor = 1, IsActive = true };
     private readonly Product _product;
 
     public DocumentServiceTests()
     {
         var locationType = new LocationType { Code = "wh", Name = "Warehouse", HasStock = true };
-        var productType = new ProductType { Code = "egg", Name = "Egg" };
-        var tracking = new StockTrackingType { Code = "lot", Name = "Lot" };
         _origin = new Location { Code = "A", Name = "A", TypeId = locationType.Id = Guid.NewGuid(), IsActive = true };
         _destination = new Location { Code = "B", Name = "B", TypeId = locationType.Id, IsActive = true };
-        _product = new Product { Name = "Eggs", Reference = "E1", AltReference = "", Barcode = "", GTIN = "", UOMId = _unit.Id = Guid.NewGuid(), ProductTypeId = productType.Id = Guid.NewGuid(), StockTrackingTypeId = tracking.Id = Guid.NewGuid(), IsActive = true };
+        _product = new Product { Name = "Eggs", Reference = "E1", AltReference = "", Barcode = "", GTIN = "", UOMId = UOM.BaseUnitId, ProductTypeId = ProductType.PackagedEggId, StockTrackingTypeId = StockTrackingType.LotId, IsActive = true };
         _type.Id = Guid.NewGuid();
         _draft.Id = Guid.NewGuid();
         _finished.Id = Guid.NewGuid();
 
-        _db.Seed(locationType, productType, tracking, _unit, _type, _series, _draft, _finished, _origin, _destination, _product,
+        _db.Seed(locationType, _type, _series, _draft, _finished, _origin, _destination, _product,
             new DocumentTypeDocumentStatusMapping { DocumentTypeId = _type.Id, DocumentStatusId = _draft.Id, IsInitial = true, AllowEdit = true },
             new DocumentTypeDocumentStatusMapping { DocumentTypeId = _type.Id, DocumentStatusId = _finished.Id, IsFinal = true, MovesStockOut = true, MovesStockIn = true, SortOrder = 1 });
     }
@@ -53,10 +50,10 @@ public class DocumentServiceTests : IDisposable
 
     private Document NewTransfer(decimal quantity, DateTime? date = null)
     {
-        var line = new DocumentLine { LineNumber = 1, ProductId = _product.Id, UOMId = _unit.Id, MainUOMId = _unit.Id, Quantity = quantity, MainUOMQuantity = quantity, UOMToMainNumerator = 1, UOMToMainDenominator = 1 };
+        var line = new DocumentLine { LineNumber = 1, ProductId = _product.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, Quantity = quantity, MainUOMQuantity = quantity, UOMToMainNumerator = 1, UOMToMainDenominator = 1 };
         line.DocumentLineAllocations =
         [
-            new DocumentLineAllocation { ProductId = _product.Id, UOMId = _unit.Id, MainUOMId = _unit.Id, Quantity = quantity, MainUOMQuantity = quantity, UOMToMainNumerator = 1, UOMToMainDenominator = 1, OriginLocationId = _origin.Id, DestinationLocationId = _destination.Id, UOMName = "Unit", UOMAbbreviation = "un" }
+            new DocumentLineAllocation { ProductId = _product.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, Quantity = quantity, MainUOMQuantity = quantity, UOMToMainNumerator = 1, UOMToMainDenominator = 1, OriginLocationId = _origin.Id, DestinationLocationId = _destination.Id, UOMName = "Unit", UOMAbbreviation = "un" }
         ];
         return new Document { DocumentTypeId = _type.Id, SeriesId = _series.Id, Date = date ?? new DateTime(2026, 3, 1), DocumentLines = [line] };
     }

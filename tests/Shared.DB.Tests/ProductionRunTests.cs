@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using Shared.Common.Entities;
 using Shared.Common.Enums;
 using Shared.Data.DbContexts;
@@ -12,8 +13,8 @@ public class ProductionRunTests : IDisposable
     private readonly TestDatabase _db = new();
     private readonly Location _packingCentre;
     private readonly EggGrader _eggGrader;
-    private readonly ProductionRunStatus _inProgress = new() { Code = ProductionRunStatus.InProgress, Name = "In progress" };
-    private readonly ProductionRunStatus _finished = new() { Code = ProductionRunStatus.Finished, Name = "Finished" };
+    private readonly ProductionRunStatus _inProgress;
+    private readonly ProductionRunStatus _finished;
 
     public ProductionRunTests()
     {
@@ -21,7 +22,10 @@ public class ProductionRunTests : IDisposable
         var eggGraderType = new EggGraderType { Id = Guid.NewGuid(), Code = "t-grader", Name = "Grader" };
         _packingCentre = new Location { Id = Guid.NewGuid(), Code = "PC", Name = "PC", TypeId = locationType.Id, IsActive = true };
         _eggGrader = new EggGrader { Id = Guid.NewGuid(), Code = "G1", Name = "G1", EggGraderTypeId = eggGraderType.Id, PackingCenterLocationId = _packingCentre.Id };
-        _db.Seed(locationType, eggGraderType, _packingCentre, _eggGrader, _inProgress, _finished);
+        _db.Seed(locationType, eggGraderType, _packingCentre, _eggGrader);
+        using var context = _db.NewContext();
+        _inProgress = context.ProductionRunStatuses.Single(s => s.Code == ProductionRunStatus.InProgress);
+        _finished = context.ProductionRunStatuses.Single(s => s.Code == ProductionRunStatus.Finished);
     }
 
     public void Dispose() => _db.Dispose();
@@ -91,11 +95,11 @@ public class ProductionRunTests : IDisposable
     [Fact]
     public async Task AddSupplyStoresASupplyCarryingItsOriginNavigations()
     {
-        var system = new EggProductionSystem { Id = Guid.NewGuid(), Code = 9, Name = "Solo" };
-        var site = new EggProducerSite { Id = Guid.NewGuid(), Code = "2PT0001", AltCode = "", EggProductionSystemId = system.Id, IsActive = true };
-        var waiting = new ProductionRunSupplyStatus { Id = Guid.NewGuid(), Code = ProductionRunSupplyStatus.Waiting, Name = "Waiting", Color = "" };
-        _db.Seed(system, site, waiting);
+        var site = new EggProducerSite { Id = Guid.NewGuid(), Code = "2PT0001", AltCode = "", EggProductionSystemId = EggProductionSystem.BarnId, IsActive = true };
+        _db.Seed(site);
         using var context = _db.NewContext();
+        var system = context.EggProductionSystems.AsNoTracking().Single(s => s.Id == EggProductionSystem.BarnId);
+        var waiting = context.ProductionRunSupplyStatuses.AsNoTracking().Single(s => s.Code == ProductionRunSupplyStatus.Waiting);
         var service = NewService(context);
         var runId = await service.SaveAsync(NewRun());
 

@@ -1,3 +1,4 @@
+using System.Reflection;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging.Abstractions;
@@ -80,7 +81,37 @@ public sealed class EfCoreMigrationServiceTests : IDisposable
         var offlineStatuses = context.Set<OfflineShipmentStatus>().ToList();
         Assert.Equal(Enum.GetValues<OfflineShipmentStatusCode>().Order(), offlineStatuses.Select(s => s.Code).Order());
         Assert.Equal(OfflineShipmentStatusCode.Open, Assert.Single(offlineStatuses, s => s.IsInitial).Code);
+
+        // Every id these entities declare has its row, with the code declared beside it, and no other row.
+        Assert.Equal(Declared<ProductType>(), Rows(context.ProductTypes.ToList(), t => t.Code));
+        Assert.Equal(Declared<StockTrackingType>(), Rows(context.StockTrackingTypes.ToList(), t => t.Code));
+        Assert.Equal(Declared<EggGrade>(), Rows(context.EggGrades.ToList(), g => g.Code));
+        Assert.Equal(Declared<EggDefect>(), Rows(context.EggDefects.ToList(), d => d.Code));
+        Assert.Equal(Declared<EggProductionSystem>(), Rows(context.EggProductionSystems.ToList(), s => s.Code));
+        Assert.Equal(Declared<ProductionState>(), Rows(context.ProductionStates.ToList(), s => s.Code));
+        Assert.Equal(Declared<TerminalScreen>(), Rows(context.TerminalScreens.ToList(), s => s.Code));
+        Assert.True(context.UOM.Single(u => u.Id == UOM.BaseUnitId).IsSystemBaseUnit);
+        Assert.Equal(new[] { ProductionRunStatus.Draft, ProductionRunStatus.Finished, ProductionRunStatus.InProgress, ProductionRunStatus.Open, ProductionRunStatus.Ready, ProductionRunStatus.Stopped }.Order(),
+            context.ProductionRunStatuses.Select(s => s.Code).ToList().Order());
+        Assert.Equal([ProductionRunSupplyStatus.Active, ProductionRunSupplyStatus.Waiting], context.ProductionRunSupplyStatuses.Select(s => s.Code).ToList().Order());
+
+        // ISO 3166-1, Portugal among them.
+        var countries = context.Countries.ToList();
+        Assert.Equal(249, countries.Select(c => c.Iso2).Distinct().Count());
+        Assert.Equal(("Portugal", "PRT", "620"), countries.Where(c => c.Iso2 == "PT").Select(c => (c.Name, c.Iso3, c.IsoNum)).Single());
     }
+
+    /// <summary>
+    /// The fixed ids T declares (static Guid fields named ...Id), each with its code (...Code, or the
+    /// field named like the id without "Id", as EggGrade.A).
+    /// </summary>
+    private static List<string> Declared<T>() =>
+        typeof(T).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(Guid) && f.Name.EndsWith("Id"))
+            .Select(f => $"{f.GetValue(null)} {(typeof(T).GetField(f.Name[..^2] + "Code") ?? typeof(T).GetField(f.Name[..^2]))!.GetValue(null)}")
+            .Order().ToList();
+
+    private static List<string> Rows<T>(List<T> rows, Func<T, object> code) where T : BaseDbEntity =>
+        rows.Select(r => $"{r.Id} {code(r)}").Order().ToList();
 
     [Fact]
     public void Migrated_schema_matches_the_schema_the_model_creates()
@@ -107,10 +138,10 @@ public sealed class EfCoreMigrationServiceTests : IDisposable
         service.ApplyPendingMigrations();
         var all = context.Database.GetMigrations().ToList();
 
-        service.RollbackSteps(5);
+        service.RollbackSteps(6);
 
-        Assert.Equal(all.SkipLast(5), context.Database.GetAppliedMigrations());
-        Assert.Equal(all.TakeLast(5), context.Database.GetPendingMigrations());
+        Assert.Equal(all.SkipLast(6), context.Database.GetAppliedMigrations());
+        Assert.Equal(all.TakeLast(6), context.Database.GetPendingMigrations());
         // SQLite rebuilt the tables without the columns those migrations added.
         Assert.DoesNotContain("Terminals.FreedotFolder", Columns(context));
         Assert.DoesNotContain("BOMs.JalmeRelUseAltPackingCenterCode", Columns(context));

@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Shared.Common.Entities;
+using Data.Entities.Enums;
 using Shared.Common.Enums;
 using static Shared.Data.Seeds.RecordContract.SeedRecord;
 
@@ -11,7 +12,9 @@ namespace Data.Context.Seeds;
 /// database: the initial migration adds all but the Sanovo grader type, which
 /// InsertSanovoEggGraderType adds. A row added here later needs a migration of its own; the
 /// location and lot types, the virtual locations, the pallet type and the status mappings came
-/// with SeedSystemReferenceRows, the offline shipment statuses with CreateOfflineShipmentStatuses.
+/// with SeedSystemReferenceRows, the offline shipment statuses with CreateOfflineShipmentStatuses,
+/// the product, stock tracking, egg and production lookups, the base unit, the terminal screens
+/// and the countries with SeedReferenceLookupRows.
 /// </summary>
 public static class ReferenceDataSeeds
 {
@@ -27,6 +30,17 @@ public static class ReferenceDataSeeds
         modelBuilder.Entity<HandlingUnitType>().HasData(HandlingUnitTypes);
         modelBuilder.Entity<DocumentTypeDocumentStatusMapping>().HasData(DocumentTypeDocumentStatusMappings);
         modelBuilder.Entity<OfflineShipmentStatus>().HasData(OfflineShipmentStatuses);
+        modelBuilder.Entity<ProductType>().HasData(ProductTypes);
+        modelBuilder.Entity<StockTrackingType>().HasData(StockTrackingTypes);
+        modelBuilder.Entity<UOM>().HasData(BaseUnit);
+        modelBuilder.Entity<EggGrade>().HasData(EggGrades);
+        modelBuilder.Entity<EggDefect>().HasData(EggDefects);
+        modelBuilder.Entity<EggProductionSystem>().HasData(EggProductionSystems);
+        modelBuilder.Entity<ProductionState>().HasData(ProductionStates);
+        modelBuilder.Entity<TerminalScreen>().HasData(TerminalScreens);
+        modelBuilder.Entity<ProductionRunStatus>().HasData(ProductionRunStatuses);
+        modelBuilder.Entity<ProductionRunSupplyStatus>().HasData(ProductionRunSupplyStatuses);
+        modelBuilder.Entity<Country>().HasData(Countries);
     }
 
     /// <summary>
@@ -174,6 +188,378 @@ public static class ReferenceDataSeeds
         OfflineStatus(OfflineShipmentStatusCode.Completed, "Concluída", "#6C757D"),
     ];
 
+    /// <summary>
+    /// Products made in production get finished product lots, byproducts industry egg lots; packing
+    /// material and consumables take a custom lot type, so the product chooses its stock tracking
+    /// (ProductDetailVM). Raw eggs, packing material and consumables are inputs to other products.
+    /// </summary>
+    public static ProductType[] ProductTypes =>
+    [
+        Fixed(new ProductType { Id = ProductType.RawEggId, Code = ProductType.RawEggCode, Name = "Ovo Cru", LotTypeId = LotType.RawEggId, IsComponent = true }),
+        Fixed(new ProductType { Id = ProductType.GradedEggId, Code = ProductType.GradedEggCode, Name = "Ovo Classificado", LotTypeId = LotType.FinishedProductId }),
+        Fixed(new ProductType { Id = ProductType.PackagedEggId, Code = ProductType.PackagedEggCode, Name = "Ovo Embalado", LotTypeId = LotType.FinishedProductId }),
+        Fixed(new ProductType { Id = ProductType.PackingMaterialId, Code = ProductType.PackingMaterialCode, Name = "Material de Embalagem", LotTypeId = LotType.CustomId, IsComponent = true }),
+        Fixed(new ProductType { Id = ProductType.ByproductId, Code = ProductType.ByproductCode, Name = "Subproduto", LotTypeId = LotType.IndustryEggId }),
+        Fixed(new ProductType { Id = ProductType.ConsumableId, Code = ProductType.ConsumableCode, Name = "Consumível", LotTypeId = LotType.CustomId, IsComponent = true }),
+    ];
+
+    public static StockTrackingType[] StockTrackingTypes =>
+    [
+        Fixed(new StockTrackingType { Id = StockTrackingType.NoneId, Code = StockTrackingType.NoneCode, Name = "Sem Controlo" }),
+        Fixed(new StockTrackingType { Id = StockTrackingType.QuantityId, Code = StockTrackingType.QuantityCode, Name = "Quantidade" }),
+        Fixed(new StockTrackingType { Id = StockTrackingType.LotId, Code = StockTrackingType.LotCode, Name = "Lote" }),
+    ];
+
+    /// <summary>
+    /// The unit counted in (DBUOMService takes the system base unit); a general unit, so product
+    /// units can be based on it (ProductUomDetailVM).
+    /// </summary>
+    public static UOM BaseUnit => Fixed(new UOM
+    {
+        Id = UOM.BaseUnitId,
+        Name = "Unidade",
+        Abbreviation = "un",
+        UomType = UomType.General,
+        Factor = 1,
+        IsReferenceUnit = true,
+        IsActive = true,
+        IsSystemBaseUnit = true,
+    });
+
+    public static EggGrade[] EggGrades =>
+    [
+        Fixed(new EggGrade { Id = EggGrade.AId, Code = EggGrade.A, Name = "Categoria A", Description = string.Empty }),
+        Fixed(new EggGrade { Id = EggGrade.BId, Code = EggGrade.B, Name = "Categoria B", Description = string.Empty }),
+    ];
+
+    /// <summary>
+    /// Named as the byproduct screens count them (Sujos, Partidos).
+    /// </summary>
+    public static EggDefect[] EggDefects =>
+    [
+        Fixed(new EggDefect { Id = EggDefect.DirtyId, Code = EggDefect.DirtyCode, Name = "Sujo" }),
+        Fixed(new EggDefect { Id = EggDefect.CrackedId, Code = EggDefect.CrackedCode, Name = "Partido" }),
+    ];
+
+    public static EggProductionSystem[] EggProductionSystems =>
+    [
+        Fixed(new EggProductionSystem { Id = EggProductionSystem.OrganicId, Code = EggProductionSystem.OrganicCode, Name = "Biológico", Description = string.Empty }),
+        Fixed(new EggProductionSystem { Id = EggProductionSystem.FreeRangeId, Code = EggProductionSystem.FreeRangeCode, Name = "Ar Livre", Description = string.Empty }),
+        Fixed(new EggProductionSystem { Id = EggProductionSystem.BarnId, Code = EggProductionSystem.BarnCode, Name = "Solo", Description = string.Empty }),
+        Fixed(new EggProductionSystem { Id = EggProductionSystem.CagedId, Code = EggProductionSystem.CagedCode, Name = "Gaiola", Description = string.Empty }),
+    ];
+
+    public static ProductionState[] ProductionStates =>
+    [
+        Fixed(new ProductionState { Id = ProductionState.ConfirmedId, Code = ProductionState.ConfirmedCode, Name = "Confirmado", Color = "#17A2B8" }),
+        Fixed(new ProductionState { Id = ProductionState.DraftId, Code = ProductionState.DraftCode, Name = "Rascunho", Color = "#A0AEC0" }),
+        Fixed(new ProductionState { Id = ProductionState.FinishedId, Code = ProductionState.FinishedCode, Name = "Terminado", Color = "#4CAF50" }),
+        Fixed(new ProductionState { Id = ProductionState.InProgressId, Code = ProductionState.InProgressCode, Name = "Em Curso", Color = "#28A745" }),
+        Fixed(new ProductionState { Id = ProductionState.PendingId, Code = ProductionState.PendingCode, Name = "Pendente", Color = "#6F42C1" }),
+        Fixed(new ProductionState { Id = ProductionState.PausedId, Code = ProductionState.PausedCode, Name = "Em Pausa", Color = "#F59E0B" }),
+        Fixed(new ProductionState { Id = ProductionState.ReadyId, Code = ProductionState.ReadyCode, Name = "Pronto", Color = "#007BFF" }),
+        Fixed(new ProductionState { Id = ProductionState.StoppedId, Code = ProductionState.StoppedCode, Name = "Parado", Color = "#6C757D" }),
+    ];
+
+    /// <summary>
+    /// Named after the titles of the screens and of the dialogs they open.
+    /// </summary>
+    public static TerminalScreen[] TerminalScreens =>
+    [
+        Screen(TerminalScreen.EggEntryId, TerminalScreen.EggEntryCode, "Entrada de Ovos"),
+        Screen(TerminalScreen.EggsReceiptId, TerminalScreen.EggsReceiptCode, "Receção de Ovos"),
+        Screen(TerminalScreen.EggTransportId, TerminalScreen.EggTransportCode, "Transporte de Ovos"),
+        Screen(TerminalScreen.InternalMovementId, TerminalScreen.InternalMovementCode, "Movimento Interno"),
+        Screen(TerminalScreen.PackingMaterialTransportId, TerminalScreen.PackingMaterialTransportCode, "Transporte de Material de Embalagem"),
+        Screen(TerminalScreen.ProductionId, TerminalScreen.ProductionCode, "Produção"),
+        Screen(TerminalScreen.ProductionByproductsId, TerminalScreen.ProductionByproductsCode, "Subprodutos"),
+        Screen(TerminalScreen.ProductionConfirmationId, TerminalScreen.ProductionConfirmationCode, "Confirmação de Produção"),
+        Screen(TerminalScreen.ProductionReplenishmentsId, TerminalScreen.ProductionReplenishmentsCode, "Abastecimentos"),
+        Screen(TerminalScreen.ShippingId, TerminalScreen.ShippingCode, "Expedição"),
+        Screen(TerminalScreen.SupplierReceiptId, TerminalScreen.SupplierReceiptCode, "Receção de Mercadoria"),
+        Screen(TerminalScreen.TransportReceiptId, TerminalScreen.TransportReceiptCode, "Receção de Transporte"),
+    ];
+
+    /// <summary>
+    /// The run statuses DBProductionRunRepository names (unfinished or finished); new runs start as
+    /// drafts (ProductionRunViewModel). The id ends in the row's place.
+    /// </summary>
+    public static ProductionRunStatus[] ProductionRunStatuses =>
+    [
+        RunStatus(1, ProductionRunStatus.Draft, "Rascunho"),
+        RunStatus(2, ProductionRunStatus.Open, "Aberto"),
+        RunStatus(3, ProductionRunStatus.InProgress, "Em Curso"),
+        RunStatus(4, ProductionRunStatus.Ready, "Pronto"),
+        RunStatus(5, ProductionRunStatus.Stopped, "Parado"),
+        RunStatus(6, ProductionRunStatus.Finished, "Terminado"),
+    ];
+
+    /// <summary>
+    /// A supply waits until it is activated; the id ends in the row's place.
+    /// </summary>
+    public static ProductionRunSupplyStatus[] ProductionRunSupplyStatuses =>
+    [
+        Fixed(new ProductionRunSupplyStatus { Id = new Guid("4E8B2C71-9D3A-4F06-B5E3-000000000001"), Code = ProductionRunSupplyStatus.Active, Name = "Ativo", Color = "#28A745" }),
+        Fixed(new ProductionRunSupplyStatus { Id = new Guid("4E8B2C71-9D3A-4F06-B5E3-000000000002"), Code = ProductionRunSupplyStatus.Waiting, Name = "Em Espera", Color = "#A0AEC0" }),
+    ];
+
+    /// <summary>
+    /// ISO 3166-1, with the Portuguese short names the screens list; the id ends in the numeric
+    /// code. The screens default to Portugal by its Iso2 (LocationDetailVM, SupplierDetailVM).
+    /// </summary>
+    public static Country[] Countries =>
+    [
+        CountryRow("Andorra", "AD", "AND", "020"),
+        CountryRow("Emirados Árabes Unidos", "AE", "ARE", "784"),
+        CountryRow("Afeganistão", "AF", "AFG", "004"),
+        CountryRow("Antígua e Barbuda", "AG", "ATG", "028"),
+        CountryRow("Anguilla", "AI", "AIA", "660"),
+        CountryRow("Albânia", "AL", "ALB", "008"),
+        CountryRow("Arménia", "AM", "ARM", "051"),
+        CountryRow("Angola", "AO", "AGO", "024"),
+        CountryRow("Antártida", "AQ", "ATA", "010"),
+        CountryRow("Argentina", "AR", "ARG", "032"),
+        CountryRow("Samoa Americana", "AS", "ASM", "016"),
+        CountryRow("Áustria", "AT", "AUT", "040"),
+        CountryRow("Austrália", "AU", "AUS", "036"),
+        CountryRow("Aruba", "AW", "ABW", "533"),
+        CountryRow("Ilhas Alanda", "AX", "ALA", "248"),
+        CountryRow("Azerbaijão", "AZ", "AZE", "031"),
+        CountryRow("Bósnia e Herzegovina", "BA", "BIH", "070"),
+        CountryRow("Barbados", "BB", "BRB", "052"),
+        CountryRow("Bangladeche", "BD", "BGD", "050"),
+        CountryRow("Bélgica", "BE", "BEL", "056"),
+        CountryRow("Burkina Faso", "BF", "BFA", "854"),
+        CountryRow("Bulgária", "BG", "BGR", "100"),
+        CountryRow("Barém", "BH", "BHR", "048"),
+        CountryRow("Burundi", "BI", "BDI", "108"),
+        CountryRow("Benim", "BJ", "BEN", "204"),
+        CountryRow("Saint Barthélemy", "BL", "BLM", "652"),
+        CountryRow("Bermudas", "BM", "BMU", "060"),
+        CountryRow("Brunei", "BN", "BRN", "096"),
+        CountryRow("Bolívia", "BO", "BOL", "068"),
+        CountryRow("Bonaire, Santo Eustáquio e Saba", "BQ", "BES", "535"),
+        CountryRow("Brasil", "BR", "BRA", "076"),
+        CountryRow("Bahamas", "BS", "BHS", "044"),
+        CountryRow("Butão", "BT", "BTN", "064"),
+        CountryRow("Ilha Bouvet", "BV", "BVT", "074"),
+        CountryRow("Botsuana", "BW", "BWA", "072"),
+        CountryRow("Bielorússia", "BY", "BLR", "112"),
+        CountryRow("Belize", "BZ", "BLZ", "084"),
+        CountryRow("Canadá", "CA", "CAN", "124"),
+        CountryRow("Ilhas Cocos", "CC", "CCK", "166"),
+        CountryRow("Congo, República Democrática do", "CD", "COD", "180"),
+        CountryRow("República Centro-Africana", "CF", "CAF", "140"),
+        CountryRow("Congo", "CG", "COG", "178"),
+        CountryRow("Suíça", "CH", "CHE", "756"),
+        CountryRow("Costa do Marfim", "CI", "CIV", "384"),
+        CountryRow("Ilhas Cook", "CK", "COK", "184"),
+        CountryRow("Chile", "CL", "CHL", "152"),
+        CountryRow("Camarões", "CM", "CMR", "120"),
+        CountryRow("China", "CN", "CHN", "156"),
+        CountryRow("Colômbia", "CO", "COL", "170"),
+        CountryRow("Costa Rica", "CR", "CRI", "188"),
+        CountryRow("Cuba", "CU", "CUB", "192"),
+        CountryRow("Cabo Verde", "CV", "CPV", "132"),
+        CountryRow("Curação", "CW", "CUW", "531"),
+        CountryRow("Ilha Natal", "CX", "CXR", "162"),
+        CountryRow("Chipre", "CY", "CYP", "196"),
+        CountryRow("Chéquia", "CZ", "CZE", "203"),
+        CountryRow("Alemanha", "DE", "DEU", "276"),
+        CountryRow("Djibouti", "DJ", "DJI", "262"),
+        CountryRow("Dinamarca", "DK", "DNK", "208"),
+        CountryRow("Dominica", "DM", "DMA", "212"),
+        CountryRow("República Dominicana", "DO", "DOM", "214"),
+        CountryRow("Argélia", "DZ", "DZA", "012"),
+        CountryRow("Equador", "EC", "ECU", "218"),
+        CountryRow("Estónia", "EE", "EST", "233"),
+        CountryRow("Egito", "EG", "EGY", "818"),
+        CountryRow("Saara Ocidental", "EH", "ESH", "732"),
+        CountryRow("Eritreia", "ER", "ERI", "232"),
+        CountryRow("Espanha", "ES", "ESP", "724"),
+        CountryRow("Etiópia", "ET", "ETH", "231"),
+        CountryRow("Finlândia", "FI", "FIN", "246"),
+        CountryRow("Fiji", "FJ", "FJI", "242"),
+        CountryRow("Ilhas Falkland (Malvinas)", "FK", "FLK", "238"),
+        CountryRow("Micronésia, Estados Federados da", "FM", "FSM", "583"),
+        CountryRow("Ilhas Faroé", "FO", "FRO", "234"),
+        CountryRow("França", "FR", "FRA", "250"),
+        CountryRow("Gabão", "GA", "GAB", "266"),
+        CountryRow("Reino Unido", "GB", "GBR", "826"),
+        CountryRow("Granada", "GD", "GRD", "308"),
+        CountryRow("Geórgia", "GE", "GEO", "268"),
+        CountryRow("Guiana Francesa", "GF", "GUF", "254"),
+        CountryRow("Guernsey", "GG", "GGY", "831"),
+        CountryRow("Gana", "GH", "GHA", "288"),
+        CountryRow("Gibraltar", "GI", "GIB", "292"),
+        CountryRow("Gronelândia", "GL", "GRL", "304"),
+        CountryRow("Gâmbia", "GM", "GMB", "270"),
+        CountryRow("Guiné", "GN", "GIN", "324"),
+        CountryRow("Guadalupe", "GP", "GLP", "312"),
+        CountryRow("Guiné Equatorial", "GQ", "GNQ", "226"),
+        CountryRow("Grécia", "GR", "GRC", "300"),
+        CountryRow("Ilhas Geórgia do Sul e Sandwich do Sul", "GS", "SGS", "239"),
+        CountryRow("Guatemala", "GT", "GTM", "320"),
+        CountryRow("Guam", "GU", "GUM", "316"),
+        CountryRow("Guiné-Bissáu", "GW", "GNB", "624"),
+        CountryRow("Guiana", "GY", "GUY", "328"),
+        CountryRow("Hong Kong", "HK", "HKG", "344"),
+        CountryRow("Ilha Heard e Ilhas McDonald", "HM", "HMD", "334"),
+        CountryRow("Honduras", "HN", "HND", "340"),
+        CountryRow("Croácia", "HR", "HRV", "191"),
+        CountryRow("Haiti", "HT", "HTI", "332"),
+        CountryRow("Hungria", "HU", "HUN", "348"),
+        CountryRow("Indonésia", "ID", "IDN", "360"),
+        CountryRow("Irlanda", "IE", "IRL", "372"),
+        CountryRow("Israel", "IL", "ISR", "376"),
+        CountryRow("Ilha de Man", "IM", "IMN", "833"),
+        CountryRow("Índia", "IN", "IND", "356"),
+        CountryRow("Território Britânico do Oceano Índico", "IO", "IOT", "086"),
+        CountryRow("Iraque", "IQ", "IRQ", "368"),
+        CountryRow("Irão", "IR", "IRN", "364"),
+        CountryRow("Islândia", "IS", "ISL", "352"),
+        CountryRow("Itália", "IT", "ITA", "380"),
+        CountryRow("Jersey", "JE", "JEY", "832"),
+        CountryRow("Jamaica", "JM", "JAM", "388"),
+        CountryRow("Jordânia", "JO", "JOR", "400"),
+        CountryRow("Japão", "JP", "JPN", "392"),
+        CountryRow("Quénia", "KE", "KEN", "404"),
+        CountryRow("Quirguistão", "KG", "KGZ", "417"),
+        CountryRow("Camboja", "KH", "KHM", "116"),
+        CountryRow("Kiribati", "KI", "KIR", "296"),
+        CountryRow("Comores", "KM", "COM", "174"),
+        CountryRow("São Cristóvão e Nevis", "KN", "KNA", "659"),
+        CountryRow("Coreia do Norte", "KP", "PRK", "408"),
+        CountryRow("Coreia do Sul", "KR", "KOR", "410"),
+        CountryRow("Kuwait", "KW", "KWT", "414"),
+        CountryRow("Ilhas Caimão", "KY", "CYM", "136"),
+        CountryRow("Cazaquistão", "KZ", "KAZ", "398"),
+        CountryRow("Laos", "LA", "LAO", "418"),
+        CountryRow("Líbano", "LB", "LBN", "422"),
+        CountryRow("Santa Lúcia", "LC", "LCA", "662"),
+        CountryRow("Liechtenstein", "LI", "LIE", "438"),
+        CountryRow("Sri Lanka", "LK", "LKA", "144"),
+        CountryRow("Libéria", "LR", "LBR", "430"),
+        CountryRow("Lesoto", "LS", "LSO", "426"),
+        CountryRow("Lituânia", "LT", "LTU", "440"),
+        CountryRow("Luxemburgo", "LU", "LUX", "442"),
+        CountryRow("Letónia", "LV", "LVA", "428"),
+        CountryRow("Líbia", "LY", "LBY", "434"),
+        CountryRow("Marrocos", "MA", "MAR", "504"),
+        CountryRow("Mónaco", "MC", "MCO", "492"),
+        CountryRow("Moldávia", "MD", "MDA", "498"),
+        CountryRow("Montenegro", "ME", "MNE", "499"),
+        CountryRow("São Martin (Território Francês)", "MF", "MAF", "663"),
+        CountryRow("Madagáscar", "MG", "MDG", "450"),
+        CountryRow("Ilhas Marshall", "MH", "MHL", "584"),
+        CountryRow("Macedónia do Norte", "MK", "MKD", "807"),
+        CountryRow("Mali", "ML", "MLI", "466"),
+        CountryRow("Birmânia", "MM", "MMR", "104"),
+        CountryRow("Mongólia", "MN", "MNG", "496"),
+        CountryRow("Macau", "MO", "MAC", "446"),
+        CountryRow("Ilhas Marianas do Norte", "MP", "MNP", "580"),
+        CountryRow("Martinica", "MQ", "MTQ", "474"),
+        CountryRow("Mauritânia", "MR", "MRT", "478"),
+        CountryRow("Monserrate", "MS", "MSR", "500"),
+        CountryRow("Malta", "MT", "MLT", "470"),
+        CountryRow("Maurícia", "MU", "MUS", "480"),
+        CountryRow("Maldivas", "MV", "MDV", "462"),
+        CountryRow("Malawi", "MW", "MWI", "454"),
+        CountryRow("México", "MX", "MEX", "484"),
+        CountryRow("Malásia", "MY", "MYS", "458"),
+        CountryRow("Moçambique", "MZ", "MOZ", "508"),
+        CountryRow("Namíbia", "NA", "NAM", "516"),
+        CountryRow("Nova Caledónia", "NC", "NCL", "540"),
+        CountryRow("Níger", "NE", "NER", "562"),
+        CountryRow("Ilha Norfolk", "NF", "NFK", "574"),
+        CountryRow("Nigéria", "NG", "NGA", "566"),
+        CountryRow("Nicarágua", "NI", "NIC", "558"),
+        CountryRow("Países Baixos", "NL", "NLD", "528"),
+        CountryRow("Noruega", "NO", "NOR", "578"),
+        CountryRow("Nepal", "NP", "NPL", "524"),
+        CountryRow("Nauru", "NR", "NRU", "520"),
+        CountryRow("Niue", "NU", "NIU", "570"),
+        CountryRow("Nova Zelândia", "NZ", "NZL", "554"),
+        CountryRow("Omã", "OM", "OMN", "512"),
+        CountryRow("Panamá", "PA", "PAN", "591"),
+        CountryRow("Peru", "PE", "PER", "604"),
+        CountryRow("Polinésia Francesa", "PF", "PYF", "258"),
+        CountryRow("Papua Nova Guiné", "PG", "PNG", "598"),
+        CountryRow("Filipinas", "PH", "PHL", "608"),
+        CountryRow("Paquistão", "PK", "PAK", "586"),
+        CountryRow("Polónia", "PL", "POL", "616"),
+        CountryRow("Saint Pierre e Miquelon", "PM", "SPM", "666"),
+        CountryRow("Pitcairn", "PN", "PCN", "612"),
+        CountryRow("Porto Rico", "PR", "PRI", "630"),
+        CountryRow("Palestina, Estado da", "PS", "PSE", "275"),
+        CountryRow("Portugal", "PT", "PRT", "620"),
+        CountryRow("Palau", "PW", "PLW", "585"),
+        CountryRow("Paraguai", "PY", "PRY", "600"),
+        CountryRow("Catar", "QA", "QAT", "634"),
+        CountryRow("Ilha Reunião", "RE", "REU", "638"),
+        CountryRow("Roménia", "RO", "ROU", "642"),
+        CountryRow("Sérvia", "RS", "SRB", "688"),
+        CountryRow("Federação Russa", "RU", "RUS", "643"),
+        CountryRow("Ruanda", "RW", "RWA", "646"),
+        CountryRow("Arábia Saudita", "SA", "SAU", "682"),
+        CountryRow("Ilhas Salomão", "SB", "SLB", "090"),
+        CountryRow("Seychelles", "SC", "SYC", "690"),
+        CountryRow("Sudão", "SD", "SDN", "729"),
+        CountryRow("Suécia", "SE", "SWE", "752"),
+        CountryRow("Singapura", "SG", "SGP", "702"),
+        CountryRow("Santa Helena, Ascensão e Tristão da Cunha", "SH", "SHN", "654"),
+        CountryRow("Eslovénia", "SI", "SVN", "705"),
+        CountryRow("Svalbard e Jan Mayen", "SJ", "SJM", "744"),
+        CountryRow("Eslováquia", "SK", "SVK", "703"),
+        CountryRow("Serra Leoa", "SL", "SLE", "694"),
+        CountryRow("San Marino", "SM", "SMR", "674"),
+        CountryRow("Senegal", "SN", "SEN", "686"),
+        CountryRow("Somália", "SO", "SOM", "706"),
+        CountryRow("Suriname", "SR", "SUR", "740"),
+        CountryRow("Sudão do Sul", "SS", "SSD", "728"),
+        CountryRow("São Tomé e Príncipe", "ST", "STP", "678"),
+        CountryRow("El Salvador", "SV", "SLV", "222"),
+        CountryRow("São Martinho (Países Baixos)", "SX", "SXM", "534"),
+        CountryRow("Síria", "SY", "SYR", "760"),
+        CountryRow("Suazilândia", "SZ", "SWZ", "748"),
+        CountryRow("Ilhas Turcas e Caicos", "TC", "TCA", "796"),
+        CountryRow("Chade", "TD", "TCD", "148"),
+        CountryRow("Territórios Franceses do Sul", "TF", "ATF", "260"),
+        CountryRow("Togo", "TG", "TGO", "768"),
+        CountryRow("Tailândia", "TH", "THA", "764"),
+        CountryRow("Tajiquistão", "TJ", "TJK", "762"),
+        CountryRow("Tokelau", "TK", "TKL", "772"),
+        CountryRow("Timor-Leste", "TL", "TLS", "626"),
+        CountryRow("Turquemenistão", "TM", "TKM", "795"),
+        CountryRow("Tunísia", "TN", "TUN", "788"),
+        CountryRow("Tonga", "TO", "TON", "776"),
+        CountryRow("Turquia", "TR", "TUR", "792"),
+        CountryRow("Trindade e Tobago", "TT", "TTO", "780"),
+        CountryRow("Tuvalu", "TV", "TUV", "798"),
+        CountryRow("Taiwan", "TW", "TWN", "158"),
+        CountryRow("Tanzânia", "TZ", "TZA", "834"),
+        CountryRow("Ucrânia", "UA", "UKR", "804"),
+        CountryRow("Uganda", "UG", "UGA", "800"),
+        CountryRow("Ilhas Menores Distantes dos Estados Unidos", "UM", "UMI", "581"),
+        CountryRow("Estados Unidos", "US", "USA", "840"),
+        CountryRow("Uruguai", "UY", "URY", "858"),
+        CountryRow("Uzbequistão", "UZ", "UZB", "860"),
+        CountryRow("Santa Sé (Estado da Cidade do Vaticano)", "VA", "VAT", "336"),
+        CountryRow("São Vicente e Granadinas", "VC", "VCT", "670"),
+        CountryRow("Venezuela", "VE", "VEN", "862"),
+        CountryRow("Ilhas Virgens, Britânicas", "VG", "VGB", "092"),
+        CountryRow("Ilhas Virgens, Estados Unidos", "VI", "VIR", "850"),
+        CountryRow("Vietname", "VN", "VNM", "704"),
+        CountryRow("Vanuatu", "VU", "VUT", "548"),
+        CountryRow("Wallis e Futuna", "WF", "WLF", "876"),
+        CountryRow("Samoa", "WS", "WSM", "882"),
+        CountryRow("Iémen", "YE", "YEM", "887"),
+        CountryRow("Mayotte", "YT", "MYT", "175"),
+        CountryRow("África do Sul", "ZA", "ZAF", "710"),
+        CountryRow("Zâmbia", "ZM", "ZMB", "894"),
+        CountryRow("Zimbábue", "ZW", "ZWE", "716"),
+    ];
+
     private static DocumentTypeDocumentStatusMapping[] StockDocument(int type, Guid documentTypeId, bool stockOut, bool stockIn, bool cancelableWhenFinished = false) =>
     [
         Map(type, 1, documentTypeId, DocumentStatus.OpenId, initial: true, edit: true, cancelable: true),
@@ -218,6 +604,15 @@ public static class ReferenceDataSeeds
             CanBeCanceled = cancelable,
             Color = color,
         });
+
+    private static TerminalScreen Screen(Guid id, string code, string name) =>
+        Fixed(new TerminalScreen { Id = id, Code = code, Name = name, IsActive = true });
+
+    private static ProductionRunStatus RunStatus(int place, string code, string name) =>
+        Fixed(new ProductionRunStatus { Id = new Guid($"4E8B2C71-9D3A-4F06-B5E2-{place:D12}"), Code = code, Name = name, IsActive = true });
+
+    private static Country CountryRow(string name, string iso2, string iso3, string isoNum) =>
+        Fixed(new Country { Id = new Guid($"5E1C7A20-8B3D-4C6F-9A41-{isoNum.PadLeft(12, '0')}"), Name = name, Iso2 = iso2, Iso3 = iso3, IsoNum = isoNum });
 
     private static Location VirtualLocation(Guid id, string code, string name, bool isProduction = false, bool isTransit = false) =>
         Fixed(new Location

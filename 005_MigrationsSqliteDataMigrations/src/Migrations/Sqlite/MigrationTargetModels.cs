@@ -91,4 +91,5 @@ namespace Migrations.Sqlite.Data.Migrations
     public partial class AddIsJalmeRelPackagingPrintActiveToTerminals { protected override void BuildTargetModel(ModelBuilder modelBuilder) => MigrationTargetModels.Build(modelBuilder, this); }
     public partial class SeedSystemReferenceRows { protected override void BuildTargetModel(ModelBuilder modelBuilder) => MigrationTargetModels.Build(modelBuilder, this); }
     public partial class CreateOfflineShipmentStatuses { protected override void BuildTargetModel(ModelBuilder modelBuilder) => MigrationTargetModels.Build(modelBuilder, this); }
+    public partial class SeedReferenceLookupRows { protected override void BuildTargetModel(ModelBuilder modelBuilder) => MigrationTargetModels.Build(modelBuilder, this); }
 }
