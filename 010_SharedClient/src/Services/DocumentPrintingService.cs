@@ -457,7 +457,7 @@ public class DocumentPrintingService
             throw new Exception("Documento não encontrado");
         }
 
-        var reportFile = await _reportFileService.FindByIdAsync(reportId);
+        var reportFile = await _reportFileService.FindByIdAsync(reportId, true);
 
         if (reportFile == null)
         {
@@ -507,7 +507,7 @@ public class DocumentPrintingService
             throw new Exception("Documento não encontrado");
         }
 
-        var reportFile = await _reportFileService.FindByIdAsync(reportId);
+        var reportFile = await _reportFileService.FindByIdAsync(reportId, true);
 
         if (reportFile == null)
         {
@@ -559,7 +559,7 @@ public class DocumentPrintingService
     /// </summary>
     public async Task PrintPackagingLabel(PackagingLabelDto packagingLabel, string printer, string reportId, int numCopies)
     {
-        var reportFile = await _reportFileService.FindByIdAsync(reportId);
+        var reportFile = await _reportFileService.FindByIdAsync(reportId, true);
 
         if (reportFile == null)
         {
@@ -591,7 +591,7 @@ public class DocumentPrintingService
             throw new Exception("Documento não encontrado");
         }
 
-        var reportFile = await _reportFileService.FindByIdAsync(reportId);
+        var reportFile = await _reportFileService.FindByIdAsync(reportId, true);
 
         if (reportFile == null)
         {
@@ -647,7 +647,7 @@ public class DocumentPrintingService
             throw new Exception("Documento não encontrado");
         }
 
-        var reportFile = await _reportFileService.FindByIdAsync(reportId);
+        var reportFile = await _reportFileService.FindByIdAsync(reportId, true);
 
         if (reportFile == null)
         {

@@ -25,7 +25,7 @@ public class ProductPrintingService
     public async Task PrintLabels(List<Guid> productIds, string printer, string reportId, int numCopies) {
         var productsToPrint = await _productService.GetAllAsync(null, new ProductFilter { Ids = productIds });
 
-        var reportFile = await _reportFileService.FindByIdAsync(reportId);
+        var reportFile = await _reportFileService.FindByIdAsync(reportId, true);
         if (reportFile == null) throw new Exception($"Relatório {reportId} não encontrado");
 
         var reportManager = ServiceLocator.GetRequiredService<IReportManager>();

@@ -23,7 +23,7 @@ public class StockPrintingService
     }
 
     public async Task PrintStockListing(InventoryFilter filter, bool groupByLocation, bool groupByLot, bool groupByHu, string printer, string reportId, int numCopies) {
-        var reportFile = await _reportFileService.FindByIdAsync(reportId);
+        var reportFile = await _reportFileService.FindByIdAsync(reportId, true);
         if (reportFile == null) throw new Exception($"Relatório {reportId} não encontrado");
 
         var reportManager = ServiceLocator.GetRequiredService<IReportManager>();

@@ -214,7 +214,7 @@ public class DBBaseEntityService<TEntity> where TEntity : BaseDbEntity
 
             await transaction.CommitAsync();
 
-            await _entityEventStore.Raise(new EntitiesChangedEvent<TEntity, Guid>(createdIds, updatedIds, null));
+            await _entityEventStore.Raise(new EntitiesChangedEvent<TEntity, Guid>(createdIds, updatedIds, []));
 
             return new SaveManyResult(createdIds, updatedIds);
         }

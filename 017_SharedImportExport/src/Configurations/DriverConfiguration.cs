@@ -15,10 +15,11 @@ public class DriverConfiguration : MappingConfiguration<Driver>
     {
         _driverService = driverService;
 
-        // There is no code column and Find always returns null, so every imported row becomes a
-        // new driver, even one exported earlier.
+        // Rows are matched to existing drivers by Codigo, so a row exported earlier updates its
+        // driver.
         Mappings = new List<MappingItem<Driver>>
         {
+            new() { ColumnHeader = "Codigo", ExportSelector = c => c.Code, IsRequired = true },
             new() { ColumnHeader = "Nome", ExportSelector = c => c.Name },
             new() { ColumnHeader = "Ativo", ExportSelector = c => c.IsActive },
         };
@@ -30,11 +31,16 @@ public class DriverConfiguration : MappingConfiguration<Driver>
             includeDeleted: false);
 
     /// <summary>
-    /// Always returns null, so imports never update existing drivers.
+    /// Finds the driver by Codigo; a blank code yields null and the row is created as new.
     /// </summary>
     public override async Task<Driver> Find(IDictionary<string, string> rowData)
     {
-        await Task.CompletedTask;
+        var codeMapping = FindMappingByProperty(c => c.Code) ?? throw new InvalidOperationException("Code mapping not found.");
+        if (rowData.TryGetValue(codeMapping.ColumnHeader, out var code) && !string.IsNullOrWhiteSpace(code))
+        {
+            return (await _driverService.FindByCodeAsync(code))!;
+        }
+
         return null!;
     }
     public override async Task<SaveManyResult> Save(List<Driver> items)

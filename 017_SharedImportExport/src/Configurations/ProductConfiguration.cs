@@ -12,12 +12,19 @@ namespace Shared.ImportExport.Configurations;
 public class ProductConfiguration : MappingConfiguration<Product>
 {
     private readonly IProductService _productService;
+    private readonly IProductTypeService _productTypeService;
+    private readonly IUOMService _uomService;
+    private readonly IStockTrackingTypeService _stockTrackingTypeService;
 
     public override string SheetLabel { get; } = "Produtos";
 
-    public ProductConfiguration(IProductService productService)
+    public ProductConfiguration(IProductService productService, IProductTypeService productTypeService,
+        IUOMService uomService, IStockTrackingTypeService stockTrackingTypeService)
     {
         _productService = productService;
+        _productTypeService = productTypeService;
+        _uomService = uomService;
+        _stockTrackingTypeService = stockTrackingTypeService;
         Mappings =
         [
             new MappingItem<Product>
@@ -36,13 +43,30 @@ public class ProductConfiguration : MappingConfiguration<Product>
             {
                 ColumnHeader = "Tipo",
                 ExportSelector = c => c.ProductType.Name,
-                IsRequired = true
+                IsRequired = true,
+                PropertySetter = async (product, name) =>
+                {
+                    var productType = (await _productTypeService.GetAllAsync(["LotType"])).FirstOrDefault(t => t.Name == name)
+                        ?? throw new Exception($"Tipo de produto não encontrado: {name}");
+                    product.ProductTypeId = productType.Id;
+
+                    // As the product screen does on a type change: a "custom" lot type tracks by
+                    // quantity, any other lot type (or none) by lot.
+                    var trackingCode = productType.LotType?.Code == "custom" ? StockTrackingType.QuantityCode : StockTrackingType.LotCode;
+                    product.StockTrackingTypeId = (await _stockTrackingTypeService.GetAllAsync()).FirstOrDefault(s => s.Code == trackingCode)?.Id;
+                }
             },
             new MappingItem<Product>
             {
                 ColumnHeader = "Unidade",
                 ExportSelector = c => c.UOM.Name,
-                IsRequired = true
+                IsRequired = true,
+                PropertySetter = async (product, name) =>
+                {
+                    var uom = (await _uomService.GetAllAsync())?.FirstOrDefault(u => u.Name == name)
+                        ?? throw new Exception($"Unidade não encontrada: {name}");
+                    product.UOMId = uom.Id;
+                }
             },
             new MappingItem<Product>
             {

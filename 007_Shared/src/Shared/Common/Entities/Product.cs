@@ -165,7 +165,7 @@ public class Product : BaseDbEntity
     /// An alternative barcode for the product, in case the primary barcode is not applicable for
     /// eg a supplier reference
     /// </summary>
-    public string Barcode { get; set; }
+    public string Barcode { get; set; } = string.Empty;
 
     /// <summary>
     /// An alternative reference for the product, in case the primary reference is not applicable
