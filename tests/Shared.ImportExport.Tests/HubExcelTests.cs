@@ -19,14 +19,6 @@ namespace Shared.ImportExport.Tests;
 [Collection("server")]
 public class HubExcelTests(ServerFixture server)
 {
-    // The reference rows the product sheet names, inserted with their own ids; seeded product
-    // types, units and tracking types can take their place.
-    private static readonly ProductType Eggs = new() { Id = Guid.NewGuid(), Code = "xl-egg", Name = "Ovo XL", LotTypeId = LotType.FinishedProductId };
-    private static readonly ProductType Trays = new() { Id = Guid.NewGuid(), Code = "xl-tray", Name = "Tabuleiro XL", LotTypeId = LotType.CustomId };
-    private static readonly UOM Box = new() { Id = Guid.NewGuid(), Name = "Caixa XL", Abbreviation = "cxl", Factor = 1, IsActive = true };
-    private static readonly StockTrackingType ByLot = new() { Id = Guid.NewGuid(), Code = StockTrackingType.LotCode, Name = "Lote" };
-    private static readonly StockTrackingType ByQuantity = new() { Id = Guid.NewGuid(), Code = StockTrackingType.QuantityCode, Name = "Quantidade" };
-
     private async Task<(ApiClient Client, EntityEventStore Events, ExportService Export, ImportService Import)> ConnectAsync()
     {
         var (client, events) = await server.ConnectAsync();
@@ -75,19 +67,18 @@ public class HubExcelTests(ServerFixture server)
     [Fact]
     public async Task Products_take_their_type_unit_and_the_tracking_their_lot_type_gives()
     {
-        server.Seed(Eggs, Trays, Box, ByLot, ByQuantity);
         var (client, events, export, import) = await ConnectAsync();
         var products = new ApiProductService(client, events);
         foreach (var (reference, name) in new[] { ("XP1", "Ovos XL"), ("XP2", "Ovos XL 6") })
-            await products.SaveAsync(new Product { Reference = reference, Name = name, GTIN = "", Barcode = "", AltReference = "", ProductTypeId = Eggs.Id, UOMId = Box.Id, StockTrackingTypeId = ByLot.Id, IsActive = true });
+            await products.SaveAsync(new Product { Reference = reference, Name = name, GTIN = "", Barcode = "", AltReference = "", ProductTypeId = ProductType.GradedEggId, UOMId = UOM.BaseUnitId, StockTrackingTypeId = StockTrackingType.LotId, IsActive = true });
 
         var result = await import.ImportFromXlsxAsync<Product>(Edit(await export.ExportAllToXlsxAsync<Product>(), "XP2", 2, "Ovos XL 12",
-            "XP3", "Tabuleiros", Trays.Name, Box.Name, "", "True", ""));
+            "XP3", "Tabuleiros", "Material de Embalagem", "Unidade", "", "True", ""));
 
         var imported = await products.GetAllAsync(null, new ProductFilter { Ids = result.CreatedIds }, ["StockTrackingType"]);
-        Assert.Equal([("XP1", "Ovos XL", Eggs.Id, "lot"), ("XP2", "Ovos XL 12", Eggs.Id, "lot"), ("XP3", "Tabuleiros", Trays.Id, "quantity")],
+        Assert.Equal([("XP1", "Ovos XL", ProductType.GradedEggId, "lot"), ("XP2", "Ovos XL 12", ProductType.GradedEggId, "lot"), ("XP3", "Tabuleiros", ProductType.PackingMaterialId, "quantity")],
             imported.Select(p => (p.Reference, p.Name, p.ProductTypeId, p.StockTrackingType!.Code)).OrderBy(p => p.Reference));
-        Assert.All(imported, p => Assert.Equal(Box.Id, p.UOMId));
+        Assert.All(imported, p => Assert.Equal(UOM.BaseUnitId, p.UOMId));
         await client.DisconnectAsync();
     }
 }
