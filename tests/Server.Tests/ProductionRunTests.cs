@@ -134,7 +134,7 @@ public class ProductionRunTests(ServerFixture server)
             new InventoryFilter { ProductIds = [rawEggs.Id!.Value], LocationIds = [location.Id!.Value] })).GetValueOrDefault(rawEggs.Id!.Value);
         await hub.ProductionRun_AddReplenishmentAsync(run.Id, new StockLevelReference
         {
-            ProductId = rawEggs.Id!.Value, ProductPackagingId = null, LocationId = store.Id!.Value, HandlingUnitId = pallet.Id, LotId = lot.Id, UOMId = UOM.BaseUnitId!.Value, BaseUOMId = UOM.BaseUnitId!.Value,
+            ProductId = rawEggs.Id!.Value, ProductPackagingId = null, LocationId = store.Id!.Value, HandlingUnitId = pallet.Id, LotId = lot.Id, UOMId = UOM.BaseUnitId, BaseUOMId = UOM.BaseUnitId,
         }, 360);
         Assert.Equal((0m, 360m), (await StockAt(store), await StockAt(run.Feed)));
         await hub.ProductionRun_FinishBatchAsync(run.Id, run.BatchId);
