@@ -6,6 +6,7 @@ using Server.Client.Components;
 using Server.Client.Dialogs;
 using Server.Client.Models;
 using Server.Tests;
+using Shared.Client.Interfaces;
 using Shared.Common.Entities;
 using Shared.Common.Enums;
 using Shared.Common.Filters;
@@ -148,6 +149,20 @@ public class SearchDialogTests(ServerFixture server)
         var rule = saved.TerminalDocumentTemplateRules!.Single(r => r.DocumentTypeId == DocumentType.GTId);
         Assert.Equal((PrintServer.Id, "Zebra SD"), (rule.PrinterTerminalId, rule.Printer));
         page.WaitForAssertion(() => Assert.Equal(Site.Id, page.FindComponent<Layout.MainLayout>().Instance.CurrentTerminal.LocationId), TimeSpan.FromSeconds(10));
+    }
+
+    [Fact]
+    public async Task WhenTheHubConnectsAgainTheDisconnectedOverlayGoes()
+    {
+        var (app, page) = Open();
+        await using var _ = app;
+        var client = app.Get<IApiClient>();
+
+        await page.InvokeAsync(client.DisconnectAsync);
+        TerminalApp.Until(page, m => m.Contains("Sem ligação"));
+        await page.InvokeAsync(() => client.ConnectAsync());
+
+        TerminalApp.Until(page, m => !m.Contains("Sem ligação"));
     }
 
     [Theory]

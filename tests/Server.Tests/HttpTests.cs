@@ -6,7 +6,7 @@ using Velopack;
 namespace Server.Tests;
 
 /// <summary>
-/// The REST side of the running Server: version page, login endpoint and update download.
+/// The REST side of the running Server: version page, the handheld's page, login endpoint and update download.
 /// </summary>
 [Collection("server")]
 public class HttpTests(ServerFixture server)
@@ -17,6 +17,16 @@ public class HttpTests(ServerFixture server)
         var page = await server.Http.GetStringAsync("/");
 
         Assert.Contains("Versão 1.0.0", page);
+    }
+
+    [Fact]
+    public async Task TheHandheldPageAndTheIconStylesheetItsStylesImportAreServed()
+    {
+        Assert.Contains("css/app.css", await server.Http.GetStringAsync("/scan-terminal/"));
+        var styles = await server.Http.GetStringAsync("/scan-terminal/css/app.css");
+        var imported = System.Text.RegularExpressions.Regex.Match(styles, @"@import url\(""([^""]+)""\)").Groups[1].Value;
+
+        Assert.Contains(".fa-gear::before", await server.Http.GetStringAsync("/scan-terminal/css/" + imported));
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using Shared.Common.Entities;
 using Shared.Events;
+using Shared.Util;
 
 namespace Server.Tests;
 
@@ -29,6 +30,23 @@ public class HubTests(ServerFixture server)
         Assert.False(echoed);
         await writer.DisconnectAsync();
         await reader.DisconnectAsync();
+    }
+
+    [Fact]
+    public async Task ANewProducerCodeAddedToItsSupplierIsStoredBesideTheSitesItHad()
+    {
+        var supplier = new Supplier { Id = Guid.NewGuid(), Code = "SUP-EP", Name = "Aviário do Monte", VatNumber = "509876543", IsActive = true };
+        server.Seed(supplier, new EggProducerSite { Id = Guid.NewGuid(), SupplierId = supplier.Id, Code = "2PT-EP1", IsActive = true });
+        var (client, _) = await server.ConnectAsync();
+
+        // As the receipt's allocation dialog adds a code: the supplier read for edit, the new site added, saved.
+        var edited = await client.Hub.Supplier_FindByIdAsync(supplier.Id!.Value, SupplierUtil.EditIncludes);
+        edited.EggProducerSites!.Add(new EggProducerSite { SupplierId = supplier.Id, Code = "2PT-EP2" });
+        await client.Hub.Supplier_SaveAsync(edited);
+
+        var saved = await client.Hub.Supplier_FindByIdAsync(supplier.Id.Value, SupplierUtil.EditIncludes);
+        Assert.Equal(["2PT-EP1", "2PT-EP2"], saved!.EggProducerSites!.Select(s => s.Code).Order());
+        await client.DisconnectAsync();
     }
 
     [Fact]

@@ -6,9 +6,15 @@ namespace Shared.Tests;
 
 public class DocumentQRServiceTests
 {
-    [Fact]
-    public void Documents_split_into_mpQR_parts_read_back_in_any_order()
+    /// <summary>
+    /// managedBrotli: read as in the browser, where the managed decoder stands in for BrotliStream.
+    /// </summary>
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void Documents_split_into_mpQR_parts_read_back_in_any_order(bool managedBrotli)
     {
+        DocumentQRService.ManagedBrotli = managedBrotli;
         var workDir = Directory.CreateTempSubdirectory("qr-test");
         var previous = Directory.GetCurrentDirectory();
         Directory.SetCurrentDirectory(workDir.FullName);
@@ -38,6 +44,7 @@ public class DocumentQRServiceTests
         }
         finally
         {
+            DocumentQRService.ManagedBrotli = false;
             Directory.SetCurrentDirectory(previous);
         }
     }

@@ -300,6 +300,10 @@ namespace Server.Client.Layout
             isTerminalSelected = true;
 
             isInitializing = false;
+
+            // Renders the change (the disconnected overlay goes after a reconnect); InvokeAsync as
+            // the hub may raise this outside the renderer's sync context.
+            await InvokeAsync(StateHasChanged);
         }
 
         private async Task OnDisconnected()

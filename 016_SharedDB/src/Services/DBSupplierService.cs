@@ -142,7 +142,7 @@ public class DBSupplierService : DBBaseEntityService<Supplier, SupplierFilter>, 
                           .ToHashSet();
 
         // Only sites that already have an Id can be compared; an incoming site without an Id is
-        // ignored here.
+        // new and is added below.
         var currentIds = current.Select(x => x.Id!.Value).ToHashSet();
 
         // Remove children that are no longer in the incoming payload
@@ -170,6 +170,13 @@ public class DBSupplierService : DBBaseEntityService<Supplier, SupplierFilter>, 
                 site.SupplierId = supplierId;
                 await _eggProducerSiteRepository.UpdateAsync(site);
             }
+        }
+
+        // New sites are added under this supplier
+        foreach (var site in eggProducerSites.Where(x => !x.Id.HasValue))
+        {
+            site.SupplierId = supplierId;
+            await _eggProducerSiteRepository.AddAsync(site);
         }
     }
 

@@ -16,6 +16,12 @@ public class DocumentQRService
     private const byte QrVersion = 1;
     private const int QrHeaderSize = 20;
 
+    /// <summary>
+    /// Browser WebAssembly has no native Brotli (BrotliStream throws PlatformNotSupportedException
+    /// there), so the codes are read with a managed decoder.
+    /// </summary>
+    internal static bool ManagedBrotli = OperatingSystem.IsBrowser();
+
     [Flags]
     private enum QrFlags : byte
     {
@@ -129,6 +135,9 @@ public class DocumentQRService
     private static byte[] DecompressData(byte[] compressedData)
     {
         ArgumentNullException.ThrowIfNull(compressedData);
+
+        if (ManagedBrotli)
+            return BrotliSharpLib.Brotli.DecompressBuffer(compressedData, 0, compressedData.Length);
 
         using MemoryStream inputStream = new MemoryStream(compressedData);
         using BrotliStream brotliStream = new BrotliStream(inputStream, CompressionMode.Decompress);
