@@ -401,8 +401,8 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
     }
 
     /// <summary>
-    /// Numbers a new pallet with the next LPN counter of the document's series, destination and
-    /// date and saves it through the handling-unit service.
+    /// Numbers a new pallet as DocumentUtil.TryCreateHandlingUnitAsync does (LPN of the document's
+    /// series, destination and date) and saves it through the handling-unit service.
     /// </summary>
     private async Task<Guid> CreateHandlingUnitAsync(Document document, HandlingUnit handlingUnit)
     {
@@ -410,12 +410,7 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
             ?? throw new Exception("A serie do documento não está definida.");
         var destination = await _dbContext.Locations.AsNoTracking().FirstOrDefaultAsync(l => l.Id == document.DestinationLocationId)
             ?? throw new Exception("O local de destino não está definido.");
-        handlingUnit.Counter = (int)await _sequenceCounterService.AllocateNextLpnNumberAsync(series, destination, document.Date);
-        handlingUnit.Date = document.Date;
-        handlingUnit.LocationCode = destination.Code;
-        handlingUnit.Series = series;
-        handlingUnit.SeriesCode = series.Code;
-        handlingUnit.HandlingUnitIdentifier = $"{handlingUnit.SeriesCode}{handlingUnit.LocationCode}{handlingUnit.Date:yyMMdd}{handlingUnit.Counter:D4}";
+        await DocumentUtil.NumberLpnAsync(handlingUnit, series, destination, document.Date, _sequenceCounterService);
         return await _handlingUnitService.SaveAsync(handlingUnit);
     }
 

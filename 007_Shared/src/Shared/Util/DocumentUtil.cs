@@ -811,23 +811,8 @@ namespace Shared.Util
                             {
                                 return Result<HandlingUnit>.Fail("O local de destino não está definido.");
                             }
-                            // The counter sequence is scoped to the series, the destination
-                            // location and the document date.
-                            Int64 counter = await sequenceCounterService.AllocateNextLpnNumberAsync(documentModel.Series, documentModel.DestinationLocation, documentModel.Date);
-                            HandlingUnit handlingUnit = new()
-                            {
-                                HandlingUnitTypeId = palletHandlingUnitTypeId,
-                                Counter = (Int32)counter,
-                                Date = documentModel.Date,
-                                LocationCode = documentModel.DestinationLocation.Code,
-                                Series = documentModel.Series,
-                                SeriesCode = documentModel.Series.Code,
-                            };
-                            // The identifier is the series code, then the location code, the date
-                            // as yyMMdd, and the counter padded to at least 4 digits. For example,
-                            // counter 7 becomes 0007. A counter above 9999 makes the identifier
-                            // longer.
-                            handlingUnit.HandlingUnitIdentifier = $"{handlingUnit.SeriesCode}{handlingUnit.LocationCode}{handlingUnit.Date:yyMMdd}{handlingUnit.Counter:D4}";
+                            HandlingUnit handlingUnit = await NumberLpnAsync(new HandlingUnit { HandlingUnitTypeId = palletHandlingUnitTypeId },
+                                documentModel.Series, documentModel.DestinationLocation, documentModel.Date, sequenceCounterService);
                             Guid handlingUnitId = await handlingUnitService.SaveAsync(handlingUnit);
                             handlingUnit = await handlingUnitService.FindByIdAsync(handlingUnitId, ["PackSpec"]);
                             return Result<HandlingUnit>.Success(handlingUnit);
@@ -839,6 +824,26 @@ namespace Shared.Util
                 // Every exception gets this same message, whatever its cause.
                 return Result<HandlingUnit>.Fail("O local de destino não está definido.");
             }
+        }
+
+        /// <summary>
+        /// Numbers a pallet with an internal LPN: the next counter of the series, destination and date.
+        /// </summary>
+        public static async Task<HandlingUnit> NumberLpnAsync(HandlingUnit handlingUnit, Series series, Location destination, DateTime date, ISequenceCounterService sequenceCounterService)
+        {
+            // The counter sequence is scoped to the series, the destination location and the
+            // document date.
+            Int64 counter = await sequenceCounterService.AllocateNextLpnNumberAsync(series, destination, date);
+            handlingUnit.Counter = (Int32)counter;
+            handlingUnit.Date = date;
+            handlingUnit.LocationCode = destination.Code;
+            handlingUnit.Series = series;
+            handlingUnit.SeriesCode = series.Code;
+            // The identifier is the series code, then the location code, the date as yyMMdd, and
+            // the counter padded to at least 4 digits. For example, counter 7 becomes 0007. A
+            // counter above 9999 makes the identifier longer.
+            handlingUnit.HandlingUnitIdentifier = $"{handlingUnit.SeriesCode}{handlingUnit.LocationCode}{handlingUnit.Date:yyMMdd}{handlingUnit.Counter:D4}";
+            return handlingUnit;
         }
     }
 }
