@@ -154,9 +154,13 @@ public class SearchDialogTests(ServerFixture server)
         var (app, page) = Open();
         await using var _ = app;
         var client = app.Get<IApiClient>();
+        // DisconnectAsync raises Disconnected itself and again from the hub's Closed event on the thread pool.
+        var raised = 0;
+        client.Disconnected += () => Task.FromResult(Interlocked.Increment(ref raised));
 
         await page.InvokeAsync(client.DisconnectAsync);
         TerminalApp.Until(page, m => m.Contains("Sem ligação"));
+        Assert.True(SpinWait.SpinUntil(() => raised == 2, 10000));
         await page.InvokeAsync(() => client.ConnectAsync());
 
         TerminalApp.Until(page, m => !m.Contains("Sem ligação"));

@@ -321,9 +321,10 @@ namespace Server.Client.Layout
             {
                 isConnected = false;
             }
-            
-            StateHasChanged();
-            await Task.CompletedTask;
+
+            // SignalR raises Closed and Reconnecting on the thread pool, outside the renderer's sync
+            // context.
+            await InvokeAsync(StateHasChanged);
         }
 
         public void Dispose()
