@@ -370,7 +370,10 @@ public abstract class DBBaseEntityRepository<TEntity> : IBaseEntityRepository<TE
         var backReferences = _dbContext.ChangeTracker.Entries()
             .SelectMany(e => e.References.Where(r => r.Metadata is INavigation { IsOnDependent: true, Inverse: not null }).Select(r => (e.Entity, r.Metadata)))
             .ToList();
-        await SaveAndDetachAsync();
+        // Saved on the synchronous path, which the timestamps interceptor leaves alone: the
+        // records keep the CreatedAt and UpdatedAt they came with.
+        try { _dbContext.SaveChanges(); }
+        finally { _dbContext.ChangeTracker.Clear(); }
         foreach (var (owner, navigation) in backReferences) navigation.PropertyInfo?.SetValue(owner, null);
         return entity;
     }
