@@ -89,6 +89,23 @@ public class ProductionRunTests(ServerFixture server)
     }
 
     [Fact]
+    public async Task ALabelledBoxIsConfirmedOnceWithoutBeingReportedAgain()
+    {
+        var run = await StartRunAsync();
+        var hub = run.Client.Hub;
+        var started = await hub.ProductionRun_FindByIdAsync(run.Id, ProductionRunUtil.Includes);
+        var (graderId, batchCode) = (started!.EggGraderId!.Value, Assert.Single(started.ProductionBatches!).BatchCode);
+        await hub.ProductionRun_ReportBoxLabeledAsync(graderId, batchCode, run.Gtin, "810000001");
+
+        await hub.ProductionRun_ConfirmBoxAsync(graderId, batchCode, run.Gtin, "810000001");
+
+        var product = Assert.Single((await hub.ProductionRun_FindByIdAsync(run.Id, ProductionRunUtil.Includes))!.ProductionRunProducts!);
+        Assert.NotNull(Assert.Single(Assert.Single(product.ProductionRunProductBatches!).ProductionRunBoxes!).ConfirmedAt);
+        Assert.Equal((1m, 1m), (product.Quantity, product.ReportedQuantity));
+        await run.Client.DisconnectAsync();
+    }
+
+    [Fact]
     public async Task PreprintedBoxesGetConsecutiveNineCharacterCodes()
     {
         var run = await StartRunAsync();

@@ -464,8 +464,8 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
             gtin,
             productionRunProductBatch =>
             {
-                // A box code may appear only once within a product batch. Repeating it throws
-                // instead of confirming again.
+                // A box of this code already on the product batch (labelled or pre-printed) is
+                // handed to the core; a new one is created only when there is none.
                 var productionRunBoxModel = productionRunProductBatch.ProductionRunBoxes.FirstOrDefault(pb => pb.BoxCode == boxCode);
                 if (productionRunBoxModel == null) 
                 {
@@ -478,10 +478,6 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
                     
                     productionRunProductBatch.ProductionRunBoxes.Add(productionRunBoxModel);
 
-                }
-                else {
-                    //If box already exists it shouldn't be confirmed again.
-                    throw new Exception("Box already exists");
                 }
                 
                 // The callback does no asynchronous work here, so the box is wrapped in a
