@@ -199,5 +199,12 @@ public class DocumentServiceTests : IDisposable
         var entry = Assert.Single(await service.GetOutstandingOrderDemandAsync());
 
         Assert.Equal((promised, customer.Id, _product.Id, 18m), (entry.PromisedDeliveryDate, entry.Customer.Id, entry.Product.Id, entry.TotalQuantity));
+
+        var rest = NewTransfer(18);
+        (rest.DocumentTypeId, rest.DocumentStatusId) = (DocumentType.EXId, DocumentStatus.FinishedId);
+        rest.DocumentLines![0].OriginDocumentLineId = orderLineId;
+        await service.SaveDocumentAsync(rest);
+
+        Assert.Empty(await service.GetOutstandingOrderDemandAsync());
     }
 }

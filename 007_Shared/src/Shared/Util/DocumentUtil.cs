@@ -715,16 +715,10 @@ namespace Shared.Util
             // Subtract already-shipped quantities from each order line
             foreach (var item in lines)
             {
-                // For each order line, the first matching shipment line found is the one
-                // subtracted.
-                var allocation = allocations.FirstOrDefault(d => d.Line.OriginDocumentLineId == item.Line.Id);
-                if (allocation != null)
-                {
-                    // This changes Quantity on the loaded order line itself. The returned
-                    // documents therefore carry the remaining quantity, not the ordered one. For
-                    // example, 30 ordered and 12 shipped leaves 18.
-                    item.Line.Quantity -= allocation.Line.Quantity;
-                }
+                // Every matching shipment line is subtracted. This changes Quantity on the loaded
+                // order line itself. The returned documents therefore carry the remaining quantity,
+                // not the ordered one. For example, 30 ordered and 12 shipped leaves 18.
+                item.Line.Quantity -= allocations.Where(d => d.Line.OriginDocumentLineId == item.Line.Id).Sum(d => d.Line.Quantity);
             }
 
             // Lines with nothing left, or with more shipped than ordered, are removed here.
