@@ -75,7 +75,7 @@ public class ProductionRunTests(ServerFixture server)
     }
 
     [Fact]
-    public async Task RunFromStartToAManuallyConfirmedBox()
+    public async Task RunFromStartToAManuallyConfirmedBoxAndALabelledBoxConfirmedOnce()
     {
         var run = await StartRunAsync();
         var hub = run.Client.Hub;
@@ -84,24 +84,15 @@ public class ProductionRunTests(ServerFixture server)
 
         Assert.Matches("^91[0-9]{7}$", boxCode);
         var stored = await hub.ProductionRun_FindByIdAsync(run.Id, ProductionRunUtil.Includes);
-        Assert.Equal(1m, Assert.Single(stored!.ProductionRunProducts!).Quantity);
-        await run.Client.DisconnectAsync();
-    }
+        Assert.Equal((1m, 1m), (Assert.Single(stored!.ProductionRunProducts!).Quantity, stored.ProductionRunProducts!.Single().ReportedQuantity));
 
-    [Fact]
-    public async Task ALabelledBoxIsConfirmedOnceWithoutBeingReportedAgain()
-    {
-        var run = await StartRunAsync();
-        var hub = run.Client.Hub;
-        var started = await hub.ProductionRun_FindByIdAsync(run.Id, ProductionRunUtil.Includes);
-        var (graderId, batchCode) = (started!.EggGraderId!.Value, Assert.Single(started.ProductionBatches!).BatchCode);
+        // A box the grader labelled is confirmed by its code: produced once, not reported again.
+        var (graderId, batchCode) = (stored.EggGraderId!.Value, Assert.Single(stored.ProductionBatches!).BatchCode);
         await hub.ProductionRun_ReportBoxLabeledAsync(graderId, batchCode, run.Gtin, "810000001");
-
         await hub.ProductionRun_ConfirmBoxAsync(graderId, batchCode, run.Gtin, "810000001");
-
         var product = Assert.Single((await hub.ProductionRun_FindByIdAsync(run.Id, ProductionRunUtil.Includes))!.ProductionRunProducts!);
-        Assert.NotNull(Assert.Single(Assert.Single(product.ProductionRunProductBatches!).ProductionRunBoxes!).ConfirmedAt);
-        Assert.Equal((1m, 1m), (product.Quantity, product.ReportedQuantity));
+        Assert.NotNull(Assert.Single(product.ProductionRunProductBatches!).ProductionRunBoxes!.Single(b => b.BoxCode == "810000001").ConfirmedAt);
+        Assert.Equal((2m, 2m), (product.Quantity, product.ReportedQuantity));
         await run.Client.DisconnectAsync();
     }
 

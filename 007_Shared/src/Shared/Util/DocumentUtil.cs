@@ -715,10 +715,14 @@ namespace Shared.Util
             // Subtract already-shipped quantities from each order line
             foreach (var item in lines)
             {
-                // Every matching shipment line is subtracted. This changes Quantity on the loaded
-                // order line itself. The returned documents therefore carry the remaining quantity,
-                // not the ordered one. For example, 30 ordered and 12 shipped leaves 18.
-                item.Line.Quantity -= allocations.Where(d => d.Line.OriginDocumentLineId == item.Line.Id).Sum(d => d.Line.Quantity);
+                // For each order line, every matching shipment line found is subtracted.
+                foreach (var allocation in allocations.Where(d => d.Line.OriginDocumentLineId == item.Line.Id))
+                {
+                    // This changes Quantity on the loaded order line itself. The returned
+                    // documents therefore carry the remaining quantity, not the ordered one. For
+                    // example, 30 ordered and 12 shipped leaves 18.
+                    item.Line.Quantity -= allocation.Line.Quantity;
+                }
             }
 
             // Lines with nothing left, or with more shipped than ordered, are removed here.
