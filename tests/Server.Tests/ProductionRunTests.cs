@@ -84,7 +84,8 @@ public class ProductionRunTests(ServerFixture server)
 
         Assert.Matches("^91[0-9]{7}$", boxCode);
         var stored = await hub.ProductionRun_FindByIdAsync(run.Id, ProductionRunUtil.Includes);
-        Assert.Equal((1m, 1m), (Assert.Single(stored!.ProductionRunProducts!).Quantity, stored.ProductionRunProducts!.Single().ReportedQuantity));
+        var confirmed = Assert.Single(stored!.ProductionRunProducts!);
+        Assert.Equal((1m, 1m), (confirmed.Quantity, confirmed.ReportedQuantity));
 
         // A box the grader labelled is confirmed by its code: produced once, not reported again.
         var (graderId, batchCode) = (stored.EggGraderId!.Value, Assert.Single(stored.ProductionBatches!).BatchCode);
