@@ -5,7 +5,6 @@ using Shared.Client.Network;
 using Shared.Client.Services;
 using Shared.Common.Caching;
 using Shared.Common.Entities;
-using Shared.Common.Filters;
 using Shared.Events.Services;
 using Shared.ImportExport.Configurations;
 using Shared.ImportExport.Services;
@@ -65,7 +64,7 @@ public class HubExcelTests(ServerFixture server)
     }
 
     [Fact]
-    public async Task Products_take_their_type_unit_and_the_tracking_their_lot_type_gives()
+    public async Task Products_update_by_reference_and_take_their_type_unit_and_the_tracking_their_lot_type_gives()
     {
         var (client, events, export, import) = await ConnectAsync();
         var products = new ApiProductService(client, events);
@@ -75,7 +74,8 @@ public class HubExcelTests(ServerFixture server)
         var result = await import.ImportFromXlsxAsync<Product>(Edit(await export.ExportAllToXlsxAsync<Product>(), "XP2", 2, "Ovos XL 12",
             "XP3", "Tabuleiros", "Material de Embalagem", "Unidade", "", "True", ""));
 
-        var imported = await products.GetAllAsync(null, new ProductFilter { Ids = result.CreatedIds }, ["StockTrackingType"]);
+        Assert.Equal((1, 2), (result.CreatedIds.Count, result.UpdatedIds.Count));
+        var imported = (await products.GetAllAsync(null, null, ["StockTrackingType"])).Where(p => p.Reference.StartsWith("XP")).ToList();
         Assert.Equal([("XP1", "Ovos XL", ProductType.GradedEggId, "lot"), ("XP2", "Ovos XL 12", ProductType.GradedEggId, "lot"), ("XP3", "Tabuleiros", ProductType.PackingMaterialId, "quantity")],
             imported.Select(p => (p.Reference, p.Name, p.ProductTypeId, p.StockTrackingType!.Code)).OrderBy(p => p.Reference));
         Assert.All(imported, p => Assert.Equal(UOM.BaseUnitId, p.UOMId));

@@ -6,8 +6,8 @@ using Shared.Interfaces;
 namespace Shared.ImportExport.Configurations;
 
 /// <summary>
-/// Maps products to the "Produtos" sheet; export also emits one row per packaging, and import never
-/// matches an existing product, so every row is handed to Save as given.
+/// Maps products to the "Produtos" sheet; export also emits one row per packaging, and import
+/// updates the product of a row's reference or creates a new one.
 /// </summary>
 public class ProductConfiguration : MappingConfiguration<Product>
 {
@@ -136,8 +136,14 @@ public class ProductConfiguration : MappingConfiguration<Product>
 
     public override async Task<Product?> Find(IDictionary<string, string> rowData)
     {
-        // Always returns null, so no imported row is ever paired with an existing product.
-        await Task.CompletedTask;
+        // Existing products are matched by Referencia; a blank reference (as the exported
+        // packaging rows have) yields null and the row is created as new.
+        var referenceMapping = FindMappingByProperty(c => c.Reference) ?? throw new InvalidOperationException("Reference mapping not found.");
+        if (rowData.TryGetValue(referenceMapping.ColumnHeader, out var reference) && !string.IsNullOrWhiteSpace(reference))
+        {
+            return await _productService.FindByReferenceAsync(reference);
+        }
+
         return null;
     }
 
