@@ -10,6 +10,7 @@ using Shared.Client.Managers;
 using Shared.Client.Services;
 using Shared.Common.Entities;
 using Shared.Common.Enums;
+using Shared.Common.Models;
 using Shared.Data.DbContexts;
 using Shared.Data.Interfaces;
 using Shared.Data.Services;
@@ -21,6 +22,7 @@ using Shared.Events.Services;
 using Shared.Interfaces;
 using Shared.Services;
 using Shared.Ui.Interfaces;
+using Shared.Util;
 
 namespace BarnEntry.Tests;
 
@@ -51,6 +53,64 @@ public class DBSyncManagerTests(ServerFixture server)
         server.Seed(late);
         await sync.SyncCustomers();
         Assert.NotNull(await customers.FindByIdAsync(late.Id!.Value));
+        await client.DisconnectAsync();
+    }
+
+    [Fact]
+    public async Task AnEggEntrySavedOnTheTerminalReachesTheServerWithItsLineLotAndPallet()
+    {
+        var (client, _) = await server.ConnectAsync();
+        using var provider = BarnEntryServices(client, Path.Combine(Path.GetTempPath(), $"barnentry-{Guid.NewGuid():N}.db"));
+        provider.GetRequiredService<IMigrationService>().ApplyPendingMigrations();
+        var sync = provider.GetRequiredService<DBSyncManager>();
+        var hub = client.Hub;
+        var seriesId = await hub.Series_AddAsync(new Series { Code = "BE1", Name = "Aviário", IsActive = true });
+        var siteId = await hub.EggProducerSite_SaveAsync(new EggProducerSite { Code = "2PT0001", AltCode = "", EggProductionSystemId = EggProductionSystem.BarnId, IsActive = true });
+        var barnId = await hub.Location_AddAsync(new Location { Code = "BE-SITE", Name = "Exploração", IsActive = true,
+            Type = (await hub.LocationType_GetAllAsync()).Single(t => t.IsRoot), Country = (await hub.Country_GetAllAsync()).Single(c => c.Iso2 == "PT") });
+        var pavilionId = await hub.Location_AddAsync(new Location { Code = "BE-P1", Name = "Pavilhão 1", TypeId = LocationType.EggProductionSiteId, ParentId = barnId, EggProducerSiteId = siteId, IsActive = true });
+        var warehouseId = await hub.Location_AddAsync(new Location { Code = "BE-A1", Name = "Armazém", TypeId = LocationType.WarehouseId, ParentId = barnId, IsActive = true });
+        var productId = await hub.Product_AddAsync(new Product { Name = "Ovos crus", Reference = "BE-RAW", AltReference = "", Barcode = "", GTIN = "", ExpirationDays = 28, UOMId = UOM.BaseUnitId,
+            ProductTypeId = ProductType.RawEggId, StockTrackingTypeId = StockTrackingType.LotId, EggGradeId = EggGrade.AId, EggProductionSystemId = EggProductionSystem.BarnId, IsActive = true });
+        await sync.SyncSeries();
+        await sync.SyncEggProducerSites();
+        await sync.SyncLocations();
+        await sync.SyncProducts();
+
+        // The document StockEntryViewModel.Save builds: one line, one allocation with a new pallet and a new hatchery lot.
+        var series = (await provider.GetRequiredService<ISeriesRepository>().FindByIdAsync(seriesId))!;
+        var pavilion = (await provider.GetRequiredService<ILocationRepository>().FindByIdAsync(pavilionId, ["EggProducerSite"]))!;
+        var warehouse = (await provider.GetRequiredService<ILocationRepository>().FindByIdAsync(warehouseId))!;
+        var product = (await provider.GetRequiredService<IProductRepository>().FindByIdAsync(productId, ["UOM", "ProductUoms"]))!;
+        var document = new DocumentModel
+        {
+            Series = series, Date = DateTime.Now, LayDate = DateTime.Today, DestinationLocation = warehouse, OriginLocation = pavilion,
+            DocumentType = (await provider.GetRequiredService<IDocumentTypeService>().GetAllAsync()).First(d => d.Code == "GR"),
+            DocumentStatus = (await provider.GetRequiredService<IDocumentStatusService>().GetAllAsync()).First(s => s.Code == "finished"),
+        };
+        var line = new DocumentLineModel { LineNumber = 1, Product = new ProductModel(product), Quantity = 360 };
+        line.SelectedUomOption = line.UomOptions.First(o => o.Uom.Id == UOM.BaseUnitId);
+        var lot = LotUtil.CreateHatcheryLot((await provider.GetRequiredService<ILotTypeRepository>().GetAllAsync()).First(t => t.Code == "rawegg"), series, product, DateTime.Today,
+            (await provider.GetRequiredService<IEggProductionSystemRepository>().GetAllAsync()).First(e => e.Id == pavilion.EggProducerSite!.EggProductionSystemId), pavilion.EggProducerSite!.Code);
+        var allocation = new DocumentLineAllocationModel
+        {
+            OriginLocation = pavilion, DestinationLocation = warehouse, Product = line.Product, Quantity = line.Quantity, Lot = lot,
+            DestinationHandlingUnit = new HandlingUnit { HandlingUnitTypeId = (await provider.GetRequiredService<IHandlingUnitTypeRepository>().GetAllAsync()).First(t => t.Code == HandlingUnitType.PalletCode).Id,
+                SeriesId = series.Id, SeriesCode = series.Code, LocationCode = warehouse.Code, Date = document.Date },
+        };
+        allocation.SelectedUomOption = line.SelectedUomOption;
+        line.DocumentLineAllocations.Add(allocation);
+        document.DocumentLines.Add(line);
+        var id = await provider.GetRequiredKeyedService<IDocumentService>("DB").SaveDocumentAsync(document.GetEntity());
+
+        Assert.True(await sync.TrySyncDocument(id));
+        var onServer = await hub.Document_FindByIdAsync(id, ["DocumentLines", "DocumentLines.DocumentLineAllocations"]);
+        Assert.NotNull(onServer);
+        var moved = Assert.Single(Assert.Single(onServer.DocumentLines!).DocumentLineAllocations!);
+        Assert.Equal((360m, productId, warehouseId), (moved.Quantity, moved.ProductId!.Value, moved.DestinationLocationId!.Value));
+        Assert.Equal(lot.Code, (await hub.Lot_FindByIdAsync(moved.LotId!.Value)).Code);
+        var pallet = await provider.GetRequiredService<IHandlingUnitRepository>().FindByIdAsync(moved.DestinationHandlingUnitId!.Value);
+        Assert.Equal(pallet!.HandlingUnitIdentifier, (await hub.HandlingUnit_FindByIdAsync(pallet.Id!.Value)).HandlingUnitIdentifier);
         await client.DisconnectAsync();
     }
 
