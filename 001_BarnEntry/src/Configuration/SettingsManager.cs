@@ -130,9 +130,9 @@ public class SettingsManager
     }
 
     /// <summary>
-    /// Writes to the permanent environment file if it exists, otherwise to the permanent general
-    /// file, creating it when absent. Writing the general file while a base environment file exists
-    /// still leaves HasSettings false.
+    /// Writes to the permanent environment file if it or a base environment file exists, otherwise
+    /// to the permanent general file, creating it when absent. Writing the environment file in that
+    /// case makes HasSettings true.
     /// </summary>
     public void SaveSettings(AppSettings settings)
     {
@@ -140,7 +140,7 @@ public class SettingsManager
 
         var settingsPath = _permanentEnvSettingsPath;
 
-        if (!File.Exists(settingsPath))
+        if (!File.Exists(settingsPath) && !File.Exists(_baseEnvSettingsPath))
         {
             settingsPath = _permanentSettingsPath;
         }
