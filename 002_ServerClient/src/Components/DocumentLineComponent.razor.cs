@@ -119,7 +119,7 @@ public class DocumentLineComponent : ComponentBase
 
     protected void AddRemainingQuantity(DocumentLineAllocationModel documentLineAllocation)
     {
-        documentLineAllocation.Quantity = DocumentLine.OrderedQuantity;
+        documentLineAllocation.Quantity += RemainingQuantity;
 
         DocumentLine.RecalculateQuantity();
     }
