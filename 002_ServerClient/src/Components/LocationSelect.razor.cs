@@ -68,7 +68,7 @@ public class LocationSelect : ComponentBase
         {
             builder.OpenComponent<MudSelectItemGroupExtended<Location?>>(10);
             builder.AddComponentParameter(11, "Sticky", StickyGroups);
-            builder.AddComponentParameter(12, "Style", "display:none");
+            builder.AddComponentParameter(12, "Style", "");
             builder.AddAttribute(13, "ChildContent", (RenderFragment)(groupBuilder =>
             {
                 groupBuilder.OpenComponent<MudListSubheaderExtended<Location?>>(14);
