@@ -107,7 +107,7 @@ public partial class OfflineShipmentLineComponent
 
     protected void AddRemainingQuantity(OfflineShipmentLineAllocationModel offlineShipmentLineAllocation)
     {
-        offlineShipmentLineAllocation.Quantity = OfflineShipmentLine.OrderedQuantity;
+        offlineShipmentLineAllocation.Quantity += RemainingQuantity;
         // Runs after the allocation changes so the recalculation sees the new value. The other
         // quantity handlers keep the same order.
         OfflineShipmentLine.RecalculateQuantity();
