@@ -26,6 +26,10 @@ public class DocumentECSearchDialog : ComponentBase
 
     public DocumentModel selectedDocument { get; set; }
 
+    private string searchString = string.Empty;
+
+    private MudTable<DocumentModel> documentTable;
+
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         builder.OpenComponent<MudBlazor.MudDialog>(0);
@@ -71,6 +75,8 @@ public class DocumentECSearchDialog : ComponentBase
             toolbar.AddComponentParameter(15, "AdornmentIcon", SearchIcon);
             toolbar.AddComponentParameter(16, "IconSize", Size.Medium);
             toolbar.AddComponentParameter(17, "Class", "mt-0");
+            toolbar.AddComponentParameter(18, "Value", searchString);
+            toolbar.AddComponentParameter(19, "ValueChanged", EventCallback.Factory.Create<string>(this, OnSearch));
             toolbar.CloseComponent();
         }));
 
@@ -152,6 +158,7 @@ public class DocumentECSearchDialog : ComponentBase
             pager.CloseComponent();
         }));
 
+        table.AddComponentReferenceCapture(61, r => documentTable = (MudTable<DocumentModel>)r);
         table.CloseComponent();
     }
 
@@ -196,7 +203,8 @@ public class DocumentECSearchDialog : ComponentBase
         List<Document> documents = await DocumentService.GetAllAsync(filter: filter, includes: properties);
         // Newest first by creation time. This happens before paging so that page 0 always holds
         // the most recent documents.
-        List<Document> listDocuments = documents.OrderByDescending(x => x.CreatedAt).ToList();
+        List<Document> listDocuments = documents.OrderByDescending(x => x.CreatedAt)
+            .Where(x => MatchesSearch(new DocumentModel(x))).ToList();
 
         int totalItems = listDocuments.Count();
         // Page is zero-based. A page past the end yields an empty array, and the table then shows
@@ -222,6 +230,24 @@ public class DocumentECSearchDialog : ComponentBase
     [Inject]
     private IDocumentService DocumentService { get; set; } = default!;
     public List<DocumentModel> items { get; set; } = [];
+
+    private Task OnSearch(string text)
+    {
+        searchString = text;
+        return documentTable?.ReloadServerData() ?? Task.CompletedTask;
+    }
+
+    private bool MatchesSearch(DocumentModel element)
+    {
+        if (string.IsNullOrWhiteSpace(searchString))
+        {
+            return true;
+        }
+
+        return (element.Barcode?.Contains(searchString, StringComparison.OrdinalIgnoreCase) ?? false)
+            || (element.Customer?.Name?.Contains(searchString, StringComparison.OrdinalIgnoreCase) ?? false)
+            || (element.DeliveryCustomerAddress?.Name?.Contains(searchString, StringComparison.OrdinalIgnoreCase) ?? false);
+    }
 
     private string SelectedRowClassFunc(DocumentModel element, int rowNumber)
     {
