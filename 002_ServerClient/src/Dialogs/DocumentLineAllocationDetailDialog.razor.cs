@@ -523,9 +523,9 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
                 return;
             }
             
-            // Taking exactly the full quantity makes the origin unit equal to the destination
+            // Taking exactly the full quantity makes the destination unit equal to the origin
             // unit.
-            DocumentLineAllocationModel.OriginHandlingUnit = DocumentLineAllocationModel.DestinationHandlingUnit;
+            DocumentLineAllocationModel.DestinationHandlingUnit = DocumentLineAllocationModel.OriginHandlingUnit;
         }
         else
         {
@@ -620,10 +620,10 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
         // Quantity is only prefilled when there is an ordered amount or a destination unit.
         if (DocumentLine.OrderedQuantity > 0 || DocumentLineAllocationModel.DestinationHandlingUnit is not null)
         {
-            // This caps the quantity at the ordered amount and then raises it to at least 1. With
-            // nothing ordered but a destination set, min(2.5, 0) = 0 and then max gives 1. With
+            // This caps the quantity at the ordered amount, when there is one, and then raises it
+            // to at least 1. With nothing ordered but a destination set, the full 2.5 is kept. With
             // 2.5 available and 2 ordered, the result is 2.
-            howmuch = Math.Min(howmuch, DocumentLine.OrderedQuantity);
+            howmuch = DocumentLine.OrderedQuantity > 0 ? Math.Min(howmuch, DocumentLine.OrderedQuantity) : howmuch;
             howmuch = Math.Max(howmuch, 1);
             DocumentLineAllocationModel.Quantity = howmuch;
         }
