@@ -204,7 +204,7 @@ public class DocumentRFSearchDialog : ComponentBase
 
     private void Cancel()
     {
-        MudDialog.Close();
+        MudDialog.Cancel();
     }
 
     private void Confirm()
