@@ -401,14 +401,15 @@ namespace Server.Client.Dialogs
                 Snackbar.Add("Quantidade inválida ou vazia", Severity.Error, options => { options.SnackbarVariant = Variant.Filled; });
                 return false;
             }
-            // Lot and expiry date are required for every product, including ones whose stock
-            // tracking type is not "lot", where those fields are not shown.
-            if (string.IsNullOrWhiteSpace(offlineShipmentLineAllocation.LotCode))
+            // Lot and expiry date are required only for products whose stock tracking type is
+            // "lot", the only ones where those fields are shown.
+            var tracksLot = OfflineShipmentLineAllocationModel!.Product.StockTrackingType.Code == "lot";
+            if (tracksLot && string.IsNullOrWhiteSpace(offlineShipmentLineAllocation.LotCode))
             {
                 Snackbar.Add("Lote inválido ou vazio", Severity.Error, options => { options.SnackbarVariant = Variant.Filled; });
                 return false;
             }
-            if (offlineShipmentLineAllocation.BestBeforeDate == null)
+            if (tracksLot && offlineShipmentLineAllocation.BestBeforeDate == null)
             {
                 Snackbar.Add("Data de Validade inválida ou vazia", Severity.Error, options => { options.SnackbarVariant = Variant.Filled; });
                 return false;
