@@ -37,17 +37,15 @@ public class SelectPackSpecDialog : ComponentBase
 
     protected override void OnInitialized()
     {
-        // Preselects the first spec; with an empty list this stays null and Confirm does nothing
-        // until a choice is made.
+        // Preselects the first spec; with an empty list this stays null and Confirm returns a null
+        // result.
         selectedPackSpec = PackSpecs.FirstOrDefault();
     }
 
     void Confirm()
     {
-        // Choosing the "[Sem Especificação]" entry sets the selection to null, so Confirm ignores
-        // the click and the dialog stays open.
-        if (selectedPackSpec == null) return;
-
+        // Choosing the "[Sem Especificação]" entry sets the selection to null, so Confirm closes
+        // with a null result to signal that no specification was chosen.
         MudDialog.Close(DialogResult.Ok(selectedPackSpec));
     }
 
