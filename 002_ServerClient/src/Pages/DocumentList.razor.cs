@@ -241,7 +241,7 @@ public class DocumentList : ComponentBase, IDisposable {
         // A lease change only alters the locked markers. RefreshDocuments(true) renders by itself
         // once both lists are reloaded.
         EntityEventStore.RegisterHandler<DocumentLeaseChangedEvent>((e) => {
-            _ = RefreshDocuments(true);
+            _ = InvokeAsync(() => RefreshDocuments(true));
         });
 
         // Scans delivered through the layout's text input go through the same lookup as a barcode
