@@ -680,7 +680,7 @@ public partial class DocumentNew
                             continue;
                         }
 
-                        originLine.OrderedQuantity = originLine.Quantity;
+                        originLine.OrderedQuantity = pending;
                         originLine.Quantity = 0m;
                         originLine.OriginDocumentId = originDocument.Id;
                         originLine.OriginDocumentLineNumber = originLine.LineNumber;
