@@ -152,9 +152,16 @@ public class Home : ComponentBase
         // ChangeLoaderVisibility is a cascading parameter and is invoked without a null check. The
         // page therefore needs an ancestor that cascades a value under this name.
         ChangeLoaderVisibility.Invoke(true);
-        await RefreshDataAsync();
+        try
+        {
+            await RefreshDataAsync();
+        }
+        catch (Exception ex)
+        {
+            snackbar.Add(ex.Message, Severity.Error);
+        }
 
-        // The loader is hidden and isLoading is cleared only after every count has been fetched.
+        // The loader is hidden and isLoading is cleared only after every count request has finished.
         // Blazor re-renders once this method returns.
         Console.WriteLine("Home.OnInitializedAsync - Setting IsLoading=false");
         ChangeLoaderVisibility.Invoke(false);
@@ -164,8 +171,8 @@ public class Home : ComponentBase
     public async Task RefreshDataAsync()
     {
         // All seven counts are requested concurrently, and the call completes only when every
-        // request has finished. If any request throws, the await rethrows, so OnInitializedAsync
-        // stops before the loader is hidden and before isLoading is reset.
+        // request has finished. If any request throws, the await rethrows, and OnInitializedAsync
+        // reports the error before hiding the loader and resetting isLoading.
         await Task.WhenAll(
             RefreshOpenGTs(),
             RefreshInTransitGTs(),
