@@ -452,9 +452,13 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
             return;
         }
 
-        // A fresh model replaces the old one, so any unsaved edits are discarded and selectedLine
-        // may now point at a line that is no longer in the list.
+        // A fresh model replaces the old one, so any unsaved edits are discarded; the selection
+        // moves to the line of the same product in the new model.
         OfflineShipmentModel model = new(offlineShipment);
+        var previousProductId = selectedLine?.Product?.Id;
+        selectedLine = previousProductId == null
+            ? null
+            : model.OfflineShipmentLines.FirstOrDefault(dl => dl.Product?.Id == previousProductId);
         if (isLocked)
             model.IsLocked = true;
         offlineShipmentModel = model;
@@ -882,10 +886,10 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
                 Product = selectedProductModel
             };
             
-            // Defaults to the product's sales unit; when no option matches, SelectedUomOption is
-            // null and the division below throws.
+            // Defaults to the product's sales unit; when no option matches, the product's base unit
+            // (the first sales option) is used.
             var salesUomOption = offlineShipmentLine.SalesUomOptions.FirstOrDefault(uo => uo.Uom.Id == selectedProductModel.DefaultSalesUOMId);
-            offlineShipmentLine.SelectedUomOption = salesUomOption;
+            offlineShipmentLine.SelectedUomOption = salesUomOption ?? offlineShipmentLine.SalesUomOptions.First();
 
             insertLine = true;
         }
