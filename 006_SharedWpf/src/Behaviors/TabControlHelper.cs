@@ -121,9 +121,11 @@ public static class TabControlHelper
         if (sender is not TabItem tab) return;
         if (ItemsControl.ItemsControlFromItemContainer(tab) is not TabControl tabControl) return;
 
-        // SelectedItem is a TabItem only when tabs are declared directly; with data-bound items
-        // this cast gives null, which leads to a reselect.
-        var selected = tabControl.SelectedItem as TabItem;
+        // SelectedItem is a TabItem only when tabs are declared directly, so its container is
+        // looked up to cover data-bound items as well.
+        var selected = tabControl.SelectedItem == null
+            ? null
+            : tabControl.ItemContainerGenerator.ContainerFromItem(tabControl.SelectedItem) as TabItem;
         if (selected == null || selected.Visibility != Visibility.Visible)
             SelectFirstVisible(tabControl);
     }
@@ -135,7 +137,7 @@ public static class TabControlHelper
             if (tabControl.ItemContainerGenerator.ContainerFromItem(item) is TabItem tabItem &&
                 tabItem.Visibility == Visibility.Visible)
             {
-                tabControl.SelectedItem = tabItem;
+                tabControl.SelectedItem = item;
                 return;
             }
         }
