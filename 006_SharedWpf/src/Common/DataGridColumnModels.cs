@@ -3,6 +3,7 @@ using Shared.Ui.Enums;
 using Shared.Wpf.Converters;
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -39,7 +40,7 @@ namespace Shared.Wpf.Common
 
         /// <summary>
         /// Parses a grid width: blank or unparsable gives Auto; "2*" gives 2 star; "*" gives 1
-        /// star; "120" gives 120 pixels. Parsing uses the current culture.
+        /// star; "120" gives 120 pixels. Parsing uses the invariant culture.
         /// </summary>
         protected static DataGridLength ConvertToDataGridLength(string width)
         {
@@ -53,14 +54,14 @@ namespace Shared.Wpf.Common
                 double value = 1;
                 // A bad number before the star keeps the default 1 star instead of falling back to
                 // Auto.
-                if (double.TryParse(width[..^1], out var star))
+                if (double.TryParse(width[..^1], NumberStyles.Float, CultureInfo.InvariantCulture, out var star))
                 {
                     value = star;
                 }
                 return new DataGridLength(value, DataGridLengthUnitType.Star);
             }
             // Fixed pixel width
-            if (double.TryParse(width, out var px))
+            if (double.TryParse(width, NumberStyles.Float, CultureInfo.InvariantCulture, out var px))
             {
                 return new DataGridLength(px);
             }
