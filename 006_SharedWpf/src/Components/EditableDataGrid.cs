@@ -25,8 +25,8 @@ public class EditableDataGrid : DataGrid
     public delegate Task<bool> EndOfLineReachedHandlerAsync();
 
     /// <summary>
-    /// The default collection instance is shared by every grid that never sets FullRows, so adding
-    /// to it affects all of them.
+    /// Each grid is given its own collection instance in the constructor, so adding to it affects
+    /// only that grid.
     /// </summary>
     public static readonly DependencyProperty FullRowsProperty = DependencyProperty.Register(
         nameof(FullRows),
@@ -47,7 +47,10 @@ public class EditableDataGrid : DataGrid
         DefaultStyleKeyProperty.OverrideMetadata(typeof(EditableDataGrid), new FrameworkPropertyMetadata(typeof(EditableDataGrid)));
     }
 
-    public EditableDataGrid() { }
+    public EditableDataGrid()
+    {
+        SetValue(FullRowsProperty, new DataGridFullRowColumnCollection());
+    }
 
     // Wird für jede Zeile aufgerufen, die generiert wird
     protected override void OnLoadingRow(DataGridRowEventArgs e)
@@ -392,7 +395,7 @@ public class EditableDataGrid : DataGrid
         {
             var child = VisualTreeHelper.GetChild(parent, i);
 
-            if (child is IInputElement inputElement)
+            if (child is IInputElement inputElement && inputElement.Focusable)
             {
                 return inputElement;
             }
