@@ -71,6 +71,9 @@ public class NumericTextBox : TextBox
 		// never reach the base TextBox.
 		e.Handled = true;
 
+		if (IsReadOnly)
+			return;
+
 		var proposed = GetProposedText(e.Text);
 
 		if (!IsPartialNumber(proposed))
@@ -312,10 +315,45 @@ public class NumericTextBox : TextBox
 	private static bool TryParseTextAsType(string text, Type type, out object value)
 	{
 		// Placeholder so the out value is assigned; callers only read it when true is returned.
-		// Types other than int, double and decimal are never parsed.
+		// Types other than int, long, short, float, double, decimal and string are never parsed.
 		value = 0;
 
 		text = (text ?? String.Empty).Replace(',', '.');
+
+		if (type == typeof(string))
+		{
+			value = text; return true;
+		}
+
+		if (type == typeof(long))
+		{
+			if (long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out long l))
+			{
+				value = l; return true;
+			}
+
+			return false;
+		}
+
+		if (type == typeof(short))
+		{
+			if (short.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out short sh))
+			{
+				value = sh; return true;
+			}
+
+			return false;
+		}
+
+		if (type == typeof(float))
+		{
+			if (float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out float fl))
+			{
+				value = fl; return true;
+			}
+
+			return false;
+		}
 
 		if (type == typeof(int))
 		{
