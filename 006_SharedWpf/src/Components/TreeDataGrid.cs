@@ -130,7 +130,7 @@ public class TreeDataGrid : DataGrid
                     {
                         // The first element whose DataItem equals the removed item is removed.
                         // Items with no match are ignored.
-                        TreeGridElement? element = FindElementByDataItem(_treeGridModel, oldItem);
+                        TreeGridElement? element = oldItem as TreeGridElement ?? FindElementByDataItem(_treeGridModel, oldItem);
                         if (element != null)
                         {
                             _treeGridModel.Remove(element);

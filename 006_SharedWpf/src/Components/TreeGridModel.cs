@@ -40,7 +40,7 @@ namespace Shared.Wpf.Components
         #region Overrides Methods
 
         /// <summary>
-        /// Only Add and Reset are mirrored into FlatModel; Remove, Replace and Move on roots leave
+        /// Only Add, Remove and Reset are mirrored into FlatModel; Replace and Move on roots leave
         /// the flat list unchanged. The base class is not called here.
         /// </summary>
         protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs args)
@@ -51,6 +51,9 @@ namespace Shared.Wpf.Components
                     // Only the first new item is handled, so a batch Add of several roots adds
                     // just one row.
                     OnRootAdded(args.NewItems[0]);
+                    break;
+                case NotifyCollectionChangedAction.Remove:
+                    foreach (TreeGridElement root in args.OldItems) { OnChildRemoved(root); }
                     break;
                 case NotifyCollectionChangedAction.Reset:
                     FlatModel.PrivateClear();
