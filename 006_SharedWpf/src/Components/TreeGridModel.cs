@@ -128,6 +128,8 @@ namespace Shared.Wpf.Components
             if (i >= 0) { FlatModel.PrivateRemoveRange(i, 1); }
             // inherit the model
             child.SetModel(this, oldChild.Parent);
+            var parent = oldChild.Parent;
+            if (parent is null || !FlatModel.ContainsKey(parent) || !parent.IsExpanded) { return; }
             // insert back the item
             index = FindFlatInsertionIndex(child);
             FlatModel.PrivateInsert(index, child);
@@ -146,8 +148,8 @@ namespace Shared.Wpf.Components
             int index = FlatModel.IndexOf(child);
             if (index >= 0)
             {
-                // += 1 at the end to count also the child
-                int count = 1 + CountFlatChildren(child);
+                // only the child's own row is left to remove
+                int count = 1;
                 FlatModel.PrivateRemoveRange(index, count);
             }
         }
@@ -218,6 +220,7 @@ namespace Shared.Wpf.Components
                 // The count already includes the item itself, since it is in Children, so parent
                 // index + count points just past the block.
                 var c = CountFlatChildren(parent);
+                if (item.IsExpanded) { c -= CountFlatChildren(item); }
                 return FlatModel.IndexOf(parent) + c;
             }
             return FlatModel.Count;
