@@ -23,7 +23,7 @@ namespace PolyType.SourceGenerator
                     IsNonNullable = true,
                     IsPublic = true,
                     Getter = static (ref state) => state.Arg0,
-                    Setter = static (ref state, value) => state.Arg0 = value,
+                    Setter = static (ref state, value) => { state.Arg0 = value; state.MarkArgumentSet(0); },
                     ReflectionInfoFactory = static () => typeof(global::Shared.Interfaces.JalmeRelPackagingPrintSettingsUpdateRequest.BomPatch).GetProperty("BomId", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(global::System.Guid), global::System.Type.EmptyTypes, null),
                 },
 
@@ -38,7 +38,7 @@ namespace PolyType.SourceGenerator
                     IsPublic = true,
                     DefaultValue = null,
                     Getter = static (ref state) => state.Arg1,
-                    Setter = static (ref state, value) => state.Arg1 = value,
+                    Setter = static (ref state, value) => { state.Arg1 = value; state.MarkArgumentSet(1); },
                     ReflectionInfoFactory = static () => typeof(global::Shared.Interfaces.JalmeRelPackagingPrintSettingsUpdateRequest.BomPatch).GetProperty("JalmeRelPackagingTemplateCode", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(string), global::System.Type.EmptyTypes, null),
                 },
 
@@ -52,7 +52,7 @@ namespace PolyType.SourceGenerator
                     IsNonNullable = true,
                     IsPublic = true,
                     Getter = static (ref state) => state.Arg2,
-                    Setter = static (ref state, value) => state.Arg2 = value,
+                    Setter = static (ref state, value) => { state.Arg2 = value; state.MarkArgumentSet(2); },
                     ReflectionInfoFactory = static () => typeof(global::Shared.Interfaces.JalmeRelPackagingPrintSettingsUpdateRequest.BomPatch).GetProperty("JalmeRelUseAltPackingCenterCode", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(bool), global::System.Type.EmptyTypes, null),
                 },
             };
