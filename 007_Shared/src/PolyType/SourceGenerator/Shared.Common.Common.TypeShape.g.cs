@@ -94,7 +94,15 @@ namespace PolyType.SourceGenerator
                 DeclaringType = (global::PolyType.Abstractions.IObjectTypeShape<global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Lot>>)PaginatedResult_Lot,
                 ParametersFactory = __CreateConstructorParameters_PaginatedResult_Lot,
                 ArgumentStateConstructor = static () => new(default, 5, valueMask: 0b00001),
-                ParameterizedConstructor = static (ref state) => new global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Lot>(state.Arguments.items, state.Arguments.totalItems, state.Arguments.pageSize, state.Arguments.totalPages, state.Arguments.currentPage),
+                ParameterizedConstructor = static (ref state) =>
+                {
+                    var obj = new global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Lot> { Items = state.Arguments.items };
+                    if (state.IsArgumentSet(1)) __SetAccessor_PaginatedResult_Lot_TotalItems(obj, state.Arguments.totalItems);
+                    if (state.IsArgumentSet(2)) __SetAccessor_PaginatedResult_Lot_PageSize(obj, state.Arguments.pageSize);
+                    if (state.IsArgumentSet(3)) __SetAccessor_PaginatedResult_Lot_TotalPages(obj, state.Arguments.totalPages);
+                    if (state.IsArgumentSet(4)) __SetAccessor_PaginatedResult_Lot_CurrentPage(obj, state.Arguments.currentPage);
+                    return obj;
+                },
                 MethodBaseFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Lot>).GetConstructor(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, global::System.Type.EmptyTypes, null),
                 IsPublic = true,
             };
