@@ -201,12 +201,15 @@ namespace PolyType.SourceGenerator
             DeclaringType = (global::PolyType.Abstractions.IObjectTypeShape<global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Customer>>)this.PaginatedResult_Customer,
             ParametersFactory = this.__CreateConstructorParameters_PaginatedResult_Customer,
             ArgumentStateConstructor = static () => new global::PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Customer> Items, int TotalItems, int PageSize, int TotalPages, int CurrentPage)>(default, 5, 1UL),
-            ParameterizedConstructor = static (ref __state) => new global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Customer>(
-                items: __state.Arguments.Item1,
-                totalItems: __state.Arguments.Item2,
-                pageSize: __state.Arguments.Item3,
-                totalPages: __state.Arguments.Item4,
-                currentPage: __state.Arguments.Item5),
+            ParameterizedConstructor = static (ref __state) =>
+            {
+                var __obj = new global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Customer> { Items = __state.Arguments.Item1 };
+                if (__state.IsArgumentSet(1)) __SetAccessor_PaginatedResult_Customer_TotalItems(__obj, __state.Arguments.Item2);
+                if (__state.IsArgumentSet(2)) __SetAccessor_PaginatedResult_Customer_PageSize(__obj, __state.Arguments.Item3);
+                if (__state.IsArgumentSet(3)) __SetAccessor_PaginatedResult_Customer_TotalPages(__obj, __state.Arguments.Item4);
+                if (__state.IsArgumentSet(4)) __SetAccessor_PaginatedResult_Customer_CurrentPage(__obj, __state.Arguments.Item5);
+                return __obj;
+            },
             MethodBaseFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Customer>).GetConstructor(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, global::System.Array.Empty<global::System.Type>(), null),
             IsPublic = true,
         };
