@@ -16,7 +16,15 @@ namespace PolyType.SourceGenerator
                 DeclaringType = (global::PolyType.Abstractions.IObjectTypeShape<global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.User>>)PaginatedResult_User,
                 ParametersFactory = __CreateConstructorParameters_PaginatedResult_User,
                 ArgumentStateConstructor = () => new PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.User> Items, int TotalItems, int PageSize, int TotalPages, int CurrentPage)>(default((global::System.Collections.Generic.List<global::Shared.Common.Entities.User> Items, int TotalItems, int PageSize, int TotalPages, int CurrentPage)), 5, 0b1),
-                ParameterizedConstructor = static (ref arg_state) => new global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.User>(),
+                ParameterizedConstructor = static (ref arg_state) =>
+                {
+                    var obj = new global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.User> { Items = arg_state.Arguments.Items };
+                    if (arg_state.IsArgumentSet(1)) __SetAccessor_PaginatedResult_User_TotalItems(obj, arg_state.Arguments.TotalItems);
+                    if (arg_state.IsArgumentSet(2)) __SetAccessor_PaginatedResult_User_PageSize(obj, arg_state.Arguments.PageSize);
+                    if (arg_state.IsArgumentSet(3)) __SetAccessor_PaginatedResult_User_TotalPages(obj, arg_state.Arguments.TotalPages);
+                    if (arg_state.IsArgumentSet(4)) __SetAccessor_PaginatedResult_User_CurrentPage(obj, arg_state.Arguments.CurrentPage);
+                    return obj;
+                },
                 MethodBaseFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.User>).GetConstructor(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, binder: null, global::System.Type.EmptyTypes, modifiers: null),
                 IsPublic = true,
             };
@@ -190,7 +198,15 @@ namespace PolyType.SourceGenerator
                 DeclaringType = (global::PolyType.Abstractions.IObjectTypeShape<global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Vehicle>>)PaginatedResult_Vehicle,
                 ParametersFactory = __CreateConstructorParameters_PaginatedResult_Vehicle,
                 ArgumentStateConstructor = () => new PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Vehicle> Items, int TotalItems, int PageSize, int TotalPages, int CurrentPage)>(default((global::System.Collections.Generic.List<global::Shared.Common.Entities.Vehicle> Items, int TotalItems, int PageSize, int TotalPages, int CurrentPage)), 5, 0b1),
-                ParameterizedConstructor = static (ref arg_state) => new global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Vehicle>(),
+                ParameterizedConstructor = static (ref arg_state) =>
+                {
+                    var obj = new global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Vehicle> { Items = arg_state.Arguments.Items };
+                    if (arg_state.IsArgumentSet(1)) __SetAccessor_PaginatedResult_Vehicle_TotalItems(obj, arg_state.Arguments.TotalItems);
+                    if (arg_state.IsArgumentSet(2)) __SetAccessor_PaginatedResult_Vehicle_PageSize(obj, arg_state.Arguments.PageSize);
+                    if (arg_state.IsArgumentSet(3)) __SetAccessor_PaginatedResult_Vehicle_TotalPages(obj, arg_state.Arguments.TotalPages);
+                    if (arg_state.IsArgumentSet(4)) __SetAccessor_PaginatedResult_Vehicle_CurrentPage(obj, arg_state.Arguments.CurrentPage);
+                    return obj;
+                },
                 MethodBaseFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Vehicle>).GetConstructor(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, binder: null, global::System.Type.EmptyTypes, modifiers: null),
                 IsPublic = true,
             };
