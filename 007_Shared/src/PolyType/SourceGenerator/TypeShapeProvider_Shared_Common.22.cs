@@ -84,7 +84,7 @@ internal sealed partial class TypeShapeProvider_Shared_Common : global::PolyType
         => new global::PolyType.SourceGenModel.SourceGenEnumTypeShape<global::Shared.Common.Enums.OperationTypeCode, int>()
         {
             Provider = this,
-            UnderlyingTypeFactory = static () => Int32,
+            UnderlyingTypeFactory = () => Int32,
             Members = __CreateMemberDictionary_OperationTypeCode(),
         };
 
