@@ -355,6 +355,7 @@ namespace Shared.Common.Models
 
                 // Options are rebuilt last so they reflect the product just assigned.
                 RefreshUomOptions();
+                SelectedUomOption = UOM == null ? null! : UomOptions.FirstOrDefault(u => u.Uom?.Id == UOM.Id)!;
             }
         }
         public ProductPackaging? ProductPackaging
@@ -520,7 +521,7 @@ namespace Shared.Common.Models
         /// this line's unit with this line's ratio. Example: an allocation of 3 at 12/1 gives 36 in
         /// the main unit, and this line at 6/1 gives 36 * 1 / 6 = 6.
         /// </summary>
-        public decimal GetAllocatedQuantity() => DocumentLineAllocations.Sum(dla => (dla.Quantity * dla.UOMToMainNumerator / dla.UOMToMainDenominator) * UOMToMainDenominator / UOMToMainNumerator);
+        public decimal GetAllocatedQuantity() => DocumentLineAllocations.Sum(dla => dla.UOMToMainDenominator == 0 || UOMToMainNumerator == 0 ? 0 : (dla.Quantity * dla.UOMToMainNumerator / dla.UOMToMainDenominator) * UOMToMainDenominator / UOMToMainNumerator);
         /// <summary>
         /// This replaces any manually entered quantity with the allocation total and raises the
         /// dependent notifications through the Quantity setter.
@@ -571,8 +572,10 @@ namespace Shared.Common.Models
             else
             {
                 // Se o toBaseFactor for maior ou igual a 1, usa como estava
-                UOMToMainNumerator = (long)toBaseFactor;
-                UOMToMainDenominator = 1;
+                decimal denominator = 1;
+                while (toBaseFactor * denominator % 1 != 0) denominator *= 10;
+                UOMToMainNumerator = (long)(toBaseFactor * denominator);
+                UOMToMainDenominator = (long)denominator;
             }
         }
 
