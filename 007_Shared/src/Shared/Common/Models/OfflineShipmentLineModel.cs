@@ -135,6 +135,7 @@ namespace Shared.Common.Models
 				OnPropertyChanged(nameof(CalculatedBaseQuantityDescription));
 				OnPropertyChanged(nameof(Product));
 				RefreshUomOptions();
+				SelectedUomOption = UOM == null ? null! : UomOptions.FirstOrDefault(u => u.Uom?.Id == UOM.Id)!;
 			}
 		}
 
@@ -249,7 +250,7 @@ namespace Shared.Common.Models
 
 			decimal factor = newValue?.ToBaseFactor ?? 0.0M;
 
-			// Factors of 1 or more keep only the whole part, so 2.5 is stored as 2/1. No selection
+			// Factors of 1 or more keep their decimal places, so 2.5 is stored as 25/10. No selection
 			// gives 0/0.
 			if (factor == 0.0M)
 			{
@@ -271,9 +272,12 @@ namespace Shared.Common.Models
 			{
 				// Direct relationship (e.g. 1, 10, 50)
 				// Base = Factor * UOM
-				// Numerator = Factor, Denominator = 1
-				UOMToMainNumerator = (long)factor;
-				UOMToMainDenominator = 1;
+				// Numerator = Factor scaled to a whole number, Denominator = the scale
+				long denominator = 1;
+				decimal scaled = factor;
+				while (scaled != decimal.Truncate(scaled)) { scaled *= 10; denominator *= 10; }
+				UOMToMainNumerator = (long)scaled;
+				UOMToMainDenominator = denominator;
 			}
 		}
 
