@@ -76,12 +76,13 @@ public class TerminalDocumentTemplateRuleModel : BaseEntityModel<TerminalDocumen
     {
         get => ctp;
         // Picking a printer also sets PrinterTerminal and the Printer name. A null choice clears
-        // the terminal and sets Printer to an empty string. PrinterTerminalId is left unchanged
-        // here.
+        // the terminal and sets Printer to an empty string. PrinterTerminalId follows the
+        // terminal.
         set
         {
             SetProperty(ref ctp, value);
             SetProperty(_entity.PrinterTerminal, value?.Terminal, _entity, (u, n) => u.PrinterTerminal = n);
+            PrinterTerminalId = value?.Terminal?.Id;
             SetProperty(_entity.Printer, value?.Name ?? string.Empty, _entity, (u, n) => u.Printer = n);
         }
     }
