@@ -26,11 +26,13 @@ public class SerializableOrderCriterion
 
         // Extrai o nome da propriedade do KeySelector
         if (keySelector.Body is UnaryExpression unaryExpr && 
-            unaryExpr.Operand is MemberExpression memberExpr)
+            unaryExpr.Operand is MemberExpression memberExpr &&
+            memberExpr.Expression is ParameterExpression)
         {
             return new SerializableOrderCriterion(memberExpr.Member.Name, direction);
         }
-        else if (keySelector.Body is MemberExpression directMemberExpr)
+        else if (keySelector.Body is MemberExpression directMemberExpr &&
+                 directMemberExpr.Expression is ParameterExpression)
         {
             return new SerializableOrderCriterion(directMemberExpr.Member.Name, direction);
         }
