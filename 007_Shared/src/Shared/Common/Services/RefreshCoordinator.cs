@@ -70,7 +70,14 @@ public sealed class RefreshCoordinator : IDisposable
             Interlocked.Exchange(ref _refreshPending, 1);
             return;
         }
-        _ = RequestRefreshAsync();
+        _ = RequestDetachedRefreshAsync();
+    }
+
+    private async Task RequestDetachedRefreshAsync()
+    {
+        // A fire-and-forget refresh must queue on the gate rather than inherit the caller's depth.
+        _exclusiveDepth.Value = 0;
+        await RequestRefreshAsync();
     }
 
     public void RequestRefreshDebounced()
@@ -159,19 +166,24 @@ public sealed class RefreshCoordinator : IDisposable
         await _gate.WaitAsync(ct);
         _exclusiveDepth.Value = 1;
 
-        await _setBusyAsync(true);
-
         try
         {
+            await _setBusyAsync(true);
             await action(ct);
         }
         finally
         {
             // Busy is cleared before the gate is released, so the next holder's busy=true is not
             // overwritten by this one's false.
-            await _setBusyAsync(false);
-            _exclusiveDepth.Value = 0;
-            _gate.Release();
+            try
+            {
+                await _setBusyAsync(false);
+            }
+            finally
+            {
+                _exclusiveDepth.Value = 0;
+                _gate.Release();
+            }
         }
     }
 
