@@ -92,7 +92,7 @@ namespace Shared.Common.Validators
                 {
                     // The allowed units come from ProductUoms. When that list is null, the allowed
                     // list is empty and any packaging fails on its unit.
-                    var validationResult = _productPackagingValidator.Validate(product.ProductUoms?.Select(pu => pu.UOM).ToList() ?? [], productPackaging);
+                    var validationResult = _productPackagingValidator.Validate(product.ProductUoms?.Select(pu => pu.UOM).Where(u => u != null).ToList() ?? [], productPackaging);
                     if (!validationResult.IsValid)
                     {
                         return validationResult;
