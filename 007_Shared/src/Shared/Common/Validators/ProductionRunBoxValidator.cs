@@ -11,7 +11,7 @@ namespace Shared.Common.Validators
         {
             // The box code must be exactly 9 characters long. The content of those characters is
             // not checked.
-            if(productionRunBox.BoxCode.Length != 9)
+            if(productionRunBox.BoxCode == null || productionRunBox.BoxCode.Length != 9)
             {
                 return ValidationResult.Fail("Caixa de Produção: Código único inválido ou vazio: " + productionRunBox.BoxCode);
             }
