@@ -73,9 +73,10 @@ public class ApiProductEggSizeMappingService : IProductEggSizeMappingService
     {
         bool result = await _apiClient.Hub.ProductEggSizeMapping_DeleteAsync(ProductEggSizeMapping);
 
-        // Raised after the hub call whatever its boolean result; the Id must be set or the
+        // Raised after the hub call only when it returns true; the Id must be set or the
         // null-forgiving access throws.
-        await _entityEventStore.Raise(new EntityDeletedEvent<ProductEggSizeMapping, Guid>(ProductEggSizeMapping.Id!.Value));
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<ProductEggSizeMapping, Guid>(ProductEggSizeMapping.Id!.Value));
 
         return result;
     }
