@@ -75,9 +75,10 @@ public class ApiProductHandlingUnitTypeMappingService : IProductHandlingUnitType
     public async Task<bool> DeleteAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping)
     {
         bool result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_DeleteAsync(productProductHandlingUnitTypeMappingMapping);
-        // Raised even when the hub reports false; a mapping without an Id throws here, after the
+        // Raised only when the hub reports success; a mapping without an Id throws here, after the
         // server call has already been made.
-        _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping, Guid>(productProductHandlingUnitTypeMappingMapping.Id!.Value));
+        if (result)
+            _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping, Guid>(productProductHandlingUnitTypeMappingMapping.Id!.Value));
         return result;
     }
 }
