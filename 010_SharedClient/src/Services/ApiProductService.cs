@@ -137,7 +137,10 @@ public class ApiProductService : IProductService
     public async Task<bool> DeleteAsync(Product product)
     {
         var result = await _apiClient.Hub.Product_DeleteAsync(product);
-        await _entityEventStore.Raise(new EntityDeletedEvent<Product, Guid>(product.Id!.Value));
+        if (result)
+        {
+            await _entityEventStore.Raise(new EntityDeletedEvent<Product, Guid>(product.Id!.Value));
+        }
         return result;
     }
 
