@@ -103,7 +103,7 @@ public class ApiUserService : IUserService
     {
         var id = await _apiClient.Hub.User_AddAsync(user);
 
-        _entityEventStore.Raise(new EntityCreatedEvent<User, Guid>(id));
+        await _entityEventStore.Raise(new EntityCreatedEvent<User, Guid>(id));
 
         return id;
     }
@@ -112,7 +112,7 @@ public class ApiUserService : IUserService
     {
         var id = await _apiClient.Hub.User_UpdateAsync(user);
 
-        _entityEventStore.Raise(new EntityUpdatedEvent<User, Guid>(id));
+        await _entityEventStore.Raise(new EntityUpdatedEvent<User, Guid>(id));
 
         return id;
     }
@@ -135,7 +135,7 @@ public class ApiUserService : IUserService
         var response = await _apiClient.Hub.User_DeleteAsync(user);
 
         // Requires a non-null Id; otherwise this throws after the hub delete call has run.
-        _entityEventStore.Raise(new EntityDeletedEvent<User, Guid>(user.Id!.Value));
+        await _entityEventStore.Raise(new EntityDeletedEvent<User, Guid>(user.Id!.Value));
 
         return response;
     }
