@@ -30,6 +30,7 @@ namespace Shared.Client.ViewModels
         private readonly Guid _seriesId;
         private readonly Guid _customerId;
         private DocumentType? _ecDocumentType;
+        private Task _documentsRefresh = Task.CompletedTask;
         [ObservableProperty]
         private Customer? selectedCustomer;
         [ObservableProperty]
@@ -59,9 +60,8 @@ namespace Shared.Client.ViewModels
             if (oldValue == newValue)
                 return;
 
-            // The returned task is not awaited, so this refresh can finish after the property
-            // change and may overlap with another load.
-            RefreshDocuments();
+            // The returned task is kept, so the initial load can wait for this refresh to finish.
+            _documentsRefresh = RefreshDocuments();
         }
         /// <summary>
         /// Called when the selected document changes to refresh its line items.
@@ -189,10 +189,10 @@ namespace Shared.Client.ViewModels
             // Both values must be set before the documents are loaded, because RefreshDocuments
             // clears the list while either one is null.
             SelectedCustomer = Customers.FirstOrDefault(s => s.Id == _customerId);
-            // Setting the series also starts a refresh through OnSelectedSeriesChanged, so the
-            // explicit call below runs a second load.
+            // Setting the series also starts a refresh through OnSelectedSeriesChanged, which is
+            // awaited below instead of starting a second load.
             SelectedSeries = Series.FirstOrDefault(s => s.Id == _seriesId);
-            await RefreshDocuments();
+            await _documentsRefresh;
         }
         /// <summary>
         /// Refreshes all lists asynchronously.
