@@ -26,16 +26,24 @@ namespace Shared.Client.ViewModels
         [ObservableProperty]
         private decimal value;
 
+        private readonly decimal min;
+
+        private readonly decimal? max;
+
         public NumericInputDialogViewModel(string title = "", string label = "", decimal initialValue = 1, decimal min = 1, decimal? max = null)
         {
             WindowTitle = title;
             Label = label;
             Value = initialValue;
+            this.min = min;
+            this.max = max;
         }
 
         [RelayCommand]
         private void Confirm()
         {
+            if (Value < min || (max.HasValue && Value > max.Value))
+                return;
             RequestClose?.Invoke(true, Value);
         }
 
