@@ -1,4 +1,5 @@
 using System.Text.Json;
+using System.Text.Json.Nodes;
 using System.Text.Json.Serialization;
 using Shared.Interfaces;
 
@@ -103,6 +104,17 @@ public class SettingsManager
 	if (!File.Exists(path))
 	{
 	    path = _permanentSettingsPath;
+	}
+	if (File.Exists(path)
+	    && JsonSerializer.SerializeToNode(settings, _serializerOptions) is JsonObject settingsNode
+	    && JsonNode.Parse(File.ReadAllText(path), null, new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true }) is JsonObject existing)
+	{
+	    foreach (var property in settingsNode.ToList())
+	    {
+	        settingsNode.Remove(property.Key);
+	        existing[property.Key] = property.Value;
+	    }
+	    json = existing.ToJsonString(_serializerOptions);
 	}
 	File.WriteAllText(path, json);
     }
