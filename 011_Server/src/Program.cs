@@ -373,10 +373,19 @@ namespace Server
                     {
                         var name = ctx.File.Name.ToLowerInvariant();
                         
-                        // Framework and static assets get a one-year immutable cache (31536000
+                        // Scripts and stylesheets keep stable names across updates, so they always
+                        // revalidate.
+                        if (name.EndsWith(".js") || name.EndsWith(".css"))
+                        {
+                            ctx.Context.Response.Headers["Cache-Control"] = "no-cache";
+
+                            return;
+                        }
+
+                        // Framework binaries and data files get a one-year immutable cache (31536000
                         // seconds = 365 days). This is only sound while these files are renamed or
                         // fingerprinted whenever their content changes.
-                        if (name.EndsWith(".wasm") || name.EndsWith(".js") || name.EndsWith(".css") || name.EndsWith(".dat"))
+                        if (name.EndsWith(".wasm") || name.EndsWith(".dat"))
                         {
                             ctx.Context.Response.Headers["Cache-Control"] = "public,max-age=31536000,immutable";
 
