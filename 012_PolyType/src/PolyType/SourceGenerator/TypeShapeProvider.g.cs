@@ -144,7 +144,17 @@ namespace PolyType.SourceGenerator
                 DeclaringType = (global::PolyType.Abstractions.IObjectTypeShape<global::Shared.Common.Entities.ProductionState>)ProductionState,
                 ParametersFactory = __CreateConstructorParameters_ProductionState,
                 ArgumentStateConstructor = static () => new global::PolyType.SourceGenModel.SmallArgumentState<(string Code, string Name, string Color, global::System.Nullable<global::System.Guid> Id, global::System.Nullable<global::System.Guid> CreatedByUserId, global::System.Nullable<global::System.Guid> UpdatedByUserId, global::System.DateTime CreatedAt, (global::System.DateTime UpdatedAt, bool IsDeleted))>(default, 9, 7UL),
-                ParameterizedConstructor = static () => static (ref state) => new global::Shared.Common.Entities.ProductionState(),
+                ParameterizedConstructor = static (ref state) =>
+                {
+                    var obj = new global::Shared.Common.Entities.ProductionState { Code = state.Arguments.Code, Name = state.Arguments.Name, Color = state.Arguments.Color };
+                    if (state.IsArgumentSet(3)) obj.Id = state.Arguments.Id;
+                    if (state.IsArgumentSet(4)) obj.CreatedByUserId = state.Arguments.CreatedByUserId;
+                    if (state.IsArgumentSet(5)) obj.UpdatedByUserId = state.Arguments.UpdatedByUserId;
+                    if (state.IsArgumentSet(6)) obj.CreatedAt = state.Arguments.CreatedAt;
+                    if (state.IsArgumentSet(7)) obj.UpdatedAt = state.Arguments.Item8.UpdatedAt;
+                    if (state.IsArgumentSet(8)) obj.IsDeleted = state.Arguments.Item8.IsDeleted;
+                    return obj;
+                },
                 MethodBaseFactory = static () => typeof(global::Shared.Common.Entities.ProductionState).GetConstructor(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, global::System.Type.EmptyTypes, null),
                 IsPublic = true,
             };
