@@ -54,10 +54,10 @@ public class DocumentQRService
 
         byte[] rawData = serializer.Serialize<List<Document>, Witness>(documents);
 
-        File.WriteAllText("qrCodeMP.bin", System.Text.Encoding.UTF8.GetString(rawData));
+        TryDump("qrCodeMP.bin", rawData);
 
         byte[] compressedData = CompressData(rawData);
-        File.WriteAllText("qrCodeMPCompressed.bin", System.Text.Encoding.UTF8.GetString(compressedData));
+        TryDump("qrCodeMPCompressed.bin", compressedData);
 
         string base64Data = Convert.ToBase64String(compressedData);
 
@@ -96,7 +96,7 @@ public class DocumentQRService
         byte[] compressedData = Convert.FromBase64String(qrCodeSeries.GetData());
         byte[] rawData = DecompressData(compressedData);
 
-        File.WriteAllText("qrCodeMPDescoded.bin", System.Text.Encoding.UTF8.GetString(rawData));
+        TryDump("qrCodeMPDescoded.bin", rawData);
 
         MessagePackSerializer serializer = BuildSerializer();
         List<Document>? result;
@@ -109,6 +109,20 @@ public class DocumentQRService
             throw;
         }
         return result ?? new List<Document>();
+    }
+
+    private static void TryDump(string path, byte[] data)
+    {
+        try
+        {
+            File.WriteAllBytes(path, data);
+        }
+        catch (IOException)
+        {
+        }
+        catch (UnauthorizedAccessException)
+        {
+        }
     }
 
     private static byte[] CompressData(byte[] data)
