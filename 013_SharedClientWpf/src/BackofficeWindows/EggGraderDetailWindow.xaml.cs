@@ -83,11 +83,24 @@ namespace Shared.Client.Wpf.BackofficeWindows
 
             // These refreshes are started without awaiting them, so they can finish after the
             // model has already been replaced. Each one rebuilds its collection from scratch.
-            RefreshEggGraderProductionSystemMappingsAsync();
-            RefreshEggGraderProductMappingsAsync();
+            _ = ObserveRefreshAsync(RefreshEggGraderProductionSystemMappingsAsync());
+            _ = ObserveRefreshAsync(RefreshEggGraderProductMappingsAsync());
             // Uses the stored ZoneLaneMappingsTemp rather than the on-screen selection, because
             // the rows still belong to the previous model at this point.
             RefreshTrackGroupLaneMappings(EggGraderModel.ZoneLaneMappingsTemp);
+        }
+
+        private async Task ObserveRefreshAsync(Task refreshTask)
+        {
+            try
+            {
+                await refreshTask;
+            }
+            catch (Exception ex)
+            {
+                _logger.LogError(ex, "Erro ao carregar mapeamentos");
+                _messageDialogService.Show("Erro ao carregar mapeamentos: " + ex.Message, "Erro", MessageDialogButton.OK, MessageDialogIcon.Error);
+            }
         }
         [ObservableProperty]
         private ObservableCollection<EggGraderProductionSystemMappingModel> eggGraderProductionSystemMappings = [];
