@@ -387,6 +387,7 @@ namespace Shared.Client.ViewModels
                     .ToList() is var eggProductionSystemIds && eggProductionSystemIds.Count > 0 ? eggProductionSystemIds : null,
                 HasBOM = true,
                 HasProductPackaging = true,
+                ExcludedIds = _excludedProductIds,
             };
 
             var dialog = new ProductSearchDialog(productFilter, false);
