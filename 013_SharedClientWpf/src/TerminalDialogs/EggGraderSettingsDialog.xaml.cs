@@ -87,19 +87,28 @@ public partial class EggGraderSettingsDialog : TerminalDialog
 
     private async Task InitializeAsync(Guid eggGraderId)
     {
-        // The grader types and root locations are loaded before the grader, so the lists the
-        // grader's values refer to are already filled when its model is set.
-        await RefreshDataAsync();
-
-        var eggGrader = await _eggGraderService.FindByIdAsync(eggGraderId);
-        if (eggGrader is null)
+        try
         {
-            throw new Exception("Classificadora não encontrada");
-        }
+            // The grader types and root locations are loaded before the grader, so the lists the
+            // grader's values refer to are already filled when its model is set.
+            await RefreshDataAsync();
 
-        // This loads the grader again, this time with EditIncludes, to get the related data the
-        // form edits.
-        await LoadEggGraderAsync(eggGraderId);
+            var eggGrader = await _eggGraderService.FindByIdAsync(eggGraderId);
+            if (eggGrader is null)
+            {
+                throw new Exception("Classificadora não encontrada");
+            }
+
+            // This loads the grader again, this time with EditIncludes, to get the related data the
+            // form edits.
+            await LoadEggGraderAsync(eggGraderId);
+        }
+        catch (Exception ex)
+        {
+            _messageDialogService.ShowError("Erro: " + ex.Message, "Erro");
+
+            DialogResult = false;
+        }
     }
 
     public async Task RefreshDataAsync()
