@@ -72,6 +72,7 @@ public partial class SupplierSearchDialog : TerminalDialog
     private bool hasPendingRequests;
     #endregion
 
+    [SuppressMessage("Style", "MVVMTK0034:Direct field reference to [ObservableProperty] backing field")]
     public SupplierSearchDialog(SupplierFilter? filter = null,
         bool showHasProductTypesFilter = false,
         bool showHasPendingRequestsFilter = false)
@@ -88,12 +89,12 @@ public partial class SupplierSearchDialog : TerminalDialog
 
         // has product types initially set
         ShowHasProductTypesFilter = showHasProductTypesFilter;
-        // Setting this also runs OnHasProductTypesChanged, which starts a refresh before
+        // The backing fields are set directly so no refresh starts before
         // InitializeAsync has loaded the product types.
-        HasProductTypes = ShowHasProductTypesFilter;
+        hasProductTypes = ShowHasProductTypesFilter;
 
         ShowHasPendingRequestsFilter = showHasPendingRequestsFilter;
-        HasPendingRequests = ShowHasPendingRequestsFilter;
+        hasPendingRequests = ShowHasPendingRequestsFilter;
 
         InitializeComponent();
 
