@@ -157,6 +157,8 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
 
     private Timer? _timer;
 
+    private bool _documentUpdatedHandlerRegistered;
+
     public DocumentEXDetailViewModel(Guid? documentId = null, Guid? fromDocumentId = null)
     {
         _apiClient = ServiceLocator.GetRequiredService<IApiClient>();
@@ -286,6 +288,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
             {
                 Series.Add(s);
             }
+            Series = new List<Series>(Series);
 
             // The series selection is re-bound to the refreshed instance with the same id so the
             // selection keeps matching.
@@ -413,14 +416,18 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
             LeasedBy = _terminals.FirstOrDefault(t => t.Id == existingLease.TerminalId)?.Name ?? "Desconhecido";
             // The handler ignores updates for other documents; it compares against the captured
             // model, so it keeps following the document this load opened.
-            RegisterDisposable(_entityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(evt =>
+            if (!_documentUpdatedHandlerRegistered)
             {
-                if (documentModel?.Id != evt.EntityId)
+                _documentUpdatedHandlerRegistered = true;
+                RegisterDisposable(_entityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(evt =>
                 {
-                    return;
-                }
-                _ = LoadDocumentAsync(evt.EntityId);
-            }));
+                    if (documentModel?.Id != evt.EntityId)
+                    {
+                        return;
+                    }
+                    _ = LoadDocumentAsync(evt.EntityId);
+                }));
+            }
         }
         else
         {
@@ -636,7 +643,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
             SeriesId = DocumentModel.SeriesId,
             Product = product,
             SupplierLotCode = supplierLotCode ?? string.Empty,
-            EggProductionSystemRequirement = lotType.Code == "custom" ? product.EggProducerCodeRequirement : lotType.EggProductionSystemRequirement,
+            EggProductionSystemRequirement = lotType.Code == "custom" ? product.EggProductionSystemRequirement : lotType.EggProductionSystemRequirement,
             EggProducerCodeRequirement = lotType.Code == "custom" ? product.EggProducerCodeRequirement : lotType.EggProducerCodeRequirement,
             LayDateRequirement = lotType.Code == "custom" ? product.LayDateRequirement : lotType.LayDateRequirement,
             ProductionDateRequirement = lotType.Code == "custom" ? product.ProductionDateRequirement : lotType.ProductionDateRequirement,
@@ -1683,6 +1690,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
             {
                 Carriers.Add(c);
             }
+            Carriers = new List<Carrier>(Carriers);
         });
     }
 
