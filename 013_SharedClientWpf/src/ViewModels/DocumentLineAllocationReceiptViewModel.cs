@@ -254,7 +254,13 @@ namespace Shared.Client.Wpf.ViewModels
                 return false;
             }
 
-            if (documentLineAllocation.Product.StockTrackingType.Code == "lot")
+            if (documentLineAllocation.Product == null)
+            {
+                _messageDialogService.Show("Produto inválido ou vazio", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Warning);
+                return false;
+            }
+
+            if (documentLineAllocation.Product.StockTrackingType?.Code == "lot")
             {
                 var lot = documentLineAllocation.Lot;
 
