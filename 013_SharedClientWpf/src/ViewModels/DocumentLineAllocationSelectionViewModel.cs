@@ -344,11 +344,14 @@ namespace Shared.Client.Wpf.ViewModels
             var qty2 = qty / factor;
             // The quantity is clamped to the ordered quantity and to at least 1, e.g. 10 available
             // with 4 ordered gives 4, and 0.5 gives 1. With nothing ordered but a destination unit
-            // set, Min gives 0 and Max raises it to 1. In every other case the current quantity is
+            // set, only the minimum of 1 applies. In every other case the current quantity is
             // left unchanged.
             if (_documentLine.OrderedQuantity > 0 || DocumentLineAllocation.DestinationHandlingUnit != null)
             {
-                qty2 = Math.Min(qty2, _documentLine.OrderedQuantity);
+                if (_documentLine.OrderedQuantity > 0)
+                {
+                    qty2 = Math.Min(qty2, _documentLine.OrderedQuantity);
+                }
                 qty2 = Math.Max(qty2, 1);
 
                 DocumentLineAllocation.Quantity = qty2;
