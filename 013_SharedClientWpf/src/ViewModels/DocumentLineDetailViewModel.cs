@@ -243,10 +243,16 @@ private void OnProductChanged()
         // The handler is moved from the old allocation collection to the new one so a replaced
         // model no longer triggers visibility refreshes.
         if (oldValue != null)
+        {
             oldValue.DocumentLineAllocations.CollectionChanged -= DocumentLineAllocations_CollectionChanged;
+            oldValue.PropertyChanged -= DocumentLineModel_PropertyChanged;
+        }
 
         if (newValue != null)
+        {
             newValue.DocumentLineAllocations.CollectionChanged += DocumentLineAllocations_CollectionChanged;
+            newValue.PropertyChanged += DocumentLineModel_PropertyChanged;
+        }
 
         RefreshLotColumnVisibilities();
     }
@@ -336,7 +342,7 @@ private void OnProductChanged()
 
         // Lot-tracked products get an empty lot whose type, series and requirement flags are
         // copied from the product, so the lot's column flags match the product.
-        if (DocumentLine.Product.StockTrackingType.Code == "lot")
+        if (DocumentLine.Product?.StockTrackingType?.Code == "lot")
             newDocumentLineAllocation.Lot = new Lot
             {
                 LotType = DocumentLine.Product.ProductType.LotType,
