@@ -80,6 +80,7 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
     private Series? _terminalSeries;
     private DocumentLease? _documentLease;
     private Timer? _timer;
+    private bool _isUpdateHandlerRegistered;
 
     // Constructor arguments
     private Guid? _documentId;
@@ -502,12 +503,16 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
 
             // While locked, every update event for this document reloads it, so the read-only view
             // follows the other terminal's edits and picks up the lease once it is released. The
-            // handler is registered again on every locked reload.
-            RegisterDisposable(_entityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(evt =>
+            // handler is registered only once.
+            if (!_isUpdateHandlerRegistered)
             {
-                if (documentModel?.Id != evt.EntityId) return;
-                _ = LoadDocumentAsync(evt.EntityId);
-            }));
+                _isUpdateHandlerRegistered = true;
+                RegisterDisposable(_entityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(evt =>
+                {
+                    if (documentModel?.Id != evt.EntityId) return;
+                    _ = LoadDocumentAsync(evt.EntityId);
+                }));
+            }
         }
         else
         {
@@ -911,10 +916,9 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
 
     private bool CanDuplicateDocumentLineAllocation(DocumentLineAllocationModel? documentLineAllocation)
     {
-        // The argument is assumed non-null. WPF may pass null for CanExecute when a command has no
-        // parameter.
-        if (documentLineAllocation!.OriginHandlingUnit != null) return false;
-        if (documentLineAllocation!.DestinationHandlingUnit == null) return false;
+        // WPF may pass null for CanExecute when a command has no parameter; that yields false.
+        if (documentLineAllocation?.OriginHandlingUnit != null) return false;
+        if (documentLineAllocation?.DestinationHandlingUnit == null) return false;
 
         return true;
     }
@@ -1590,10 +1594,9 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
         if (newDocumentLineAllocation == null)
             return;
 
-        // The model built before the dialog is added, not the dialog's result, so changes made in
-        // the dialog are not used. A new line is inserted only after the dialog is confirmed, so
-        // cancelling leaves no empty line.
-        documentLine.DocumentLineAllocations.Add(documentLineAllocationModel);
+        // The dialog's result is added, so changes made in the dialog are kept. A new line is
+        // inserted only after the dialog is confirmed, so cancelling leaves no empty line.
+        documentLine.DocumentLineAllocations.Add(new DocumentLineAllocationModel(newDocumentLineAllocation));
         documentLine.RecalculateQuantity();
         if (insertLine) DocumentModel.DocumentLines.Add(documentLine);
 
