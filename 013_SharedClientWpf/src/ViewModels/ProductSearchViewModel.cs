@@ -245,6 +245,7 @@ namespace Shared.Client.Wpf.ViewModels
         [RelayCommand]
         public async Task Search()
         {
+            CurrentPage = 1;
             await LoadDataAsync();
         }
     }
