@@ -639,10 +639,16 @@ public partial class ProductionConfirmationViewModel : ViewModelBase
     {
       return;
     }
-    // This command is not run through ExecuteExclusiveAsync and has no try/catch, so it can
-    // overlap other operations, and its exceptions go to the command infrastructure instead of the
-    // error dialog.
-    await _productionRunService.ConfirmBatchFinishedProductsAsync(SelectedItem.ProductionRunProduct!.ProductionRunId!.Value, SelectedItem.ProductionBatch.Id!.Value);
+    // This command is not run through ExecuteExclusiveAsync, so it can overlap other operations.
+    try
+    {
+      await _productionRunService.ConfirmBatchFinishedProductsAsync(SelectedItem.ProductionRunProduct!.ProductionRunId!.Value, SelectedItem.ProductionBatch.Id!.Value);
+    }
+    catch (Exception ex)
+    {
+      _logger.LogError(ex, "Erro ao confirmar lote");
+      _messageDialogService.Show($"Erro: {ex.Message}", "Erro Interno", MessageDialogButton.OK, MessageDialogIcon.Error);
+    }
   }
 
   private bool CanConfirmProductionBatch()
