@@ -72,7 +72,7 @@ namespace Backoffice.Services
                 Address = address,
                 City = city,
                 PostalCode = postalCode,
-                Valid = false
+                Valid = response.valid
             };
         }
     }
