@@ -118,6 +118,8 @@ namespace Backoffice.UI.Partials
                     Warehouses.Add(item);
                 }
 
+                Warehouses = [.. Warehouses];
+
                 // With no earlier selection the value stays null here, and InitializeAsync then
                 // picks the first entry, the all-warehouses item.
                 if (selectedWarehouseId != null)
