@@ -21,6 +21,7 @@ public partial class ProductStockLevels : UserControl {
     readonly IInventoryService _inventoryService;
     readonly IMessageDialogService _messageDialogService;
     readonly IProductService _productService;
+    int _listVersion;
 
     public Guid? ProductId {
         get => (Guid?)GetValue(ProductIdProperty);
@@ -98,6 +99,7 @@ public partial class ProductStockLevels : UserControl {
         // The list is cleared before the null check, so a product change or a null ProductId never
         // leaves the previous product's rows on screen.
         StockLevels.Clear();
+        var version = ++_listVersion;
 
         if (!ProductId.HasValue) {
             return;
@@ -108,7 +110,7 @@ public partial class ProductStockLevels : UserControl {
 
             // A missing product, UOM or ProductType leaves the list empty and shows no error. The
             // grouped rows need product.UOM.
-            if (product is null || product.UOM is null || product.ProductType is null) {
+            if (version != _listVersion || product is null || product.UOM is null || product.ProductType is null) {
                 return;
             }
 
@@ -134,6 +136,10 @@ public partial class ProductStockLevels : UserControl {
                     Children = new ObservableCollection<StockLevel>(g.ToList())
                 })
                 .ToList();
+
+            if (version != _listVersion) {
+                return;
+            }
 
             foreach (var input in groupedList) {
                 StockLevels.Add(input);
