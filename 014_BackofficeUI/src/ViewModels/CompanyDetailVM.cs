@@ -80,11 +80,12 @@ namespace Backoffice.UI.ViewModels
 
             _uiThreadHelper.RunOnUIThread(() =>
             {
-                Countries.Clear();
+                List<Country> updated = new List<Country>();
                 foreach (Country country in countries)
                 {
-                    Countries.Add(country);
+                    updated.Add(country);
                 }
+                Countries = updated;
             });
         }
 
