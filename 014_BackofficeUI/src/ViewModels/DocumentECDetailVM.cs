@@ -227,6 +227,7 @@ public partial class DocumentECDetailVM : ObservableValidator
             {
                 Uoms.Add(uom);
             }
+            Uoms = new List<UOM>(Uoms);
         });
     }
 
@@ -246,6 +247,7 @@ public partial class DocumentECDetailVM : ObservableValidator
             {
                 Series.Add(s);
             }
+            Series = new List<Series>(Series);
 
             if (selectedSeriesId is not null)
             {
@@ -292,7 +294,7 @@ public partial class DocumentECDetailVM : ObservableValidator
     }
 
     /// <summary>
-    /// Keeps customer, series and lines but clears Id and each line's allocations. The copy saves
+    /// Keeps customer, series and lines but clears Id, each line's Id and allocations. The copy saves
     /// as a new document with today's date and the initial status, and delivered allocations are
     /// not carried over.
     /// </summary>
@@ -304,6 +306,7 @@ public partial class DocumentECDetailVM : ObservableValidator
 
         foreach (var documentLine in document.DocumentLines ?? [])
         {
+            documentLine.Id = null;
             documentLine.DocumentLineAllocations = new();
         }
 
