@@ -248,6 +248,15 @@ namespace Backoffice.UI.ViewModels
         [ObservableProperty]
         private Customer? selectedCustomer;
 
+        partial void OnSelectedCustomerChanged(Customer? oldValue, Customer? newValue)
+        {
+            // Skip the reload when the same customer is assigned again.
+            if (oldValue == newValue)
+                return;
+
+            _ = RefreshDocuments();
+        }
+
         [ObservableProperty]
         private Series? selectedSeries;
 
