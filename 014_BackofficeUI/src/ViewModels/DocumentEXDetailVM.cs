@@ -378,6 +378,7 @@ public partial class DocumentEXDetailVM : ObservableObject
 
         foreach (var documentLine in document.DocumentLines ?? [])
         {
+            documentLine.Id = null;
             documentLine.DocumentLineAllocations = [];
         }
 
@@ -460,11 +461,11 @@ public partial class DocumentEXDetailVM : ObservableObject
             SourceDocuments.Add(sourceDocument);
         }
 
-        // First throws if the loaded status has no mapping for the EX type.
+        // A loaded status with no mapping for the EX type is treated as not final.
         var currentDocumentTypeDocumentStatusMapping =
-           _documentTypeDocumentStatusMappings.First(m => m.DocumentTypeId == _exDocumentType?.Id && m.DocumentStatusId == DocumentModel.DocumentStatusId);
+           _documentTypeDocumentStatusMappings.FirstOrDefault(m => m.DocumentTypeId == _exDocumentType?.Id && m.DocumentStatusId == DocumentModel.DocumentStatusId);
 
-        IsClosed = currentDocumentTypeDocumentStatusMapping.IsFinal;
+        IsClosed = currentDocumentTypeDocumentStatusMapping?.IsFinal ?? false;
 
         // The handler is attached to each new model; the old model is discarded with its handler.
         DocumentModel.PropertyChanged += DocumentModel_PropertyChanged;
@@ -665,9 +666,12 @@ public partial class DocumentEXDetailVM : ObservableObject
         }
 
 
-        // Removes the first source document and its lines, so pulling from a new order replaces
-        // the earlier one rather than adding to it.
-        OriginDocumentClear();
+        // When the order differs from the first source document, that document and its lines are
+        // removed, so pulling from a new order replaces the earlier one rather than adding to it.
+        if (SourceDocuments.FirstOrDefault()?.Id != document.Id)
+        {
+            OriginDocumentClear();
+        }
 
         var newDocumentLines = document.DocumentLines.Where(dl => documentLineIds.Contains(dl.Id));
 
