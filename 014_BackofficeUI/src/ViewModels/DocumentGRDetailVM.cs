@@ -96,6 +96,7 @@ namespace Backoffice.UI.ViewModels
         [NotifyCanExecuteChangedFor(nameof(DeleteCommand))]
         [NotifyPropertyChangedFor(nameof(IsEditMode))]
         [NotifyPropertyChangedFor(nameof(DocumentTitle))]
+        [NotifyPropertyChangedFor(nameof(CanChangeOriginLocation))]
         private DocumentModel documentModel = new DocumentModel();
 
         [ObservableProperty]
@@ -404,6 +405,7 @@ namespace Backoffice.UI.ViewModels
                 Series = Series.FirstOrDefault(s => s.Id == _terminalSeries!.Id),
             };
             DocumentModel.PropertyChanged += DocumentModel_PropertyChanged;
+            HandlingUnits.Clear();
             IsClosed = false;
         }
 
@@ -444,10 +446,12 @@ namespace Backoffice.UI.ViewModels
             // the combo boxes can select them by reference.
             DocumentModel.DocumentStatus = DocumentStatuses.FirstOrDefault(documentStatus => documentStatus.Id == DocumentModel.DocumentStatusId);
             DocumentModel.Series = Series.FirstOrDefault(s => s.Id == DocumentModel.SeriesId);
+            var destinationLocationId = DocumentModel.DestinationLocationId;
             DocumentModel.OriginLocation = OriginLocations.FirstOrDefault(l => l.Id == DocumentModel.OriginLocationId);
-            // Destination lookup uses the list as it stands now; the origin setter above has
-            // already started a refresh that may replace it.
-            DocumentModel.DestinationLocation = DestinationLocations.FirstOrDefault(l => l.Id == DocumentModel.DestinationLocationId);
+            // Destinations are reloaded for the new origin before the saved destination is
+            // looked up.
+            await RefreshDestinationLocations();
+            DocumentModel.DestinationLocation = DestinationLocations.FirstOrDefault(l => l.Id == destinationLocationId);
 
             var handlingUnitIds = entity.DocumentLines
                 .SelectMany(dl => dl.DocumentLineAllocations ?? new List<DocumentLineAllocation>())
@@ -647,7 +651,7 @@ namespace Backoffice.UI.ViewModels
             var selectedLine = selectedLineModel.GetEntity().GetClone();
             var handlingUnits = this.HandlingUnits.ToList();
 
-            var dialog = new DocumentLineDetailDialog(IsClosed, DocumentModel, selectedLine, HandlingUnits.ToList())
+            var dialog = new DocumentLineDetailDialog(IsClosed, DocumentModel, selectedLine, handlingUnits)
             {
                 Owner = Window
             };
