@@ -75,7 +75,19 @@ namespace Backoffice.UI.ViewModels
 			_entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(OnDocumentChanged);
 			_entityEventStore.RegisterHandler<EntityChangedEvent<ProductionRun, Guid>>(OnProductionRunChanged);
 
-			LoadDataAsync();
+			_ = InitialLoadAsync();
+		}
+
+		private async Task InitialLoadAsync()
+		{
+			try
+			{
+				await LoadDataAsync();
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
 		}
 
 		private void OnProductionRunChanged(EntityChangedEvent<ProductionRun, Guid> evt)
