@@ -276,6 +276,7 @@ public partial class DocumentMSDetailVM : ObservableObject
 			{
 				Series.Add(serie);
 			}
+			Series = new List<Series>(Series);
 
 			if (selectedSeriesId != null)
 			{
@@ -411,8 +412,8 @@ public partial class DocumentMSDetailVM : ObservableObject
 		IsClosed = documentStatusMapping.IsFinal;
 		AllowEdit = documentStatusMapping.AllowEdit;
 
-		// Same double subscription as in LoadDocumentAsync, since assigning DocumentModel already
-		// attached the handler.
+		// This adds a second subscription, since assigning DocumentModel already attached the
+		// handler.
 		DocumentModel.PropertyChanged += DocumentModel_PropertyChanged;
 
 		RefreshVisibilities();
@@ -464,6 +465,7 @@ public partial class DocumentMSDetailVM : ObservableObject
 		}
 
 		DocumentModel = new DocumentModel(document);
+		DocumentModel.PropertyChanged -= DocumentModel_PropertyChanged;
 		DocumentModel.Series = Series.FirstOrDefault(s => s.Id == DocumentModel.SeriesId);
 
 		var originLocation = DocumentModel.OriginLocation;
@@ -521,11 +523,12 @@ public partial class DocumentMSDetailVM : ObservableObject
 			&& m.DocumentStatusId == DocumentModel!.DocumentStatusId
 		);
 		IsClosed = documentStatusMapping.IsFinal;
+		AllowEdit = documentStatusMapping.AllowEdit;
 
-		// OnDocumentModelChanged already subscribed this handler when DocumentModel was assigned
-		// above, so this adds a second subscription. Each property change on a loaded document
-		// runs the handler twice.
+		// The handler was detached while the document was being loaded, so it is attached again
+		// here for the loaded document.
 		DocumentModel.PropertyChanged += DocumentModel_PropertyChanged;
+		SaveCommand.NotifyCanExecuteChanged();
 
 		RefreshVisibilities();
 	}
@@ -538,8 +541,20 @@ public partial class DocumentMSDetailVM : ObservableObject
 				SaveCommand.NotifyCanExecuteChanged();
 				break;
 			case nameof(DocumentModel.OriginLocation):
-				RefreshDestinationLocations();
+				_ = RefreshDestinationLocationsSafely();
 				break;
+		}
+	}
+
+	private async Task RefreshDestinationLocationsSafely()
+	{
+		try
+		{
+			await RefreshDestinationLocations();
+		}
+		catch (Exception ex)
+		{
+			_logger.LogError(ex, "DocumentMSDetailVM.RefreshDestinationLocations");
 		}
 	}
 
@@ -814,7 +829,7 @@ public partial class DocumentMSDetailVM : ObservableObject
 	[RelayCommand(CanExecute = nameof(CanSave))]
 	public async Task<bool> Save(DocumentStatus? newDocumentStatus = null)
 	{
-		if (!CanSave())
+		if (newDocumentStatus == null && !CanSave())
 		{
 			return false;
 		}
@@ -830,14 +845,14 @@ public partial class DocumentMSDetailVM : ObservableObject
 			}
 		}
 
-		// Checks the status already on the model, not the newDocumentStatus argument.
-		// SaveAndFinish therefore skips this confirmation unless the model was already "finished".
-		if (DocumentModel.DocumentStatus.Code == "finished")
+		// Checks the target status: the newDocumentStatus argument when given, otherwise the
+		// status already on the model.
+		if ((newDocumentStatus ?? DocumentModel.DocumentStatus)?.Code == "finished")
 		{
-			// A line triggers the prompt only when it has an ordered quantity and more was
-			// allocated than ordered. For example, 10 ordered and 12 allocated prompts, while 10
-			// ordered and 8 allocated does not. An ordered quantity of 0 never prompts.
-			if (DocumentModel.DocumentLines.Any(dl => dl.OrderedQuantity > 0 && dl.OrderedQuantity < dl.GetAllocatedQuantity()))
+			// A line triggers the prompt only when it has an ordered quantity and less was
+			// allocated than ordered. For example, 10 ordered and 8 allocated prompts, while 10
+			// ordered and 12 allocated does not. An ordered quantity of 0 never prompts.
+			if (DocumentModel.DocumentLines.Any(dl => dl.OrderedQuantity > 0 && dl.GetAllocatedQuantity() < dl.OrderedQuantity))
 			{
 				var dialogResult = _messageDialogService.Show("Existem linha não satisfeitas\n Tem a certeza que quer fechar o documento?", "Confirmação", MessageDialogButton.OKCancel, MessageDialogIcon.Question);
 				if (dialogResult == MessageDialogResult.Cancel)
