@@ -109,7 +109,19 @@ public partial class DocumentMSIndexVM : BaseEntityIndexVM<Document>
             RefreshDataAsync();
         });
 
-        LoadDataAsync();
+        LoadInitialDataAsync();
+    }
+
+    private async void LoadInitialDataAsync()
+    {
+        try
+        {
+            await LoadDataAsync();
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
+        }
     }
 
     /// <summary>
