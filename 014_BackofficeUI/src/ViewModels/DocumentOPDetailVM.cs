@@ -174,9 +174,9 @@ namespace Backoffice.UI.ViewModels
                 RefreshEggGraders(),
                 RefreshSeries(),
                 RefreshUOMs(),
-                RefreshDestinationLocations(),
                 RefreshOriginLocations()
                 );
+            await RefreshDestinationLocations();
         }
 
 
@@ -498,13 +498,14 @@ namespace Backoffice.UI.ViewModels
                 return true;
             }
 
-            // The found product is not assigned to the line. The result only tells whether the
+            // The found product is loaded into the line. The result tells whether the
             // reference exists.
             var selectedProduct = await _productService.FindByReferenceAsync(SelectedComponentLine.ProductReference, ["UOM"]);
             if (selectedProduct == null)
             {
                     return false;
             }
+            await LoadProduct(SelectedComponentLine, selectedProduct.Id!.Value);
             return true;
         }
 
@@ -730,7 +731,7 @@ namespace Backoffice.UI.ViewModels
         public async Task Save(DocumentStatus newDocumentStatus = null)
         {
             // Set the document destination location on every document line allocation
-            foreach (var documentLine in DocumentModel.DocumentLines)
+            foreach (var documentLine in ComponentLines.Concat(ByproductLines))
             {
                 foreach (var documentLineAllocation in documentLine.DocumentLineAllocations)
                 {
@@ -738,6 +739,8 @@ namespace Backoffice.UI.ViewModels
                 }
             }
             var entity = DocumentModel.GetEntity();
+            // The lines saved are rebuilt from the component and by-product grids.
+            entity.DocumentLines = ComponentLines.Select(l => l.GetEntity()).Concat(ByproductLines.Select(l => l.GetEntity())).ToList();
             // Only header and comment lines, and lines that have a product, reach validation.
             // Blank rows the user added but never filled in do not block the save.
             entity.DocumentLines = entity.DocumentLines.Where(dl => dl.DocumentLineType == DocumentLineType.Header || dl.DocumentLineType == DocumentLineType.Comment || dl.Product != null).ToList();
@@ -754,10 +757,6 @@ namespace Backoffice.UI.ViewModels
                 return;
             }
 
-            // The lines checked above come from DocumentModel.DocumentLines, but the lines
-            // actually saved are rebuilt here from the component and by-product grids. Validation
-            // must run before this replacement, because this list has no product filter.
-            entity.DocumentLines = ComponentLines.Select(l => l.GetEntity()).Concat(ByproductLines.Select(l => l.GetEntity())).ToList();
             // The message is chosen before saving, while a missing Id still means a new record.
             string message = entity.Id == null ? "Registo Criado!" : "Registo Atualizado!";
             try
