@@ -31,6 +31,8 @@ namespace Backoffice.UI.ViewModels
 
         private Shared.Common.Entities.DocumentType _rfDocumentType;
 
+        private bool _isInitialSelection;
+
         public Window Window { get; set; }
 
         public event Action<bool, Document> RequestClose;
@@ -127,13 +129,15 @@ namespace Backoffice.UI.ViewModels
             await RefreshSuppliers();
             await RefreshSeries();
 
-            // Selecting the series after the supplier matters: the series change handler refreshes
-            // documents and needs the supplier set. Either stays null when its id is not in the
-            // loaded list, which leaves the document list empty.
+            // The series change handler does not refresh documents during this initial selection.
+            // Either stays null when its id is not in the loaded list, which leaves the document
+            // list empty.
+            _isInitialSelection = true;
             SelectedSupplier = Suppliers.FirstOrDefault(s => s.Id == _supplierId);
             SelectedSeries = Series.FirstOrDefault(s => s.Id == _seriesId);
-            // Loads documents even when the series setter did not fire, which happens when no
-            // matching series was found.
+            _isInitialSelection = false;
+            // Loads documents once for the initial selection, whether or not a matching series
+            // was found.
             await  RefreshDocuments();
         }
 
@@ -176,7 +180,7 @@ namespace Backoffice.UI.ViewModels
 
         partial void OnSelectedSeriesChanged(Series? oldValue, Series? newValue)
         {
-            if (oldValue == newValue) return;
+            if (oldValue == newValue || _isInitialSelection) return;
 
             // Not awaited, so exceptions from the document query are not observed here. Equal
             // references are skipped to avoid a second reload.
