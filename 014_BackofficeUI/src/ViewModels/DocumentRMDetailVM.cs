@@ -220,7 +220,7 @@ namespace Backoffice.UI.ViewModels
         {
             if (!DocumentModel.Id.HasValue)
                 return false;
-            return false;
+            return true;
         }
 
         [RelayCommand(CanExecute = nameof(CanPrintPalletLabels))]
