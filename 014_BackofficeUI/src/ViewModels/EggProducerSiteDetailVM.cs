@@ -122,15 +122,15 @@ public partial class EggProducerSiteDetailVM : ObservableObject
             return;
         }
 
-        if (!await ValidateDatabase(eggProducerSite))
-        {
-            return;
-        }
-
         // Chosen before saving because only an unsaved record has a null Id.
         string message = eggProducerSite.Id == null ? "Registo Criado!" : "Registo Atualizado!";
         try
         {
+            if (!await ValidateDatabase(eggProducerSite))
+            {
+                return;
+            }
+
             Guid eggProducerSiteId = await _eggProducerSiteService.SaveAsync(eggProducerSite);
 
             // In fast mode the caller gets the saved id and the window closes without reloading.
@@ -208,12 +208,20 @@ public partial class EggProducerSiteDetailVM : ObservableObject
     [RelayCommand]
     private async Task First()
     {
-        EggProducerSite eggProducerSite = await _eggProducerSiteService.GetFirstAsync();
-        // GetFirstAsync may return null when there are no records. Reloading is skipped when that
-        // record is already shown.
-        if (eggProducerSite is not null && eggProducerSite.Id != EggProducerSiteModel.Id)
+        try
         {
-            await LoadEggProducerSiteAsync(eggProducerSite.Id!.Value);
+            EggProducerSite eggProducerSite = await _eggProducerSiteService.GetFirstAsync();
+            // GetFirstAsync may return null when there are no records. Reloading is skipped when that
+            // record is already shown.
+            if (eggProducerSite is not null && eggProducerSite.Id != EggProducerSiteModel.Id)
+            {
+                await LoadEggProducerSiteAsync(eggProducerSite.Id!.Value);
+            }
+        }
+        catch (Exception ex)
+        {
+            _logger.LogError(ex, "Erro ao carregar estabelecimento de postura");
+            _messageDialogService.ShowError($"Erro ao carregar estabelecimento de postura: {ex.Message}", "Erro");
         }
     }
 
@@ -226,10 +234,18 @@ public partial class EggProducerSiteDetailVM : ObservableObject
             return;
         }
 
-        EggProducerSite eggProducerSite = await _eggProducerSiteService.GetNextAsync(EggProducerSiteModel.Id.Value);
-        if (eggProducerSite is not null && eggProducerSite.Id != EggProducerSiteModel.Id)
+        try
         {
-            await LoadEggProducerSiteAsync(eggProducerSite.Id!.Value);
+            EggProducerSite eggProducerSite = await _eggProducerSiteService.GetNextAsync(EggProducerSiteModel.Id.Value);
+            if (eggProducerSite is not null && eggProducerSite.Id != EggProducerSiteModel.Id)
+            {
+                await LoadEggProducerSiteAsync(eggProducerSite.Id!.Value);
+            }
+        }
+        catch (Exception ex)
+        {
+            _logger.LogError(ex, "Erro ao carregar estabelecimento de postura");
+            _messageDialogService.ShowError($"Erro ao carregar estabelecimento de postura: {ex.Message}", "Erro");
         }
     }
 
@@ -241,20 +257,36 @@ public partial class EggProducerSiteDetailVM : ObservableObject
             return;
         }
 
-        EggProducerSite eggProducerSite = await _eggProducerSiteService.GetPreviousAsync(EggProducerSiteModel.Id.Value);
-        if (eggProducerSite is not null && eggProducerSite.Id != EggProducerSiteModel.Id)
+        try
         {
-            await LoadEggProducerSiteAsync(eggProducerSite.Id!.Value);
+            EggProducerSite eggProducerSite = await _eggProducerSiteService.GetPreviousAsync(EggProducerSiteModel.Id.Value);
+            if (eggProducerSite is not null && eggProducerSite.Id != EggProducerSiteModel.Id)
+            {
+                await LoadEggProducerSiteAsync(eggProducerSite.Id!.Value);
+            }
+        }
+        catch (Exception ex)
+        {
+            _logger.LogError(ex, "Erro ao carregar estabelecimento de postura");
+            _messageDialogService.ShowError($"Erro ao carregar estabelecimento de postura: {ex.Message}", "Erro");
         }
     }
 
     [RelayCommand]
     private async Task Last()
     {
-        EggProducerSite eggProducerSite = await _eggProducerSiteService.GetLastAsync();
-        if (eggProducerSite is not null && eggProducerSite.Id != EggProducerSiteModel.Id)
+        try
         {
-            await LoadEggProducerSiteAsync(eggProducerSite.Id!.Value);
+            EggProducerSite eggProducerSite = await _eggProducerSiteService.GetLastAsync();
+            if (eggProducerSite is not null && eggProducerSite.Id != EggProducerSiteModel.Id)
+            {
+                await LoadEggProducerSiteAsync(eggProducerSite.Id!.Value);
+            }
+        }
+        catch (Exception ex)
+        {
+            _logger.LogError(ex, "Erro ao carregar estabelecimento de postura");
+            _messageDialogService.ShowError($"Erro ao carregar estabelecimento de postura: {ex.Message}", "Erro");
         }
     }
 
