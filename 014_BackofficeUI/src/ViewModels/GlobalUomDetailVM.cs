@@ -56,15 +56,22 @@ namespace Backoffice.UI.ViewModels
 
         private async Task InitializeAsync(Guid? uomId)
         {
-            await RefreshUomCategories();
+            try
+            {
+                await RefreshUomCategories();
 
-            if (uomId == null)
-            {
-                PrepareNewUom();
+                if (uomId == null)
+                {
+                    PrepareNewUom();
+                }
+                else
+                {
+                    await LoadUomAsync(uomId.Value);
+                }
             }
-            else
+            catch (Exception ex)
             {
-                await LoadUomAsync(uomId.Value);
+                _messageDialogService.ShowError("Erro: " + ex.Message, "Erro");
             }
         }
 
