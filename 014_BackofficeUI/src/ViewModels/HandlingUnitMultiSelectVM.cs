@@ -55,6 +55,7 @@ public partial class HandlingUnitMultiSelectVM : ObservableObject
             foreach (HandlingUnit item in handlingUnits)
             {
                 var selectableItem = new SelectableItem<HandlingUnit>(item);
+                selectableItem.PropertyChanged += OnSelectableItemPropertyChanged;
                 Items.Add(selectableItem);
             }
         });
