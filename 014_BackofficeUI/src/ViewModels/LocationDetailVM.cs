@@ -102,7 +102,7 @@ public partial class LocationDetailVM : ObservableObject
         _uiThreadHelper = ServiceLocator.GetRequiredService<IUIThreadHelper>();
 
 
-        InitializeAsync(locationId);
+        InitializeAsync(locationId).ContinueWith(t => _uiThreadHelper.RunOnUIThread(() => _messageDialogService.ShowError("Erro: " + t.Exception!.GetBaseException().Message, "Erro")), TaskContinuationOptions.OnlyOnFaulted);
     }
 
     private async Task InitializeAsync(Guid? locationId)
@@ -147,6 +147,7 @@ public partial class LocationDetailVM : ObservableObject
             {
                 ParentLocations.Add(parent);
             }
+            ParentLocations = new List<Location>(ParentLocations);
             LocationModel.Parent = selectedParentId == null ? null : ParentLocations.FirstOrDefault(u => u.Id == selectedParentId);
         });
     }
@@ -170,6 +171,7 @@ public partial class LocationDetailVM : ObservableObject
             {
                 LocationTypes.Add(item);
             }
+            LocationTypes = new List<LocationType>(LocationTypes);
             if (selectedLocationTypeId != null)
             {
                 LocationModel.Type = LocationTypes.FirstOrDefault(u => u.Id == selectedLocationTypeId);
@@ -195,6 +197,7 @@ public partial class LocationDetailVM : ObservableObject
             {
                 Countries.Add(item);
             }
+            Countries = new List<Country>(Countries);
             if (selectedCountryId != null)
             {
                 LocationModel.Country = Countries.FirstOrDefault(u => u.Id == selectedCountryId);
