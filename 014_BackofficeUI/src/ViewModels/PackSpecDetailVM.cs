@@ -330,7 +330,10 @@ public partial class PackSpecDetailVM : ObservableObject
             if (index < 0)
                 return;
             packSpecLevel.PackSpecMaterials.RemoveAt(index);
-            packSpecLevel.PackSpecMaterials.Insert(index, new(dialog.Result, packSpecLevel));
+            var editedPackSpecMaterialModel = new PackSpecMaterialModel(dialog.Result, packSpecLevel);
+            packSpecLevel.PackSpecMaterials.Insert(index, editedPackSpecMaterialModel);
+            RefreshPackSpecMaterials();
+            SelectedPackSpecMaterial = editedPackSpecMaterialModel;
         });
     }
 
