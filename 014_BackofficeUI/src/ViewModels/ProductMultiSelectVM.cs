@@ -194,7 +194,18 @@ namespace Backoffice.UI.ViewModels
 
         private async Task RefreshDataAsync(List<Guid>? selectedProductIds = null)
         {
-            await RefreshProductTypesAsync();
+            try
+            {
+                await RefreshProductTypesAsync();
+            }
+            catch (Exception ex)
+            {
+                _logger.LogError(ex, $"Error loading product types");
+
+                _messageDialogService.ShowError($"Erro ao inicializar: {ex.Message}", "Erro interno");
+                RequestClose?.Invoke(false, null);
+                return;
+            }
             await RefreshItemsAsync(selectedProductIds);
         }
 
