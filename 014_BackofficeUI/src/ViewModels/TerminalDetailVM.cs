@@ -512,7 +512,7 @@ public partial class TerminalDetailVM : ViewModelBase
         }
         if (terminalModel.LocationId is not null)
         {
-            terminalModel.Location = Locations.FirstOrDefault(l => l.Id == terminalModel.LocationId);
+            terminalModel.Location = Locations.FirstOrDefault(l => l.Id == terminalModel.LocationId) ?? terminalModel.Location;
         }
         if (terminalModel.SeriesId is not null)
         {
