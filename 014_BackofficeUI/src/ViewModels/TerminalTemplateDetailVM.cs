@@ -172,7 +172,14 @@ public partial class TerminalTemplateDetailVM : CommunityToolkit.Mvvm.ComponentM
 
         // The item is removed from its source before it is added to the target, so it is never in
         // both collections at once.
+        var sourceIndex = sourceCollection.IndexOf(sourceItem);
         sourceCollection.Remove(sourceItem);
+
+        var insertIndex = dropInfo.InsertIndex;
+        if (sourceCollection == targetCollection && sourceIndex >= 0 && sourceIndex < insertIndex)
+        {
+            insertIndex--;
+        }
 
         // Only the chosen grid is given a highlight adorner in DragOver, so a null adorner means
         // the drop is on the available grid. That grid is sorted by name, so the item is simply
@@ -185,11 +192,11 @@ public partial class TerminalTemplateDetailVM : CommunityToolkit.Mvvm.ComponentM
         {
             if (dropInfo.InsertPosition == RelativeInsertPosition.BeforeTargetItem)
             {
-                targetCollection.Insert(dropInfo.InsertIndex, sourceItem);
+                targetCollection.Insert(insertIndex, sourceItem);
             }
             else
             {
-                targetCollection.Add(sourceItem);
+                targetCollection.Insert(insertIndex, sourceItem);
             }
         }
     }
