@@ -67,11 +67,14 @@ namespace Backoffice.UI.ViewModels
 
             // Any change to a trade lot reloads the current page with the current search, so the
             // picker stays in step with edits made elsewhere.
+            // The handler holds the view model only weakly, so a closed dialog can be collected.
+            WeakReference<TradeLotSearchVM> weakSelf = new(this);
             _entityEventStore.RegisterHandler<EntityChangedEvent<TradeLot, Guid>>((EntityChangedEvent<TradeLot, Guid> evt) =>
             {
 
                 // The reload is started without awaiting because the handler is synchronous.
-                _ = LoadDataAsync();
+                if (weakSelf.TryGetTarget(out TradeLotSearchVM? self))
+                    _ = self.LoadDataAsync();
 
             });
 
