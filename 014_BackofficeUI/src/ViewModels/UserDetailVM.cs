@@ -40,8 +40,14 @@ public partial class UserDetailVM : ObservableObject
     {
         if (userId == null)
             PrepareNewUser();
-        else
-            await LoadUserAsync(userId.Value);
+        else {
+            try {
+                await LoadUserAsync(userId.Value);
+            }
+            catch (Exception ex) {
+                _messageDialogService.ShowError("Erro: " + ex.Message, "Erro");
+            }
+        }
     }
 
     private void PrepareNewUser()
