@@ -237,6 +237,7 @@ namespace Backoffice.UI.Views.Dialogs
 
             // One copy is requested for each identifier.
             await _documentPrintingService.PrintPalletLabels(_documentId, SelectedPrinter, SelectedReport.Id, 1, handlingUnitIdentifiers);
+            DialogResult = true;
         }
 
         /// <summary>
