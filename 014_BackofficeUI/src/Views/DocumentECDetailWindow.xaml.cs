@@ -33,8 +33,8 @@ namespace Backoffice.UI.Views
             if (sender == null) return;
             if (sender is not TextBox textBox) return;
 
-            // The key is compared by its enum name, so only Key.Tab and Key.Enter match.
-            if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
+            // The key is compared by its enum value, so only Key.Tab and Key.Enter match.
+            if (e.Key == Key.Tab || e.Key == Key.Enter)
             {
                 // The key is marked handled at once, because navigation may only happen after the
                 // asynchronous check, and the DataGrid must not move on its own.
