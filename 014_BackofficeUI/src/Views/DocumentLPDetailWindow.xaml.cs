@@ -14,6 +14,8 @@ namespace Backoffice.UI.Views
     public partial class DocumentLPDetailWindow : BackofficeWindow
     {
         private readonly DocumentLPDetailVM _viewModel;
+        private bool _byproductCheckRunning;
+        private bool _byproductFocusReleased;
 
         /// <summary>
         /// A null documentId is passed unchanged to the view model, which decides whether the
@@ -33,8 +35,8 @@ namespace Backoffice.UI.Views
         }
 
         /// <summary>
-        /// Tab or Enter in a reference box runs the reference check. On failure the key is marked
-        /// handled.
+        /// Tab or Enter in a reference box runs the reference check. The key is marked handled and
+        /// focus moves on only when the check succeeds.
         /// </summary>
         private async void TextBox_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
@@ -44,29 +46,47 @@ namespace Backoffice.UI.Views
             // Trigger async logic before the focus actually leaves the textbox
             if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
             {
+                e.Handled = true;
+                var direction = e.Key.ToString() == "Tab" && (Keyboard.Modifiers & ModifierKeys.Shift) != 0
+                    ? FocusNavigationDirection.Previous : FocusNavigationDirection.Next;
                 var operationSucceeded = await _viewModel.OnReferenceLostFocus();
 
-                if (operationSucceeded == false)
+                if (operationSucceeded)
                 {
-                    e.Handled = true;
+                    senderAsTextBox.MoveFocus(new TraversalRequest(direction));
                 }
             }
         }
 
         /// <summary>
-        /// Fires before focus leaves the byproduct reference box. Marking the event handled on
-        /// failure keeps keyboard focus in the box.
+        /// Fires before focus leaves the byproduct reference box. Focus is held in the box while
+        /// the check runs and passes to the new target only when the check succeeds.
         /// </summary>
         private async void ByproductReference_PreviewLostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
             if (sender == null) return;
             if (sender is not System.Windows.Controls.TextBox senderAsTextBox) return;
 
-            var operationSucceeded = await _viewModel.OnByproductReferenceLostFocus();
+            if (_byproductFocusReleased || _byproductCheckRunning) return;
 
-            if(operationSucceeded == false)
+            e.Handled = true;
+            var newFocus = e.NewFocus;
+            bool operationSucceeded;
+            _byproductCheckRunning = true;
+            try
             {
-                e.Handled = true;
+                operationSucceeded = await _viewModel.OnByproductReferenceLostFocus();
+            }
+            finally
+            {
+                _byproductCheckRunning = false;
+            }
+
+            if(operationSucceeded)
+            {
+                _byproductFocusReleased = true;
+                Keyboard.Focus(newFocus);
+                _byproductFocusReleased = false;
             }
         }
 
