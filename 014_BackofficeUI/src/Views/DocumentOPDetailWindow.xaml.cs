@@ -14,6 +14,7 @@ namespace Backoffice.UI.Views
     public partial class DocumentOPDetailWindow : BackofficeWindow
     {
         private readonly DocumentOPDetailVM _viewModel;
+        private bool _byproductFocusChangeAllowed;
 
         /// <summary>
         /// documentId stays null for a new document. It is passed unchanged to DocumentOPDetailVM.
@@ -30,7 +31,7 @@ namespace Backoffice.UI.Views
         }
 
         /// <summary>
-        /// Tab or Enter runs the reference check. When the check fails, the key is marked handled.
+        /// Tab or Enter runs the reference check. The key is held while it runs; focus moves on only when it passes.
         /// </summary>
         private async void TextBox_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
@@ -40,29 +41,47 @@ namespace Backoffice.UI.Views
             // Trigger async logic before the focus actually leaves the textbox
             if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
             {
+                e.Handled = true;
+                var direction = e.Key == Key.Tab && Keyboard.Modifiers.HasFlag(ModifierKeys.Shift)
+                    ? FocusNavigationDirection.Previous
+                    : FocusNavigationDirection.Next;
+
                 var operationSucceeded = await _viewModel.OnReferenceLostFocus();
 
-                if (operationSucceeded == false)
+                if (operationSucceeded)
                 {
-                    e.Handled = true;
+                    senderAsTextBox.MoveFocus(new TraversalRequest(direction));
                 }
             }
         }
 
         /// <summary>
-        /// Runs the byproduct reference check as focus is about to leave the box. Setting Handled
-        /// on failure keeps focus in the box.
+        /// Runs the byproduct reference check as focus is about to leave the box. Focus is held
+        /// while the check runs and passes on only when it succeeds.
         /// </summary>
         private async void ByproductReference_PreviewLostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
             if (sender == null) return;
             if (sender is not System.Windows.Controls.TextBox senderAsTextBox) return;
 
+            if (_byproductFocusChangeAllowed) return;
+
+            e.Handled = true;
+            var newFocus = e.NewFocus;
+
             var operationSucceeded = await _viewModel.OnByproductReferenceLostFocus();
 
-            if(operationSucceeded == false)
+            if(operationSucceeded)
             {
-                e.Handled = true;
+                _byproductFocusChangeAllowed = true;
+                try
+                {
+                    newFocus?.Focus();
+                }
+                finally
+                {
+                    _byproductFocusChangeAllowed = false;
+                }
             }
         }
 
