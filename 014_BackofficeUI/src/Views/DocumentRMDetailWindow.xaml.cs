@@ -41,7 +41,7 @@ namespace Backoffice.UI.Views
             if (sender is not TextBox senderAsTextBox) return;
 
             // Trigger async logic before the focus actually leaves the textbox
-            if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
+            if (e.Key.ToString() == "Tab" || e.Key == Key.Enter)
             {
                 // Marked handled so WPF's own Tab or Enter navigation does not run ahead of the
                 // asynchronous check.
