@@ -34,7 +34,7 @@ namespace Backoffice.UI.Views
 
             if (sender is TextBox textBox)
             {
-                if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
+                if (e.Key == Key.Tab || e.Key == Key.Enter)
                 {
                     // Marking the key handled stops the default focus move, which would otherwise
                     // happen before the async check finishes.
