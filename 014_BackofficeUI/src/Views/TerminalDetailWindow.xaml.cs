@@ -24,6 +24,7 @@ public partial class TerminalDetailWindow : BackofficeWindow
         _viewModel.Window = this;
         DataContext = _viewModel;
         this.Loaded += Window_Loaded;
+        this.Closed += Window_Closed;
         _viewModel.RequestClose += _viewModel_RequestClose;
     }
 
@@ -54,10 +55,27 @@ public partial class TerminalDetailWindow : BackofficeWindow
         {
             if (item is TabItem tabItem)
             {
-                DependencyPropertyDescriptor
-                    .FromProperty(UIElement.VisibilityProperty, typeof(TabItem))
-                    .AddValueChanged(tabItem, (s, e) => OnTabVisibilityChanged());
+                var descriptor = DependencyPropertyDescriptor
+                    .FromProperty(UIElement.VisibilityProperty, typeof(TabItem));
+                descriptor.RemoveValueChanged(tabItem, TabItem_VisibilityChanged);
+                descriptor.AddValueChanged(tabItem, TabItem_VisibilityChanged);
             }
+        }
+    }
+
+    private void TabItem_VisibilityChanged(object sender, EventArgs e)
+    {
+        OnTabVisibilityChanged();
+    }
+
+    private void Window_Closed(object sender, EventArgs e)
+    {
+        var descriptor = DependencyPropertyDescriptor
+            .FromProperty(UIElement.VisibilityProperty, typeof(TabItem));
+        foreach (var item in tabControl.Items)
+        {
+            if (item is TabItem tabItem)
+                descriptor.RemoveValueChanged(tabItem, TabItem_VisibilityChanged);
         }
     }
 
