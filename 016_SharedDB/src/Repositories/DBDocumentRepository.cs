@@ -309,12 +309,17 @@ public class DBDocumentRepository : DBBaseEntityRepository<Document, DocumentFil
 
         // Only an exact Number + 1 counts as next. If the series has a gap, such as 7 followed by
         // 9, asking for the next after 7 returns null.
-        return await _dbSet
+        var entity = await _dbSet
             .AsNoTracking()
             .Where(d => d.DocumentTypeId == documentTypeId)
             .Where(d => d.SeriesId == seriesId)
             .Where(d => d.Number == currentEntity.Number + 1)
             .FirstOrDefaultAsync();
+
+        if (entity is not null && includes is not null)
+            await LoadIncludes(entity, includes);
+
+        return entity;
     }
 
     public async Task<Document?> GetPreviousAsync(Guid documentTypeId, Guid seriesId, Guid currentId, List<OrderCriterion<Document>>? orderCriteria = null, string[]? includes = null)
@@ -325,11 +330,16 @@ public class DBDocumentRepository : DBBaseEntityRepository<Document, DocumentFil
 
         // Only an exact Number - 1 counts as previous. Asking for the previous of the lowest
         // number returns null.
-        return await _dbSet
+        var entity = await _dbSet
             .AsNoTracking()
             .Where(d => d.DocumentTypeId == documentTypeId)
             .Where(d => d.SeriesId == seriesId)
             .Where(d => d.Number == currentEntity.Number - 1)
             .FirstOrDefaultAsync();
+
+        if (entity is not null && includes is not null)
+            await LoadIncludes(entity, includes);
+
+        return entity;
     }
 }
