@@ -18,8 +18,7 @@ public class DBUserRepository : DBBaseEntityRepository<User>, IUserRepository
         {
             c => c.Username,
             c => c.Name,
-            c => c.Email,
-            c => c.PinCode
+            c => c.Email
         };
 
         DefaultOrder = new List<OrderCriterion<User>>
