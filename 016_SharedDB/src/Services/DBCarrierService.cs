@@ -59,6 +59,7 @@ public class DBCarrierService : DBBaseEntityService<Carrier>, ICarrierService
         catch (Exception ex)
         {
             Console.WriteLine(ex);
+            throw;
         }
 
         PaginatedResult<Carrier> paginatedResult = new()
