@@ -21,6 +21,7 @@ public class DBOfflineShipmentService : DBBaseEntityService<OfflineShipment, Off
     private readonly OfflineShipmentValidator _offlineShipmentValidator = new();
     private readonly IProductRepository _productRepository;
     private readonly IUOMRepository _uomRepository;
+    private static readonly SemaphoreSlim _numberLock = new(1, 1);
 
     public DBOfflineShipmentService(
         AppDbContext dbContext,
@@ -95,6 +96,12 @@ public class DBOfflineShipmentService : DBBaseEntityService<OfflineShipment, Off
             ? await _dbContext.Database.BeginTransactionAsync()
             : null;
 
+        // New shipments are numbered and stored one at a time, so two saves never read the same
+        // maximum.
+        var holdsNumberLock = !offlineShipment.Id.HasValue;
+        if (holdsNumberLock)
+            await _numberLock.WaitAsync();
+
         try
         {
             await FillRedundantFields(offlineShipment);
@@ -121,6 +128,12 @@ public class DBOfflineShipmentService : DBBaseEntityService<OfflineShipment, Off
             if (transaction != null)
                 await transaction.CommitAsync();
 
+            if (holdsNumberLock)
+            {
+                _numberLock.Release();
+                holdsNumberLock = false;
+            }
+
             // isNew was captured before saving, because _SaveDocumentAsync assigns Id and
             // afterwards every shipment would look existing.
             if (isNew)
@@ -135,6 +148,11 @@ public class DBOfflineShipmentService : DBBaseEntityService<OfflineShipment, Off
             if (transaction != null)
                 await transaction.RollbackAsync();
             throw;
+        }
+        finally
+        {
+            if (holdsNumberLock)
+                _numberLock.Release();
         }
     }
 
