@@ -521,9 +521,11 @@ public class DBProductService : DBBaseEntityService<Product, ProductFilter>, IPr
     }
 
     private async Task<ProductEggSizeMapping> SaveProductEggSizeMappingAsync( ProductEggSizeMapping productEggSizeMapping ) {
-        // The EggSize navigation is cleared without its key being copied, so only an EggSizeId
-        // already set on the mapping is saved.
-        productEggSizeMapping.EggSize = null;
+        // The EggSize object's key is taken when it is present, and the navigation is cleared.
+        if ( productEggSizeMapping.EggSize != null ) {
+            productEggSizeMapping.EggSizeId = productEggSizeMapping.EggSize.Id;
+            productEggSizeMapping.EggSize = null;
+        }
 
         if ( productEggSizeMapping.Id == null ) {
             productEggSizeMapping = await _productEggSizeMappingRepository.AddAsync( productEggSizeMapping );
