@@ -298,8 +298,8 @@ namespace Shared.DB.Services
                 }
 
                 var componentAllocation = GetOrCreateComponentAllocation(componentLine, packagingItem, productionBatchDocument, currentProductionBatch, productionLocation, originHandlingUnit, lot, productionLot);
-                // Each call adds one unit per packaging line, whatever the line's Quantity is.
-                componentAllocation.Quantity += 1;
+                // Each call adds the packaging line's per-unit Quantity.
+                componentAllocation.Quantity += packagingLine.Quantity;
 
                 componentLine.RecalculateQuantity();
             }
