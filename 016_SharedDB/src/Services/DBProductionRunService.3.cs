@@ -509,6 +509,11 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
                 // removed once no track is left.
                 foreach (var supply in activeSupplies)
                 {
+                    if (supply.Id == productionRunSupply.Id)
+                    {
+                        continue;
+                    }
+
                     if (supply.EggProductionSystem!.Id != productionRunSupply.EggProductionSystem!.Id)
                     {
                         currentProductionRunSupplies.Add(supply);
