@@ -528,7 +528,7 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
                 if (productionRunBoxModel != null)
                     throw new Exception("Box already exists");
 
-                productionRunBoxModel = new ProductionRunBoxModel(new ProductionRunBox { BoxCode = boxCode }, productionRunProductBatch);
+                productionRunBoxModel = new ProductionRunBoxModel(new ProductionRunBox { BoxCode = boxCode, IsSimulated = true }, productionRunProductBatch);
 
                 productionRunProductBatch.ProductionRunBoxes.Add(productionRunBoxModel);
 
