@@ -64,6 +64,11 @@ public partial class DBProductionRunService :
                     throw new ProductionRunNotFoundException("ProductionRunSupplyBatch not found.");
                 }
 
+                // A repeat confirmation allocates only the change, as the quantities confirmed
+                // before are already allocated.
+                var allocatedDirty = productionRunSupplyBatch.IsConfirmed ? productionRunSupplyBatch.DirtyQuantity : 0;
+                var allocatedCracked = productionRunSupplyBatch.IsConfirmed ? productionRunSupplyBatch.CrackedQuantity : 0;
+
                 // The supply batch is marked confirmed and given both quantities before any lot is
                 // made, so a failure below also undoes these through the rollback.
                 productionRunSupplyBatch.IsConfirmed = true;
@@ -102,7 +107,7 @@ public partial class DBProductionRunService :
                     productionBatchDocumentModel,
                     productionBatchModel,
                     productionLocation,
-                    dirtyQuantity);
+                    dirtyQuantity - allocatedDirty);
 
                 // The lot is read again with its trade lot, product and egg size mappings, which
                 // AllocateByproductEggInputsAsync needs to pick the egg size.
@@ -123,7 +128,7 @@ public partial class DBProductionRunService :
                     productionBatchDocumentModel,
                     productionBatchModel,
                     breakageLossLocation,
-                    crackedQuantity);
+                    crackedQuantity - allocatedCracked);
 
                 crackedLot = await _lotService.FindByIdAsync(crackedLot.Id.Value,[
                     "TradeLot",
@@ -143,7 +148,7 @@ public partial class DBProductionRunService :
                     productionRunSupplyBatch.ProductionRunSupply,
                     baseUnitUom,
                     productionLocation,
-                    dirtyQuantity,
+                    dirtyQuantity - allocatedDirty,
                     dirtyLot);
 
                 // Allocate component line and allocation for Cracked Eggs
@@ -154,7 +159,7 @@ public partial class DBProductionRunService :
                     productionRunSupplyBatch.ProductionRunSupply,
                     baseUnitUom,
                     breakageLossLocation,
-                    crackedQuantity,
+                    crackedQuantity - allocatedCracked,
                     crackedLot);
 
                 // The run and the document are saved inside the same transaction, so either both
