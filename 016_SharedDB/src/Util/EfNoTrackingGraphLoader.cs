@@ -1276,9 +1276,9 @@ public static class EfNoTrackingGraphLoader
         var fkValuesSet = new HashSet<object>(relationshipComparer);
         foreach (var d in dtoDependents)
         {
-            // FK values are read raw from the DTO and later converted to the key type in
-            // ApplyContains, so a string id can match a Guid key.
-            var v = getFk(d);
+            // FK values are read from the DTO and converted to the key type, so a string id can
+            // match a Guid key.
+            var v = ConvertToTypeOrThrow(getFk(d), principalKeyProp.ClrType);
             if (v is not null) fkValuesSet.Add(v);
         }
 
@@ -1310,7 +1310,7 @@ public static class EfNoTrackingGraphLoader
         {
             ct.ThrowIfCancellationRequested();
 
-            var fkVal = getFk(d);
+            var fkVal = ConvertToTypeOrThrow(getFk(d), principalKeyProp.ClrType);
             // A null FK clears the DTO member, and a key with no row also leaves it null.
             if (fkVal is null)
             {
