@@ -7,6 +7,7 @@ public static class EfSqlFileLogger
 {
     private static readonly object _lock = new();
     private static StreamWriter? _writer;
+    private static TextWriter? _syncWriter;
 
     public static TextWriter Writer
     {
@@ -22,7 +23,7 @@ public static class EfSqlFileLogger
                     };
                 }
 
-                return TextWriter.Synchronized(_writer);
+                return _syncWriter ??= TextWriter.Synchronized(_writer);
             }
         }
     }
