@@ -26,12 +26,11 @@ public class ImportService
 
         using var workbook = new XLWorkbook(stream);
         var worksheet = workbook.Worksheets.FirstOrDefault() ?? throw new InvalidOperationException("No worksheet found");
-        // CellsUsed skips blank header cells, yet Index is taken from the position in this list,
-        // so a gap in the header row shifts every later column index by one.
-        List<string> headers = worksheet.Row(1).CellsUsed().ToList().Select(c => c.GetString()).ToList();
+        // CellsUsed skips blank header cells; Index is taken from each cell's own column number,
+        // so a gap in the header row does not shift later column indexes.
         // Header lookup ignores case and surrounding spaces; two headers that differ only in these
         // make ToDictionary throw.
-        var headerDictionary = headers.Select((header, index) => new { Header = header.Trim(), Index = index + 1 })
+        var headerDictionary = worksheet.Row(1).CellsUsed().Select(c => new { Header = c.GetString().Trim(), Index = c.Address.ColumnNumber })
                                       .ToDictionary(h => h.Header, h => h.Index, StringComparer.OrdinalIgnoreCase);
 
         // check if required columns exist in the worksheet
@@ -142,7 +141,7 @@ public class ImportService
                 {
                     // A blank cell sets null, which throws for non-nullable value types such as
                     // int or bool; conversion uses the current culture.
-                    valueToSet = string.IsNullOrWhiteSpace(cellValue) ? null! : Convert.ChangeType(convertedValue, prop.PropertyType);
+                    valueToSet = string.IsNullOrWhiteSpace(cellValue) ? null! : Convert.ChangeType(convertedValue, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
                 }
                 prop.SetValue(entity, valueToSet);
             }
