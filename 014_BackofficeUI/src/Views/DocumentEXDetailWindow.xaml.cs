@@ -32,8 +32,8 @@ namespace Backoffice.UI.Views
             if (sender == null) return;
             if (sender is not TextBox textBox) return;
 
-            // Matching is by enum name, so only Tab and Enter qualify.
-            if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
+            // Only Tab and Enter qualify.
+            if (e.Key.ToString() == "Tab" || e.Key == Key.Enter)
             {
                 // The key is handled before the async call, so the DataGrid's own navigation never
                 // runs, and focus is moved later by hand.

@@ -37,8 +37,8 @@ namespace Backoffice.UI.Views
             if (sender == null) return;
             if (sender is not TextBox textBox) return;
 
-            // The key is compared by its enum name, so only Tab and Enter match.
-            if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
+            // Only Tab and Enter match.
+            if (e.Key.ToString() == "Tab" || e.Key == Key.Enter)
             {
                 // The key is suppressed now, and focus moves only after the async check in
                 // HandleAsyncFocusLogic.

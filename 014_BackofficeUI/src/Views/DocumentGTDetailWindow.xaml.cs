@@ -32,8 +32,8 @@ namespace Backoffice.UI.Views
             if (sender == null) return;
             if (sender is not TextBox textBox) return;
 
-            // The key is compared by its enum name, so only Tab and Enter match.
-            if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
+            // Only Tab and Enter match.
+            if (e.Key.ToString() == "Tab" || e.Key == Key.Enter)
             {
                 // The key is handled before the async work, so the DataGrid does not move focus
                 // itself.

@@ -74,7 +74,7 @@ namespace Backoffice.UI.Views
             if (sender is not TextBox senderAsTextBox) return;
 
             // Trigger async logic before the focus actually leaves the textbox
-            if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
+            if (e.Key.ToString() == "Tab" || e.Key == Key.Enter)
             {
                 // Marked handled at once so WPF does not move focus on its own.
                 // HandleAsyncFocusLogic then decides where focus goes.

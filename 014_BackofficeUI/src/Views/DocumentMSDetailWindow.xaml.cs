@@ -52,7 +52,7 @@ namespace Backoffice.UI.Views
             if (sender is not TextBox senderAsTextBox) return;
 
             // Trigger async logic before the focus actually leaves the textbox
-            if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
+            if (e.Key.ToString() == "Tab" || e.Key == Key.Enter)
             {
                 // Handled now so WPF does not move focus before the asynchronous check has
                 // finished.

@@ -43,7 +43,7 @@ namespace Backoffice.UI.Views
             if (sender is not TextBox senderAsTextBox) return;
 
             // Trigger async logic before the focus actually leaves the textbox
-            if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
+            if (e.Key.ToString() == "Tab" || e.Key == Key.Enter)
             {
                 // Stops WPF's own focus move. HandleAsyncFocusLogic moves focus only after a
                 // successful check.
