@@ -19,6 +19,7 @@ public partial class LocationDetailWindow : BackofficeWindow
         _viewModel.RequestClose += Close;
 
         Loaded += Window_Loaded;
+        Closed += Window_Closed;
     }
 
     /// <summary>
@@ -38,10 +39,24 @@ public partial class LocationDetailWindow : BackofficeWindow
                 var dpDescriptor = DependencyPropertyDescriptor.FromProperty(
                     UIElement.VisibilityProperty, typeof(TabItem));
 
-                // A handler is added for each tab and never removed, which ties every tab to this
-                // window.
-                dpDescriptor?.AddValueChanged(tab, (s, e) => OnTabVisibilityChanged());
+                // A handler is added for each tab and removed when the window closes.
+                dpDescriptor?.AddValueChanged(tab, TabItem_VisibilityChanged);
             }
+        }
+    }
+
+    private void TabItem_VisibilityChanged(object? sender, EventArgs e)
+    {
+        OnTabVisibilityChanged();
+    }
+
+    private void Window_Closed(object? sender, EventArgs e)
+    {
+        var dpDescriptor = DependencyPropertyDescriptor.FromProperty(UIElement.VisibilityProperty, typeof(TabItem));
+        foreach (var item in TabControl.Items)
+        {
+            if (item is TabItem tab)
+                dpDescriptor.RemoveValueChanged(tab, TabItem_VisibilityChanged);
         }
     }
 
