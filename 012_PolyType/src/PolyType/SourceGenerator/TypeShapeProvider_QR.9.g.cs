@@ -20,7 +20,7 @@ namespace PolyType.SourceGenerator
         {
             var typeShape = new SourceGenEnumerableTypeShape<global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductionBatch>, global::Shared.Common.Entities.ProductionBatch>()
             {
-                ElementTypeFactory = static () => ProductionBatch,
+                ElementTypeFactory = () => ProductionBatch,
                 ConstructionStrategy = CollectionConstructionStrategy.Mutable,
                 DefaultConstructor = Invokers.ProductionBatchListConstructor ?? (Invokers.ProductionBatchListConstructor = new global::PolyType.Abstractions.MutableCollectionConstructor<global::Shared.Common.Entities.ProductionBatch, global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductionBatch>>(Invokers.Instance.CreateProductionBatchList)),
                 SupportedComparer = global::PolyType.Abstractions.CollectionComparerOptions.None,
@@ -37,7 +37,7 @@ namespace PolyType.SourceGenerator
         {
             var typeShape = new SourceGenEnumerableTypeShape<global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductionRunBox>, global::Shared.Common.Entities.ProductionRunBox>()
             {
-                ElementTypeFactory = static () => ProductionRunBox,
+                ElementTypeFactory = () => ProductionRunBox,
                 ConstructionStrategy = CollectionConstructionStrategy.Mutable,
                 DefaultConstructor = Invokers.ProductionRunBoxListConstructor ?? (Invokers.ProductionRunBoxListConstructor = new global::PolyType.Abstractions.MutableCollectionConstructor<global::Shared.Common.Entities.ProductionRunBox, global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductionRunBox>>(Invokers.Instance.CreateProductionRunBoxList)),
                 SupportedComparer = global::PolyType.Abstractions.CollectionComparerOptions.None,
@@ -54,7 +54,7 @@ namespace PolyType.SourceGenerator
         {
             var typeShape = new SourceGenEnumerableTypeShape<global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductionRunProduct>, global::Shared.Common.Entities.ProductionRunProduct>()
             {
-                ElementTypeFactory = static () => ProductionRunProduct,
+                ElementTypeFactory = () => ProductionRunProduct,
                 ConstructionStrategy = CollectionConstructionStrategy.Mutable,
                 DefaultConstructor = Invokers.ProductionRunProductListConstructor ?? (Invokers.ProductionRunProductListConstructor = new global::PolyType.Abstractions.MutableCollectionConstructor<global::Shared.Common.Entities.ProductionRunProduct, global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductionRunProduct>>(Invokers.Instance.CreateProductionRunProductList)),
                 SupportedComparer = global::PolyType.Abstractions.CollectionComparerOptions.None,
@@ -71,7 +71,7 @@ namespace PolyType.SourceGenerator
         {
             var typeShape = new SourceGenEnumerableTypeShape<global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductionRunProductBatch>, global::Shared.Common.Entities.ProductionRunProductBatch>()
             {
-                ElementTypeFactory = static () => ProductionRunProductBatch,
+                ElementTypeFactory = () => ProductionRunProductBatch,
                 ConstructionStrategy = CollectionConstructionStrategy.Mutable,
                 DefaultConstructor = Invokers.ProductionRunProductBatchListConstructor ?? (Invokers.ProductionRunProductBatchListConstructor = new global::PolyType.Abstractions.MutableCollectionConstructor<global::Shared.Common.Entities.ProductionRunProductBatch, global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductionRunProductBatch>>(Invokers.Instance.CreateProductionRunProductBatchList)),
                 SupportedComparer = global::PolyType.Abstractions.CollectionComparerOptions.None,
@@ -88,7 +88,7 @@ namespace PolyType.SourceGenerator
         {
             var typeShape = new SourceGenEnumerableTypeShape<global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductionRunSupply>, global::Shared.Common.Entities.ProductionRunSupply>()
             {
-                ElementTypeFactory = static () => ProductionRunSupply,
+                ElementTypeFactory = () => ProductionRunSupply,
                 ConstructionStrategy = CollectionConstructionStrategy.Mutable,
                 DefaultConstructor = Invokers.ProductionRunSupplyListConstructor ?? (Invokers.ProductionRunSupplyListConstructor = new global::PolyType.Abstractions.MutableCollectionConstructor<global::Shared.Common.Entities.ProductionRunSupply, global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductionRunSupply>>(Invokers.Instance.CreateProductionRunSupplyList)),
                 SupportedComparer = global::PolyType.Abstractions.CollectionComparerOptions.None,
@@ -105,7 +105,7 @@ namespace PolyType.SourceGenerator
         {
             var typeShape = new SourceGenEnumerableTypeShape<global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductionRunSupplyBatch>, global::Shared.Common.Entities.ProductionRunSupplyBatch>()
             {
-                ElementTypeFactory = static () => ProductionRunSupplyBatch,
+                ElementTypeFactory = () => ProductionRunSupplyBatch,
                 ConstructionStrategy = CollectionConstructionStrategy.Mutable,
                 DefaultConstructor = Invokers.ProductionRunSupplyBatchListConstructor ?? (Invokers.ProductionRunSupplyBatchListConstructor = new global::PolyType.Abstractions.MutableCollectionConstructor<global::Shared.Common.Entities.ProductionRunSupplyBatch, global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductionRunSupplyBatch>>(Invokers.Instance.CreateProductionRunSupplyBatchList)),
                 SupportedComparer = global::PolyType.Abstractions.CollectionComparerOptions.None,
@@ -122,7 +122,7 @@ namespace PolyType.SourceGenerator
         {
             var typeShape = new SourceGenEnumerableTypeShape<global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductPackaging>, global::Shared.Common.Entities.ProductPackaging>()
             {
-                ElementTypeFactory = static () => ProductPackaging,
+                ElementTypeFactory = () => ProductPackaging,
                 ConstructionStrategy = CollectionConstructionStrategy.Mutable,
                 DefaultConstructor = Invokers.ProductPackagingListConstructor ?? (Invokers.ProductPackagingListConstructor = new global::PolyType.Abstractions.MutableCollectionConstructor<global::Shared.Common.Entities.ProductPackaging, global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductPackaging>>(Invokers.Instance.CreateProductPackagingList)),
                 SupportedComparer = global::PolyType.Abstractions.CollectionComparerOptions.None,
@@ -139,7 +139,7 @@ namespace PolyType.SourceGenerator
         {
             var typeShape = new SourceGenEnumerableTypeShape<global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductPackagingLine>, global::Shared.Common.Entities.ProductPackagingLine>()
             {
-                ElementTypeFactory = static () => ProductPackagingLine,
+                ElementTypeFactory = () => ProductPackagingLine,
                 ConstructionStrategy = CollectionConstructionStrategy.Mutable,
                 DefaultConstructor = Invokers.ProductPackagingLineListConstructor ?? (Invokers.ProductPackagingLineListConstructor = new global::PolyType.Abstractions.MutableCollectionConstructor<global::Shared.Common.Entities.ProductPackagingLine, global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductPackagingLine>>(Invokers.Instance.CreateProductPackagingLineList)),
                 SupportedComparer = global::PolyType.Abstractions.CollectionComparerOptions.None,
@@ -156,7 +156,7 @@ namespace PolyType.SourceGenerator
         {
             var typeShape = new SourceGenEnumerableTypeShape<global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductSupplier>, global::Shared.Common.Entities.ProductSupplier>()
             {
-                ElementTypeFactory = static () => ProductSupplier,
+                ElementTypeFactory = () => ProductSupplier,
                 ConstructionStrategy = CollectionConstructionStrategy.Mutable,
                 DefaultConstructor = Invokers.ProductSupplierListConstructor ?? (Invokers.ProductSupplierListConstructor = new global::PolyType.Abstractions.MutableCollectionConstructor<global::Shared.Common.Entities.ProductSupplier, global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductSupplier>>(Invokers.Instance.CreateProductSupplierList)),
                 SupportedComparer = global::PolyType.Abstractions.CollectionComparerOptions.None,
@@ -173,7 +173,7 @@ namespace PolyType.SourceGenerator
         {
             var typeShape = new SourceGenEnumerableTypeShape<global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductUom>, global::Shared.Common.Entities.ProductUom>()
             {
-                ElementTypeFactory = static () => ProductUom,
+                ElementTypeFactory = () => ProductUom,
                 ConstructionStrategy = CollectionConstructionStrategy.Mutable,
                 DefaultConstructor = Invokers.ProductUomListConstructor ?? (Invokers.ProductUomListConstructor = new global::PolyType.Abstractions.MutableCollectionConstructor<global::Shared.Common.Entities.ProductUom, global::System.Collections.Generic.List<global::Shared.Common.Entities.ProductUom>>(Invokers.Instance.CreateProductUomList)),
                 SupportedComparer = global::PolyType.Abstractions.CollectionComparerOptions.None,
@@ -190,7 +190,7 @@ namespace PolyType.SourceGenerator
         {
             var typeShape = new SourceGenEnumerableTypeShape<global::System.Collections.Generic.List<global::Shared.Common.Entities.SupplierProductType>, global::Shared.Common.Entities.SupplierProductType>()
             {
-                ElementTypeFactory = static () => SupplierProductType,
+                ElementTypeFactory = () => SupplierProductType,
                 ConstructionStrategy = CollectionConstructionStrategy.Mutable,
                 DefaultConstructor = Invokers.SupplierProductTypeListConstructor ?? (Invokers.SupplierProductTypeListConstructor = new global::PolyType.Abstractions.MutableCollectionConstructor<global::Shared.Common.Entities.SupplierProductType, global::System.Collections.Generic.List<global::Shared.Common.Entities.SupplierProductType>>(Invokers.Instance.CreateSupplierProductTypeList)),
                 SupportedComparer = global::PolyType.Abstractions.CollectionComparerOptions.None,
