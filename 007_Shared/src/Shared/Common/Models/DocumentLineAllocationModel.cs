@@ -340,8 +340,8 @@ public partial class DocumentLineAllocationModel : BaseEntityModel<DocumentLineA
 
     /// <summary>
     /// Maps the chosen option's ToBaseFactor onto a numerator/denominator pair. A factor of 12
-    /// gives 12/1. A factor of 0.25 gives 1/4, since 1 / 0.25 = 4. A factor like 2.5 is cut to 2/1
-    /// by the long cast. A factor like 0.3 rounds 1 / 0.3 ≈ 3.33 to 1/3. A null option or a zero
+    /// gives 12/1. A factor of 0.25 gives 1/4, since 1 / 0.25 = 4. A factor like 2.5 gives 25/10.
+    /// A factor like 0.3 rounds 1 / 0.3 ≈ 3.33 to 1/3. A null option or a zero
     /// factor stores 0/0, so any division by the denominator must check for zero first.
     /// </summary>
     partial void OnSelectedUomOptionChanged(UomOption? oldValue, UomOption? newValue) {
@@ -358,8 +358,10 @@ public partial class DocumentLineAllocationModel : BaseEntityModel<DocumentLineA
             UOMToMainDenominator = (long)Math.Round(1 / toBase, 0);
         }
         else {
-            UOMToMainNumerator= (long)toBase;
-            UOMToMainDenominator= 1;
+            decimal denominator = 1;
+            while (toBase * denominator % 1 != 0) denominator *= 10;
+            UOMToMainNumerator= (long)(toBase * denominator);
+            UOMToMainDenominator= (long)denominator;
         
         }
     }
