@@ -372,10 +372,12 @@ namespace Shared.Common.Models
             }
             else
             {
-                // A factor of one or more becomes factor/1 after the cast to long. For example, 12
-                // gives 12/1.
-                UOMToMainNumerator = (long)factor;
-                UOMToMainDenominator = 1;
+                // A factor of one or more keeps its decimal places. For example, 12 gives 12/1
+                // and 2.5 gives 25/10.
+                decimal denominator = 1;
+                while (factor * denominator % 1 != 0) denominator *= 10;
+                UOMToMainNumerator = (long)(factor * denominator);
+                UOMToMainDenominator = (long)denominator;
             }
             
         }
