@@ -225,9 +225,9 @@ namespace Shared.Common.Models
 			// Each allocation is converted to base units through its own ratio, then into this
 			// line's unit through the inverse of this line's ratio. With an allocation of 3 at
 			// 10/1 and a line at 1/2: 3 × 10 / 1 = 30 base, × 2 / 1 = 60. An empty collection
-			// gives 0, and a zero numerator or denominator throws DivideByZeroException.
+			// gives 0, and an allocation or line without a ratio (0/0) counts as 0.
 			return OfflineShipmentLineAllocations.Sum(dla =>
-                dla.Quantity * dla.UOMToMainNumerator / dla.UOMToMainDenominator * UOMToMainDenominator / UOMToMainNumerator);
+                dla.UOMToMainDenominator == 0 || UOMToMainNumerator == 0 ? 0 : dla.Quantity * dla.UOMToMainNumerator / dla.UOMToMainDenominator * UOMToMainDenominator / UOMToMainNumerator);
         }
 
         public void RecalculateQuantity()
