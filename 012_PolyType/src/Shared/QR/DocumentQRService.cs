@@ -84,7 +84,7 @@ public class DocumentQRService
         int partCount = 1;
         foreach (QRCodePart part in series.GetParts())
         {
-            File.WriteAllText($"qrCode{partCount}.txt", part.Code);
+            TryDump($"qrCode{partCount}.txt", Encoding.UTF8.GetBytes(part.Code));
             partCount++;
         }
 
