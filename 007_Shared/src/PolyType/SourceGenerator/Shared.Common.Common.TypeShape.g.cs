@@ -123,7 +123,7 @@ namespace PolyType.SourceGenerator
                     IsPublic = true,
                     DefaultValue = default,
                     Getter = static (ref state) => state.Arguments.items,
-                    Setter = static (ref state, value) => state.Arguments.items = value!,
+                    Setter = static (ref state, value) => { state.Arguments.items = value!; state.MarkArgumentSet(0); },
                     ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Lot>).GetProperty("Items", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(global::System.Collections.Generic.List<global::Shared.Common.Entities.Lot>), global::System.Type.EmptyTypes, null),
                 },
                 new global::PolyType.SourceGenModel.SourceGenParameterShape<global::PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Lot> items, int totalItems, int pageSize, int totalPages, int currentPage)>, int>
@@ -135,7 +135,7 @@ namespace PolyType.SourceGenerator
                     IsNonNullable = true,
                     IsPublic = true,
                     Getter = static (ref state) => state.Arguments.totalItems,
-                    Setter = static (ref state, value) => state.Arguments.totalItems = value!,
+                    Setter = static (ref state, value) => { state.Arguments.totalItems = value!; state.MarkArgumentSet(1); },
                     ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Lot>).GetProperty("TotalItems", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(int), global::System.Type.EmptyTypes, null),
                 },
                 new global::PolyType.SourceGenModel.SourceGenParameterShape<global::PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Lot> items, int totalItems, int pageSize, int totalPages, int currentPage)>, int>
@@ -147,7 +147,7 @@ namespace PolyType.SourceGenerator
                     IsNonNullable = true,
                     IsPublic = true,
                     Getter = static (ref state) => state.Arguments.pageSize,
-                    Setter = static (ref state, value) => state.Arguments.pageSize = value!,
+                    Setter = static (ref state, value) => { state.Arguments.pageSize = value!; state.MarkArgumentSet(2); },
                     ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Lot>).GetProperty("PageSize", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(int), global::System.Type.EmptyTypes, null),
                 },
                 new global::PolyType.SourceGenModel.SourceGenParameterShape<global::PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Lot> items, int totalItems, int pageSize, int totalPages, int currentPage)>, int>
@@ -159,7 +159,7 @@ namespace PolyType.SourceGenerator
                     IsNonNullable = true,
                     IsPublic = true,
                     Getter = static (ref state) => state.Arguments.totalPages,
-                    Setter = static (ref state, value) => state.Arguments.totalPages = value!,
+                    Setter = static (ref state, value) => { state.Arguments.totalPages = value!; state.MarkArgumentSet(3); },
                     ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Lot>).GetProperty("TotalPages", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(int), global::System.Type.EmptyTypes, null),
                 },
                 new global::PolyType.SourceGenModel.SourceGenParameterShape<global::PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Lot> items, int totalItems, int pageSize, int totalPages, int currentPage)>, int>
@@ -171,7 +171,7 @@ namespace PolyType.SourceGenerator
                     IsNonNullable = true,
                     IsPublic = true,
                     Getter = static (ref state) => state.Arguments.currentPage,
-                    Setter = static (ref state, value) => state.Arguments.currentPage = value!,
+                    Setter = static (ref state, value) => { state.Arguments.currentPage = value!; state.MarkArgumentSet(4); },
                     ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Lot>).GetProperty("CurrentPage", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(int), global::System.Type.EmptyTypes, null),
                 },
             };
