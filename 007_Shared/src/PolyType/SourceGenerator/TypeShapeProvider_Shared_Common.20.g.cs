@@ -19,7 +19,7 @@ namespace PolyType.SourceGenerator
             IsPublic = true,
             DefaultValue = default(global::System.Collections.Generic.List<global::Shared.Common.Entities.Carrier>?),
             Getter = static (ref state) => state.Arguments.Item1,
-            Setter = static (ref state, value) => state.Arguments.Item1 = value!,
+            Setter = static (ref state, value) => { state.Arguments.Item1 = value!; state.MarkArgumentSet(0); },
             ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Carrier>).GetProperty("Items", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(global::System.Collections.Generic.List<global::Shared.Common.Entities.Carrier>), global::System.Array.Empty<global::System.Type>(), null),
         },
         new global::PolyType.SourceGenModel.SourceGenParameterShape<global::PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Carrier> Items, int TotalItems, int PageSize, int TotalPages, int CurrentPage)>, int>
@@ -31,7 +31,7 @@ namespace PolyType.SourceGenerator
             IsNonNullable = true,
             IsPublic = true,
             Getter = static (ref state) => state.Arguments.Item2,
-            Setter = static (ref state, value) => state.Arguments.Item2 = value!,
+            Setter = static (ref state, value) => { state.Arguments.Item2 = value!; state.MarkArgumentSet(1); },
             ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Carrier>).GetProperty("TotalItems", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(int), global::System.Array.Empty<global::System.Type>(), null),
         },
         new global::PolyType.SourceGenModel.SourceGenParameterShape<global::PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Carrier> Items, int TotalItems, int PageSize, int TotalPages, int CurrentPage)>, int>
@@ -43,7 +43,7 @@ namespace PolyType.SourceGenerator
             IsNonNullable = true,
             IsPublic = true,
             Getter = static (ref state) => state.Arguments.Item3,
-            Setter = static (ref state, value) => state.Arguments.Item3 = value!,
+            Setter = static (ref state, value) => { state.Arguments.Item3 = value!; state.MarkArgumentSet(2); },
             ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Carrier>).GetProperty("PageSize", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(int), global::System.Array.Empty<global::System.Type>(), null),
         },
         new global::PolyType.SourceGenModel.SourceGenParameterShape<global::PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Carrier> Items, int TotalItems, int PageSize, int TotalPages, int CurrentPage)>, int>
@@ -55,7 +55,7 @@ namespace PolyType.SourceGenerator
             IsNonNullable = true,
             IsPublic = true,
             Getter = static (ref state) => state.Arguments.Item4,
-            Setter = static (ref state, value) => state.Arguments.Item4 = value!,
+            Setter = static (ref state, value) => { state.Arguments.Item4 = value!; state.MarkArgumentSet(3); },
             ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Carrier>).GetProperty("TotalPages", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(int), global::System.Array.Empty<global::System.Type>(), null),
         },
         new global::PolyType.SourceGenModel.SourceGenParameterShape<global::PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Carrier> Items, int TotalItems, int PageSize, int TotalPages, int CurrentPage)>, int>
@@ -67,7 +67,7 @@ namespace PolyType.SourceGenerator
             IsNonNullable = true,
             IsPublic = true,
             Getter = static (ref state) => state.Arguments.Item5,
-            Setter = static (ref state, value) => state.Arguments.Item5 = value!,
+            Setter = static (ref state, value) => { state.Arguments.Item5 = value!; state.MarkArgumentSet(4); },
             ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Carrier>).GetProperty("CurrentPage", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(int), global::System.Array.Empty<global::System.Type>(), null),
         },
         };
@@ -226,7 +226,7 @@ namespace PolyType.SourceGenerator
             IsPublic = true,
             DefaultValue = default(global::System.Collections.Generic.List<global::Shared.Common.Entities.Customer>?),
             Getter = static (ref state) => state.Arguments.Item1,
-            Setter = static (ref state, value) => state.Arguments.Item1 = value!,
+            Setter = static (ref state, value) => { state.Arguments.Item1 = value!; state.MarkArgumentSet(0); },
             ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Customer>).GetProperty("Items", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(global::System.Collections.Generic.List<global::Shared.Common.Entities.Customer>), global::System.Array.Empty<global::System.Type>(), null),
         },
         new global::PolyType.SourceGenModel.SourceGenParameterShape<global::PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Customer> Items, int TotalItems, int PageSize, int TotalPages, int CurrentPage)>, int>
@@ -238,7 +238,7 @@ namespace PolyType.SourceGenerator
             IsNonNullable = true,
             IsPublic = true,
             Getter = static (ref state) => state.Arguments.Item2,
-            Setter = static (ref state, value) => state.Arguments.Item2 = value!,
+            Setter = static (ref state, value) => { state.Arguments.Item2 = value!; state.MarkArgumentSet(1); },
             ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Customer>).GetProperty("TotalItems", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(int), global::System.Array.Empty<global::System.Type>(), null),
         },
         new global::PolyType.SourceGenModel.SourceGenParameterShape<global::PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Customer> Items, int TotalItems, int PageSize, int TotalPages, int CurrentPage)>, int>
@@ -250,7 +250,7 @@ namespace PolyType.SourceGenerator
             IsNonNullable = true,
             IsPublic = true,
             Getter = static (ref state) => state.Arguments.Item3,
-            Setter = static (ref state, value) => state.Arguments.Item3 = value!,
+            Setter = static (ref state, value) => { state.Arguments.Item3 = value!; state.MarkArgumentSet(2); },
             ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Customer>).GetProperty("PageSize", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(int), global::System.Array.Empty<global::System.Type>(), null),
         },
         new global::PolyType.SourceGenModel.SourceGenParameterShape<global::PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Customer> Items, int TotalItems, int PageSize, int TotalPages, int CurrentPage)>, int>
@@ -262,7 +262,7 @@ namespace PolyType.SourceGenerator
             IsNonNullable = true,
             IsPublic = true,
             Getter = static (ref state) => state.Arguments.Item4,
-            Setter = static (ref state, value) => state.Arguments.Item4 = value!,
+            Setter = static (ref state, value) => { state.Arguments.Item4 = value!; state.MarkArgumentSet(3); },
             ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Customer>).GetProperty("TotalPages", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(int), global::System.Array.Empty<global::System.Type>(), null),
         },
         new global::PolyType.SourceGenModel.SourceGenParameterShape<global::PolyType.SourceGenModel.SmallArgumentState<(global::System.Collections.Generic.List<global::Shared.Common.Entities.Customer> Items, int TotalItems, int PageSize, int TotalPages, int CurrentPage)>, int>
@@ -274,7 +274,7 @@ namespace PolyType.SourceGenerator
             IsNonNullable = true,
             IsPublic = true,
             Getter = static (ref state) => state.Arguments.Item5,
-            Setter = static (ref state, value) => state.Arguments.Item5 = value!,
+            Setter = static (ref state, value) => { state.Arguments.Item5 = value!; state.MarkArgumentSet(4); },
             ReflectionInfoFactory = static () => typeof(global::Shared.Common.PaginatedResult<global::Shared.Common.Entities.Customer>).GetProperty("CurrentPage", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(int), global::System.Array.Empty<global::System.Type>(), null),
         },
         };
