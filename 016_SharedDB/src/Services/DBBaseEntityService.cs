@@ -66,6 +66,7 @@ public class DBBaseEntityService<TEntity> where TEntity : BaseDbEntity
         catch (Exception ex)
         {
             Console.WriteLine(ex);
+            throw;
         }
 
         PaginatedResult<TEntity> paginatedResult = new()
@@ -99,6 +100,7 @@ public class DBBaseEntityService<TEntity> where TEntity : BaseDbEntity
         catch (Exception ex)
         {
             Console.WriteLine(ex);
+            throw;
         }
 
         PaginatedResult<TEntity> paginatedResult = new()
@@ -283,6 +285,7 @@ public class DBBaseEntityService<TEntity, TFilter> : DBBaseEntityService<TEntity
         catch (Exception ex)
         {
             Console.WriteLine(ex);
+            throw;
         }
 
         PaginatedResult<TEntity> paginatedResult = new()
