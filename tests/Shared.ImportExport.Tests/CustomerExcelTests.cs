@@ -107,6 +107,15 @@ public class CustomerExcelTests
     }
 
     [Fact]
+    public async Task A_blank_header_cell_leaves_later_columns_in_place()
+    {
+        await _import.ImportFromXlsxAsync<Customer>(Sheet(["Codigo", "", "NIF", "Nome"], ["C7", "nota", "500000007", "Aviário"]));
+
+        var customer = Assert.Single(_store);
+        Assert.Equal(("C7", "500000007", "Aviário"), (customer.Code, customer.VatNumber, customer.Name));
+    }
+
+    [Fact]
     public async Task Reading_stops_at_the_first_blank_row()
     {
         await _import.ImportFromXlsxAsync<Customer>(Sheet(["Codigo", "NIF"], ["C1", "1"], ["", ""], ["C3", "3"]));
