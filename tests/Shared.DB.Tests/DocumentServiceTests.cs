@@ -89,6 +89,21 @@ public class DocumentServiceTests : IDisposable
     }
 
     [Fact]
+    public async Task NextAndPreviousDocumentsComeWithTheRequestedLines()
+    {
+        using var context = _db.NewContext();
+        var service = NewService(context, _db);
+        var first = await service.SaveDocumentAsync(NewTransfer(5));
+        var second = await service.SaveDocumentAsync(NewTransfer(3));
+
+        var next = await service.GetNextAsync(_type.Id!.Value, _series.Id!.Value, first, includes: ["DocumentLines"]);
+        var previous = await service.GetPreviousAsync(_type.Id!.Value, _series.Id!.Value, second, includes: ["DocumentLines"]);
+
+        Assert.Equal(3, Assert.Single(next!.DocumentLines!).Quantity);
+        Assert.Equal(5, Assert.Single(previous!.DocumentLines!).Quantity);
+    }
+
+    [Fact]
     public async Task StockMovesOnlyInAStatusThatMovesStockAndTheChangeIsRecorded()
     {
         Guid id;
