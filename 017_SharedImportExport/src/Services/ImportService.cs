@@ -52,11 +52,7 @@ public class ImportService
         while (true)
         {
             // Check if row is empty
-            var rowDataValues = headerDictionary.Select(kvp => new
-            {
-                kvp.Key,
-                kvp.Value
-            }).ToDictionary(
+            var rowDataValues = headerDictionary.ToDictionary(
                 kvp => kvp.Key,
                 kvp => worksheet.Cell(rowIndex, kvp.Value).GetString(),
                 StringComparer.OrdinalIgnoreCase
