@@ -118,9 +118,6 @@ public class ImportService
     /// </summary>
     protected void SetProperty<T>(MappingItem<T> mapItem, T entity, string cellValue) where T : BaseDbEntity, new()
     {
-
-        object convertedValue = cellValue;
-
         var memberExpression = mapItem.ExportSelector.Body as MemberExpression;
         if (memberExpression == null && mapItem.ExportSelector.Body is UnaryExpression unary)
         {
@@ -132,19 +129,19 @@ public class ImportService
         {
             try
             {
-                object valueToSet = convertedValue;
+                object valueToSet = cellValue;
                 if (prop.PropertyType != typeof(string))
                 {
                     // A blank cell sets null, which throws for non-nullable value types such as
                     // int or bool; conversion uses the current culture.
-                    valueToSet = string.IsNullOrWhiteSpace(cellValue) ? null! : Convert.ChangeType(convertedValue, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
+                    valueToSet = string.IsNullOrWhiteSpace(cellValue) ? null! : Convert.ChangeType(cellValue, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
                 }
                 prop.SetValue(entity, valueToSet);
             }
             catch (Exception ex)
             {
                 // The original exception is not kept as inner exception, only its message.
-                throw new InvalidOperationException($"Error setting property '{prop.Name}' with value '{convertedValue}': {ex.Message}");
+                throw new InvalidOperationException($"Error setting property '{prop.Name}' with value '{cellValue}': {ex.Message}");
             }
         }
     }
