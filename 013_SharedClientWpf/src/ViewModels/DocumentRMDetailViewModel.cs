@@ -1486,8 +1486,7 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
     protected Lot CreateLotForProduct(Product product, string? supplierLotCode = null)
     {
         // The "rawegg" product type uses its own lot type; every other product type uses "custom",
-        // which takes its requirements from the product. EggProductionSystemRequirement is filled
-        // from the product's EggProducerCodeRequirement.
+        // which takes its requirements from the product.
         string lotTypeCode = product.ProductType!.Code == "rawegg" ? "rawegg" : "custom";
         var lotType = _lotTypes.First(lt => lt.Code == lotTypeCode);
 
@@ -1499,7 +1498,7 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
             Product = product,
             SupplierLotCode = supplierLotCode ?? string.Empty,
 
-            EggProductionSystemRequirement = lotType.Code == "custom" ? product.EggProducerCodeRequirement : lotType.EggProductionSystemRequirement,
+            EggProductionSystemRequirement = lotType.Code == "custom" ? product.EggProductionSystemRequirement : lotType.EggProductionSystemRequirement,
             EggProducerCodeRequirement = lotType.Code == "custom" ? product.EggProducerCodeRequirement : lotType.EggProducerCodeRequirement,
             LayDateRequirement = lotType.Code == "custom" ? product.LayDateRequirement : lotType.LayDateRequirement,
             ProductionDateRequirement = lotType.Code == "custom" ? product.ProductionDateRequirement : lotType.ProductionDateRequirement,
