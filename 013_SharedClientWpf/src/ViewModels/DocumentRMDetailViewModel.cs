@@ -358,6 +358,7 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
 
             Series.Clear();
             foreach (var series in seriesList) Series.Add(series);
+            Series = new List<Series>(Series);
 
             // The selected series is looked up again by id in the new list so the bound selector
             // matches it by reference. It becomes null if that series is no longer listed.
