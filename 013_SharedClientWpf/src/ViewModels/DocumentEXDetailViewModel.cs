@@ -276,8 +276,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
 
     protected async Task RefreshSeries()
     {
-        var originSeriesError = await _seriesService.GetAllAsync();
-        var series = originSeriesError;
+        var series = await _seriesService.GetAllAsync();
 
         await _uiThreadHelper.RunOnUIThreadAsync(async () =>
         {
@@ -1681,8 +1680,7 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
 
     protected async Task RefreshCarriersAsync()
     {
-        var carrierError = await _carrierService.GetAllAsync();
-        var carriers = carrierError;
+        var carriers = await _carrierService.GetAllAsync();
         _uiThreadHelper.RunOnUIThread(() =>
         {
             Carriers.Clear();
