@@ -39,7 +39,7 @@ namespace Backoffice.UI.Views
             if (sender is not System.Windows.Controls.TextBox senderAsTextBox) return;
 
             // Trigger async logic before the focus actually leaves the textbox
-            if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
+            if (e.Key.ToString() == "Tab" || e.Key == Key.Enter)
             {
                 e.Handled = true;
                 var direction = e.Key == Key.Tab && Keyboard.Modifiers.HasFlag(ModifierKeys.Shift)
