@@ -151,8 +151,7 @@ namespace Backoffice.UI.Views.Dialogs
 
         protected async Task RefreshReportsAsync()
         {
-            List<ReportFile> data = await _reportFileService.GetByTypeIdAsync("palletlabels", false);
-            List<ReportFile>? reports = data;
+            List<ReportFile> reports = await _reportFileService.GetByTypeIdAsync("palletlabels", false);
 
             _uiThreadHelper.RunOnUIThread(() =>
             {
