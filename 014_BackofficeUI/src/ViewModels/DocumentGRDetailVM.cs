@@ -418,6 +418,7 @@ namespace Backoffice.UI.ViewModels
             newDocument.Id = null;
             foreach (var newDocumentLine in newDocument.DocumentLines ?? new List<DocumentLine>())
             {
+                newDocumentLine.Id = null;
                 newDocumentLine.DocumentLineAllocations = new List<DocumentLineAllocation>();
             }
             DocumentModel = new DocumentModel(newDocument);
