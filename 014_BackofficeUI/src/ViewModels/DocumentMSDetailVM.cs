@@ -425,6 +425,7 @@ public partial class DocumentMSDetailVM : ObservableObject
 		document.Id = null;
 		foreach (var documentLine in document.DocumentLines ?? new List<DocumentLine>())
 		{
+			documentLine.Id = null;
 			documentLine.DocumentLineAllocations = [];
 		}
 
