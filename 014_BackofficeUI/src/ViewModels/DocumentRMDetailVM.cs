@@ -454,6 +454,7 @@ namespace Backoffice.UI.ViewModels
             document.Id = null;
             foreach (var line in document.DocumentLines ?? [])
             {
+                line.Id = null;
                 line.DocumentLineAllocations = [];
             }
 
