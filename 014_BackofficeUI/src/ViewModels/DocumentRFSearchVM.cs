@@ -187,6 +187,13 @@ namespace Backoffice.UI.ViewModels
             RefreshDocuments();
         }
 
+        partial void OnSelectedSupplierChanged(Supplier? oldValue, Supplier? newValue)
+        {
+            if (oldValue == newValue || _isInitialSelection) return;
+
+            RefreshDocuments();
+        }
+
         private async Task RefreshDocuments()
         {
             if (SelectedSeries == null || SelectedSupplier == null)
