@@ -255,6 +255,7 @@ public partial class DocumentEXDetailVM : ObservableObject
             {
                 Carriers.Add(carrier);
             }
+            Carriers = new List<Carrier>(Carriers);
         });
     }
 
@@ -274,6 +275,7 @@ public partial class DocumentEXDetailVM : ObservableObject
             {
                 Series.Add(series);
             }
+            Series = new List<Series>(Series);
 
             if (selectedSeriesId.HasValue)
             {
