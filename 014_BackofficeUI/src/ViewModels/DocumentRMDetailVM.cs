@@ -347,6 +347,7 @@ namespace Backoffice.UI.ViewModels
                 {
                     Series.Add(value);
                 }
+                Series = new List<Series>(Series);
                 if (selectedSeriesId.HasValue)
                 {
                     DocumentModel.Series = Series.FirstOrDefault(s => s.Id == selectedSeriesId);
