@@ -252,6 +252,7 @@ namespace Backoffice.UI.ViewModels
                 {
                     Series.Add(series);
                 }
+                Series = new List<Series>(Series);
 
                 if (selectedSeriesId != null)
                 {
