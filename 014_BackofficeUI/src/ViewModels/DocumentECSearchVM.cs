@@ -63,7 +63,19 @@ namespace Backoffice.UI.ViewModels
             _seriesId = seriesId;
             _customerId = customerId;
 
-            _ = LoadDataAsync();
+            InitialLoadAsync();
+        }
+
+        private async void InitialLoadAsync()
+        {
+            try
+            {
+                await LoadDataAsync();
+            }
+            catch (Exception ex)
+            {
+                _messageDialogService.Show(ex.Message, "", MessageDialogButton.OK, MessageDialogIcon.None);
+            }
         }
 
         private void OnDocumentLinesChanged(object? sender, NotifyCollectionChangedEventArgs e)
