@@ -263,7 +263,7 @@ public partial class DocumentEXDetailVM : ObservableObject
     {
         await _uiThreadHelper.RunOnUIThreadAsync(async () =>
         {
-            List<Series> pavilions = await _seriesService.GetAllAsync();
+            List<Series> allSeries = await _seriesService.GetAllAsync();
             var selectedSeriesId = DocumentModel.Series?.Id;
 
             // Cleared before the list is refilled so the selection is matched again against the
@@ -271,7 +271,7 @@ public partial class DocumentEXDetailVM : ObservableObject
             DocumentModel.Series = null;
 
             Series.Clear();
-            foreach (var series in pavilions)
+            foreach (var series in allSeries)
             {
                 Series.Add(series);
             }
