@@ -290,6 +290,7 @@ public partial class DocumentRFDetailVM : ObservableValidator
         // Allocations belong to the source document's lines and are not carried over to the copy.
         foreach (var documentLine in document.DocumentLines ?? [])
         {
+            documentLine.Id = null;
             documentLine.DocumentLineAllocations = [];
         }
 
