@@ -379,6 +379,7 @@ public partial class DocumentLPDetailVM : ObservableValidator
             Series.Clear();
             foreach (var s in series)
                 Series.Add(s);
+            Series = new List<Series>(Series);
 
             // Restabelece a referência correta, se necessário
             if (selectedSeriesId.HasValue)

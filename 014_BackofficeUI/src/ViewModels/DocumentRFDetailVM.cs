@@ -236,6 +236,7 @@ public partial class DocumentRFDetailVM : ObservableValidator
             {
                 Series.Add(entity);
             }
+            Series = new List<Series>(Series);
         });
     }
 
