@@ -9,6 +9,7 @@ using Shared.Ui.Interfaces;
 using Shared.Wpf.Common;
 using Shared.Wpf.Interfaces;
 using System.Collections.ObjectModel;
+using System.Windows;
 
 namespace Backoffice.UI.ViewModels;
 
@@ -86,9 +87,20 @@ public partial class DocumentDFIndexVM : BaseEntityIndexVM<Document>
         _entityEventStore.RegisterHandler<EntityChangedEvent<Series, Guid>>(_ => RefreshSeriesOptionsAsync());
         _entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(_ => RefreshDataAsync());
 
-        // Not awaited; the constructor returns before data arrives, and exceptions from the load
-        // are not observed here.
-        LoadDataAsync();
+        // Not awaited; the constructor returns before data arrives, and a failed load is shown.
+        LoadInitialDataAsync();
+    }
+
+    private async void LoadInitialDataAsync()
+    {
+        try
+        {
+            await LoadDataAsync();
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
+        }
     }
 
     private async Task LoadDataAsync()

@@ -8,6 +8,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows;
 
 namespace Backoffice.UI.ViewModels
 {
@@ -81,8 +82,20 @@ namespace Backoffice.UI.ViewModels
 
             // Fire-and-forget from the constructor, so Items stays empty until the load finishes;
             // until then _documentType is unset and an early refresh from the event handler would
-            // fail.
-            _ = LoadDataAsync();
+            // fail. A failed load is shown.
+            LoadInitialDataAsync();
+        }
+
+        private async void LoadInitialDataAsync()
+        {
+            try
+            {
+                await LoadDataAsync();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
 
         private async Task LoadDataAsync()

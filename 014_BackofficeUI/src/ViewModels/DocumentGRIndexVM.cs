@@ -11,6 +11,7 @@ using Shared.Events.Interfaces;
 using Shared.Interfaces;
 using Shared.Ui.Interfaces;
 using Shared.Wpf.Common;
+using System.Windows;
 
 namespace Backoffice.UI.ViewModels;
 
@@ -122,8 +123,20 @@ public partial class DocumentGRIndexVM : BaseEntityIndexVM<Document>
     _entityEventStore.RegisterHandler<EntityChangedEvent<Series, Guid>>(evt => _ = RefreshSeriesOptionsAsync());
     _entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(evt => _ = RefreshDataAsync());
 
-    // Fire-and-forget from the constructor; exceptions from the load are not observed here.
-    _ = LoadDataAsync();
+    // Fire-and-forget from the constructor; a failed load is shown.
+    LoadInitialDataAsync();
+  }
+
+  private async void LoadInitialDataAsync()
+  {
+    try
+    {
+      await LoadDataAsync();
+    }
+    catch (Exception ex)
+    {
+      MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
+    }
   }
 
   partial void OnSelectedSeriesIdChanged(Guid? oldValue, Guid? newValue)
