@@ -205,7 +205,8 @@ public class DocumentServiceTests : IDisposable
         var order = NewTransfer(30);
         (order.DocumentTypeId, order.DocumentStatusId, order.CustomerId, order.PromisedDeliveryDate) = (DocumentType.ECId, DocumentStatus.ConfirmedId, customer.Id, promised);
         order.DocumentLines![0].DocumentLineAllocations = null;
-        var orderLineId = (await service.FindByIdAsync(await service.SaveDocumentAsync(order), ["DocumentLines"]))!.DocumentLines!.Single().Id;
+        var orderId = await service.SaveDocumentAsync(order);
+        var orderLineId = (await service.FindByIdAsync(orderId, ["DocumentLines"]))!.DocumentLines!.Single().Id;
         var shipment = NewTransfer(12);
         (shipment.DocumentTypeId, shipment.DocumentStatusId) = (DocumentType.EXId, DocumentStatus.FinishedId);
         shipment.DocumentLines![0].OriginDocumentLineId = orderLineId;
@@ -214,6 +215,7 @@ public class DocumentServiceTests : IDisposable
         var entry = Assert.Single(await service.GetOutstandingOrderDemandAsync());
 
         Assert.Equal((promised, customer.Id, _product.Id, 18m), (entry.PromisedDeliveryDate, entry.Customer.Id, entry.Product.Id, entry.TotalQuantity));
+        Assert.Equal(12m, (await service.GetFulfilledQuantitiesAsync([orderId]))[orderLineId!.Value]);
 
         var rest = NewTransfer(18);
         (rest.DocumentTypeId, rest.DocumentStatusId) = (DocumentType.EXId, DocumentStatus.FinishedId);

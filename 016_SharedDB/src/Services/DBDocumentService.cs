@@ -166,14 +166,8 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
             .ToDictionaryAsync(x => x.LineId, x => x.Quantity);
     }
 
-    public async Task<Dictionary<Guid, decimal>> GetFulfilledQuantitiesAsync(List<Guid> orderDocumentIds)
-    {
-        var byLine = await GetFulfilledQuantitiesByLineAsync(orderDocumentIds);
-        var lines = await _documentLineRepository.GetByAsync(l => l.DocumentId, orderDocumentIds.Select(id => (Guid?)id));
-        return orderDocumentIds.ToDictionary(
-            id => id,
-            id => lines.Where(l => l.DocumentId == id).Sum(l => byLine.GetValueOrDefault(l.Id!.Value)));
-    }
+    public async Task<Dictionary<Guid, decimal>> GetFulfilledQuantitiesAsync(List<Guid> orderDocumentIds) =>
+        await GetFulfilledQuantitiesByLineAsync(orderDocumentIds);
 
     public async Task<Dictionary<Guid, FulfillmentState>> GetFulfilmentStatesAsync(List<Guid> orderDocumentIds)
     {

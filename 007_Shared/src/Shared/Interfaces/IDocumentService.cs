@@ -50,7 +50,7 @@ public interface IDocumentService
 	Task<Guid> SaveDocumentAsync(Document document);
     Task<List<Document>> SyncManyAsync(List<Document> documents);
     /// <summary>
-    /// Maps each order document id to the quantity fulfilled so far.
+    /// Maps each line of the given order documents to the quantity fulfilled so far.
     /// </summary>
     Task<Dictionary<Guid, decimal>> GetFulfilledQuantitiesAsync(List<Guid> orderDocumentIds);
     Task<Dictionary<Guid, FulfillmentState>> GetFulfilmentStatesAsync(List<Guid> orderDocumentIds);
