@@ -1917,15 +1917,15 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
 
             // The UOM starts as the product's base UOM. Incoming documents then switch to the
             // default purchase UOM and outgoing documents to the default sales UOM. If that option
-            // is not found, the selection becomes null.
+            // is not found, the base UOM stays.
             var selectedUomOption = documentLine.UomOptions.FirstOrDefault(uo => uo.Uom?.Id == selectedProductModel.UOM?.Id);
             if (documentModel.DocumentType.OperationType == OperationType.Incoming)
             {
-                selectedUomOption = documentLine.PurchaseUomOptions.FirstOrDefault(uo => uo.Uom?.Id == selectedProductModel.DefaultPurchaseUOMId);
+                selectedUomOption = documentLine.PurchaseUomOptions.FirstOrDefault(uo => uo.Uom?.Id == selectedProductModel.DefaultPurchaseUOMId) ?? selectedUomOption;
             }
             if (documentModel.DocumentType.OperationType == OperationType.Outgoing)
             {
-                selectedUomOption = documentLine.SalesUomOptions.FirstOrDefault(uo => uo.Uom?.Id == selectedProductModel.DefaultSalesUOMId);
+                selectedUomOption = documentLine.SalesUomOptions.FirstOrDefault(uo => uo.Uom?.Id == selectedProductModel.DefaultSalesUOMId) ?? selectedUomOption;
             }
 
             documentLine.SelectedUomOption = selectedUomOption;
