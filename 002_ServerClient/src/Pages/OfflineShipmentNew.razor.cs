@@ -680,8 +680,8 @@ public class OfflineShipmentNew : ComponentBase
                         {
                             continue;
                         }
-                        // OrderedQuantity keeps the full order quantity, not the outstanding
-                        // remainder, and Quantity starts at zero so the picked amount is filled in
+                        // OrderedQuantity takes the outstanding remainder, not the full order
+                        // quantity, and Quantity starts at zero so the picked amount is filled in
                         // later. The UOM fields and conversion ratio are copied as they stand so
                         // the shipment line converts to the main unit the same way the order line
                         // does.
@@ -690,7 +690,7 @@ public class OfflineShipmentNew : ComponentBase
                             Product = documentLine.Product,
                             ProductId = documentLine.ProductId,
                             Description = documentLine.Description,
-                            OrderedQuantity = documentLine.Quantity,
+                            OrderedQuantity = documentLine.Quantity - value,
                             Quantity = 0,
                             UOMId = documentLine.UOMId,
                             UOM = documentLine.UOM,
