@@ -46,6 +46,10 @@ public class DocumentRMSearchDialog : ComponentBase
     /// </summary>
     public DocumentModel? selectedDocument { get; set; }
 
+    private string searchString = string.Empty;
+
+    private MudTable<DocumentModel>? documentTable;
+
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         builder.OpenComponent<MudBlazor.MudDialog>(0);
@@ -78,14 +82,14 @@ public class DocumentRMSearchDialog : ComponentBase
             content.AddComponentParameter(18, "SelectedItemChanged", EventCallback.Factory.Create<DocumentModel>(this, value => selectedDocument = value));
             content.AddComponentParameter(19, "ToolBarContent", (RenderFragment)(toolbar =>
             {
-                // No Value or ValueChanged is bound and ServerReload ignores any search text, so
-                // typing here does not filter the rows.
                 toolbar.OpenComponent<MudTextField<string>>(20);
                 toolbar.AddComponentParameter(21, "Placeholder", "Pesquisar");
                 toolbar.AddComponentParameter(22, "Adornment", Adornment.Start);
                 toolbar.AddComponentParameter(23, "AdornmentIcon", SearchIcon);
                 toolbar.AddComponentParameter(24, "IconSize", Size.Medium);
                 toolbar.AddComponentParameter(25, "Class", "mt-0");
+                toolbar.AddComponentParameter(26, "Value", searchString);
+                toolbar.AddComponentParameter(27, "ValueChanged", EventCallback.Factory.Create<string>(this, OnSearch));
                 toolbar.CloseComponent();
             }));
             content.AddComponentParameter(26, "HeaderContent", (RenderFragment)(header =>
@@ -147,6 +151,7 @@ public class DocumentRMSearchDialog : ComponentBase
                 pager.AddComponentParameter(68, "InfoFormat", "{first_item}-{last_item} de {all_items}");
                 pager.CloseComponent();
             }));
+            content.AddComponentReferenceCapture(82, r => documentTable = (MudTable<DocumentModel>)r);
             content.CloseComponent();
         }));
         builder.AddComponentParameter(69, "DialogActions", (RenderFragment)(actions =>
@@ -188,6 +193,9 @@ public class DocumentRMSearchDialog : ComponentBase
         // reloads.
         var data = (await DocumentService.GetAllAsync(null, filter, fieldsToConsider))
             .OrderByDescending(x => x.CreatedAt)
+            .Where(x => string.IsNullOrWhiteSpace(searchString)
+                || (x.Barcode?.Contains(searchString, StringComparison.OrdinalIgnoreCase) ?? false)
+                || (x.Supplier?.Name?.Contains(searchString, StringComparison.OrdinalIgnoreCase) ?? false))
             .ToList();
 
         // Counted before Skip and Take so it holds the full total, not the size of one page.
@@ -214,6 +222,12 @@ public class DocumentRMSearchDialog : ComponentBase
         }
 
         return string.Empty;
+    }
+
+    private Task OnSearch(string text)
+    {
+        searchString = text;
+        return documentTable?.ReloadServerData() ?? Task.CompletedTask;
     }
 
     private void Cancel() => MudDialog.Close();
