@@ -234,6 +234,44 @@ public class RunAndOfflineJobTests(ServerFixture server)
     }
 
     [Fact]
+    public async Task AnAllocationOfAProductNotTrackedByLotIsConfirmedWithoutLotOrExpiry()
+    {
+        Seed();
+        var (client, _) = await server.ConnectAsync();
+        var id = await client.Hub.OfflineShipment_SaveAsync(new OfflineShipment { OfflineShipmentStatusCode = OfflineShipmentStatusCode.Open, Date = DateTime.Today, OriginLocationId = Store.Id, CustomerId = Customer.Id, DeliveryCustomerAddressId = Address.Id,
+            OfflineShipmentLines = [new OfflineShipmentLine { LineNumber = 1, ProductId = Tray.Id, UOMId = UOM.BaseUnitId, MainUOMId = UOM.BaseUnitId, UOMToMainNumerator = 1, UOMToMainDenominator = 1 }] });
+        var (app, page) = Open();
+        await using var _ = app;
+        app.GoTo(page, "offline-shipments/" + (await client.Hub.OfflineShipment_FindByIdAsync(id, []))!.Barcode, "Tabuleiro RO");
+
+        Click(page, ".mud-card button", b => b.InnerHtml.Contains("fa-plus"));
+        page.WaitForAssertion(() => page.FindComponent<OfflineShipmentLineAllocationDetailDialog>().FindAll("button").First(b => b.TextContent.Contains("Confirmar")).Click(), TimeSpan.FromSeconds(20));
+
+        page.WaitForAssertion(() => Assert.Single(page.FindComponent<Components.OfflineShipmentLineComponent>().Instance.OfflineShipmentLine.OfflineShipmentLineAllocations), TimeSpan.FromSeconds(20));
+        await client.DisconnectAsync();
+    }
+
+    [Fact]
+    public async Task ALotScannedAfterSavingGoesToTheSelectedLineOnScreen()
+    {
+        Seed();
+        var (client, _) = await server.ConnectAsync();
+        var barcode = await OpenShipmentAsync(client, "RO-L9");
+        var (app, page) = Open();
+        await using var _ = app;
+        app.GoTo(page, "offline-shipments/" + barcode, "RO-L9");
+        Click(page, ".mud-card", c => c.TextContent.Contains("Ovos RO"));
+        Click(page, "Gravar");
+        TerminalApp.Until(page, m => m.Contains("Documento Atualizado"));
+
+        await app.Scan(page, "RO-L12");
+        page.WaitForAssertion(() => page.FindComponent<QuantityDialog>().FindAll("button").First(b => b.TextContent.Contains("Confirmar")).Click(), TimeSpan.FromSeconds(20));
+
+        TerminalApp.Until(page, m => m.Contains("RO-L12") && !m.Contains("RO-L9"));
+        await client.DisconnectAsync();
+    }
+
+    [Fact]
     public async Task PickedBoxesArePackedUnderANewSsccWhoseLabelIsPrintedAndTheFinishedShipmentIsPrinted()
     {
         Seed();
