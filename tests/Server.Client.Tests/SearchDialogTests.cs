@@ -236,6 +236,23 @@ public class SearchDialogTests(ServerFixture server)
         Assert.Equal((barcode, partner), (picked.Barcode, dialog == "EC" ? picked.Customer!.Name : picked.Supplier!.Name));
     }
 
+    [Theory]
+    [InlineData("EC", "Padaria", "SD-EC-3", "SD-EC-1")]
+    [InlineData("RM", "Granja", "SD-RF-3", "SD-RF-1")]
+    public async Task ATermTypedInTheOrderSearchNarrowsTheList(string dialog, string term, string shows, string hides)
+    {
+        var (app, page) = Open();
+        await using var _ = app;
+        var dialogs = app.Get<IDialogService>();
+        await page.InvokeAsync(() => dialog == "EC" ? dialogs.ShowAsync<DocumentECSearchDialog>(null, new DialogParameters()) : dialogs.ShowAsync<DocumentRMSearchDialog>(null, new DialogParameters()));
+        TerminalApp.Until(page, m => m.Contains(shows) && m.Contains(hides));
+
+        var field = page.FindComponent<MudTable<Shared.Common.Models.DocumentModel>>().FindComponent<MudTextField<string>>();
+        await page.InvokeAsync(() => field.Instance.ValueChanged.InvokeAsync(term));
+
+        TerminalApp.Until(page, m => m.Contains(shows) && !m.Contains(hides));
+    }
+
     [Fact]
     public async Task TheCustomerSearchOfANewShipmentListsOnlyCustomersWithPendingOrdersUntilUnticked()
     {
