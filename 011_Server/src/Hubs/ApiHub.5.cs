@@ -103,7 +103,8 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     {
         bool result = await _productService.DeleteAsync(product);
         // The deleted id comes from the argument because the service returns only a bool.
-        Clients.Others.Product_Deleted(product.Id.Value);
+        if (result)
+            Clients.Others.Product_Deleted(product.Id.Value);
         return result;
     }
 
