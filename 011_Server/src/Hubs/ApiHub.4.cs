@@ -29,7 +29,8 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
         // The deleted notice carries the Id taken from the argument, since only a bool comes back
         // from the service. Id must be set here, or the ! dereference throws after the row is
         // already deleted, so the caller gets an error and other clients are never told.
-        _ = Clients.Others.ProductHandlingUnitTypeMapping_Deleted(handlingUnitType.Id!.Value);
+        if (result)
+            _ = Clients.Others.ProductHandlingUnitTypeMapping_Deleted(handlingUnitType.Id!.Value);
         return result;
     }
 
