@@ -73,7 +73,8 @@ public class ApiEggGraderProductService : IEggGraderProductService
         // Deletes through the Product hub method, not an EggGraderProduct one.
         var deleteResult = await _apiClient.Hub.Product_DeleteAsync(product);
         
-        await _entityEventStore.Raise(new EntityDeletedEvent<Product, Guid>(product.Id!.Value));
+        if (deleteResult)
+            await _entityEventStore.Raise(new EntityDeletedEvent<Product, Guid>(product.Id!.Value));
         return deleteResult;
     }
 
