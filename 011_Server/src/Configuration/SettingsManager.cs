@@ -101,7 +101,7 @@ public class SettingsManager
     {
         var json = JsonSerializer.Serialize(settings, _serializerOptions);
         var path = _permanentEnvSettingsPath;
-	if (!File.Exists(path))
+	if (!File.Exists(path) && !File.Exists(_baseEnvSettingsPath))
 	{
 	    path = _permanentSettingsPath;
 	}
