@@ -53,9 +53,9 @@ public class ApiProductHandlingUnitTypeMappingService : IProductHandlingUnitType
         return await _apiClient.Hub.ProductHandlingUnitTypeMapping_FindByIdAsync(id, includes);
     }
 
-    public async Task<Guid> AddAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping)
+    public async Task<Guid> AddAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_AddAsync(productProductHandlingUnitTypeMappingMapping);
+        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_AddAsync(productHandlingUnitTypeMapping);
         // The returned task is not awaited, so a failure while raising the event is not seen by
         // the caller.
         _entityEventStore.Raise(new EntityCreatedEvent<ProductHandlingUnitTypeMapping, Guid>(result));
@@ -63,22 +63,22 @@ public class ApiProductHandlingUnitTypeMappingService : IProductHandlingUnitType
         return result;
     }
 
-    public async Task<Guid> UpdateAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping)
+    public async Task<Guid> UpdateAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_UpdateAsync(productProductHandlingUnitTypeMappingMapping);
+        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_UpdateAsync(productHandlingUnitTypeMapping);
         // The updated event is keyed by the id the server returns rather than the id on the passed
         // entity.
         _entityEventStore.Raise(new EntityUpdatedEvent<ProductHandlingUnitTypeMapping, Guid>(result));
         return result;
     }
 
-    public async Task<bool> DeleteAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping)
+    public async Task<bool> DeleteAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        bool result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_DeleteAsync(productProductHandlingUnitTypeMappingMapping);
+        bool result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_DeleteAsync(productHandlingUnitTypeMapping);
         // Raised only when the hub reports success; a mapping without an Id throws here, after the
         // server call has already been made.
         if (result)
-            _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping, Guid>(productProductHandlingUnitTypeMappingMapping.Id!.Value));
+            _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping, Guid>(productHandlingUnitTypeMapping.Id!.Value));
         return result;
     }
 }
