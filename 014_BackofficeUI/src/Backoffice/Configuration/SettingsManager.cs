@@ -132,9 +132,10 @@ public class SettingsManager
     public void SaveSettings(AppSettings settings)
     {
         string json = JsonSerializer.Serialize(settings, AppSettingsJsonContext.Default.AppSettings);
-        // Writes to the environment file only when it already exists, so saving never creates it.
+        // Writes to the environment file when it or a shipped environment file exists, as loading
+        // then reads only that one.
         string path = _permanentEnvSettingsPath;
-        if (!File.Exists(path))
+        if (!File.Exists(path) && !File.Exists(_baseEnvSettingsPath))
         {
             path = _permanentSettingsPath;
         }
