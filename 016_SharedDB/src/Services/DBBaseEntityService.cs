@@ -238,7 +238,8 @@ public class DBBaseEntityService<TEntity> where TEntity : BaseDbEntity
     public async Task<bool> DeleteAsync(TEntity entity)
     {
         bool result = await _repository.DeleteAsync(entity);
-        await _entityEventStore.Raise(new EntityDeletedEvent<TEntity, Guid>(entity.Id!.Value));
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<TEntity, Guid>(entity.Id!.Value));
         return result;
     }
 }
