@@ -98,6 +98,40 @@ public class ProductionRunTests(ServerFixture server)
     }
 
     [Fact]
+    public async Task ReactivatingTheActiveSupplyKeepsItWithItsTracks()
+    {
+        var run = await StartRunAsync();
+        var hub = run.Client.Hub;
+        var supply = Assert.Single((await hub.ProductionRun_FindByIdAsync(run.Id, ProductionRunUtil.Includes))!.ProductionRunSupplies!);
+
+        await hub.ProductionRun_ActivateSupplyAsync(run.Id, supply.Id!.Value);
+
+        var stored = Assert.Single((await hub.ProductionRun_FindByIdAsync(run.Id, ProductionRunUtil.Includes))!.ProductionRunSupplies!);
+        Assert.Equal((supply.Id, "1,2"), (stored.Id, stored.TracksStr));
+        await run.Client.DisconnectAsync();
+    }
+
+    [Fact]
+    public async Task ConfirmingASupplyBatchAgainAllocatesOnlyTheChange()
+    {
+        var run = await StartRunAsync();
+        var hub = run.Client.Hub;
+        var supplyBatchId = Assert.Single(Assert.Single((await hub.ProductionRun_FindByIdAsync(run.Id, ProductionRunUtil.Includes))!.ProductionRunSupplies!).ProductionRunSupplyBatches!).Id!.Value;
+        // Grade B, as a grade A raw-egg product of the system would ask the other runs for its stock.
+        foreach (var (defect, name) in new[] { (EggDefect.DirtyId, "Ovos Sujos"), (EggDefect.CrackedId, "Ovos Fissurados") })
+            await hub.Product_AddAsync(new Product { Name = name, Reference = $"{run.Series.Code}-{name}", AltReference = "", Barcode = "", GTIN = "", UOMId = UOM.BaseUnitId, ProductTypeId = ProductType.RawEggId,
+                StockTrackingTypeId = StockTrackingType.LotId, EggGradeId = EggGrade.BId, EggProductionSystemId = EggProductionSystem.BarnId, EggDefectId = defect, IsActive = true });
+
+        await hub.ProductionRun_ConfirmSupplyBatchAsync(run.Id, run.BatchId, supplyBatchId, 5, 3);
+        await hub.ProductionRun_ConfirmSupplyBatchAsync(run.Id, run.BatchId, supplyBatchId, 5, 3);
+
+        var document = await hub.Document_FindByProductionBatchIdAsync(run.BatchId, ["DocumentLines.DocumentLineAllocations.Product"]);
+        var allocated = document!.DocumentLines!.SelectMany(l => l.DocumentLineAllocations!).GroupBy(a => a.Product!.Name).ToDictionary(g => g.Key, g => g.Sum(a => a.Quantity));
+        Assert.Equal((3m, 5m), (allocated["Ovos Sujos"], allocated["Ovos Fissurados"]));
+        await run.Client.DisconnectAsync();
+    }
+
+    [Fact]
     public async Task PreprintedBoxesGetConsecutiveNineCharacterCodes()
     {
         var run = await StartRunAsync();
