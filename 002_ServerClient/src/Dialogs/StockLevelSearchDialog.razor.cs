@@ -186,19 +186,19 @@ namespace Server.Client.Dialogs
             // Every reload fetches the full result set and pages it in memory; TableState sort
             // fields and the cancellation token are not passed on, so changing page repeats the
             // whole query.
-            var cHldItems = await InventoryService.GetStockLevelsAsync(InventoryFilter, false, true);
+            var stockLevels = await InventoryService.GetStockLevelsAsync(InventoryFilter, false, true);
             // Counted before paging so the pager shows the total across all pages, not the size of
             // the current slice.
-            var totalItems = cHldItems.Count();
+            var totalItems = stockLevels.Count();
             // Page is zero-based. With PageSize 100, page 2 skips 200 rows and takes rows 200 to
             // 299; the last page may hold fewer.
-            var pagedData = cHldItems.Skip(state.Page * state.PageSize).Take(state.PageSize).ToArray();
+            var pagedData = stockLevels.Skip(state.Page * state.PageSize).Take(state.PageSize).ToArray();
 
             // Computed from the whole result, not just the current page, so the Caixa column stays
             // present or absent across all pages. It is set during the table's load, so the header
             // and rows built in this render pass read the flag as it stood after the last
             // completed reload.
-            _showProductPackagingColumn = cHldItems.Any(x => x.ProductPackaging != null);
+            _showProductPackagingColumn = stockLevels.Any(x => x.ProductPackaging != null);
 
             return new TableData<StockLevel>()
             {
