@@ -40,7 +40,7 @@ namespace Server.Client.Layout
 
         private bool LoaderVisible { get; set; } = true;
 
-        private bool mq;
+        private bool _isConnected;
 
         private bool isTerminalSelected = false;
         private bool isReturningToApp = false;
@@ -53,11 +53,11 @@ namespace Server.Client.Layout
         /// </summary>
         private bool isConnected
         {
-            get => mq;
+            get => _isConnected;
             set
             {
-                mq = value;
-                layoutService.IsConnected = mq;
+                _isConnected = value;
+                layoutService.IsConnected = _isConnected;
             }
         }
 
