@@ -108,8 +108,8 @@ public class DocumentIntegrationDialog : ComponentBase, IDisposable
             // arrive in any order.
             if (_qrCodeSeries.IsComplete())
             {
-                DocumentQRService response = new DocumentQRService();
-                List<Document> documents = response.DeserializeDocuments(_qrCodeSeries);
+                DocumentQRService documentQRService = new DocumentQRService();
+                List<Document> documents = documentQRService.DeserializeDocuments(_qrCodeSeries);
 
                 foreach (Document document in documents)
                 {
