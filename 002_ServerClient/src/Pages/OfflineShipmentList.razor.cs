@@ -118,10 +118,10 @@ public partial class OfflineShipmentList : ComponentBase, IDisposable
 
         // Only Open shipments appear under "Em Aberto"; Finished and Canceled go to
         // history. Both lists are newest first by CreatedAt.
-        var documents = await OfflineShipmentService.GetAllAsync(null, filter, OfflineShipmentUtil.PdaListIncludes);
-        documents = documents.OrderByDescending(d => d.CreatedAt).ToList();
+        var openOfflineShipments = await OfflineShipmentService.GetAllAsync(null, filter, OfflineShipmentUtil.PdaListIncludes);
+        openOfflineShipments = openOfflineShipments.OrderByDescending(d => d.CreatedAt).ToList();
 
-        offlineShipments = documents.Select(document => new OfflineShipmentModel(document)).ToList();
+        offlineShipments = openOfflineShipments.Select(offlineShipment => new OfflineShipmentModel(offlineShipment)).ToList();
     }
 
     protected async Task RefreshPreviousOfflineShipments()
@@ -135,8 +135,8 @@ public partial class OfflineShipmentList : ComponentBase, IDisposable
             }
         };
 
-        var responses = await OfflineShipmentService.GetAllAsync(null, filter, OfflineShipmentUtil.PdaListIncludes);
-        previousOfflineShipments = responses
+        var closedOfflineShipments = await OfflineShipmentService.GetAllAsync(null, filter, OfflineShipmentUtil.PdaListIncludes);
+        previousOfflineShipments = closedOfflineShipments
             .OrderByDescending(d => d.CreatedAt)
             .Select(d => new OfflineShipmentModel(d))
             .ToList();
