@@ -423,7 +423,7 @@ public class OfflineShipmentNew : ComponentBase
             OfflineShipmentModel = offlineShipmentModel;
             // The handler is attached only after the origin location is set, so no change event
             // fires during setup.
-            OfflineShipmentModel.PropertyChanged += DocumentModel_PropertyChanged;
+            OfflineShipmentModel.PropertyChanged += OfflineShipmentModel_PropertyChanged;
 
             StateHasChanged();
         }
@@ -447,7 +447,7 @@ public class OfflineShipmentNew : ComponentBase
     /// which runs this handler after OriginDocument is already assigned, so the document's address
     /// wins.
     /// </summary>
-    private void DocumentModel_PropertyChanged(object? sender, PropertyChangedEventArgs e)
+    private void OfflineShipmentModel_PropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
         if (e.PropertyName == nameof(OfflineShipmentModel.Customer))
         {
