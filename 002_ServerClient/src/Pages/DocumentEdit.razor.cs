@@ -626,7 +626,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
 
             // Renews as soon as the layout reports a reconnection, so the lease is restored
             // without waiting for the next 15-second tick.
-            LayoutService.Connected += RenewDocumenLease;
+            LayoutService.Connected += RenewDocumentLease;
 
             // The lease is taken for 30 seconds and renewed every 15. One missed or late tick
             // still leaves the lease valid. Two missed ticks in a row let it expire, and another
@@ -635,7 +635,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
                 static s =>
                 {
                     var self = (DocumentEdit)s!;
-                    self.InvokeAsync(self.RenewDocumenLease);
+                    self.InvokeAsync(self.RenewDocumentLease);
                 },
                 this,
                 TimeSpan.FromSeconds(15),
@@ -661,7 +661,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
         isLoading = false;
         ChangeLoaderVisibility(false);
     }
-    private async Task RenewDocumenLease()
+    private async Task RenewDocumentLease()
     {
         // While disconnected, both renewing and acquiring are skipped. The timer and the Connected
         // event try again later.
@@ -2250,7 +2250,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
     public async ValueTask DisposeAsync()
     {
         LayoutService.OnTextInputAction -= HandleTextInputAction;
-        LayoutService.Connected -= RenewDocumenLease;
+        LayoutService.Connected -= RenewDocumentLease;
 
         if (_timer != null)
         {
