@@ -2075,33 +2075,33 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
 
             foreach (var documentLine in clone.DocumentLines)
             {
-                foreach (var documentLineAllocaion in documentLine.DocumentLineAllocations ?? new List<DocumentLineAllocation>())
+                foreach (var documentLineAllocation in documentLine.DocumentLineAllocations ?? new List<DocumentLineAllocation>())
                 {
                     // Each allocation gets its locations from the header. Internal and external
                     // types get both origin and destination, incoming gets only the destination,
                     // and outgoing only the origin.
                     if (documentModel.DocumentType.OperationType == OperationType.Internal || documentModel.DocumentType.OperationType == OperationType.External)
                     {
-                        documentLineAllocaion.OriginLocation = documentModel.OriginLocation;
+                        documentLineAllocation.OriginLocation = documentModel.OriginLocation;
                     }
 
                     if (documentModel.DocumentType.OperationType == OperationType.Incoming || documentModel.DocumentType.OperationType == OperationType.Internal || documentModel.DocumentType.OperationType == OperationType.External)
                     {
-                        documentLineAllocaion.DestinationLocation = documentModel.DestinationLocation;
+                        documentLineAllocation.DestinationLocation = documentModel.DestinationLocation;
                     }
 
                     if (documentModel.DocumentType.OperationType == OperationType.Outgoing)
                     {
-                        documentLineAllocaion.OriginLocation = documentModel.OriginLocation;
+                        documentLineAllocation.OriginLocation = documentModel.OriginLocation;
                     }
 
-                    if (documentLineAllocaion.Lot != null)
+                    if (documentLineAllocation.Lot != null)
                     {
                         // Lots created on this page are saved under the document's series when
                         // they have none of their own.
-                        if (documentLineAllocaion.Lot.Series is null)
+                        if (documentLineAllocation.Lot.Series is null)
                         {
-                            documentLineAllocaion.Lot.Series = clone.Series;
+                            documentLineAllocation.Lot.Series = clone.Series;
                         }
                     }
                 }
