@@ -1895,8 +1895,8 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
             // Confirmation is asked only when the product is new to the document, confirm is true,
             // and at least one line has an ordered quantity. Documents with no reserved lines
             // accept extra products silently.
-            var alreadyAllocatedSomething = documentModel.DocumentLines.Any(dl => dl.OrderedQuantity > 0);
-            if (confirm && alreadyAllocatedSomething)
+            var hasAnyOrderedQuantity = documentModel.DocumentLines.Any(dl => dl.OrderedQuantity > 0);
+            if (confirm && hasAnyOrderedQuantity)
             {
                 var isConfirmed = await DialogService.ShowMessageBoxAsync(
                     "Adicionar produto extra?",
