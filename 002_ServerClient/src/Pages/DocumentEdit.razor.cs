@@ -2162,8 +2162,8 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
         var jobDone = documentModel.DocumentLines.All(line => line.Quantity >= line.OrderedQuantity);
         if (!jobDone)
         {
-            var quit = await DialogService.ShowMessageBoxAsync("Atenção!", "O documento não foi totalmente satisfeito!\nTem a certeza que quer fechar o documento?", "Sim", "Não");
-            if (quit != true)
+            var confirmed = await DialogService.ShowMessageBoxAsync("Atenção!", "O documento não foi totalmente satisfeito!\nTem a certeza que quer fechar o documento?", "Sim", "Não");
+            if (confirmed != true)
             {
                 return;
             }
@@ -2195,8 +2195,8 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
             return;
         }
 
-        var quit = await DialogService.ShowMessageBoxAsync("Cancelar Documento", "Tem a certeza que quer cancelar o documento?", "Sim", "Não");
-        if (quit != true)
+        var confirmed = await DialogService.ShowMessageBoxAsync("Cancelar Documento", "Tem a certeza que quer cancelar o documento?", "Sim", "Não");
+        if (confirmed != true)
         {
             return;
         }
@@ -2221,8 +2221,8 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
         var jobDone = documentModel.DocumentLines.All(line => line.Quantity >= line.OrderedQuantity);
         if (!jobDone)
         {
-            var quit = await DialogService.ShowMessageBoxAsync("Atenção!", "O documento não foi totalmente satisfeito!\nTem a certeza que quer fechar o documento?", "Sim", "Não");
-            if (quit != true)
+            var confirmed = await DialogService.ShowMessageBoxAsync("Atenção!", "O documento não foi totalmente satisfeito!\nTem a certeza que quer fechar o documento?", "Sim", "Não");
+            if (confirmed != true)
             {
                 return;
             }
