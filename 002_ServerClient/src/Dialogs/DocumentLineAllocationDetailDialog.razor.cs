@@ -696,11 +696,11 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
             
             // The trade item count is preferred, and the variable count is used only when there is
             // none.
-            var vol = barcodeParseResult.Gs1Data.TradeItemCount ?? barcodeParseResult.Gs1Data.VariableCount;
+            var itemCount = barcodeParseResult.Gs1Data.TradeItemCount ?? barcodeParseResult.Gs1Data.VariableCount;
             // A scan never overwrites a quantity that is already entered. It only fills in a zero.
-            if (DocumentLineAllocation.Quantity == 0 && vol is not null && vol > 0)
+            if (DocumentLineAllocation.Quantity == 0 && itemCount is not null && itemCount > 0)
             {
-                DocumentLineAllocation.Quantity = vol.Value;
+                DocumentLineAllocation.Quantity = itemCount.Value;
             }
             
             // Without a lot there is nowhere to store lot data, but the scan still counts as
