@@ -354,9 +354,9 @@ public partial class ProductionRunPage : ComponentBase, IDisposable
 
             // Only stock with a positive available amount counts; a unit must hold exactly one
             // such stock level, so empty or mixed units are rejected with a message.
-            var stockLevelsArray = await InventoryService.GetStockLevelsAsync(new InventoryFilter { HandlingUnitId = handlingUnit.Id }, true, true);
+            var stockLevels = await InventoryService.GetStockLevelsAsync(new InventoryFilter { HandlingUnitId = handlingUnit.Id }, true, true);
 
-            var availableStocks = stockLevelsArray.Where(sl => sl.Available > 0).ToList();
+            var availableStocks = stockLevels.Where(sl => sl.Available > 0).ToList();
 
             if (availableStocks.Count == 0)
             {
