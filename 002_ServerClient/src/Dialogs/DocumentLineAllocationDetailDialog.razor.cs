@@ -815,9 +815,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
             LocationIds = new List<Guid>(1) { Document.OriginLocation!.Id!.Value }
         };
 
-        var allStockLevels = await InventoryService.GetStockLevelsAsync(baseFilter, true, true);
-
-        this.AllStockLevels = allStockLevels;
+        AllStockLevels = await InventoryService.GetStockLevelsAsync(baseFilter, true, true);
     }
 
     private async Task RefreshLots()
