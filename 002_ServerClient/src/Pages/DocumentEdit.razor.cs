@@ -621,8 +621,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
         {
             // Only the editing terminal acquires a lease and starts renewing it. A view-mode page
             // holds neither a lease nor a timer.
-            var documentLease = await DocumentLeaseStore.AcquireAsync(documentModel.Id!.Value, CurrentTerminal.Id!.Value, TimeSpan.FromSeconds(30));
-            this.documentLease = documentLease;
+            documentLease = await DocumentLeaseStore.AcquireAsync(documentModel.Id!.Value, CurrentTerminal.Id!.Value, TimeSpan.FromSeconds(30));
 
             // Renews as soon as the layout reports a reconnection, so the lease is restored
             // without waiting for the next 15-second tick.
@@ -672,16 +671,14 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
 
         if (documentLease != null)
         {
-            var renewedDocumentLease = await DocumentLeaseStore.RenewAsync(documentLease, TimeSpan.FromSeconds(30));
-            documentLease = renewedDocumentLease;
+            documentLease = await DocumentLeaseStore.RenewAsync(documentLease, TimeSpan.FromSeconds(30));
         }
 
         // Also reached when RenewAsync returns null, meaning the lease could not be renewed. A
         // fresh lease is then requested for this terminal.
         if (documentLease == null)
         {
-            var documentLease = await DocumentLeaseStore.AcquireAsync(documentModel.Id!.Value, CurrentTerminal.Id!.Value, TimeSpan.FromSeconds(30));
-            this.documentLease = documentLease;
+            documentLease = await DocumentLeaseStore.AcquireAsync(documentModel.Id!.Value, CurrentTerminal.Id!.Value, TimeSpan.FromSeconds(30));
         }
     }
 
@@ -1614,8 +1611,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
                         decimal quantity = parseResult.Gs1Data.VariableCount ?? 0;
                         if (quantity == 0)
                         {
-                            var result = await ShowQuantityDialog(1) ?? 1;
-                            quantity = result;
+                            quantity = await ShowQuantityDialog(1) ?? 1;
                         }
 
                         // This replaces the allocation's lot and quantity instead of adding to
