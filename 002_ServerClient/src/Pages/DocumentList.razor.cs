@@ -346,11 +346,10 @@ public class DocumentList : ComponentBase, IDisposable {
         // Enter is accepted through either the physical key code or the key value, so scanners or
         // keyboards that report only one of them still submit.
         if (e.Code == "Enter" || e.Key == "Enter") {
-            var barcode = barcodeValue;
             // The settings panel is closed before the lookup, so it is gone whether the barcode is
             // found or not.
             CloseSettings();
-            await ProcessBarcode(barcode);
+            await ProcessBarcode(barcodeValue);
         }
         await Task.CompletedTask;
     }
