@@ -688,8 +688,7 @@ public partial class DocumentNew
                         originLine.OriginDocumentLineId = originLine.Id;
                         originLine.Id = null;
 
-                        var newDocumentLine = originLine;
-                        document.DocumentLines.Add(newDocumentLine);
+                        document.DocumentLines.Add(originLine);
 
                         lineNumber++;
                     }
