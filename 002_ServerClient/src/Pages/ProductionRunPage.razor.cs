@@ -135,8 +135,7 @@ public partial class ProductionRunPage : ComponentBase, IDisposable
 
     async Task RefreshReplenishments()
     {
-        var replenishments = await ProductionReplenishmentService.CalculateReplenishmentsAsync(productionRunModel);
-        this.replenishments = replenishments;
+        replenishments = await ProductionReplenishmentService.CalculateReplenishmentsAsync(productionRunModel);
 
         StateHasChanged();
     }
