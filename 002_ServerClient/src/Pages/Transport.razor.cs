@@ -54,7 +54,7 @@ public partial class Transport
         };
         var dialog = await DialogService.ShowAsync<DocumentBarcodeDialog>(null, new DialogParameters(), options);
         // Awaiting Result keeps this handler pending until the dialog closes.
-        var resultDialog = await dialog.Result;
+        await dialog.Result;
 
     }
     protected async Task ShowIntegrationDialog()
@@ -67,7 +67,7 @@ public partial class Transport
             FullWidth = true
         };
         var dialog = await DialogService.ShowAsync<DocumentIntegrationDialog>(null, new DialogParameters(), options);
-        var resultDialog = await dialog.Result;
+        await dialog.Result;
     }
 
     private void GoHome()
