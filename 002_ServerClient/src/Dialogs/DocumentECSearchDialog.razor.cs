@@ -65,7 +65,7 @@ public class DocumentECSearchDialog : ComponentBase
         // selectedDocument, so that button re-renders after each pick.
         table.AddComponentParameter(9, "SelectedItem", selectedDocument);
         table.AddComponentParameter(10, "SelectedItemChanged",
-            EventCallback.Factory.Create<DocumentModel>(this, (Action<DocumentModel>)(value => selectedDocument = value)));
+            EventCallback.Factory.Create<DocumentModel>(this, value => selectedDocument = value));
 
         table.AddAttribute(11, "ToolBarContent", (RenderFragment)(toolbar =>
         {

@@ -59,7 +59,7 @@ public class DocumentRFSearchDialog : ComponentBase
             // row click, which enables Confirm and drives the row highlight.
             content.AddComponentParameter(17, "SelectedItem", selectedDocument);
             content.AddComponentParameter(18, "SelectedItemChanged",
-                EventCallback.Factory.Create<Document>(this, (Action<Document>)(value => selectedDocument = value)));
+                EventCallback.Factory.Create<Document>(this, value => selectedDocument = value));
             content.AddAttribute(19, "ToolBarContent", (RenderFragment)(toolbar =>
             {
                 toolbar.OpenComponent<MudTextField<string>>(20);
