@@ -52,7 +52,7 @@ public class DocumentCardComponent : ComponentBase
         if (Document.DocumentStatus != null)
         {
             builder.OpenComponent<MudChip<string>>(15);
-            builder.AddComponentParameter(16, "Size", (Size?)Size.Small);
+            builder.AddComponentParameter(16, "Size", Size.Small);
             builder.AddComponentParameter(17, "Style", "height: 20px; margin:0; background-color: " + Document.DocumentStatus.Color + "; color: white");
             builder.AddAttribute(18, "ChildContent", (RenderFragment)(chipBuilder =>
                 chipBuilder.AddContent(19, Document.DocumentStatus.Description)));

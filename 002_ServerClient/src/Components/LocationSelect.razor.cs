@@ -48,7 +48,7 @@ public class LocationSelect : ComponentBase
         // prefix appears once a value is chosen.
         builder.AddComponentParameter(4, "ValuePresenter", MudExtensions.ValuePresenter.ItemContent);
         builder.AddComponentParameter(5, "AnchorOrigin", Origin.BottomCenter);
-        builder.AddComponentParameter(6, "Modal", (bool?)Modal);
+        builder.AddComponentParameter(6, "Modal", Modal);
         builder.AddComponentParameter(7, "Dense", Dense);
         builder.AddComponentParameter(8, "Disabled", Disabled);
         builder.AddAttribute(9, "ChildContent", (RenderFragment)RenderGroups);

@@ -54,7 +54,7 @@ namespace Server.Client.Components
 
             builder.AddMarkupContent(15, "\r\n            ");
             builder.OpenComponent<MudChip<string>>(16);
-            builder.AddComponentParameter(17, "Size", (Size?)Size.Small);
+            builder.AddComponentParameter(17, "Size", Size.Small);
             // Color is inserted verbatim into the style. It must be a CSS colour value such as
             // "#16a34a", otherwise the chip loses its background.
             builder.AddComponentParameter(18, "Style", "height: 20px; margin:0; background-color: " + OfflineShipment.OfflineShipmentStatus.Color + "; color: white");

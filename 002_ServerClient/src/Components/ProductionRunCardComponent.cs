@@ -45,7 +45,7 @@ public class ProductionRunCardComponent : ComponentBase
         if (ProductionRun.ProductionRunStatus != null)
         {
             builder.OpenComponent<MudChip<string>>(13);
-            builder.AddComponentParameter(14, "Size", (Size?)Size.Small);
+            builder.AddComponentParameter(14, "Size", Size.Small);
             builder.AddComponentParameter(15, "Style", "height: 20px; margin:0; background-color: " + ProductionRun.ProductionRunStatus.Color + "; color: white");
             builder.AddAttribute(16, "ChildContent", (RenderFragment)(chipBuilder =>
                 chipBuilder.AddContent(17, ProductionRun.ProductionRunStatus.Name)));

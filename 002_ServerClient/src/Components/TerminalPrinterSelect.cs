@@ -34,7 +34,7 @@ public class TerminalPrinterSelect : ComponentBase
         builder.AddComponentParameter(3, "EnableSelectedItemStyle", true);
         builder.AddComponentParameter(4, "ValuePresenter", MudExtensions.ValuePresenter.ItemContent);
         builder.AddComponentParameter(5, "AnchorOrigin", Origin.BottomCenter);
-        builder.AddComponentParameter(6, "Modal", (bool?)true);
+        builder.AddComponentParameter(6, "Modal", true);
         builder.AddComponentParameter(7, "Dense", true);
         builder.AddComponentParameter(8, "Disabled", Disabled);
         builder.AddAttribute(9, "ChildContent", (RenderFragment)RenderGroups);

@@ -33,7 +33,7 @@ public class DocumentECSearchDialog : ComponentBase
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         builder.OpenComponent<MudBlazor.MudDialog>(0);
-        builder.AddComponentParameter(1, "DefaultFocus", (DefaultFocus?)DefaultFocus.FirstChild);
+        builder.AddComponentParameter(1, "DefaultFocus", DefaultFocus.FirstChild);
         builder.AddAttribute(2, "TitleContent", (RenderFragment)RenderTitle);
         builder.AddAttribute(3, "DialogContent", (RenderFragment)RenderTable);
         builder.AddAttribute(4, "DialogActions", (RenderFragment)RenderActions);

@@ -34,7 +34,7 @@ public class DocumentIntegrationDialog : ComponentBase, IDisposable
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         builder.OpenComponent<MudBlazor.MudDialog>(0);
-        builder.AddComponentParameter(1, "DefaultFocus", (DefaultFocus?)DefaultFocus.FirstChild);
+        builder.AddComponentParameter(1, "DefaultFocus", DefaultFocus.FirstChild);
         builder.AddComponentParameter(2, "Style", "height: 100%; max-height: 400px;margin: 10px; background-color: #1F2937; color: #E5E7EB");
         builder.AddComponentParameter(3, "ContentClass", "d-flex align-center justify-center");
         builder.AddAttribute(4, "DialogContent", (RenderFragment)(content =>

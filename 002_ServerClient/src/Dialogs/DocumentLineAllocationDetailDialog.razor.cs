@@ -89,7 +89,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         builder.OpenComponent<MudBlazor.MudDialog>(0);
-        builder.AddComponentParameter(1, "DefaultFocus", (DefaultFocus?)DefaultFocus.FirstChild);
+        builder.AddComponentParameter(1, "DefaultFocus", DefaultFocus.FirstChild);
         builder.AddAttribute(2, "TitleContent", (RenderFragment)RenderTitleContent);
         builder.AddAttribute(3, "DialogContent", (RenderFragment)RenderDialogContent);
         builder.AddAttribute(4, "DialogActions", (RenderFragment)RenderDialogActions);
@@ -268,7 +268,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
         // A chosen packaging fixes the unit, because ChangeStockLevel derives the UOM from the
         // packaging.
         builder.AddComponentParameter(11, "Disabled", DocumentLineAllocationModel!.ProductPackaging is not null);
-        builder.AddComponentParameter(12, "Modal", (bool?)true);
+        builder.AddComponentParameter(12, "Modal", true);
         builder.AddComponentParameter(13, "Dense", true);
         builder.AddComponentParameter(14, "Value", DocumentLineAllocationModel.SelectedUomOption);
         builder.AddComponentParameter(15, "ValueChanged", EventCallback.Factory.Create<UomOption>(this, value =>
@@ -300,7 +300,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
         AddLabel(builder, 0, "Caixa");
 
         builder.OpenComponent<MudSelect<ProductPackaging>>(10);
-        builder.AddComponentParameter(11, "Modal", (bool?)true);
+        builder.AddComponentParameter(11, "Modal", true);
         builder.AddComponentParameter(12, "Dense", true);
         builder.AddComponentParameter(13, "Value", DocumentLineAllocation.ProductPackaging);
         builder.AddComponentParameter(14, "ValueChanged", EventCallback.Factory.Create<ProductPackaging>(this, value =>
@@ -325,7 +325,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
         AddLabel(builder, 0, "Lote");
 
         builder.OpenComponent<MudSelect<Lot>>(10);
-        builder.AddComponentParameter(11, "Modal", (bool?)true);
+        builder.AddComponentParameter(11, "Modal", true);
         // Always disabled here, because this field renders only when isSourceStock is true. The
         // lot comes from the chosen stock level.
         builder.AddComponentParameter(12, "Disabled", isSourceStock);

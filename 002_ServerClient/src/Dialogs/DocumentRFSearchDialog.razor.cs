@@ -28,7 +28,7 @@ public class DocumentRFSearchDialog : ComponentBase
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         builder.OpenComponent<MudDialog>(0);
-        builder.AddComponentParameter(1, "DefaultFocus", (DefaultFocus?)DefaultFocus.FirstChild);
+        builder.AddComponentParameter(1, "DefaultFocus", DefaultFocus.FirstChild);
         builder.AddAttribute(2, "TitleContent", (RenderFragment)(title =>
         {
             title.OpenComponent<MudText>(3);

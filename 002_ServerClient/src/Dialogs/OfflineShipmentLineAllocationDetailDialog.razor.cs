@@ -80,7 +80,7 @@ namespace Server.Client.Dialogs
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             builder.OpenComponent<MudDialog>(0);
-            builder.AddComponentParameter(1, "DefaultFocus", (DefaultFocus?)DefaultFocus.FirstChild);
+            builder.AddComponentParameter(1, "DefaultFocus", DefaultFocus.FirstChild);
             builder.AddAttribute(2, "TitleContent", (RenderFragment)BuildTitleContent);
             builder.AddAttribute(3, "DialogContent", (RenderFragment)BuildDialogContent);
             builder.AddAttribute(4, "DialogActions", (RenderFragment)BuildDialogActions);
@@ -191,7 +191,7 @@ namespace Server.Client.Dialogs
             builder.OpenComponent<MudSelect<UomOption>>(1);
             // Once a packaging is chosen the unit is locked, since it is tied to that packaging.
             builder.AddComponentParameter(2, "Disabled", OfflineShipmentLineAllocationModel!.ProductPackaging is not null);
-            builder.AddComponentParameter(3, "Modal", (bool?)true);
+            builder.AddComponentParameter(3, "Modal", true);
             builder.AddComponentParameter(4, "Dense", true);
             builder.AddComponentParameter(5, "Value", OfflineShipmentLineAllocationModel.SelectedUomOption);
             builder.AddComponentParameter(6, "ValueChanged", EventCallback.Factory.Create<UomOption>(this, value => OfflineShipmentLineAllocationModel!.SelectedUomOption = value));
@@ -219,7 +219,7 @@ namespace Server.Client.Dialogs
             AddLabel(builder, 0, "Caixa");
 
             builder.OpenComponent<MudSelect<ProductPackaging>>(1);
-            builder.AddComponentParameter(2, "Modal", (bool?)true);
+            builder.AddComponentParameter(2, "Modal", true);
             builder.AddComponentParameter(3, "Dense", true);
             builder.AddComponentParameter(4, "Value", OfflineShipmentLineAllocationModel!.ProductPackaging);
             builder.AddComponentParameter(5, "ValueChanged", EventCallback.Factory.Create<ProductPackaging>(this, value => OfflineShipmentLineAllocationModel!.ProductPackaging = value));

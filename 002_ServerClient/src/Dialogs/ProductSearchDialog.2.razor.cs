@@ -45,7 +45,7 @@ namespace Server.Client.Dialogs
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             builder.OpenComponent<MudBlazor.MudDialog>(0);
-            builder.AddComponentParameter(1, "DefaultFocus", (DefaultFocus?)DefaultFocus.FirstChild);
+            builder.AddComponentParameter(1, "DefaultFocus", DefaultFocus.FirstChild);
             builder.AddAttribute(2, "TitleContent", (RenderFragment)(title =>
             {
                 title.OpenComponent<MudText>(3);

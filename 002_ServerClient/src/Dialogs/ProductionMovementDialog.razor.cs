@@ -62,7 +62,7 @@ public class ProductionMovementDialog : ComponentBase
         // correctly. Gaps between them are allowed.
         builder.OpenComponent<MudBlazor.MudDialog>(0);
         // The first focusable child receives initial focus.
-        builder.AddComponentParameter(1, "DefaultFocus", (DefaultFocus?)DefaultFocus.FirstChild);
+        builder.AddComponentParameter(1, "DefaultFocus", DefaultFocus.FirstChild);
         builder.AddAttribute(2, "TitleContent", (RenderFragment)(title =>
         {
             title.OpenComponent<MudText>(3);
