@@ -221,7 +221,7 @@ public partial class ProductionRunPage : ComponentBase, IDisposable
         {
             foreach (var productionRunSupplyId in productionReplenishment.ProductionRunSupplyIds)
             {
-                var productionRunSupply = productionRunModel.ProductionRunSupplies?.FirstOrDefault(prp => prp.Id == productionRunSupplyId);
+                var productionRunSupply = productionRunModel.ProductionRunSupplies?.FirstOrDefault(prs => prs.Id == productionRunSupplyId);
                 if (productionRunSupply is not null)
                 {
                     // A return is refused while any linked supply has status code "active"; the
