@@ -21,5 +21,5 @@ public interface IEggGraderProductionSystemMappingService
     /// <summary>
     /// Returns a bool for the delete outcome rather than an id.
     /// </summary>
-    Task<bool> DeleteAsync(EggGraderProductionSystemMapping eggGraeggGraderProductionSystemMappingder);
+    Task<bool> DeleteAsync(EggGraderProductionSystemMapping eggGraderProductionSystemMapping);
 }
