@@ -278,9 +278,9 @@ public class ProductionReplenishmentService
                         IsRunningLow = false
                     };
 
-                    foreach (var let in sls)
+                    foreach (var stockLevel in sls)
                     {
-                        replenishment.Lines.Add(new ProductionReplenishmentLineModel { Parent = replenishment, StockLevel = let });
+                        replenishment.Lines.Add(new ProductionReplenishmentLineModel { Parent = replenishment, StockLevel = stockLevel });
                     }
 
                     replenishments.Add(replenishment);
@@ -317,10 +317,10 @@ public class ProductionReplenishmentService
                 IsRunningLow = false
             };
 
-            foreach (var let in availableStockLevels)
+            foreach (var stockLevel in availableStockLevels)
             {
-                replenishment.Stock += let.Available;
-                var replenishmentAvailableStock = new ProductionReplenishmentLineModel { Parent = replenishment, StockLevel = let };
+                replenishment.Stock += stockLevel.Available;
+                var replenishmentAvailableStock = new ProductionReplenishmentLineModel { Parent = replenishment, StockLevel = stockLevel };
                 replenishment.Lines.Add(replenishmentAvailableStock);
             }
 
