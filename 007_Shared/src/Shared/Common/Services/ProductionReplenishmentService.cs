@@ -154,9 +154,9 @@ public class ProductionReplenishmentService
                 var replenishment = GetOrCreateProductionReplenishment(replenishments, product, productionRunSupply.EggProducerSite.Code,
                     availableStockLevels, true, 0);
                 replenishment.ProductionRunSupplyIds.Add(productionRunSupply.Id!.Value);
-                foreach (var productionRunProductId_ in associatedProductionRunProductIds)
+                foreach (var associatedProductionRunProductId in associatedProductionRunProductIds)
                 {
-                    replenishment.ProductionRunProductIds.Add(productionRunProductId_);
+                    replenishment.ProductionRunProductIds.Add(associatedProductionRunProductId);
                 }
 
                 replenishment.Quantity += 0;
