@@ -197,7 +197,7 @@ public static class EggGraderUtil
             {
                 // All zones in the group share the same sorted lanes, so the first entry stands
                 // for the group.
-                var anyLines = g.First().Value.OrderBy(x => x).ToList();
+                var lanes = g.First().Value.OrderBy(x => x).ToList();
 
                 var zones = g.Select(kv => kv.Key).OrderBy(x => x).ToList();
 
@@ -205,7 +205,7 @@ public static class EggGraderUtil
                 var tracks = zones.SelectMany(z => TracksForZone(z, numTracks))
                     .Distinct().OrderBy(x => x).ToList();
 
-                IReadOnlyList<int>? lines = anyLines;
+                IReadOnlyList<int>? lines = lanes;
 
                 return new LaneGroup(zones, tracks, lines);
             })
