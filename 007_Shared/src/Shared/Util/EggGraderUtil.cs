@@ -205,9 +205,7 @@ public static class EggGraderUtil
                 var tracks = zones.SelectMany(z => TracksForZone(z, numTracks))
                     .Distinct().OrderBy(x => x).ToList();
 
-                IReadOnlyList<int>? lines = lanes;
-
-                return new LaneGroup(zones, tracks, lines);
+                return new LaneGroup(zones, tracks, lanes);
             })
             .ToList();
 
