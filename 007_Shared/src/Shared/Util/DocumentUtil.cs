@@ -707,7 +707,7 @@ namespace Shared.Util
             List<Guid> lineIds = lines.Select(x => x.Line.Id!.Value).ToList();
             // Shipment lines are matched to order lines through OriginDocumentLineId. Shipment
             // lines with no origin are ignored.
-            var allocations = shipments
+            var shipmentLines = shipments
                 .SelectMany(shipment => shipment.DocumentLines.Select(line => new { Shipment = shipment, Line = line }))
                 .Where(x => x.Line.OriginDocumentLineId.HasValue && lineIds.Contains(x.Line.OriginDocumentLineId.Value))
                 .ToList();
@@ -716,12 +716,12 @@ namespace Shared.Util
             foreach (var item in lines)
             {
                 // For each order line, every matching shipment line found is subtracted.
-                foreach (var allocation in allocations.Where(d => d.Line.OriginDocumentLineId == item.Line.Id))
+                foreach (var shipmentLine in shipmentLines.Where(d => d.Line.OriginDocumentLineId == item.Line.Id))
                 {
                     // This changes Quantity on the loaded order line itself. The returned
                     // documents therefore carry the remaining quantity, not the ordered one. For
                     // example, 30 ordered and 12 shipped leaves 18.
-                    item.Line.Quantity -= allocation.Line.Quantity;
+                    item.Line.Quantity -= shipmentLine.Line.Quantity;
                 }
             }
 
