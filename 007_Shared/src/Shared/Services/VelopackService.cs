@@ -63,17 +63,17 @@ public class VelopackService
         var pkgsdir = new DirectoryInfo(pkgspath);
         var currentVersion = Velopack.SemanticVersion.Parse(_appHelperService.RuntimeVersion.ToNormalizedString());
         // Only a package whose version is exactly equal to the running version matches.
-        var latestPackage = Directory.EnumerateFiles(pkgsdir.FullName, "*.nupkg")
+        var currentVersionPackage = Directory.EnumerateFiles(pkgsdir.FullName, "*.nupkg")
           .Select(pkg => new ZipPackage(pkg))
           .ToList()
           .FirstOrDefault(x => x.Version == currentVersion);
 
-        if (latestPackage is null)
+        if (currentVersionPackage is null)
         {
             // Unlike the latest-package lookup, a missing package here throws.
             throw new Exception("Pacote da versão atual não encontrado");
         }
 
-        return VelopackAsset.FromZipPackageGenerateChecksumAsync(latestPackage);
+        return VelopackAsset.FromZipPackageGenerateChecksumAsync(currentVersionPackage);
     }
 }
