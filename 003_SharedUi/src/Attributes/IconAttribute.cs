@@ -29,8 +29,8 @@ public sealed class IconAttribute(string unicode) : Attribute
             var customAttribs = memberInfo[0].GetCustomAttributes(typeof(IconAttribute), false);
             if (customAttribs.Length > 0)
             {
-                var desc = (IconAttribute)customAttribs[0];
-                return desc.Unicode;
+                var iconAttribute = (IconAttribute)customAttribs[0];
+                return iconAttribute.Unicode;
             }
         }
 
