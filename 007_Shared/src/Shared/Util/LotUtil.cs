@@ -59,9 +59,9 @@ public static class LotUtil
     public static string GenerateHatcheryCode(string seriesCode, DateTime layDate, string producerCode)
     {
         // Start: {series}-{dddyy}{producer-code}
-        var name = StringUtil.RemoveWhitespace(producerCode, '-');
+        var compactProducerCode = StringUtil.RemoveWhitespace(producerCode, '-');
 
-        return seriesCode + "-" + JulianUtil.ToDddYy(layDate) + name;
+        return seriesCode + "-" + JulianUtil.ToDddYy(layDate) + compactProducerCode;
     }
 
     public static string GenerateDefaultCode(string seriesCode)
