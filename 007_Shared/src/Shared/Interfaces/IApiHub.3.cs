@@ -408,8 +408,8 @@ public partial interface IApiHub
     Task<PackSpec> PackSpec_GetLastAsync(List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
     Task<PackSpec> PackSpec_GetNextAsync(Guid currentId, List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
     Task<PackSpec> PackSpec_GetPreviousAsync(Guid currentId, List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
-    Task<Guid> PackSpec_AddAsync(PackSpec driver);
-    Task<Guid> PackSpec_UpdateAsync(PackSpec driver);
+    Task<Guid> PackSpec_AddAsync(PackSpec packSpec);
+    Task<Guid> PackSpec_UpdateAsync(PackSpec packSpec);
     Task<bool> PackSpec_DeleteAsync(PackSpec driver);
 
     Task<List<PackSpecLevel>> PackSpecLevel_GetAllAsync(string[] includes = null, bool includeDeleted = false);
@@ -574,8 +574,8 @@ public partial interface IApiHub
     Task<Terminal> Terminal_GetLastAsync(List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
     Task<Terminal> Terminal_GetNextAsync(Guid currentId, List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
     Task<Terminal> Terminal_GetPreviousAsync(Guid currentId, List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
-    Task<Guid> Terminal_AddAsync(Terminal supplier);
-    Task<Guid> Terminal_UpdateAsync(Terminal supplier);
+    Task<Guid> Terminal_AddAsync(Terminal terminal);
+    Task<Guid> Terminal_UpdateAsync(Terminal terminal);
     Task<bool> Terminal_DeleteAsync(Terminal supplier);
 
     /// <summary>
@@ -658,8 +658,8 @@ public partial interface IApiHub
     Task<User> User_GetLastAsync(List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
     Task<User> User_GetNextAsync(Guid currentId, List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
     Task<User> User_GetPreviousAsync(Guid currentId, List<SerializableOrderCriterion> orderCriteria = null, string[] includes = null);
-    Task<Guid> User_AddAsync(User customer);
-    Task<Guid> User_UpdateAsync(User customer);
+    Task<Guid> User_AddAsync(User user);
+    Task<Guid> User_UpdateAsync(User user);
     Task<bool> User_DeleteAsync(User customer);
 
     Task<List<Vehicle>> Vehicle_GetAllAsync(string[] includes = null, bool includeDeleted = false);
