@@ -34,11 +34,11 @@ public interface ICarrierService
     /// </summary>
     Task<Carrier?> GetNextAsync(Guid currentId, List<OrderCriterion<Carrier>>? orderCriteria = null, string[]? includes = null);
     Task<Carrier?> GetPreviousAsync(Guid currentId, List<OrderCriterion<Carrier>>? orderCriteria = null, string[]? includes = null);
-    Task<Guid> AddAsync(Carrier customer);
-    Task<Guid> UpdateAsync(Carrier customer);
+    Task<Guid> AddAsync(Carrier carrier);
+    Task<Guid> UpdateAsync(Carrier carrier);
     /// <summary>
     /// Single entry point for callers that do not know whether the record already exists.
     /// </summary>
-    Task<Guid> SaveAsync(Carrier customer);
-    Task<bool> DeleteAsync(Carrier customer);
+    Task<Guid> SaveAsync(Carrier carrier);
+    Task<bool> DeleteAsync(Carrier carrier);
 }
