@@ -36,7 +36,7 @@ public interface ISeriesService
     /// <summary>
     /// SaveAsync sits beside AddAsync and UpdateAsync and returns the saved entity's id.
     /// </summary>
-    Task<Guid> SaveAsync(Series vehicle);
+    Task<Guid> SaveAsync(Series series);
 
     /// <summary>
     /// The bool reports whether the delete took place.
