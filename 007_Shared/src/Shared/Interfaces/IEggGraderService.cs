@@ -81,7 +81,7 @@ public interface IEggGraderService
     /// <summary>
     /// Save egg grader (create or update)
     /// </summary>
-    Task<Guid> SaveAsync(EggGrader customer);
+    Task<Guid> SaveAsync(EggGrader eggGrader);
 
     /// <summary>
     /// Delete an egg grader
