@@ -301,10 +301,10 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
         {
             await _productionRunProductBatchRepository.UpdateAsync(productionRunProductBatch);
         }
-        await SyncProductionRunBoxesÃsync(productionRunProductBatch, productionRunBoxes);
+        await SyncProductionRunBoxesAsync(productionRunProductBatch, productionRunBoxes);
     }
 
-    private async Task SyncProductionRunBoxesÃsync(ProductionRunProductBatch productionRunProductBatch, List<ProductionRunBox> productionRunBoxes)
+    private async Task SyncProductionRunBoxesAsync(ProductionRunProductBatch productionRunProductBatch, List<ProductionRunBox> productionRunBoxes)
     {
         // Buscar existentes do banco
         var existingItems = await _productionRunBoxRepository.GetByAsync(x => x.ProductionRunProductBatchId, productionRunProductBatch.Id.Value);
