@@ -37,19 +37,19 @@ public class DBTerminalPrinterService : DBBaseEntityService<TerminalPrinter>, IT
         try
         {
             // 2. Get current printers for the printer station
-            var currentTest = await _terminalPrinterRepository
+            var currentPrinters = await _terminalPrinterRepository
                 .GetByAsync(x => x.TerminalId, terminalId);
 
             // Materialized once because it is scanned both for removals and for existing names.
-            var currentTestList = currentTest.ToList();
+            var currentPrinterList = currentPrinters.ToList();
 
             // 3. Identify printers to remove
-            var recordsToRemove = currentTestList
+            var recordsToRemove = currentPrinterList
                 .Where(tp => !printers.Contains(tp.Name))
                 .ToList();
 
             // 4. Identify printers to add
-            var currentPrinterNames = currentTestList.Select(tp => tp.Name).ToList();
+            var currentPrinterNames = currentPrinterList.Select(tp => tp.Name).ToList();
             // A name repeated in the input yields two new rows, since only stored names are
             // checked.
             var terminalPrintersToAdd = printers
