@@ -163,11 +163,11 @@ public class DBTerminalService :DBBaseEntityService<Terminal, TerminalFilter>, I
         Terminal terminal, 
         List<TerminalDocumentTemplateRule> terminalDocumentTemplateRules)
     {
-        var terminalTemplateDocumentTemplateRuleRules = await _terminalDocumentTemplateRuleRepository.GetByAsync(x => x.TerminalId, terminal.Id!.Value);
+        var currentTerminalDocumentTemplateRules = await _terminalDocumentTemplateRuleRepository.GetByAsync(x => x.TerminalId, terminal.Id!.Value);
 
         var recordsToAdd = terminalDocumentTemplateRules.Where(ps =>!ps.Id.HasValue).ToList();
         var recordsToUpdate = terminalDocumentTemplateRules.Where(ps => ps.Id.HasValue).ToList();
-        var recordsToDelete = terminalTemplateDocumentTemplateRuleRules
+        var recordsToDelete = currentTerminalDocumentTemplateRules
             .ExceptBy(recordsToUpdate.Select(ps => ps.Id), cps => cps.Id).ToList();
 
         // Deletes run before adds and updates, so every removal happens before the new set is
@@ -201,27 +201,27 @@ public class DBTerminalService :DBBaseEntityService<Terminal, TerminalFilter>, I
     /// on the terminal. A rule that has an id goes through AddOrUpdateAsync, so an id with no
     /// stored row is still written.
     /// </summary>
-    public async Task SaveTerminalDocumentTemplateRuleAsync(TerminalDocumentTemplateRule terminalDocumentTemplateRules)
+    public async Task SaveTerminalDocumentTemplateRuleAsync(TerminalDocumentTemplateRule terminalDocumentTemplateRule)
     {
-        if (terminalDocumentTemplateRules.DocumentType != null)
+        if (terminalDocumentTemplateRule.DocumentType != null)
         {
-            terminalDocumentTemplateRules.DocumentTypeId = terminalDocumentTemplateRules.DocumentType.Id;
-            terminalDocumentTemplateRules.DocumentType   = null;
+            terminalDocumentTemplateRule.DocumentTypeId = terminalDocumentTemplateRule.DocumentType.Id;
+            terminalDocumentTemplateRule.DocumentType   = null;
         }
                 
-        if (terminalDocumentTemplateRules.PrinterTerminal != null)
+        if (terminalDocumentTemplateRule.PrinterTerminal != null)
         {
-            terminalDocumentTemplateRules.PrinterTerminalId = terminalDocumentTemplateRules.PrinterTerminal.Id;
-            terminalDocumentTemplateRules.PrinterTerminal   = null;
+            terminalDocumentTemplateRule.PrinterTerminalId = terminalDocumentTemplateRule.PrinterTerminal.Id;
+            terminalDocumentTemplateRule.PrinterTerminal   = null;
         }
         
-        if (!terminalDocumentTemplateRules.Id.HasValue)
+        if (!terminalDocumentTemplateRule.Id.HasValue)
         {
-            await _terminalDocumentTemplateRuleRepository.AddAsync(terminalDocumentTemplateRules);
+            await _terminalDocumentTemplateRuleRepository.AddAsync(terminalDocumentTemplateRule);
         }
         else
         {
-            await _terminalDocumentTemplateRuleRepository.AddOrUpdateAsync(terminalDocumentTemplateRules);
+            await _terminalDocumentTemplateRuleRepository.AddOrUpdateAsync(terminalDocumentTemplateRule);
         }
     }
 
