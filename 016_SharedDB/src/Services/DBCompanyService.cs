@@ -22,8 +22,8 @@ public class DBCompanyService : ICompanyService
 
     public async Task<Guid> UpdateAsync(Company company)
     {
-        var addedCompany = await _companyRepository.UpdateAsync(company);
+        var updatedCompany = await _companyRepository.UpdateAsync(company);
         // Throws if the repository returns a company without an Id.
-        return addedCompany.Id!.Value;
+        return updatedCompany.Id!.Value;
     }
 }
