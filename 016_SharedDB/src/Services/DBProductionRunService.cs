@@ -155,12 +155,12 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
 
         if (productionRunProductBatch == null)
         {
-            var productionBatches = new ProductionRunProductBatch()
+            var newProductionRunProductBatch = new ProductionRunProductBatch()
             {
                 ProductionBatchId = currentProductionBatch.Id
             };
             var productionRunBatchModel = new ProductionRunProductBatchModel(
-                productionBatches,
+                newProductionRunProductBatch,
                 productionRunProductModel
             );
 
