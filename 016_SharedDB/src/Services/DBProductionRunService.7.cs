@@ -57,7 +57,7 @@ namespace Shared.DB.Services
                         throw new Exceptions.ProductionBatchNotFoundException();
 
                     // 1. Buscar próximo código de caixa manual
-                    var lastBoxCode = await _productionRunBoxRepository.GetNextManualBoxCodeAsync();
+                    var nextBoxCode = await _productionRunBoxRepository.GetNextManualBoxCodeAsync();
 
                     // --- Pré-imprimir caixas ---
                     var createdCodes = new List<string>();
@@ -66,7 +66,7 @@ namespace Shared.DB.Services
                     // from IncBoxCode, so a quantity of 3 starting at "910000010" yields
                     // "910000010", "910000011" and "910000012". A quantity of zero or less
                     // creates no boxes but still saves the run and returns an empty list.
-                    string boxCode = lastBoxCode;
+                    string boxCode = nextBoxCode;
                     for (int i = 1; i <= quantity; i++)
                     {
 
@@ -222,8 +222,8 @@ namespace Shared.DB.Services
 
                         // The batch code is only checked for existence; the box is still added to
                         // the product's current batch, which may be a different batch.
-                        var x = runModel.ProductionBatches.FirstOrDefault(pb => pb.BatchCode == productionBatchCode);
-                        if (x == null)
+                        var productionBatchWithCode = runModel.ProductionBatches.FirstOrDefault(pb => pb.BatchCode == productionBatchCode);
+                        if (productionBatchWithCode == null)
                             throw new Exception($"Production batch with code {productionBatchCode} not found");
                         var productionRunProductBatch = runProduct.CurrentProductionRunProductBatch;
                         var productionBatch = productionRunProductBatch?.ProductionBatch;
@@ -234,9 +234,9 @@ namespace Shared.DB.Services
                         // A repeated report of the same box code returns the run Id without adding
                         // anything or raising the counts, so duplicate label reports are
                         // idempotent.
-                        var productionRunBoxCode = productionRunProductBatch.ProductionRunBoxes.FirstOrDefault(prb => prb.BoxCode == boxCode);
+                        var existingBox = productionRunProductBatch.ProductionRunBoxes.FirstOrDefault(prb => prb.BoxCode == boxCode);
                         // Caixa já registada
-                        if (productionRunBoxCode != null) return productionRun.Id!.Value;
+                        if (existingBox != null) return productionRun.Id!.Value;
 
                         var box = new ProductionRunBox
                         {
@@ -296,11 +296,11 @@ namespace Shared.DB.Services
                         // 4. Buscar o próx código de caixa simulada
                         var boxCode = await _productionRunBoxRepository.GetNextSimulatedBoxCodeAsync();
 
-                        var productionRunBoxCode = productionRunProductBatch.ProductionRunBoxes
+                        var existingBox = productionRunProductBatch.ProductionRunBoxes
                             .FirstOrDefault(prb => prb.BoxCode == boxCode);
 
                         // Validar existência
-                        if (productionRunBoxCode != null)
+                        if (existingBox != null)
                             throw new Exception("Box already exists");
 
                         var box = new ProductionRunBox
