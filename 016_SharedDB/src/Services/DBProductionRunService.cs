@@ -347,7 +347,7 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
 
         if (productionRunProduct.BOM is not null)
         {
-            bomQuantity = (decimal)productionRunProduct.BOM.FreshEggQuantity;
+            bomQuantity = productionRunProduct.BOM.FreshEggQuantity;
         }
 
 
