@@ -70,12 +70,12 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
     #region Queries
     public async Task<Document?> FindByProductionBatchIdAsync(Guid productionBatchId, string[]? includes = null)
     {
-        return await _documentRepository.FindByAsync(d => d.ProductionBatchId, (Guid?)productionBatchId, includes);
+        return await _documentRepository.FindByAsync(d => d.ProductionBatchId, productionBatchId, includes);
     }
 
     public async Task<Document?> FindByRelatedDocumentIdAsync(Guid id, string[]? includes = null)
     {
-        return await _documentRepository.FindByAsync(d => d.RelatedDocumentId, (Guid?)id, includes);
+        return await _documentRepository.FindByAsync(d => d.RelatedDocumentId, id, includes);
     }
 
     public async Task<Document?> FindByBarcodeAsync(string barcode, string[]? includes = null)
@@ -95,7 +95,7 @@ public class DBDocumentService : DBBaseEntityService<Document, DocumentFilter>, 
     {
         var document = await _documentRepository.FindByIdAsync(id, includes);
         if (document is null) return [];
-        return [document, .. await _documentRepository.GetByAsync(d => d.RelatedDocumentId, (Guid?)id, includes)];
+        return [document, .. await _documentRepository.GetByAsync(d => d.RelatedDocumentId, id, includes)];
     }
 
     public async Task<List<Document>> GetUpdatedSinceAsync(DateTime dateTime, Guid? seriesId, Guid? destinationLocationId = null, string[]? includes = null, bool includeDeleted = false)

@@ -21,7 +21,7 @@ public class DBPackSpecLevelService : DBBaseEntityService<PackSpecLevel>, IPackS
     /// </summary>
     public async Task<List<PackSpecLevel>> GetByPackSpecIdAsync(Guid packSpecId, string[]? includes = null)
     {
-        return (await _packSpecLevelRepository.GetByAsync(l => l.PackSpecId, (Guid?)packSpecId, includes))
+        return (await _packSpecLevelRepository.GetByAsync(l => l.PackSpecId, packSpecId, includes))
             .OrderBy(l => l.LevelNumber)
             .ToList();
     }

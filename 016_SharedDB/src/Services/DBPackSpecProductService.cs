@@ -21,6 +21,6 @@ public class DBPackSpecProductService : DBBaseEntityService<PackSpecProduct>, IP
     /// </summary>
     public async Task<List<PackSpecProduct>> GetByProductIdAsync(Guid productId, string[]? includes = null)
     {
-        return await _packSpecProductRepository.GetByAsync(p => p.ProductId, (Guid?)productId, includes);
+        return await _packSpecProductRepository.GetByAsync(p => p.ProductId, productId, includes);
     }
 }
