@@ -1180,7 +1180,6 @@ public static class EfNoTrackingGraphLoader
                               ?? throw new InvalidOperationException($"DTO FK member '{dtoType.Name}.{fkName}' not found (needed to load '{child.Name}').");
 
             var targetSig = child.Signature; // may be empty if leaf
-            var dtoNavSafe = dtoNav;
 
             var relatedListRef = new List<object>();
 
@@ -1195,7 +1194,7 @@ public static class EfNoTrackingGraphLoader
                     {
                         // For DTOs already loaded, the current member value is reused for
                         // recursion without querying.
-                        var val = GetGetter(cache, dtoNavSafe)(r);
+                        var val = GetGetter(cache, dtoNav)(r);
                         if (val is not null) relatedListRef.Add(val);
                         continue;
                     }
@@ -1207,7 +1206,7 @@ public static class EfNoTrackingGraphLoader
             {
                 // Load principals for dto roots (one query)
                 var principals = await LoadDtoDependentToPrincipalAsync(
-                        db, needLoad, dtoNavSafe, dtoFkMember, targetEntityType, principalKeyProp,
+                        db, needLoad, dtoNav, dtoFkMember, targetEntityType, principalKeyProp,
                         targetSig, cache, options, ct)
                     .ConfigureAwait(false);
 
