@@ -20,12 +20,12 @@ public class DBJalmeRelService : IJalmeRelService
     public DBJalmeRelService(
         AppDbContext dbContext,
         ILocationRepository locationRepository,
-        IBOMRepository productRepository,
+        IBOMRepository bomRepository,
         ITerminalRepository terminalRepository)
     {
         this._dbContext = dbContext;
         this._locationRepository = locationRepository;
-        this._bomRepository = productRepository;
+        this._bomRepository = bomRepository;
         this._terminalRepository = terminalRepository;
     }
 
