@@ -15,8 +15,8 @@ namespace Shared.DB.Services
     {
         public DBEggGradeService(
             Data.DbContexts.AppDbContext dbContext,
-            IEggGradeRepository productTypeRepository,
-            IEntityEventStore entityEventStore) : base(dbContext, productTypeRepository, entityEventStore)
+            IEggGradeRepository eggGradeRepository,
+            IEntityEventStore entityEventStore) : base(dbContext, eggGradeRepository, entityEventStore)
         {
         }
     }

@@ -18,9 +18,9 @@ public class DBEggGraderProductService : DBBaseEntityService<EggGraderProduct>, 
 {
     private readonly IEggGraderProductRepository _eggGraderProductRepository;
 
-    public DBEggGraderProductService(AppDbContext dbContext, IEggGraderProductRepository productRepository, IEntityEventStore entityEventStore) : base(dbContext, productRepository, entityEventStore)
+    public DBEggGraderProductService(AppDbContext dbContext, IEggGraderProductRepository eggGraderProductRepository, IEntityEventStore entityEventStore) : base(dbContext, eggGraderProductRepository, entityEventStore)
     {
-        _eggGraderProductRepository = productRepository;
+        _eggGraderProductRepository = eggGraderProductRepository;
     }
 
     /// <summary>

@@ -30,7 +30,7 @@ public class DBProductService : DBBaseEntityService<Product, ProductFilter>, IPr
         IPackSpecProductRepository packSpecProductRepository,
         IProductRepository productRepository,
         IProductEggSizeMappingRepository productEggSizeMappingRepository,
-        IProductHandlingUnitTypeMappingRepository productHandlingUnitTypeMappingService,
+        IProductHandlingUnitTypeMappingRepository productHandlingUnitTypeMappingRepository,
         IProductPackagingRepository productPackagingRepository,
         IProductPackagingLineRepository productPackagingLineRepository,
         IProductSupplierRepository productSupplierRepository,
@@ -41,7 +41,7 @@ public class DBProductService : DBBaseEntityService<Product, ProductFilter>, IPr
         _packSpecProductRepository = packSpecProductRepository;
         _productRepository = productRepository;
         _productEggSizeMappingRepository = productEggSizeMappingRepository;
-        _productHandlingUnitTypeMappingRepository = productHandlingUnitTypeMappingService;
+        _productHandlingUnitTypeMappingRepository = productHandlingUnitTypeMappingRepository;
         _productPackagingRepository = productPackagingRepository;
         _productPackagingLineRepository = productPackagingLineRepository;
         _productSupplierRepository = productSupplierRepository;

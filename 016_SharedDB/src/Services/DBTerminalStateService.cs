@@ -16,9 +16,9 @@ namespace Shared.DB.Services
     {
         public DBTerminalStateService(
             AppDbContext                           dbContext,
-            ITerminalStateRepository terminalRepository,
+            ITerminalStateRepository terminalStateRepository,
             IEntityEventStore                      entityEventStore)
-            : base(dbContext,terminalRepository,entityEventStore)
+            : base(dbContext,terminalStateRepository,entityEventStore)
         {
         }
     }
