@@ -437,17 +437,17 @@ public class DBOfflineShipmentService : DBBaseEntityService<OfflineShipment, Off
     /// updated, and stored ones not listed are deleted.
     /// </summary>
     private async Task SyncOfflineShipmentLineAllocations(OfflineShipmentLine offlineShipmentLine,
-        List<OfflineShipmentLineAllocation> offlineShipmentLineAllocation)
+        List<OfflineShipmentLineAllocation> offlineShipmentLineAllocations)
     {
         var currentOfflineShipmentLineAllocations =
             await _offlineShipmentLineAllocationRepository.GetByAsync(dla => dla.OfflineShipmentLineId,
                 offlineShipmentLine.Id!.Value);
 
-        var itemsToAdd = offlineShipmentLineAllocation
+        var itemsToAdd = offlineShipmentLineAllocations
             .Where(b => !b.Id.HasValue)
             .ToList();
 
-        var itemsToUpdate = offlineShipmentLineAllocation
+        var itemsToUpdate = offlineShipmentLineAllocations
             .Where(b => b.Id.HasValue)
             .ToList();
 
