@@ -112,7 +112,7 @@ public class SupplierConfiguration : MappingConfiguration<Supplier>
     {
         // The header is found through the Code property, so renaming the "Codigo" column needs no
         // change here.
-        var codeMapping = FindMappingByProperty((Expression<Func<Supplier, string>>)(s => s.Code))
+        var codeMapping = FindMappingByProperty(s => s.Code)
                           ?? throw new InvalidOperationException("Code mapping not found.");
 
         // A missing or blank code means a new supplier rather than an error.

@@ -47,7 +47,7 @@ public class VehicleConfiguration : MappingConfiguration<Vehicle>
     {
         // The header is found through the LicensePlate property, so renaming "Matrícula" needs no
         // change here.
-        var mapping = FindMappingByProperty((Expression<Func<Vehicle, string>>)(c => c.LicensePlate))
+        var mapping = FindMappingByProperty(c => c.LicensePlate)
                       ?? throw new InvalidOperationException("License Plate mapping not found.");
 
         // A missing or blank plate means a new vehicle is created instead of updating one.
