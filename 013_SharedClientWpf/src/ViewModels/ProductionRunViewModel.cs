@@ -1675,8 +1675,7 @@ public partial class ProductionRunViewModel : ProductionRunViewModelBase, ITextI
         {
             // The service receives a clone rather than the object passed in. The id it returns is
             // captured inside the exclusive block and read once the block is done.
-            var savedId2 = await _productionRunService.SaveAsync(productionRun.GetClone());
-            savedId = savedId2;
+            savedId = await _productionRunService.SaveAsync(productionRun.GetClone());
         });
         return savedId!.Value;
     }
@@ -1688,8 +1687,7 @@ public partial class ProductionRunViewModel : ProductionRunViewModelBase, ITextI
         Guid? savedId = null;
         await ExecuteExclusiveAsync(async _ =>
         {
-            var savedId2 = await _productionRunService.SaveAsync(productionRun.GetClone());
-            savedId = savedId2;
+            savedId = await _productionRunService.SaveAsync(productionRun.GetClone());
         });
         // The id is written back through the UI thread helper because this entity backs the model
         // bound to the view.
