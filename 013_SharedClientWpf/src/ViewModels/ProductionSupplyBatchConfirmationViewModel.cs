@@ -47,9 +47,9 @@ public partial class ProductionSupplyBatchConfirmationViewModel : ViewModelBase
         {
              // The batch's production system wins; the supply's is used only when the batch or its
              // system is null.
-             var schemeMode = ProductionRunSupplyBatch.ProductionBatch?.EggProductionSystem ?? ProductionRunSupplyBatch.ProductionRunSupply?.EggProductionSystem;
+             var eggProductionSystem = ProductionRunSupplyBatch.ProductionBatch?.EggProductionSystem ?? ProductionRunSupplyBatch.ProductionRunSupply?.EggProductionSystem;
 
-            if (schemeMode is null)
+            if (eggProductionSystem is null)
             {
                 this._messageDialogService.ShowError("Erro interno: Não foi possivel obter o Modo de Produção", "");
                 RequestClose?.Invoke(false);
@@ -58,7 +58,7 @@ public partial class ProductionSupplyBatchConfirmationViewModel : ViewModelBase
 
             // Both defect products are looked up in this one list, so a missing product closes the
             // dialog before any property is set.
-            var rawEggProducts = await _productService.GetRawEggProductsWithDefectAsync(schemeMode.Id!.Value, ProductUtil.MinimalIncludes);
+            var rawEggProducts = await _productService.GetRawEggProductsWithDefectAsync(eggProductionSystem.Id!.Value, ProductUtil.MinimalIncludes);
 
             // Only the first product whose defect code is exactly "dirty" is taken; later matches
             // are ignored.
