@@ -363,9 +363,9 @@ public partial class ProductionConfirmationViewModel : ViewModelBase
   /// </summary>
   protected void RefreshStats()
   {
-    var resultTrainingRuns = Items.Select(pr => pr.ProductionBatch);
+    var productionBatches = Items.Select(pr => pr.ProductionBatch);
     int _awaitingConfirmationCount = 0;
-    foreach (var item in resultTrainingRuns.Distinct())
+    foreach (var item in productionBatches.Distinct())
     {
       if (item.IsAwaitingFinishedProductsConfirmation)
       {
