@@ -839,8 +839,8 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
             return;
         }
         // The dialog edits a clone so that cancelling leaves the original allocation untouched.
-        var documentLineEntity = documentLineAllocation.GetEntity().GetClone();
-        var newDocumentLineAllocation = await ShowDocumentLineAllocationDetailDialog(documentLineEntity, documentLine.GetEntity());
+        var documentLineAllocationEntity = documentLineAllocation.GetEntity().GetClone();
+        var newDocumentLineAllocation = await ShowDocumentLineAllocationDetailDialog(documentLineAllocationEntity, documentLine.GetEntity());
         if (newDocumentLineAllocation == null)
         {
             return;
