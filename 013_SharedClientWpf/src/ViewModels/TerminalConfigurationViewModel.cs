@@ -117,13 +117,13 @@ namespace Shared.Client.Wpf.ViewModels
             // The loaded rules are copied and the list cleared so the terminal ends up with
             // exactly one rule per available document type, in _documentTypes order. A rule whose
             // type is not in that list is dropped; a type with no rule gets a new empty rule.
-            var selectedDocumentTypeRuleIds = terminal.TerminalDocumentTemplateRules.ToList();
+            var documentTypeRules = terminal.TerminalDocumentTemplateRules.ToList();
             terminal.TerminalDocumentTemplateRules.Clear();
 
             foreach (var documentType in _documentTypes)
             {
                 // With duplicate rules for one document type, only the first is kept.
-                var rule = selectedDocumentTypeRuleIds.FirstOrDefault(x => x.DocumentTypeId == documentType.Id) ?? new();
+                var rule = documentTypeRules.FirstOrDefault(x => x.DocumentTypeId == documentType.Id) ?? new();
                 rule.DocumentType = documentType;
                 terminal.TerminalDocumentTemplateRules.Add(rule);
             }
