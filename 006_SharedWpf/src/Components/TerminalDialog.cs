@@ -55,10 +55,8 @@ public class TerminalDialog: BaseTerminalWindow
     {
         _terminalInterfaceManager = ServiceLocator.GetRequiredService<TerminalInterfaceManager>();
 
-        var scaleX = _terminalInterfaceManager.ScaleX;
-        var scaleY = _terminalInterfaceManager.ScaleY;
-        _scaleX = scaleX;
-        _scaleY = scaleY;
+        _scaleX = _terminalInterfaceManager.ScaleX;
+        _scaleY = _terminalInterfaceManager.ScaleY;
         
         WindowStartupLocation = WindowStartupLocation.Manual;
 
