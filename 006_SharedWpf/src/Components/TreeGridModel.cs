@@ -77,7 +77,6 @@ namespace Shared.Wpf.Components
             CacheFlatChildren(item);
             // insert the item and its children sorted based in the item's insertion index
             int index = FlatModel.IndexOf(item) + 1;
-            var items = item.DataItem;
             // Descendants go right after the item's own row, in depth-first order, so nested
             // expanded rows keep their place.
             FlatModel.PrivateInsertRange(index, _itemCache);
