@@ -1648,7 +1648,6 @@ public partial class DocumentEXDetailViewModel : ViewModelBase, ITextInputHandle
         {
             var selectedPavilionId = DocumentModel.OriginLocation?.Id ?? null;
 
-            var locations = new List<Location>();
             // Only stock-holding locations under the terminal's building are offered.
             var loc = await _locationService.GetAllAsync(null, new LocationFilter() { HasStock = true, ParentId = _terminalBuilding.Id!.Value });
             // The saved selection is read again below from the current origin location; a vanished
