@@ -324,12 +324,12 @@ namespace Shared.Client.Wpf.ViewModels
 
             if (stockLevelResult.HandlingUnit != null)
             {
-                var filter2 = new InventoryFilter()
+                var handlingUnitFilter = new InventoryFilter()
                 {
                     HandlingUnitId = stockLevelResult.HandlingUnit.Id
                 };
 
-                var handlingUnitContents = await _inventoryService.GetStockLevelsAsync(filter2);
+                var handlingUnitContents = await _inventoryService.GetStockLevelsAsync(handlingUnitFilter);
                 // Only when the handling unit holds exactly one stock level is its whole content
                 // taken, and the unit also becomes the destination. Otherwise the quantity from
                 // the search result is kept.
