@@ -338,8 +338,7 @@ namespace Shared.Client.Wpf.BackofficeWindows
                 // empty.
                 if (EggGraderModel.Id.HasValue)
                 {
-                    var egpsmList = await _eggGraderProductionSystemMappingService.GetByEggGraderIdAsync(EggGraderModel.Id.Value);
-                    currentEggGraderProductionSystemMappings = egpsmList;
+                    currentEggGraderProductionSystemMappings = await _eggGraderProductionSystemMappingService.GetByEggGraderIdAsync(EggGraderModel.Id.Value);
                 }
 
                 foreach (var eggProductionSystem in eggProductionSystems.Select(eps => new EggGraderProductionSystemMappingModel()
