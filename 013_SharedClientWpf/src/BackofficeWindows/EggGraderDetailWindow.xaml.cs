@@ -171,9 +171,7 @@ namespace Shared.Client.Wpf.BackofficeWindows
 
         public void PrepareNewEggGrader()
         {
-            var eggGrader = new EggGrader();
-            var eggGraderModel = new EggGraderModel();
-            EggGraderModel = eggGraderModel;
+            EggGraderModel = new EggGraderModel();
         }
         protected async Task LoadEggGraderAsync(Guid eggGraderId)
         {
