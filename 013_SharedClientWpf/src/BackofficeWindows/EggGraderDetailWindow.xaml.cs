@@ -339,14 +339,14 @@ namespace Shared.Client.Wpf.BackofficeWindows
                     currentEggGraderProductionSystemMappings = await _eggGraderProductionSystemMappingService.GetByEggGraderIdAsync(EggGraderModel.Id.Value);
                 }
 
-                foreach (var eggProductionSystem in eggProductionSystems.Select(eps => new EggGraderProductionSystemMappingModel()
+                foreach (var eggGraderProductionSystemMappingModel in eggProductionSystems.Select(eps => new EggGraderProductionSystemMappingModel()
                 {
                     EggProductionSystemId = eps.Id!.Value,
                     EggProductionSystemName = eps.Name,
                     EggGraderStringId = currentEggGraderProductionSystemMappings.FirstOrDefault(egpsm => egpsm.EggProductionSystemId == eps.Id)?.EggGraderStringId ?? string.Empty
                 }).ToList())
                 {
-                    EggGraderProductionSystemMappings.Add(eggProductionSystem);
+                    EggGraderProductionSystemMappings.Add(eggGraderProductionSystemMappingModel);
                 }
             });
         }
