@@ -369,15 +369,13 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
     protected async Task RefreshDestinationLocations()
     {
         // Load destination locations
-        var originLocations = new List<Location>();
-        var allOriginLocations = await _locationService.GetAllAsync(
+        var originLocations = await _locationService.GetAllAsync(
             filter: new LocationFilter
             {
                 HasStock = true,
                 ParentId = _terminalBuilding!.Id!.Value
             }
         );
-        originLocations = allOriginLocations;
 
         await _uiThreadHelper.RunOnUIThreadAsync(async () =>
         {
