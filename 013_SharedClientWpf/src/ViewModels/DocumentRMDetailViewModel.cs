@@ -369,7 +369,7 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
     protected async Task RefreshDestinationLocations()
     {
         // Load destination locations
-        var originLocations = await _locationService.GetAllAsync(
+        var locations = await _locationService.GetAllAsync(
             filter: new LocationFilter
             {
                 HasStock = true,
@@ -382,7 +382,7 @@ public partial class DocumentRMDetailViewModel : ViewModelBase, ITextInputHandle
             var selectedDestinationLocationId = DocumentModel.DestinationLocation?.Id;
 
             DestinationLocations.Clear();
-            foreach (var origin in originLocations) DestinationLocations.Add(origin);
+            foreach (var location in locations) DestinationLocations.Add(location);
 
             DocumentModel.DestinationLocation = selectedDestinationLocationId != null ? DestinationLocations.FirstOrDefault(p => p.Id == selectedDestinationLocationId) : null;
         });
