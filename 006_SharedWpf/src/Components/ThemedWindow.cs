@@ -134,12 +134,10 @@ public abstract class ThemedWindow : Window
 
         try
         {
-            Style sourceStyle = currentStyle;
-
             fe.ClearValue(FrameworkElement.StyleProperty);
 
             // Reassign the style as a clone based on the currently resolved implicit style
-            fe.Style = CloneStyleWithCurrentImplicitBase(sourceStyle, fe, sourceStyle, new Dictionary<Style, Style>());
+            fe.Style = CloneStyleWithCurrentImplicitBase(currentStyle, fe, currentStyle, new Dictionary<Style, Style>());
         }
         catch
         {
