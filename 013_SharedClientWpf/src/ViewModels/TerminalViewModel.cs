@@ -320,8 +320,6 @@ namespace Shared.Client.Wpf.ViewModels
         /// </summary>
         partial void OnSelectedTerminalScreenChanged(TerminalScreen? oldValue, TerminalScreen? newValue)
         {
-            var currentView = this.CurrentView;
-
             try
             {
                 if (newValue == null)
@@ -330,8 +328,7 @@ namespace Shared.Client.Wpf.ViewModels
                     return;
                 }
 
-                var currentViewModel = GetOrCreateView(newValue);
-                CurrentView = currentViewModel;
+                CurrentView = GetOrCreateView(newValue);
             }
             catch (Exception ex)
             {
