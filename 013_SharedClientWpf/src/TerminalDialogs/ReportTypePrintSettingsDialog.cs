@@ -114,9 +114,9 @@ public partial class ReportTypePrintSettingsDialog : TerminalDialog
         {
             var selectedReportId = SelectedReport?.Id;
             Reports.Clear();
-            foreach (var job in reports!)
+            foreach (var report in reports!)
             {
-                Reports.Add(job);
+                Reports.Add(report);
             }
             // Keeps the current selection by id across a refresh, or clears it if that template is
             // gone.
