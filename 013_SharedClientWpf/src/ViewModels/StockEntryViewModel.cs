@@ -634,9 +634,9 @@ public partial class StockEntryViewModel : ViewModelBase
                 SelectedPackSpecProduct,
                 quantityPerLine,
                 SelectedWarehouse.Id!.Value);
-            foreach (var stockLevel in packagingMaterials)
+            foreach (var packagingMaterialStock in packagingMaterials)
             {
-                PackagingMaterialStocks.Add(stockLevel);
+                PackagingMaterialStocks.Add(packagingMaterialStock);
             }
         });
     }
