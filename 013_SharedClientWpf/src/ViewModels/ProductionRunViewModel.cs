@@ -1286,12 +1286,12 @@ public partial class ProductionRunViewModel : ProductionRunViewModelBase, ITextI
                 if (dialog.ShowDialog() == null || dialog.Result == null)
                     return;
 
-                var quantity2 = dialog.Result.Value.Quantity;
+                var insertedQuantity = dialog.Result.Value.Quantity;
                 // Quantity must be in the range 0 to the stock level quantity, and zero is
                 // accepted. A value outside that range drops the return silently, with no message.
-                if (quantity2 < 0 || quantity2 > stockLevel.Quantity)
+                if (insertedQuantity < 0 || insertedQuantity > stockLevel.Quantity)
                     return;
-                quantity = quantity2;
+                quantity = insertedQuantity;
             }
             await ExecuteExclusiveAsync(async _ =>
             {
