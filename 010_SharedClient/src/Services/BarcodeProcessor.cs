@@ -124,8 +124,8 @@ public sealed class BarcodeProcessor
         var draralixBoxData = TryProcessDraralixBoxQr(barcodeText);
         if (draralixBoxData != null)
         {
-            Guid? productPackagingId = null;
             Guid? productId = null;
+            Guid? productPackagingId = null;
 
             var gtin = draralixBoxData.Gtin;
             if (!string.IsNullOrWhiteSpace(gtin))
@@ -134,17 +134,17 @@ public sealed class BarcodeProcessor
                 var product = await _productService.FindByPackagingGTINAsync(gtin, ["ProductPackagings"]);
                 if (product != null)
                 {
-                    productPackagingId = product.Id;
+                    productId = product.Id;
                     var packaging = product.ProductPackagings?.FirstOrDefault(pp => pp.GTIN == gtin);
-                    productId = packaging?.Id;
+                    productPackagingId = packaging?.Id;
                 }
             }
 
             return new BarcodeParseResult
             {
                 BarcodeType = BarcodeType.DraralixBoxQR,
-                ProductId = productPackagingId,
-                ProductPackagingId = productId,
+                ProductId = productId,
+                ProductPackagingId = productPackagingId,
                 DraralixBoxQrData = draralixBoxData,
             };
         }
