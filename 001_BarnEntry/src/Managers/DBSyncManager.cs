@@ -494,14 +494,14 @@ namespace BarnEntry.Managers;
                 .SelectMany(x => x.PackSpecOperationTypes ?? new List<PackSpecOperationType>())
                 .ToList();
 
-            var packSpeckLevels = packSpecList
+            var packSpecLevels = packSpecList
                 .SelectMany(x => x.PackSpecLevels ?? new List<PackSpecLevel>())
                 .ToList();
 
             // Materials are taken from the levels before the levels' collections are cleared. The
             // ToList calls above have already copied the items, so clearing afterwards does not
             // empty these lists.
-            var packSpecMaterials = packSpeckLevels
+            var packSpecMaterials = packSpecLevels
                 .SelectMany(x => x.PackSpecMaterials ?? new List<PackSpecMaterial>())
                 .ToList();
 
@@ -518,12 +518,12 @@ namespace BarnEntry.Managers;
                 x.PackSpecOperationTypes = null;
                 x.PackSpecProducts = null;
             });
-            packSpeckLevels.ForEach(x => { x.PackSpecMaterials = null; });
+            packSpecLevels.ForEach(x => { x.PackSpecMaterials = null; });
 
             // Sync PackSpecs, then nested entities
             await _packSpecRepository.SyncAllAsync(packSpecList);
             await _packSpecOperationTypeRepository.SyncAllAsync(packSpecOperationTypes);
-            await _packSpecLevelRepository.SyncAllAsync(packSpeckLevels);
+            await _packSpecLevelRepository.SyncAllAsync(packSpecLevels);
             await _packSpecMaterialRepository.SyncAllAsync(packSpecMaterials);
             await _packSpecProductRepository.SyncAllAsync(packSpecProducts);
         }
