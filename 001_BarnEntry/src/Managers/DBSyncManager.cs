@@ -731,10 +731,10 @@ namespace BarnEntry.Managers;
 
             // Documents of this type are pushed on every run, in addition to the above. They are
             // selected only by type, regardless of series or timestamp.
-            var baleDocs = new DocumentFilter { DocumentTypeId = DocumentType.GTId };
-            var baleDocsList = await _dbDocumentService.GetAllAsync(filter: baleDocs, includes: includes);
-            if (baleDocsList.Count > 0)
-                await _apiDocumentService.SyncManyAsync(baleDocsList);
+            var transportGuideFilter = new DocumentFilter { DocumentTypeId = DocumentType.GTId };
+            var transportGuideList = await _dbDocumentService.GetAllAsync(filter: transportGuideFilter, includes: includes);
+            if (transportGuideList.Count > 0)
+                await _apiDocumentService.SyncManyAsync(transportGuideList);
         }
 
         public async Task SyncRemoteDocuments()
