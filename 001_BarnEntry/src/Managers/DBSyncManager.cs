@@ -748,7 +748,7 @@ namespace BarnEntry.Managers;
             // parent, the location itself is the building.
             var terminalBuildingId = terminalLocation.ParentId ?? terminalLocation.Id!.Value;
             
-            var series = await _seriesRepository.GetAllAsync();
+            var seriesList = await _seriesRepository.GetAllAsync();
             // Documents are pulled only for stock-holding locations directly under that building,
             // once for each pair of series and warehouse. For example, 3 series and 2 warehouses
             // make 6 server queries.
@@ -758,11 +758,11 @@ namespace BarnEntry.Managers;
                 ParentId = terminalBuildingId
             });
 
-            foreach (var str in series)
+            foreach (var series in seriesList)
             {
                 foreach (var warehouse in warehouses)
                 {
-                    var remoteLastUpdatedAt = await _apiDocumentService.GetLastUpdatedAtAsync(str.Id, warehouse.Id);
+                    var remoteLastUpdatedAt = await _apiDocumentService.GetLastUpdatedAtAsync(series.Id, warehouse.Id);
                     
                     // A pair with no documents on the server is skipped.
                     if (!remoteLastUpdatedAt.HasValue)
@@ -770,11 +770,11 @@ namespace BarnEntry.Managers;
 
                     // With no local documents for the pair, DateTime.MinValue makes the
                     // since-query return all of them.
-                    var localLastUpdatedAt = await _dbDocumentService.GetLastUpdatedAtAsync(str.Id, warehouse.Id) ?? DateTime.MinValue;
+                    var localLastUpdatedAt = await _dbDocumentService.GetLastUpdatedAtAsync(series.Id, warehouse.Id) ?? DateTime.MinValue;
 
                     var remoteEntityList = await _apiDocumentService.GetUpdatedSinceAsync(
                         localLastUpdatedAt, 
-                        seriesId: str.Id, 
+                        seriesId: series.Id, 
                         destinationLocationId: warehouse.Id,
                         includes: includes);
 
