@@ -469,8 +469,7 @@ namespace BarnEntry.Managers;
 
         public async Task SyncProductPackagings()
         {
-            var serviceResponse = await _apiProductPackagingService.GetAllAsync([]);
-            var entityList = serviceResponse;
+            var entityList = await _apiProductPackagingService.GetAllAsync([]);
             await _productPackagingRepository.SyncAllAsync(entityList);
         }
 
@@ -854,9 +853,8 @@ namespace BarnEntry.Managers;
 
         public async Task SyncReportFiles()
         {
-            var serviceResponse = await _apiHub.ReportFile_GetAllAsync(includeContent: true);
-            var requestFileList = serviceResponse;
-            await _reportFileService.SyncAllAsync(requestFileList);
+            var reportFileList = await _apiHub.ReportFile_GetAllAsync(includeContent: true);
+            await _reportFileService.SyncAllAsync(reportFileList);
         }
 
         #endregion
