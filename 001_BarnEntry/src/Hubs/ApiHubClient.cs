@@ -361,22 +361,22 @@ public class ApiHubClient : BaseApiHubClient
     /// <summary>
     /// The parameter name is used as it stands; it is only forwarded to base.
     /// </summary>
-    public override async Task Supplier_Created(Guid pupplier)
+    public override async Task Supplier_Created(Guid supplierId)
     {
         await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncSuppliers);
-        await base.Supplier_Created(pupplier);
+        await base.Supplier_Created(supplierId);
     }
 
-    public override async Task Supplier_Updated(Guid pupplier)
+    public override async Task Supplier_Updated(Guid supplierId)
     {
         await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncSuppliers);
-        await base.Supplier_Updated(pupplier);
+        await base.Supplier_Updated(supplierId);
     }
 
-    public override async Task Supplier_Deleted(Guid pupplier)
+    public override async Task Supplier_Deleted(Guid supplierId)
     {
         await _uiThreadHelper.RunOnUIThreadAsync(_dbSyncManager.SyncSuppliers);
-        await base.Supplier_Deleted(pupplier);
+        await base.Supplier_Deleted(supplierId);
     }
 
     /// <summary>
