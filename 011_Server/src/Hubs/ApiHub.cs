@@ -373,16 +373,16 @@ namespace Server.Hubs
 
         public async Task<PaginatedResult<Carrier>> Carrier_GetPaginatedAsync(int pageNumber, int pageSize, string search = null, CarrierFilter filter = null, string[] includes = null)
         {
-            var paginatedBanks = await _carrierService.GetPaginatedAsync(pageNumber, pageSize, search, filter, includes);
-            return paginatedBanks;
+            var paginatedCarriers = await _carrierService.GetPaginatedAsync(pageNumber, pageSize, search, filter, includes);
+            return paginatedCarriers;
         }
 
         public async Task<PaginatedResult<Carrier>> Carrier_GetPaginated2Async(int pageNumber, int pageSize, string search = null, List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[] includes = null)
         {
             var orderCriterions = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Carrier>(soc)).ToList();
 
-            var paginatedBanks = await _carrierService.GetPaginated2Async(pageNumber, pageSize, search, orderCriterions, includes);
-            return paginatedBanks;
+            var paginatedCarriers = await _carrierService.GetPaginated2Async(pageNumber, pageSize, search, orderCriterions, includes);
+            return paginatedCarriers;
         }
 
         public async Task<Carrier?> Carrier_GetFirstAsync(List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[] includes = null)
