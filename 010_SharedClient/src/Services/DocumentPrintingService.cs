@@ -43,9 +43,9 @@ public class DocumentPrintingService
     /// </summary>
     private async Task<Document?> FindDocument(Guid documentId)
     {
-        var Document = await _documentService.FindByIdAsync(documentId, DocumentUtil.PrintIncludes);
+        var document = await _documentService.FindByIdAsync(documentId, DocumentUtil.PrintIncludes);
 
-        return Document;
+        return document;
     }
 
     private DocumentPrintDto MakeDocumentPrintDto(Document document)
