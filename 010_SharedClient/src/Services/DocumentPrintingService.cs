@@ -479,14 +479,14 @@ public class DocumentPrintingService
             parts = documentQRService.SerializeDocuments(set).GetParts().ToArray();
         }
 
-        var documentPrintDtos = MakeDocumentPrintDto(documentToPrint);
+        var documentPrintDto = MakeDocumentPrintDto(documentToPrint);
 
         // These keys are the data-source names the report template binds to, so renaming them
         // breaks existing templates.
         var dataProps = new Dictionary<string, IEnumerable>()
         {
             { nameof(Company), new Company [] { company} },
-            { nameof(Document), new DocumentPrintDto [] { documentPrintDtos } },
+            { nameof(Document), new DocumentPrintDto [] { documentPrintDto } },
             { "QRCodes", parts }
         };
 
@@ -666,12 +666,12 @@ public class DocumentPrintingService
             parts = documentQRService.SerializeDocuments(set).GetParts().ToArray();
         }
 
-        var documentPrintDtos = MakeDocumentPrintDto(documentToPrint);
+        var documentPrintDto = MakeDocumentPrintDto(documentToPrint);
 
         var dataProps = new Dictionary<string, IEnumerable>()
         {
             { nameof(Company), new Company [] { company} },
-            { nameof(Document), new DocumentPrintDto [] { documentPrintDtos } },
+            { nameof(Document), new DocumentPrintDto [] { documentPrintDto } },
             { "QRCodes", parts }
         };
 
