@@ -333,36 +333,36 @@ public class DocumentPrintingService
         {
             offlineShipmentLine.OfflineShipmentLineAllocations ??= [];
 
-            foreach (var documentLineAllocation in offlineShipmentLine.OfflineShipmentLineAllocations)
+            foreach (var offlineShipmentLineAllocation in offlineShipmentLine.OfflineShipmentLineAllocations)
             {
                 // Blank or whitespace identifiers mean the allocation is not on a pallet, so it
                 // gets no label.
-                if (string.IsNullOrWhiteSpace(documentLineAllocation.HandlingUnitIdentifier))
+                if (string.IsNullOrWhiteSpace(offlineShipmentLineAllocation.HandlingUnitIdentifier))
                 {
                     continue;
                 }
 
                 // Entries are keyed by the identifier string alone, because offline shipments
                 // carry no series code.
-                if (!handlingUnitDtos.Any(hu => hu.HandlingUnitIdentifier == documentLineAllocation.HandlingUnitIdentifier))
+                if (!handlingUnitDtos.Any(hu => hu.HandlingUnitIdentifier == offlineShipmentLineAllocation.HandlingUnitIdentifier))
                 {
                     handlingUnitDtos.Add(new HandlingUnitPrintDto
                     {
-                        HandlingUnitIdentifier = documentLineAllocation.HandlingUnitIdentifier,
+                        HandlingUnitIdentifier = offlineShipmentLineAllocation.HandlingUnitIdentifier,
                         SeriesCode = string.Empty, // Offline shipments don't have series codes
                         HandlingUnitProducts = [],
                         OriginDocument = documentDto
                     });
                 }
 
-                var handlingUnitDto = handlingUnitDtos.First(hu => hu.HandlingUnitIdentifier == documentLineAllocation.HandlingUnitIdentifier);
+                var handlingUnitDto = handlingUnitDtos.First(hu => hu.HandlingUnitIdentifier == offlineShipmentLineAllocation.HandlingUnitIdentifier);
 
-                var documentLineUOMQuantity = documentLineAllocation.MainUOMQuantity;
-                var documentLineAllocationUOM = documentLineAllocation.MainUOM;
+                var documentLineUOMQuantity = offlineShipmentLineAllocation.MainUOMQuantity;
+                var documentLineAllocationUOM = offlineShipmentLineAllocation.MainUOM;
 
-                if (documentLineAllocation.Product.OperationalUOMId != null)
+                if (offlineShipmentLineAllocation.Product.OperationalUOMId != null)
                 {
-                    var operationalProductUOM = documentLineAllocation.Product.ProductUoms.First(x => x.UOMId == documentLineAllocation.Product.OperationalUOMId);
+                    var operationalProductUOM = offlineShipmentLineAllocation.Product.ProductUoms.First(x => x.UOMId == offlineShipmentLineAllocation.Product.OperationalUOMId);
 
                     documentLineAllocationUOM = operationalProductUOM.UOM;
                     // The conversion here matches the one for stored documents: 120 in the main
@@ -380,12 +380,12 @@ public class DocumentPrintingService
                     },
                     ProductPackaging = new ProductPackagingPrintDto
                     {
-                        Name = documentLineAllocation.ProductPackaging?.Name ?? string.Empty,
-                        Quantity = documentLineAllocation.ProductPackaging?.Quantity ?? 0,
-                        Gtin = documentLineAllocation.ProductPackaging?.GTIN ?? string.Empty,
-                        AltReference = documentLineAllocation.ProductPackaging?.AltReference ?? string.Empty
+                        Name = offlineShipmentLineAllocation.ProductPackaging?.Name ?? string.Empty,
+                        Quantity = offlineShipmentLineAllocation.ProductPackaging?.Quantity ?? 0,
+                        Gtin = offlineShipmentLineAllocation.ProductPackaging?.GTIN ?? string.Empty,
+                        AltReference = offlineShipmentLineAllocation.ProductPackaging?.AltReference ?? string.Empty
                     },
-                    Quantity = documentLineUOMQuantity / (documentLineAllocation.ProductPackaging?.Quantity ?? 1),
+                    Quantity = documentLineUOMQuantity / (offlineShipmentLineAllocation.ProductPackaging?.Quantity ?? 1),
                     ContainedQuantity = documentLineUOMQuantity,
                     Uom = new UomPrintDto
                     {
@@ -395,11 +395,11 @@ public class DocumentPrintingService
                     },
                     Lot = new LotPrintDto
                     {
-                        Code = documentLineAllocation.LotCode ?? string.Empty,
-                        TradeLotCode = documentLineAllocation.LotCode ?? string.Empty,
+                        Code = offlineShipmentLineAllocation.LotCode ?? string.Empty,
+                        TradeLotCode = offlineShipmentLineAllocation.LotCode ?? string.Empty,
                         LayDate = null, // Offline shipments don't have lay dates
                         EggProducerCode = string.Empty, // Offline shipments don't have egg producer codes
-                        BestBeforeDate = documentLineAllocation.BestBeforeDate
+                        BestBeforeDate = offlineShipmentLineAllocation.BestBeforeDate
                     }
                 });
             }
