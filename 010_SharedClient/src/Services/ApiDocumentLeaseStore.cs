@@ -59,12 +59,12 @@ public class ApiDocumentLeaseStore : IDocumentLeaseStore
     {
         // The hub reports only success or failure. On success the deleted event carries the
         // caller's lease object, because no server copy comes back.
-        var lease = await _apiClient.Hub.DocumentLease_ReleaseAsync(documentLease);
-        if (lease)
+        var released = await _apiClient.Hub.DocumentLease_ReleaseAsync(documentLease);
+        if (released)
         {
             await _entityEventStore.Raise(new DocumentLeaseDeletedEvent(documentLease!));
         }
-        return lease;
+        return released;
     }
 
     /// <summary>
