@@ -53,18 +53,18 @@ public class ApiPackSpecService : IPackSpecService
     {
         // Order criteria are converted to their serializable form before sending; null is passed
         // through as null so the server applies its own default ordering.
-        var d = orderCriteria == null
+        var serializableCriteria = orderCriteria == null
             ? null
             : orderCriteria.Select(oc => SerializableOrderCriterion.FromOrderCriterion(oc)).ToList();
-        return await _apiClient.Hub.PackSpec_GetFirstAsync(d, includes);
+        return await _apiClient.Hub.PackSpec_GetFirstAsync(serializableCriteria, includes);
     }
 
     public async Task<PackSpec?> GetLastAsync(List<OrderCriterion<PackSpec>>? orderCriteria = null, string[]? includes = null)
     {
-        var d = orderCriteria == null
+        var serializableCriteria = orderCriteria == null
             ? null
             : orderCriteria.Select(oc => SerializableOrderCriterion.FromOrderCriterion(oc)).ToList();
-        return await _apiClient.Hub.PackSpec_GetLastAsync(d, includes);
+        return await _apiClient.Hub.PackSpec_GetLastAsync(serializableCriteria, includes);
     }
 
     /// <summary>
@@ -73,18 +73,18 @@ public class ApiPackSpecService : IPackSpecService
     /// </summary>
     public async Task<PackSpec?> GetNextAsync(Guid currentId, List<OrderCriterion<PackSpec>>? orderCriteria = null, string[]? includes = null)
     {
-        var d = orderCriteria == null
+        var serializableCriteria = orderCriteria == null
             ? null
             : orderCriteria.Select(oc => SerializableOrderCriterion.FromOrderCriterion(oc)).ToList();
-        return await _apiClient.Hub.PackSpec_GetNextAsync(currentId, d, includes);
+        return await _apiClient.Hub.PackSpec_GetNextAsync(currentId, serializableCriteria, includes);
     }
 
     public async Task<PackSpec?> GetPreviousAsync(Guid currentId, List<OrderCriterion<PackSpec>>? orderCriteria = null, string[]? includes = null)
     {
-        var d = orderCriteria == null
+        var serializableCriteria = orderCriteria == null
             ? null
             : orderCriteria.Select(oc => SerializableOrderCriterion.FromOrderCriterion(oc)).ToList();
-        return await _apiClient.Hub.PackSpec_GetPreviousAsync(currentId, d, includes);
+        return await _apiClient.Hub.PackSpec_GetPreviousAsync(currentId, serializableCriteria, includes);
     }
 
     public async Task<Guid> AddAsync(PackSpec packSpec)
