@@ -7,9 +7,9 @@ namespace Shared.Client.Services
 	{
 		private readonly IApiClient _apiClient;
 
-		public ApiAuthService(IApiClient apiCLient)
+		public ApiAuthService(IApiClient apiClient)
 		{
-			this._apiClient = apiCLient;
+			this._apiClient = apiClient;
 		}
 
 		public async Task<AuthLoginResult> Login(string username, string password)

@@ -7,9 +7,9 @@ namespace Shared.Client.Services
 	public class ApiBOMService : IBOMService
 	{
 		private readonly IApiClient _apiClient;
-		public ApiBOMService(IApiClient apiCLient)
+		public ApiBOMService(IApiClient apiClient)
 		{
-			this._apiClient = apiCLient;
+			this._apiClient = apiClient;
 		}
 
 		public async Task<BOM?> FindByIdAsync(Guid id, string[]? includes = null)

@@ -15,9 +15,9 @@ namespace Shared.Client.Services
 		private readonly IApiClient _apiClient;
 		private readonly IEntityEventStore _entityEventStore;
 
-		public ApiCustomerService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+		public ApiCustomerService(IApiClient apiClient, IEntityEventStore entityEventStore)
 		{
-			this._apiClient = apiCLient;
+			this._apiClient = apiClient;
 			this._entityEventStore = entityEventStore;
 		}
 

@@ -12,9 +12,9 @@ namespace Shared.Client.Services
 		private readonly IApiClient _apiClient;
 		private readonly IEntityEventStore _entityEventStore;
 
-		public ApiDiagnosticsService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+		public ApiDiagnosticsService(IApiClient apiClient, IEntityEventStore entityEventStore)
 		{
-			this._apiClient = apiCLient;
+			this._apiClient = apiClient;
 			this._entityEventStore = entityEventStore;
 		}
 

@@ -12,9 +12,9 @@ public class ApiDocumentLineService : IDocumentLineService
 {
     private readonly IApiClient _apiClient;
 
-    public ApiDocumentLineService(IApiClient apiCLient)
+    public ApiDocumentLineService(IApiClient apiClient)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
     }
 
     /// <summary>

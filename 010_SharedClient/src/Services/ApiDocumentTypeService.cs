@@ -14,9 +14,9 @@ public class ApiDocumentTypeService : IDocumentTypeService
     private readonly IServiceCache _cache;
     private readonly IApiClient _apiClient;
 
-    public ApiDocumentTypeService(IApiClient apiCLient, IServiceCache cache)
+    public ApiDocumentTypeService(IApiClient apiClient, IServiceCache cache)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _cache = cache;
     }
 

@@ -38,9 +38,9 @@ public class ApiDriverService : IDriverService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiDriverService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiDriverService(IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

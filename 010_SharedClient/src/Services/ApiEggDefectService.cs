@@ -15,9 +15,9 @@ public class ApiEggDefectService : IEggDefectService
     // safes
     private readonly IApiClient _apiClient;
 
-    public ApiEggDefectService(IApiClient apiCLient)
+    public ApiEggDefectService(IApiClient apiClient)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
     }
 
     public async Task<List<EggDefect>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)

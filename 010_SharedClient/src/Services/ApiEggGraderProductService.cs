@@ -35,9 +35,9 @@ public class ApiEggGraderProductService : IEggGraderProductService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiEggGraderProductService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiEggGraderProductService(IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

@@ -15,9 +15,9 @@ namespace Shared.Client.Services
         private readonly IApiClient _apiClient;
         private readonly IServiceCache _cache;
 
-        public ApiEggProductionSystemService(IApiClient apiCLient, IServiceCache cache)
+        public ApiEggProductionSystemService(IApiClient apiClient, IServiceCache cache)
         {
-            _apiClient = apiCLient;
+            _apiClient = apiClient;
             _cache = cache;
         }
 

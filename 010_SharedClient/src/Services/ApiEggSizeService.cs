@@ -16,9 +16,9 @@ public class ApiEggSizeService : IEggSizeService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiEggSizeService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiEggSizeService(IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

@@ -17,9 +17,9 @@ namespace Shared.Client.Services
         private readonly IApiClient _apiClient;
         private readonly Shared.Events.Interfaces.IEntityEventStore _entityEventStore;
 
-        public ApiHandlingUnitService(IApiClient apiCLient, Shared.Events.Interfaces.IEntityEventStore entityEventStore)
+        public ApiHandlingUnitService(IApiClient apiClient, Shared.Events.Interfaces.IEntityEventStore entityEventStore)
         {
-            _apiClient = apiCLient;
+            _apiClient = apiClient;
             _entityEventStore = entityEventStore;
         }
 

@@ -16,9 +16,9 @@ public class ApiHandlingUnitTypeService : IHandlingUnitTypeService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiHandlingUnitTypeService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiHandlingUnitTypeService(IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

@@ -9,9 +9,9 @@ public class ApiHubService
 {
     private readonly IApiClient _apiClient;
 
-    public ApiHubService(IApiClient apiCLient)
+    public ApiHubService(IApiClient apiClient)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
     }
 
     public async Task<List<Guid>> GetConnectedTerminalIdsAsync()

@@ -14,9 +14,9 @@ public class ApiInventoryService : IInventoryService
 {
     private readonly IApiClient _apiClient;
 
-    public ApiInventoryService(IApiClient apiCLient)
+    public ApiInventoryService(IApiClient apiClient)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
     }
 
     public async Task<List<StockLevel>> GetStockLevelsAsync(InventoryFilter? filter = null, bool includeNegative = true, bool useOperationalUom = true)

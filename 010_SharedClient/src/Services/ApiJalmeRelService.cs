@@ -11,9 +11,9 @@ namespace Shared.Client.Services
 		private readonly IApiClient _apiClient;
 		private readonly IEntityEventStore _entityEventStore;
 
-		public ApiJalmeRelService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+		public ApiJalmeRelService(IApiClient apiClient, IEntityEventStore entityEventStore)
 		{
-			this._apiClient = apiCLient;
+			this._apiClient = apiClient;
 			this._entityEventStore = entityEventStore;
 		}
 

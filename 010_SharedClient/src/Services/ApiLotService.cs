@@ -17,9 +17,9 @@ public class ApiLotService : ILotService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiLotService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiLotService(IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

@@ -11,9 +11,9 @@ public class ApiLotTypeService : ILotTypeService
 {
     private readonly IApiClient _apiClient;
 
-    public ApiLotTypeService(IApiClient apiCLient)
+    public ApiLotTypeService(IApiClient apiClient)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
     }
 
     public async Task<LotType> FindByIdAsync(Guid id, string[]? includes = null)

@@ -16,9 +16,9 @@ public class ApiOfflineShipmentService : IOfflineShipmentService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiOfflineShipmentService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiOfflineShipmentService(IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

@@ -15,10 +15,10 @@ public class ApiPackSpecMaterialService : IPackSpecMaterialService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiPackSpecMaterialService(IApiClient apiCLient,
+    public ApiPackSpecMaterialService(IApiClient apiClient,
            IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

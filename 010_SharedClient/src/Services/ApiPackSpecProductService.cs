@@ -15,10 +15,10 @@ public class ApiPackSpecProductService : IPackSpecProductService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiPackSpecProductService(IApiClient apiCLient,
+    public ApiPackSpecProductService(IApiClient apiClient,
            IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

@@ -17,10 +17,10 @@ public class ApiPackSpecService : IPackSpecService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiPackSpecService(IApiClient apiCLient,
+    public ApiPackSpecService(IApiClient apiClient,
            IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

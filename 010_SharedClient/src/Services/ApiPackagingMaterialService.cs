@@ -12,9 +12,9 @@ public class ApiPackagingMaterialService : IPackagingMaterialService
 {
     private readonly IApiClient _apiClient;
 
-    public ApiPackagingMaterialService(IApiClient apiCLient)
+    public ApiPackagingMaterialService(IApiClient apiClient)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
     }
 
     public async Task<List<PackagingMaterialStockModel>> GetPackagingMaterialStockAsync(PackSpecProduct packSpecProduct, decimal quantity, Guid locationId)

@@ -13,9 +13,9 @@ public class ApiPackagingMaterialTypeService : IPackagingMaterialTypeService
 
     private readonly IApiClient _apiClient;
 
-    public ApiPackagingMaterialTypeService(IApiClient apiCLient)
+    public ApiPackagingMaterialTypeService(IApiClient apiClient)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
     }
 
     public async Task<PackagingMaterialType?> FindByIdAsync(Guid id, string[]? includes = null)

@@ -15,10 +15,10 @@ public class ApiPrintServerService
 {
     private readonly IApiClient _apiClient;
 
-    public ApiPrintServerService(IApiClient apiCLient,
+    public ApiPrintServerService(IApiClient apiClient,
            IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
     }
 
     /// <summary>

@@ -18,10 +18,10 @@ public class ApiProductHandlingUnitTypeMappingService : IProductHandlingUnitType
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiProductHandlingUnitTypeMappingService(IApiClient apiCLient,
+    public ApiProductHandlingUnitTypeMappingService(IApiClient apiClient,
            IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

@@ -11,9 +11,9 @@ namespace Shared.Client.Services
     {
         private readonly IApiClient _apiClient;
 
-        public ApiProductPackagingService(IApiClient apiCLient)
+        public ApiProductPackagingService(IApiClient apiClient)
         {
-            _apiClient = apiCLient;
+            _apiClient = apiClient;
         }
 
         /// <summary>

@@ -12,9 +12,9 @@ public class ApiProductTypeService : IProductTypeService
     private readonly IApiClient _apiClient;
     private readonly IServiceCache _cache;
 
-    public ApiProductTypeService(IApiClient apiCLient, IServiceCache cache)
+    public ApiProductTypeService(IApiClient apiClient, IServiceCache cache)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _cache = cache;
     }
 

@@ -16,10 +16,10 @@ public class ApiProductionBatchService : IProductionBatchService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiProductionBatchService(IApiClient apiCLient,
+    public ApiProductionBatchService(IApiClient apiClient,
            IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

@@ -22,10 +22,10 @@ namespace Shared.Client.Services
         private readonly IEntityEventStore _entityEventStore;
 
         public ApiProductionRunService(
-            IApiClient apiCLient,
+            IApiClient apiClient,
             IEntityEventStore entityEventStore)
         {
-            _apiClient = apiCLient;
+            _apiClient = apiClient;
             _entityEventStore = entityEventStore;
         }
 

@@ -13,9 +13,9 @@ namespace Shared.Client.Services
         private readonly IApiClient _apiClient;
         private readonly IServiceCache _cache;
 
-        public ApiProductionRunStatusService(IApiClient apiCLient, IServiceCache cache)
+        public ApiProductionRunStatusService(IApiClient apiClient, IServiceCache cache)
         {
-            _apiClient = apiCLient;
+            _apiClient = apiClient;
             _cache = cache;
         }
 

@@ -12,9 +12,9 @@ namespace Shared.Client.Services
         private readonly IApiClient _apiClient;
         private readonly IServiceCache _cache;
 
-        public ApiProductionRunSupplyStatusService(IApiClient apiCLient, IServiceCache cache)
+        public ApiProductionRunSupplyStatusService(IApiClient apiClient, IServiceCache cache)
         {
-            _apiClient = apiCLient;
+            _apiClient = apiClient;
             _cache = cache;
         }
 

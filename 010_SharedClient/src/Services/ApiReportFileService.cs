@@ -11,9 +11,9 @@ public class ApiReportFileService : IReportFileService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiReportFileService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiReportFileService(IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

@@ -13,9 +13,9 @@ public class ApiTerminalScreenService : ITerminalScreenService
 {
     private readonly IApiClient _apiClient;
 
-    public ApiTerminalScreenService(IApiClient apiCLient)
+    public ApiTerminalScreenService(IApiClient apiClient)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
     }
     
     public async Task<List<TerminalScreen>> GetAllAsync(string[] includes = null, bool includeDeleted = false)

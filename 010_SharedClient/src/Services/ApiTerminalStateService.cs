@@ -17,9 +17,9 @@ namespace Shared.Client.Services
         private readonly IApiClient _apiClient;
         private readonly IEntityEventStore _entityEventStore;
 
-        public ApiTerminalStateService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+        public ApiTerminalStateService(IApiClient apiClient, IEntityEventStore entityEventStore)
         {
-            _apiClient = apiCLient;
+            _apiClient = apiClient;
             _entityEventStore = entityEventStore;
         }
 
@@ -79,9 +79,9 @@ namespace Shared.Client.Services
     {
         private readonly IApiClient _apiClient;
 
-        public ApiTerminalTemplateScreenService(IApiClient apiCLient)
+        public ApiTerminalTemplateScreenService(IApiClient apiClient)
         {
-            _apiClient = apiCLient;
+            _apiClient = apiClient;
         }
         public async Task<List<TerminalTemplateScreen>> GetAllAsync(string[] includes = null, bool includeDeleted = false)
         {

@@ -15,9 +15,9 @@ public class ApiTerminalTypeService : ITerminalTypeService
 {
     private readonly IApiClient _apiClient;
 
-    public ApiTerminalTypeService(IApiClient apiCLient)
+    public ApiTerminalTypeService(IApiClient apiClient)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
     }
 
     public async Task<List<TerminalType>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)

@@ -19,9 +19,9 @@ public class ApiTradeLotService : ITradeLotService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiTradeLotService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiTradeLotService(IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

@@ -15,9 +15,9 @@ public class ApiUOMCategoryService : IUOMCategoryService
 {
     private readonly IApiClient _apiClient;
 
-    public ApiUOMCategoryService(IApiClient apiCLient)
+    public ApiUOMCategoryService(IApiClient apiClient)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
     }
 
     public async Task<List<UOMCategory>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)

@@ -18,9 +18,9 @@ public class ApiUserService : IUserService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiUserService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiUserService(IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 
