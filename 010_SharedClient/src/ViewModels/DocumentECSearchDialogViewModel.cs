@@ -180,10 +180,10 @@ namespace Shared.Client.ViewModels
         /// </summary>
         private async Task LoadDataAsync()
         {
-            var ecDocumentTypes = await _documentTypeService.GetAllAsync();
+            var documentTypes = await _documentTypeService.GetAllAsync();
             // First throws when no document type has the code "EC", so construction fails rather
             // than leaving the type null for the filter below.
-            _ecDocumentType = ecDocumentTypes.First(t => t.Code == "EC");
+            _ecDocumentType = documentTypes.First(t => t.Code == "EC");
             await RefreshDataAsync();
 
             // Both values must be set before the documents are loaded, because RefreshDocuments
