@@ -43,16 +43,16 @@ namespace Shared.Client.Services
 				}
 			}
 
-			string csCchecksum;
+			string computedChecksum;
 			using (SHA256 sha256 = SHA256.Create())
 			{
 				await using FileStream fsCheck = File.OpenRead(tempFilePath);
-				csCchecksum = BitConverter.ToString(
+				computedChecksum = BitConverter.ToString(
 					sha256.ComputeHash(fsCheck)
 				).Replace("-", string.Empty);
 			}
 
-			if (checksum != csCchecksum)
+			if (checksum != computedChecksum)
 				throw new Exception("Checksum mismatch");
 
 			var finalFilePath = Path.Join(destinationPath, finalFileName);
