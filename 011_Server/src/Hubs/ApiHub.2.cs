@@ -216,13 +216,13 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
         return eggProducerSiteId;
     }
     /// <summary>
-    /// Despite the parameter name, this deletes a producer site. The bang operator throws when the
-    /// site has no Id, and that happens only after the service delete has already run.
+    /// The bang operator throws when the site has no Id, and that happens only after the service
+    /// delete has already run.
     /// </summary>
-    public async Task<bool> EggProducerSite_DeleteAsync(EggProducerSite eggGrader)
+    public async Task<bool> EggProducerSite_DeleteAsync(EggProducerSite eggProducerSite)
     {
-        bool ret = await _eggProducerSiteService.DeleteAsync(eggGrader);
-        Clients.Others.EggProducerSite_Deleted(eggGrader.Id!.Value);
+        bool ret = await _eggProducerSiteService.DeleteAsync(eggProducerSite);
+        Clients.Others.EggProducerSite_Deleted(eggProducerSite.Id!.Value);
         return ret;
     }
 
