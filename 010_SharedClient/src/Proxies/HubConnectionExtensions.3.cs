@@ -32,18 +32,18 @@ public static partial class HubConnectionExtensions
         /// exception on the returned task, so callers see a failed save as a thrown exception
         /// rather than an empty Guid.
         /// </summary>
-        public Task<Guid> EggProducerSite_AddAsync(EggProducerSite eggGrader) =>
-            connection.InvokeAsync<Guid>("EggProducerSite_AddAsync", eggGrader);
-        public Task<Guid> EggProducerSite_UpdateAsync(EggProducerSite eggGrader) =>
-            connection.InvokeAsync<Guid>("EggProducerSite_UpdateAsync", eggGrader);
-        public Task<Guid> EggProducerSite_SaveAsync(EggProducerSite eggGrader) =>
-            connection.InvokeAsync<Guid>("EggProducerSite_SaveAsync", eggGrader);
+        public Task<Guid> EggProducerSite_AddAsync(EggProducerSite eggProducerSite) =>
+            connection.InvokeAsync<Guid>("EggProducerSite_AddAsync", eggProducerSite);
+        public Task<Guid> EggProducerSite_UpdateAsync(EggProducerSite eggProducerSite) =>
+            connection.InvokeAsync<Guid>("EggProducerSite_UpdateAsync", eggProducerSite);
+        public Task<Guid> EggProducerSite_SaveAsync(EggProducerSite eggProducerSite) =>
+            connection.InvokeAsync<Guid>("EggProducerSite_SaveAsync", eggProducerSite);
         /// <summary>
         /// The bool result is whatever the server returns for the delete; this proxy adds no check
         /// of its own.
         /// </summary>
-        public Task<bool> EggProducerSite_DeleteAsync(EggProducerSite eggGrader) =>
-            connection.InvokeAsync<bool>("EggProducerSite_DeleteAsync", eggGrader);
+        public Task<bool> EggProducerSite_DeleteAsync(EggProducerSite eggProducerSite) =>
+            connection.InvokeAsync<bool>("EggProducerSite_DeleteAsync", eggProducerSite);
         public Task<List<EggProductionSystem>> EggProductionSystem_GetAllAsync(string[] includes, bool includeDeleted) =>
             connection.InvokeAsync<List<EggProductionSystem>>("EggProductionSystem_GetAllAsync", includes, includeDeleted);
         /// <summary>
