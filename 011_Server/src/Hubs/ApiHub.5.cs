@@ -547,8 +547,8 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
 
     public async Task<List<Series>> Series_GetAllAsync(string[]? includes = null, bool includeDeleted = false)
     {
-        List<Series> Seriess = await _seriesService.GetAllAsync(includes, includeDeleted);
-        return Seriess;
+        List<Series> seriesList = await _seriesService.GetAllAsync(includes, includeDeleted);
+        return seriesList;
     }
 
     public async Task<List<Series>> Series_GetUpdatedSinceAsync(DateTime dateTime, string[]? includes = null, bool includeDeleted = false)
