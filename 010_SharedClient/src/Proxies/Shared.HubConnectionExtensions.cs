@@ -210,25 +210,21 @@ public static partial class HubConnectionExtensions
             return connection.InvokeAsync<PackSpec>("PackSpec_GetPreviousAsync", currentId, orderCriteria, includes);
         }
 
-        /// <summary>
-        /// The parameter is named driver although it carries a PackSpec; the name does not reach
-        /// the wire, since arguments are sent by position only.
-        /// </summary>
-        public Task<Guid> PackSpec_AddAsync(PackSpec driver)
+        public Task<Guid> PackSpec_AddAsync(PackSpec packSpec)
         {
-            return connection.InvokeAsync<Guid>("PackSpec_AddAsync", driver);
+            return connection.InvokeAsync<Guid>("PackSpec_AddAsync", packSpec);
         }
 
-        public Task<Guid> PackSpec_UpdateAsync(PackSpec driver)
+        public Task<Guid> PackSpec_UpdateAsync(PackSpec packSpec)
         {
-            return connection.InvokeAsync<Guid>("PackSpec_UpdateAsync", driver);
+            return connection.InvokeAsync<Guid>("PackSpec_UpdateAsync", packSpec);
         }
 
-        public Task<bool> PackSpec_DeleteAsync(PackSpec driver)
+        public Task<bool> PackSpec_DeleteAsync(PackSpec packSpec)
         {
             // Returns a bool from the server rather than throwing, so callers must check it to
             // know whether the delete took effect.
-            return connection.InvokeAsync<bool>("PackSpec_DeleteAsync", driver);
+            return connection.InvokeAsync<bool>("PackSpec_DeleteAsync", packSpec);
         }
 
         public Task<List<PackSpecLevel>> PackSpecLevel_GetAllAsync(string[] includes, bool includeDeleted)
