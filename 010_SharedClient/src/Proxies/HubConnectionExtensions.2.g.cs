@@ -35,19 +35,19 @@ public static partial class HubConnectionExtensions
             return connection.InvokeAsync<User?>("User_GetPreviousAsync", currentId, orderCriteria, includes);
         }
 
-        public Task<Guid> User_AddAsync(User customer)
+        public Task<Guid> User_AddAsync(User user)
         {
-            return connection.InvokeAsync<Guid>("User_AddAsync", customer);
+            return connection.InvokeAsync<Guid>("User_AddAsync", user);
         }
 
-        public Task<Guid> User_UpdateAsync(User customer)
+        public Task<Guid> User_UpdateAsync(User user)
         {
-            return connection.InvokeAsync<Guid>("User_UpdateAsync", customer);
+            return connection.InvokeAsync<Guid>("User_UpdateAsync", user);
         }
 
-        public Task<bool> User_DeleteAsync(User customer)
+        public Task<bool> User_DeleteAsync(User user)
         {
-            return connection.InvokeAsync<bool>("User_DeleteAsync", customer);
+            return connection.InvokeAsync<bool>("User_DeleteAsync", user);
         }
 
         public Task<List<Vehicle>> Vehicle_GetAllAsync(string[]? includes, bool includeDeleted)
