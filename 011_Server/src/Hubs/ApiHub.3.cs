@@ -400,12 +400,12 @@ namespace Server.Hubs
         }
 
         /// <summary>
-        /// The parameter is a product mapping despite its name. Mappings have no update or delete
-        /// methods on this hub, so Created is the only event sent for them.
+        /// Mappings have no update or delete methods on this hub, so Created is the only event sent
+        /// for them.
         /// </summary>
-        public async Task<Guid> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping handlingUnitType)
+        public async Task<Guid> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
         {
-            var output = await _productHandlingUnitTypeMappingService.AddAsync(handlingUnitType);
+            var output = await _productHandlingUnitTypeMappingService.AddAsync(productHandlingUnitTypeMapping);
             _ = Clients.Others.ProductHandlingUnitTypeMapping_Created(output);
             return output;
         }

@@ -13,9 +13,9 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     #region ProductHandlingUnitTypeMapping
 
 
-    public async Task<Guid> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping handlingUnitType)
+    public async Task<Guid> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        var result = await _productHandlingUnitTypeMappingService.UpdateAsync(handlingUnitType);
+        var result = await _productHandlingUnitTypeMappingService.UpdateAsync(productHandlingUnitTypeMapping);
         // The send is discarded, not awaited, so the caller gets its Guid without waiting on other
         // clients. A failed broadcast is never seen here, and no notice is sent if UpdateAsync
         // throws. Clients.Others leaves out the caller, which already has the change.
@@ -23,14 +23,14 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
         return result;
     }
 
-    public async Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping handlingUnitType)
+    public async Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        var result = await _productHandlingUnitTypeMappingService.DeleteAsync(handlingUnitType);
+        var result = await _productHandlingUnitTypeMappingService.DeleteAsync(productHandlingUnitTypeMapping);
         // The deleted notice carries the Id taken from the argument, since only a bool comes back
         // from the service. Id must be set here, or the ! dereference throws after the row is
         // already deleted, so the caller gets an error and other clients are never told.
         if (result)
-            _ = Clients.Others.ProductHandlingUnitTypeMapping_Deleted(handlingUnitType.Id!.Value);
+            _ = Clients.Others.ProductHandlingUnitTypeMapping_Deleted(productHandlingUnitTypeMapping.Id!.Value);
         return result;
     }
 
