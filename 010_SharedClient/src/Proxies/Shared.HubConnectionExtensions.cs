@@ -360,23 +360,19 @@ public static partial class HubConnectionExtensions
             return connection.InvokeAsync<PaginatedResult<ProductHandlingUnitTypeMapping>>("ProductHandlingUnitTypeMapping_GetPaginatedAsync", pageNumber, pageSize, search, includes);
         }
 
-        /// <summary>
-        /// The parameter is named handlingUnitType but carries a ProductHandlingUnitTypeMapping;
-        /// the name does not reach the wire.
-        /// </summary>
-        public Task<Guid> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping handlingUnitType)
+        public Task<Guid> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
         {
-            return connection.InvokeAsync<Guid>("ProductHandlingUnitTypeMapping_AddAsync", handlingUnitType);
+            return connection.InvokeAsync<Guid>("ProductHandlingUnitTypeMapping_AddAsync", productHandlingUnitTypeMapping);
         }
 
-        public Task<Guid> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping handlingUnitType)
+        public Task<Guid> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
         {
-            return connection.InvokeAsync<Guid>("ProductHandlingUnitTypeMapping_UpdateAsync", handlingUnitType);
+            return connection.InvokeAsync<Guid>("ProductHandlingUnitTypeMapping_UpdateAsync", productHandlingUnitTypeMapping);
         }
 
-        public Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping handlingUnitType)
+        public Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
         {
-            return connection.InvokeAsync<bool>("ProductHandlingUnitTypeMapping_DeleteAsync", handlingUnitType);
+            return connection.InvokeAsync<bool>("ProductHandlingUnitTypeMapping_DeleteAsync", productHandlingUnitTypeMapping);
         }
 
         public Task<List<ProductEggSizeMapping>> ProductEggSizeMapping_GetAllAsync(string? search, ProductEggSizeMappingFilter? filter, string[] includes, bool includeDeleted)
