@@ -96,23 +96,19 @@ namespace Shared.Client.Proxies
                 return connection.InvokeAsync<global::Shared.Common.Entities.Terminal>("Terminal_GetPreviousAsync", currentId, orderCriteria, includes);
             }
 
-            /// <summary>
-            /// The parameter is named supplier but carries a Terminal. Only its position matters on
-            /// the wire, so the name has no effect on the call.
-            /// </summary>
-            public global::System.Threading.Tasks.Task<global::System.Guid> Terminal_AddAsync(global::Shared.Common.Entities.Terminal supplier)
+            public global::System.Threading.Tasks.Task<global::System.Guid> Terminal_AddAsync(global::Shared.Common.Entities.Terminal terminal)
             {
-                return connection.InvokeAsync<global::System.Guid>("Terminal_AddAsync", supplier);
+                return connection.InvokeAsync<global::System.Guid>("Terminal_AddAsync", terminal);
             }
 
-            public global::System.Threading.Tasks.Task<global::System.Guid> Terminal_UpdateAsync(global::Shared.Common.Entities.Terminal supplier)
+            public global::System.Threading.Tasks.Task<global::System.Guid> Terminal_UpdateAsync(global::Shared.Common.Entities.Terminal terminal)
             {
-                return connection.InvokeAsync<global::System.Guid>("Terminal_UpdateAsync", supplier);
+                return connection.InvokeAsync<global::System.Guid>("Terminal_UpdateAsync", terminal);
             }
 
-            public global::System.Threading.Tasks.Task<bool> Terminal_DeleteAsync(global::Shared.Common.Entities.Terminal supplier)
+            public global::System.Threading.Tasks.Task<bool> Terminal_DeleteAsync(global::Shared.Common.Entities.Terminal terminal)
             {
-                return connection.InvokeAsync<bool>("Terminal_DeleteAsync", supplier);
+                return connection.InvokeAsync<bool>("Terminal_DeleteAsync", terminal);
             }
 
             /// <summary>
