@@ -16,11 +16,7 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     /// </summary>
     public async Task<List<DocumentTypeDocumentStatusMapping>> DocumentTypeDocumentStatusMapping_GetUpdatedSinceAsync(DateTime dateTime, string[]? includes = null, bool includeDeleted = false) => await _documentTypeDocumentStatusMappingService.GetUpdatedSinceAsync(dateTime, includes, includeDeleted);
 
-    /// <summary>
-    /// The parameter is named seriesId while the other FindById methods use id; the value is passed
-    /// straight to FindByIdAsync.
-    /// </summary>
-    public async Task<Driver?> Driver_FindByIdAsync(Guid seriesId, string[]? includes = null) => await _driverService.FindByIdAsync(seriesId, includes);
+    public async Task<Driver?> Driver_FindByIdAsync(Guid id, string[]? includes = null) => await _driverService.FindByIdAsync(id, includes);
     public async Task<Driver?> Driver_FindByCodeAsync(string code, string[]? includes = null) => await _driverService.FindByCodeAsync(code, includes);
     public async Task<List<Driver>> Driver_GetAllAsync(string[]? includes = null, bool includeDeleted = false) => await _driverService.GetAllAsync(includes, includeDeleted);
     public async Task<List<Driver>> Driver_GetUpdatedSinceAsync(DateTime dateTime, string[]? includes = null, bool includeDeleted = false) => await _driverService.GetUpdatedSinceAsync(dateTime, includes, includeDeleted);
