@@ -78,8 +78,8 @@ public static partial class HubConnectionExtensions
         public Task<List<DocumentTypeDocumentStatusMapping>> DocumentTypeDocumentStatusMapping_GetUpdatedSinceAsync(DateTime dateTime, string[] includes, bool includeDeleted)
             => connection.InvokeAsync<List<DocumentTypeDocumentStatusMapping>>("DocumentTypeDocumentStatusMapping_GetUpdatedSinceAsync", dateTime, includes, includeDeleted);
 
-        public Task<Driver?> Driver_FindByIdAsync(Guid seriesId, string[] includes)
-            => connection.InvokeAsync<Driver?>("Driver_FindByIdAsync", seriesId, includes);
+        public Task<Driver?> Driver_FindByIdAsync(Guid id, string[] includes)
+            => connection.InvokeAsync<Driver?>("Driver_FindByIdAsync", id, includes);
 
         public Task<Driver?> Driver_FindByCodeAsync(string code, string[] includes)
             => connection.InvokeAsync<Driver?>("Driver_FindByCodeAsync", code, includes);
