@@ -283,17 +283,17 @@ namespace Server.Hubs
             return result;
         }
 
-        public async Task<Guid> User_UpdateAsync(User customer)
+        public async Task<Guid> User_UpdateAsync(User user)
         {
-            var result = await _userService.UpdateAsync(customer);
+            var result = await _userService.UpdateAsync(user);
             _ = Clients.Others.User_Updated(result);
             return result;
         }
 
-        public async Task<bool> User_DeleteAsync(User customer)
+        public async Task<bool> User_DeleteAsync(User user)
         {
-            var result = await _userService.DeleteAsync(customer);
-            _ = Clients.Others.User_Deleted(customer.Id!.Value);
+            var result = await _userService.DeleteAsync(user);
+            _ = Clients.Others.User_Deleted(user.Id!.Value);
             return result;
         }
 
