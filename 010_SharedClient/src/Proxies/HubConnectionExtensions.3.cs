@@ -105,8 +105,8 @@ public static partial class HubConnectionExtensions
         /// SaveManyResult is sent as one hub call, so the whole list travels in a single message;
         /// very large lists are limited by the connection's maximum message size.
         /// </summary>
-        public Task<SaveManyResult> Employee_SaveManyAsync(List<Employee> employee) =>
-            connection.InvokeAsync<SaveManyResult>("Employee_SaveManyAsync", employee);
+        public Task<SaveManyResult> Employee_SaveManyAsync(List<Employee> employees) =>
+            connection.InvokeAsync<SaveManyResult>("Employee_SaveManyAsync", employees);
         public Task<HandlingUnit> HandlingUnit_FindByIdAsync(Guid handlingUnitId, string[] includes) =>
             connection.InvokeAsync<HandlingUnit>("HandlingUnit_FindByIdAsync", handlingUnitId, includes);
         public Task<HandlingUnit> HandlingUnit_FindByLabelCodeAsync(string labelCode, string[] includes) =>
