@@ -56,7 +56,7 @@ public class BaseApiHubClient : IApiHubClient, IApiHubClientAutoGen
     /// order, so swapping arguments would mislabel the changes. Nothing here checks for null, empty
     /// lists or an id present in more than one list.
     /// </summary>
-    public virtual async Task Customers_Changed(List<Guid> createdIds, List<Guid> updatedId, List<Guid> deletedIds) => await _entityEventStore.Raise(new EntitiesChangedEvent<Customer, Guid>(createdIds, updatedId, deletedIds));
+    public virtual async Task Customers_Changed(List<Guid> createdIds, List<Guid> updatedIds, List<Guid> deletedIds) => await _entityEventStore.Raise(new EntitiesChangedEvent<Customer, Guid>(createdIds, updatedIds, deletedIds));
 
 
 
