@@ -107,12 +107,12 @@ namespace Backoffice.UI.ViewModels
 
         private async Task RefreshCountriesAsync()
         {
-            var paymentMethods = await _countryService.GetAllAsync();
+            var countries = await _countryService.GetAllAsync();
 
             _uiThreadHelper.RunOnUIThread(() =>
             {
                 Countries.Clear();
-                foreach (var c in paymentMethods)
+                foreach (var c in countries)
                     Countries.Add(c);
             });
         }
