@@ -126,8 +126,7 @@ namespace Backoffice.UI.ViewModels
                 TypeId = LocationType.PackingCentreId
             };
             string[] includes = ["Parent"];
-            List<Location> products = await _locationService.GetAllAsync(null, filter, includes, false);
-            List<Location> locations = products;
+            List<Location> locations = await _locationService.GetAllAsync(null, filter, includes, false);
 
             await _uiThreadHelper.RunOnUIThreadAsync(async () =>
             {
@@ -147,8 +146,7 @@ namespace Backoffice.UI.ViewModels
                 IsMainProductionTerminal = true
             };
             string[] includes = ["Location"];
-            List<Terminal> products = await _terminalService.GetAllAsync(null, filter, includes, false);
-            List<Terminal> terminals = products;
+            List<Terminal> terminals = await _terminalService.GetAllAsync(null, filter, includes, false);
 
             await _uiThreadHelper.RunOnUIThreadAsync(async () =>
             {
