@@ -83,9 +83,7 @@ public partial class GlobalUomIndexVM : ObservableObject
         var filter = new UomFilter { UomType = UomType.Mass };
         // One page of 9999 rows stands in for "all" mass units; anything beyond that count would
         // not be listed.
-        var result = await _uomService.GetPaginatedAsync(1, 9999, SearchQuery, filter, includes);
-
-        var paginatedItems = result;
+        var paginatedItems = await _uomService.GetPaginatedAsync(1, 9999, SearchQuery, filter, includes);
 
         // The service call may resume off the UI thread, and Items is bound to the view, so it is
         // only modified on the UI thread.
