@@ -459,8 +459,7 @@ namespace Backoffice.UI.ViewModels
 
         protected async Task<Product?> ShowProductSearchWindow(ProductFilter filter = null, string[]? includes = null)
         {
-            var clonedFilter = filter;
-            var dialog = new ProductSearchWindow(clonedFilter)
+            var dialog = new ProductSearchWindow(filter)
             {
                 Owner = Window
             };
