@@ -93,9 +93,7 @@ public partial class DocumentPrintDialog : BackofficeWindow
     protected async Task RefreshReportsAsync()
     {
         // Only "documents" report templates are offered.
-        var findReports = await _reportFileService.GetByTypeIdAsync("documents", false);
-
-        var reports = findReports;
+        var reports = await _reportFileService.GetByTypeIdAsync("documents", false);
 
         // The fetch above runs off the UI thread; the bound collection must be changed on it.
         _uiThreadHelper.RunOnUIThread(() =>
