@@ -1023,9 +1023,9 @@ public partial class ProductDetailVM : ObservableObject
             var stockTrackingTypes = await _stockTrackingTypeService.GetAllAsync();
             var selectedStockTrackingTypeId = ProductModel.StockTrackingType?.Id;
             StockTrackingTypes.Clear();
-            foreach (var product in stockTrackingTypes)
+            foreach (var stockTrackingType in stockTrackingTypes)
             {
-                StockTrackingTypes.Add(product);
+                StockTrackingTypes.Add(stockTrackingType);
             }
 
             // Unlike the other refreshes, a null selection is left alone rather than assigned, so
