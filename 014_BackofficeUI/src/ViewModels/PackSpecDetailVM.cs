@@ -532,10 +532,10 @@ public partial class PackSpecDetailVM : ObservableObject
     [RelayCommand]
     private async Task First()
     {
-        var firstSerie = await _packSpecService.GetFirstAsync();
+        var firstPackSpec = await _packSpecService.GetFirstAsync();
         // Reloading is skipped when the target is already the record on screen.
-        if (firstSerie != null && firstSerie.Id != PackSpecModel.Id)
-            await LoadPackSpecAsync((Guid)firstSerie.Id!);
+        if (firstPackSpec != null && firstPackSpec.Id != PackSpecModel.Id)
+            await LoadPackSpecAsync((Guid)firstPackSpec.Id!);
     }
 
     [RelayCommand]
@@ -545,9 +545,9 @@ public partial class PackSpecDetailVM : ObservableObject
         // it is saved.
         if (!PackSpecModel.Id.HasValue)
             return;
-        var nextSerie = await _packSpecService.GetNextAsync((Guid)this.PackSpecModel.Id);
-        if (nextSerie != null && nextSerie.Id != PackSpecModel.Id)
-            await LoadPackSpecAsync((Guid)nextSerie.Id!);
+        var nextPackSpec = await _packSpecService.GetNextAsync((Guid)this.PackSpecModel.Id);
+        if (nextPackSpec != null && nextPackSpec.Id != PackSpecModel.Id)
+            await LoadPackSpecAsync((Guid)nextPackSpec.Id!);
     }
 
     [RelayCommand]
@@ -555,17 +555,17 @@ public partial class PackSpecDetailVM : ObservableObject
     {
         if (!PackSpecModel.Id.HasValue)
             return;
-        var previousSerie = await _packSpecService.GetPreviousAsync((Guid)this.PackSpecModel.Id);
-        if (previousSerie != null && previousSerie.Id != PackSpecModel.Id)
-            await LoadPackSpecAsync((Guid)previousSerie.Id!);
+        var previousPackSpec = await _packSpecService.GetPreviousAsync((Guid)this.PackSpecModel.Id);
+        if (previousPackSpec != null && previousPackSpec.Id != PackSpecModel.Id)
+            await LoadPackSpecAsync((Guid)previousPackSpec.Id!);
     }
 
     [RelayCommand]
     private async Task Last()
     {
-        var lastSerie = await _packSpecService.GetLastAsync();
-        if (lastSerie != null && lastSerie.Id != PackSpecModel.Id)
-            await LoadPackSpecAsync((Guid)lastSerie.Id!);
+        var lastPackSpec = await _packSpecService.GetLastAsync();
+        if (lastPackSpec != null && lastPackSpec.Id != PackSpecModel.Id)
+            await LoadPackSpecAsync((Guid)lastPackSpec.Id!);
     }
 
     #endregion
