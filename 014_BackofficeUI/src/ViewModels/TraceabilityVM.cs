@@ -623,22 +623,22 @@ public partial class TraceabilityVM : ObservableObject, IDisposable
 
         var visited = new HashSet<string>();
 
-        foreach (var start1 in start.Lots)
+        foreach (var startLot in start.Lots)
         {
             ct.ThrowIfCancellationRequested();
 
             var lotRoot = new TraceabilityLot
             {
-                Name = start1.LotCode,
+                Name = startLot.LotCode,
                 Kind = "Lote",
-                Product = start1.Product,
-                Lot = start1.Lot
+                Product = startLot.Product,
+                Lot = startLot.Lot
             };
 
             await Backward_LotToCreatorsAsync(
                 lotRoot,
-                lotCode: start1.LotCode,
-                productId: start1.ProductId,
+                lotCode: startLot.LotCode,
+                productId: startLot.ProductId,
                 cutoff: null,
                 historyCache: historyCache,
                 docMovCache: docMovCache,
@@ -833,22 +833,22 @@ public partial class TraceabilityVM : ObservableObject, IDisposable
 
         var visited = new HashSet<string>();
 
-        foreach (var start1 in start.Lots)
+        foreach (var startLot in start.Lots)
         {
             ct.ThrowIfCancellationRequested();
 
             var lotRoot = new TraceabilityLot
             {
-                Name = start1.LotCode,
+                Name = startLot.LotCode,
                 Kind = "Lote",
-                Product = start1.Product,
-                Lot = start1.Lot
+                Product = startLot.Product,
+                Lot = startLot.Lot
             };
 
             await Forward_FromLotAsync(
                 lotNode: lotRoot,
-                lotCode: start1.LotCode,
-                productId: start1.ProductId,
+                lotCode: startLot.LotCode,
+                productId: startLot.ProductId,
                 historyCache: historyCache,
                 docMovCache: docMovCache,
                 docMovByOutputLotCache: docMovByOutputLotCache,
