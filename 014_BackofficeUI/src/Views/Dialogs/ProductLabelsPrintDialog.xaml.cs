@@ -79,10 +79,10 @@ public partial class ProductLabelsPrintDialog : BackofficeWindow
     {
         await _uiThreadHelper.RunOnUIThreadAsync(() =>
         {
-            var _printingPrinters = _printingService.GetPrinters();
+            var printers = _printingService.GetPrinters();
 
             Printers.Clear();
-            foreach (var item in _printingPrinters)
+            foreach (var item in printers)
             {
                 Printers.Add(item);
             }
