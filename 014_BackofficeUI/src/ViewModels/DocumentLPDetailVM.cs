@@ -553,8 +553,8 @@ public partial class DocumentLPDetailVM : ObservableValidator
         // Verifica se o status do doc está na lista, senão, adiciona-o
         if (DocumentModel.DocumentStatus != null)
         {
-            var _documentStatus = DocumentStatuses.FirstOrDefault(ds => ds.Id == DocumentModel.DocumentStatusId);
-            if (_documentStatus == null)
+            var documentStatus = DocumentStatuses.FirstOrDefault(ds => ds.Id == DocumentModel.DocumentStatusId);
+            if (documentStatus == null)
             {
                 DocumentStatuses.Add(DocumentModel.DocumentStatus);
             }
@@ -562,7 +562,7 @@ public partial class DocumentLPDetailVM : ObservableValidator
             {
                 // Swaps the status for the instance already in the list, so the status ComboBox
                 // shows it selected.
-                DocumentModel.DocumentStatus = _documentStatus;
+                DocumentModel.DocumentStatus = documentStatus;
             }
         }
 
