@@ -40,8 +40,8 @@ public abstract partial class BaseEntityIndexVM<TEntity> : ObservableObject
     protected async Task ExportAll()
     {
         // A null result means there is nothing to save, so no file dialog is shown.
-        var x = await _exportService.ExportAllToXlsxAsync<TEntity>();
-        if (x is null)
+        var file = await _exportService.ExportAllToXlsxAsync<TEntity>();
+        if (file is null)
             return;
 
         SaveFileDialog saveFileDialog = new()
@@ -58,15 +58,15 @@ public abstract partial class BaseEntityIndexVM<TEntity> : ObservableObject
 
         // Replaces any existing file at the chosen path. The save dialog asks before overwriting
         // by default.
-        File.WriteAllBytes(saveFileDialog.FileName, x);
+        File.WriteAllBytes(saveFileDialog.FileName, file);
         _messageDialogService.Show("Ficheiro exportado!", "", MessageDialogButton.OK, MessageDialogIcon.None);
     }
 
     [RelayCommand]
     protected async Task ExportTemplate()
     {
-        var x = await _exportService.ExportTemplateToXlsxAsync<TEntity>();
-        if (x is null)
+        var file = await _exportService.ExportTemplateToXlsxAsync<TEntity>();
+        if (file is null)
             return;
 
         SaveFileDialog saveFileDialog = new()
@@ -80,7 +80,7 @@ public abstract partial class BaseEntityIndexVM<TEntity> : ObservableObject
         if (result == false)
             return;
 
-        File.WriteAllBytes(saveFileDialog.FileName, x);
+        File.WriteAllBytes(saveFileDialog.FileName, file);
         _messageDialogService.Show("Ficheiro exportado!", "", MessageDialogButton.OK, MessageDialogIcon.None);
     }
 
