@@ -155,13 +155,13 @@ namespace Backoffice.UI.ViewModels
 			if (add.ShowDialog() == false || !add.Result.HasValue)
 				return;
 
-			Guid newEggProducerSiteId = add.Result.Value;
+			Guid newUomId = add.Result.Value;
 
 			// refresh items
 			await RefreshItemsAsync();
 
 			// find the new unit of measure and select it
-			var newItem = Items.FirstOrDefault(x => x.Item.Id == newEggProducerSiteId);
+			var newItem = Items.FirstOrDefault(x => x.Item.Id == newUomId);
 			if (newItem is not null)
 				newItem.IsSelected = true;
 		}
