@@ -11,14 +11,13 @@ namespace Backoffice.UI.Views
         private readonly ProductSupplierDetailVM _viewModel;
 
         /// <summary>
-        /// The productUom parameter holds a ProductSupplier; a null value is passed on to the view
-        /// model.
+        /// A null productSupplier is passed on to the view model.
         /// </summary>
-        public ProductSupplierDetailDialog(Product product, ProductSupplier? productUom = null)
+        public ProductSupplierDetailDialog(Product product, ProductSupplier? productSupplier = null)
         {
             InitializeComponent();
 
-            _viewModel = new ProductSupplierDetailVM(product, productUom);
+            _viewModel = new ProductSupplierDetailVM(product, productSupplier);
             _viewModel.Window = this;
             DataContext = _viewModel;
             _viewModel.RequestClose += ViewModel_RequestClose;
