@@ -708,8 +708,8 @@ public partial class DocumentECDetailVM : ObservableValidator
     {
         // Saves with the "confirmed" status in the same call, so validation runs against the
         // confirmed state. First throws if no EC status has that code.
-        var draft = DocumentStatuses.First(ds => ds.Code == "confirmed");
-        await Save(draft);
+        var confirmed = DocumentStatuses.First(ds => ds.Code == "confirmed");
+        await Save(confirmed);
     }
 
     protected bool CanSaveAndConfirm()
