@@ -90,9 +90,7 @@ public partial class ProductStockLevels : UserControl {
             return;
         }
 
-        StockBalance result = await _inventoryService.GetStockBalanceAsync(ProductId.Value);
-
-        StockBalance = result;
+        StockBalance = await _inventoryService.GetStockBalanceAsync(ProductId.Value);
     }
 
     async Task RefreshList() {
