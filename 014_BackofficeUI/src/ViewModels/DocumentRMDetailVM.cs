@@ -325,11 +325,9 @@ namespace Backoffice.UI.ViewModels
             {
                 // Requires a terminal id in the session and a series on the terminal; otherwise
                 // the Value access throws.
-                var terminal = await _terminalService.FindByIdAsync(_sessionManager.TerminalId!.Value);
-                _terminal = terminal;
+                _terminal = await _terminalService.FindByIdAsync(_sessionManager.TerminalId!.Value);
 
-                var series = await _seriesService.FindByIdAsync(_terminal.SeriesId!.Value);
-                _terminalSeries = series;
+                _terminalSeries = await _seriesService.FindByIdAsync(_terminal.SeriesId!.Value);
             });
         }
 
