@@ -218,21 +218,17 @@ namespace Backoffice.UI.ViewModels
             {
                 // Requires a TerminalId in the session, and a series and location on the terminal.
                 // Any missing value throws here.
-                var terminal = await _terminalService.FindByIdAsync(_sessionManager.TerminalId!.Value);
-                _terminal = terminal;
+                _terminal = await _terminalService.FindByIdAsync(_sessionManager.TerminalId!.Value);
 
-                var series = await _seriesService.FindByIdAsync(_terminal.SeriesId!.Value);
-                _terminalSeries = series;
+                _terminalSeries = await _seriesService.FindByIdAsync(_terminal.SeriesId!.Value);
 
-                var building = await _locationService.FindByIdAsync(_terminal.LocationId!.Value);
-                _terminalBuilding = building;
+                _terminalBuilding = await _locationService.FindByIdAsync(_terminal.LocationId!.Value);
 
                 // When the terminal's location has a parent, the parent is kept instead. Only one
                 // level is climbed.
                 if (_terminalBuilding.ParentId.HasValue)
                 {
-                    var section = await _locationService.FindByIdAsync(_terminalBuilding.ParentId.Value);
-                    _terminalBuilding = section;
+                    _terminalBuilding = await _locationService.FindByIdAsync(_terminalBuilding.ParentId.Value);
                 }
             });
         }
