@@ -226,20 +226,16 @@ public partial class DocumentEXDetailVM : ObservableObject
     {
         await _uiThreadHelper.RunOnUIThreadAsync(async () =>
         {
-            var terminal = await _terminalService.FindByIdAsync(_sessionManager.TerminalId!.Value);
-            _terminal = terminal;
+            _terminal = await _terminalService.FindByIdAsync(_sessionManager.TerminalId!.Value);
 
-            var terminalSeries = await _seriesService.FindByIdAsync(_terminal.SeriesId!.Value);
-            _terminalSeries = terminalSeries;
+            _terminalSeries = await _seriesService.FindByIdAsync(_terminal.SeriesId!.Value);
 
-            var terminalLocation = await _locationService.FindByIdAsync(_terminal.LocationId!.Value);
-            _terminalBuilding = terminalLocation;
+            _terminalBuilding = await _locationService.FindByIdAsync(_terminal.LocationId!.Value);
 
             // When the terminal's location has a parent, the parent is used as the building.
             if (_terminalBuilding.ParentId.HasValue)
             {
-                var terminalBuilding = await _locationService.FindByIdAsync(_terminalBuilding.ParentId.Value);
-                _terminalBuilding = terminalBuilding;
+                _terminalBuilding = await _locationService.FindByIdAsync(_terminalBuilding.ParentId.Value);
             }
         });
     }
