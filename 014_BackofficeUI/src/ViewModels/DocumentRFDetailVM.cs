@@ -203,12 +203,8 @@ public partial class DocumentRFDetailVM : ObservableValidator
     {
         // Requires a terminal in the session and a series on that terminal; either missing throws
         // and closes the screen through InitializeAsync.
-        var terminalTask = _terminalService.FindByIdAsync(_sessionManager.TerminalId!.Value);
-        var terminal = await terminalTask;
-        _terminal = terminal;
-        var deviceSeriesTask = _seriesService.FindByIdAsync(_terminal.SeriesId!.Value);
-        var deviceSeries = await deviceSeriesTask;
-        _terminalSeries = deviceSeries;
+        _terminal = await _terminalService.FindByIdAsync(_sessionManager.TerminalId!.Value);
+        _terminalSeries = await _seriesService.FindByIdAsync(_terminal.SeriesId!.Value);
     }
 
     protected async Task RefreshUOMs()
