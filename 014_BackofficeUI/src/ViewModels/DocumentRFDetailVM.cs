@@ -209,8 +209,7 @@ public partial class DocumentRFDetailVM : ObservableValidator
 
     protected async Task RefreshUOMs()
     {
-        var uomListTask = _uomService.GetAllAsync();
-        var uomList = await uomListTask;
+        var uomList = await _uomService.GetAllAsync();
         _uiThreadHelper.RunOnUIThread(() =>
         {
             Uoms.Clear();
@@ -223,8 +222,7 @@ public partial class DocumentRFDetailVM : ObservableValidator
 
     protected async Task RefreshSeries()
     {
-        var seriesTask = _seriesService.GetAllAsync();
-        var seriesList = await seriesTask;
+        var seriesList = await _seriesService.GetAllAsync();
         _uiThreadHelper.RunOnUIThread(() =>
         {
             Series.Clear();
