@@ -324,14 +324,14 @@ public partial class TerminalDetailVM : ViewModelBase
         var terminalPrinters = await _terminalPrinterService.GetAllAsync(includes);
         await _uiThreadHelper.RunOnUIThreadAsync(async () =>
         {
-            var selectedDocumentTerminalPrinter = SelectedDocumentTerminalPrinter?.Id;
+            var selectedDocumentTerminalPrinterId = SelectedDocumentTerminalPrinter?.Id;
             var selectedPalletLabelTerminalPrinterId = SelectedPalletLabelTerminalPrinter?.Id;
             var selectedExpPalletLabelTerminalPrinterId = SelectedExpPalletLabelTerminalPrinter?.Id;
             var selectedPackagingLabelTerminalPrinterId = SelectedPackagingLabelTerminalPrinter?.Id;
             TerminalPrinters.Clear();
             foreach (var item in terminalPrinters)
                 TerminalPrinters.Add(item);
-            SelectedDocumentTerminalPrinter = selectedDocumentTerminalPrinter is null ? null : TerminalPrinters.FirstOrDefault(u => u.Id == selectedDocumentTerminalPrinter);
+            SelectedDocumentTerminalPrinter = selectedDocumentTerminalPrinterId is null ? null : TerminalPrinters.FirstOrDefault(u => u.Id == selectedDocumentTerminalPrinterId);
             SelectedPalletLabelTerminalPrinter = selectedPalletLabelTerminalPrinterId is null ? null : TerminalPrinters.FirstOrDefault(u => u.Id == selectedPalletLabelTerminalPrinterId);
             SelectedExpPalletLabelTerminalPrinter = selectedExpPalletLabelTerminalPrinterId is null ? null : TerminalPrinters.FirstOrDefault(u => u.Id == selectedExpPalletLabelTerminalPrinterId);
             SelectedPackagingLabelTerminalPrinter = selectedPackagingLabelTerminalPrinterId is null ? null : TerminalPrinters.FirstOrDefault(u => u.Id == selectedPackagingLabelTerminalPrinterId);
