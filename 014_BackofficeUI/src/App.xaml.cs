@@ -99,7 +99,7 @@ public partial class App : Application
                 {
                     // A print server terminal serves the print requests that handhelds send
                     // through the Server (ApiHubClient), with or without a user logged in.
-                    sessionManager.ShameStartSessionPrintServer(terminalId);
+                    sessionManager.StartSessionPrintServer(terminalId);
                 }
             }
 

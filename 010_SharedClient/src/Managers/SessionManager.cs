@@ -16,7 +16,7 @@ public class SessionManager
         HasOfflineSupport = hasOfflineSupport;
     }
 
-    public void ShameStartSessionPrintServer(Guid terminalId) {
+    public void StartSessionPrintServer(Guid terminalId) {
         TerminalId = terminalId;
     }
 
