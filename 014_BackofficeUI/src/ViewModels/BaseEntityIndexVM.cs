@@ -36,6 +36,22 @@ public abstract partial class BaseEntityIndexVM<TEntity> : ObservableObject
         IsExportable = _exportService.CanExport<TEntity>();
     }
 
+    /// <summary>
+    /// Runs a screen's first load from its constructor without awaiting it; a failed load is shown
+    /// instead of being lost.
+    /// </summary>
+    protected static async void LoadInitialData(Func<Task> load)
+    {
+        try
+        {
+            await load();
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
+        }
+    }
+
     [RelayCommand]
     protected async Task ExportAll()
     {

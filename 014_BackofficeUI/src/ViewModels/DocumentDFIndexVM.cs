@@ -9,7 +9,6 @@ using Shared.Ui.Interfaces;
 using Shared.Wpf.Common;
 using Shared.Wpf.Interfaces;
 using System.Collections.ObjectModel;
-using System.Windows;
 
 namespace Backoffice.UI.ViewModels;
 
@@ -88,19 +87,7 @@ public partial class DocumentDFIndexVM : BaseEntityIndexVM<Document>
         _entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(_ => RefreshDataAsync());
 
         // Not awaited; the constructor returns before data arrives, and a failed load is shown.
-        LoadInitialDataAsync();
-    }
-
-    private async void LoadInitialDataAsync()
-    {
-        try
-        {
-            await LoadDataAsync();
-        }
-        catch (Exception ex)
-        {
-            MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
-        }
+        LoadInitialData(LoadDataAsync);
     }
 
     private async Task LoadDataAsync()

@@ -8,7 +8,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
-using System.Windows;
 
 namespace Backoffice.UI.ViewModels
 {
@@ -83,19 +82,7 @@ namespace Backoffice.UI.ViewModels
             // Fire-and-forget from the constructor, so Items stays empty until the load finishes;
             // until then _documentType is unset and an early refresh from the event handler would
             // fail. A failed load is shown.
-            LoadInitialDataAsync();
-        }
-
-        private async void LoadInitialDataAsync()
-        {
-            try
-            {
-                await LoadDataAsync();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
-            }
+            LoadInitialData(LoadDataAsync);
         }
 
         private async Task LoadDataAsync()

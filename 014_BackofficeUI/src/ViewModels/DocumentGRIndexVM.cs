@@ -11,7 +11,6 @@ using Shared.Events.Interfaces;
 using Shared.Interfaces;
 using Shared.Ui.Interfaces;
 using Shared.Wpf.Common;
-using System.Windows;
 
 namespace Backoffice.UI.ViewModels;
 
@@ -124,19 +123,7 @@ public partial class DocumentGRIndexVM : BaseEntityIndexVM<Document>
     _entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(evt => _ = RefreshDataAsync());
 
     // Fire-and-forget from the constructor; a failed load is shown.
-    LoadInitialDataAsync();
-  }
-
-  private async void LoadInitialDataAsync()
-  {
-    try
-    {
-      await LoadDataAsync();
-    }
-    catch (Exception ex)
-    {
-      MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
-    }
+    LoadInitialData(LoadDataAsync);
   }
 
   partial void OnSelectedSeriesIdChanged(Guid? oldValue, Guid? newValue)

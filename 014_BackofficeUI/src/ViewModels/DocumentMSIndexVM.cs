@@ -109,19 +109,7 @@ public partial class DocumentMSIndexVM : BaseEntityIndexVM<Document>
             RefreshDataAsync();
         });
 
-        LoadInitialDataAsync();
-    }
-
-    private async void LoadInitialDataAsync()
-    {
-        try
-        {
-            await LoadDataAsync();
-        }
-        catch (Exception ex)
-        {
-            MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
-        }
+        LoadInitialData(LoadDataAsync);
     }
 
     /// <summary>
