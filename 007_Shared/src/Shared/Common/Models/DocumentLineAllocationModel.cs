@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Shared.Common.Entities;
+using Shared.Common.Util;
 
 namespace Shared.Common.Models;
 
@@ -358,10 +359,7 @@ public partial class DocumentLineAllocationModel : BaseEntityModel<DocumentLineA
             UOMToMainDenominator = (long)Math.Round(1 / toBase, 0);
         }
         else {
-            decimal denominator = 1;
-            while (toBase * denominator % 1 != 0) denominator *= 10;
-            UOMToMainNumerator= (long)(toBase * denominator);
-            UOMToMainDenominator= (long)denominator;
+            (UOMToMainNumerator, UOMToMainDenominator) = UOMConverter.ToWholeRatio(toBase);
         
         }
     }

@@ -7,6 +7,7 @@ using System.Linq;
 using Shared.Common.Entities;
 using Shared.Common.Enums;
 using System.CodeDom.Compiler;
+using Shared.Common.Util;
 
 namespace Shared.Common.Models
 {
@@ -572,10 +573,7 @@ namespace Shared.Common.Models
             else
             {
                 // Se o toBaseFactor for maior ou igual a 1, usa como estava
-                decimal denominator = 1;
-                while (toBaseFactor * denominator % 1 != 0) denominator *= 10;
-                UOMToMainNumerator = (long)(toBaseFactor * denominator);
-                UOMToMainDenominator = (long)denominator;
+                (UOMToMainNumerator, UOMToMainDenominator) = UOMConverter.ToWholeRatio(toBaseFactor);
             }
         }
 

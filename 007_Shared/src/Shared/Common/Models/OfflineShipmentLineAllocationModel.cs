@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
+using Shared.Common.Util;
 
 namespace Shared.Common.Models
 {
@@ -374,10 +375,7 @@ namespace Shared.Common.Models
             {
                 // A factor of one or more keeps its decimal places. For example, 12 gives 12/1
                 // and 2.5 gives 25/10.
-                decimal denominator = 1;
-                while (factor * denominator % 1 != 0) denominator *= 10;
-                UOMToMainNumerator = (long)(factor * denominator);
-                UOMToMainDenominator = (long)denominator;
+                (UOMToMainNumerator, UOMToMainDenominator) = UOMConverter.ToWholeRatio(factor);
             }
             
         }

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Shared.Common.Util;
 
 namespace Shared.Common.Models
 {
@@ -273,11 +274,7 @@ namespace Shared.Common.Models
 				// Direct relationship (e.g. 1, 10, 50)
 				// Base = Factor * UOM
 				// Numerator = Factor scaled to a whole number, Denominator = the scale
-				long denominator = 1;
-				decimal scaled = factor;
-				while (scaled != decimal.Truncate(scaled)) { scaled *= 10; denominator *= 10; }
-				UOMToMainNumerator = (long)scaled;
-				UOMToMainDenominator = denominator;
+				(UOMToMainNumerator, UOMToMainDenominator) = UOMConverter.ToWholeRatio(factor);
 			}
 		}
 

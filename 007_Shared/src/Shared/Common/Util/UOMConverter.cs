@@ -19,4 +19,15 @@ public static class UOMConverter
         // The division happens first, and a sourceFactor of zero throws DivideByZeroException.
         return quantity / sourceFactor * targetFactor;
     }
+
+    /// <summary>
+    /// A factor of one or more as a whole numerator over a power of ten, keeping its decimal
+    /// places: 12 gives 12/1 and 2.5 gives 25/10.
+    /// </summary>
+    public static (long Numerator, long Denominator) ToWholeRatio(decimal factor)
+    {
+        long denominator = 1;
+        while (factor != decimal.Truncate(factor)) { factor *= 10; denominator *= 10; }
+        return ((long)factor, denominator);
+    }
 }
