@@ -1,5 +1,8 @@
 using System.Net;
 using System.Net.Http.Json;
+using System.Text;
+using Microsoft.IdentityModel.JsonWebTokens;
+using Microsoft.IdentityModel.Tokens;
 using Shared.Common.Entities;
 using Velopack;
 
@@ -40,7 +43,10 @@ public class HttpTests(ServerFixture server)
         var bad = await server.Http.PostAsJsonAsync("/Auth/login", new { Username = "joao", Password = "errada" });
 
         Assert.Equal(HttpStatusCode.OK, good.StatusCode);
-        Assert.Equal(3, (await good.Content.ReadAsStringAsync()).Split('.').Length);
+        var token = await good.Content.ReadAsStringAsync();
+        var key = new SymmetricSecurityKey(Encoding.UTF8.GetBytes(ServerFixture.JwtSecret));
+        var check = await new JsonWebTokenHandler().ValidateTokenAsync(token, new TokenValidationParameters { IssuerSigningKey = key, ValidateIssuer = false, ValidateAudience = false });
+        Assert.True(check.IsValid);
         Assert.Equal(HttpStatusCode.Unauthorized, bad.StatusCode);
     }
 

@@ -37,6 +37,8 @@ public sealed class ServerFixture : IAsyncLifetime
     /// </summary>
     public string MigratedDatabasePath => Path.Combine(_root, "migrated.db");
     public int Port { get; private set; }
+
+    public const string JwtSecret = "the signing key these tests give the Server in its settings";
     public HttpClient Http { get; } = new();
 
     public async Task InitializeAsync()
@@ -176,6 +178,7 @@ public sealed class ServerFixture : IAsyncLifetime
         {
             Database = new { Provider = "sqlite", Sqlite = new { FilePath = databasePath } },
             Api = new { Port },
+            Jwt = new { Secret = JwtSecret },
         });
         File.WriteAllText(Path.Combine(directory, "appsettings.json"), json);
     }
