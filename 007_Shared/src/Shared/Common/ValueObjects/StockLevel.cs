@@ -50,8 +50,8 @@ public class StockLevelReference
 
     /// <summary>
     /// Assumes product, location and UOM ids are set; the null-forgiving Value throws
-    /// InvalidOperationException on an unsaved entity. BaseUOMId is copied from the same UOM as
-    /// UOMId, so both always match here.
+    /// InvalidOperationException on an unsaved entity. BaseUOMId is the product's own unit, so it
+    /// differs from UOMId when the stock level is shown in the operational unit.
     /// </summary>
     public static StockLevelReference FromStockLevel(StockLevel stockLevel) => new()
     {
@@ -61,6 +61,6 @@ public class StockLevelReference
         HandlingUnitId = stockLevel.HandlingUnit?.Id,
         LotId = stockLevel.Lot?.Id,
         UOMId = stockLevel.UOM.Id!.Value,
-        BaseUOMId = stockLevel.UOM.Id!.Value,
+        BaseUOMId = stockLevel.Product.UOMId!.Value,
     };
 }
