@@ -965,7 +965,10 @@ public partial class DocumentLPDetailVM : ObservableValidator
             return;
 
         // Converter as linhas de volta para Document.DocumentLines
+        // Lines of the kinds no grid holds (primary product, product, finished product...) are kept
+        // from the model; the grids' lines replace the rest.
         document.DocumentLines = [
+            .. document.DocumentLines.Where(dl => dl.DocumentLineType is not (DocumentLineType.Component or DocumentLineType.ConsumedLot or DocumentLineType.Byproduct)),
             .. ComponentLines.Select(l => l.GetEntity()),
             .. ByproductLines.Select(l => l.GetEntity())
         ];
