@@ -14,6 +14,7 @@ namespace Backoffice.UI.ViewModels
     public partial class LotIndexVM : ObservableObject
     {
         private readonly ILotService _lotService;
+        private int _lotRefreshVersion;
 
         public Window? Window { get; set; }
 
@@ -46,6 +47,7 @@ namespace Backoffice.UI.ViewModels
 
         private async Task RefreshLots()
         {
+            var requestVersion = Interlocked.Increment(ref _lotRefreshVersion);
             // A null SelectedProduct leaves the product filter unset; LotCode is passed as typed,
             // including empty.
             var result = await _lotService.GetAllAsync(filter: new LotFilter
@@ -54,6 +56,10 @@ namespace Backoffice.UI.ViewModels
                 CodeSearch = LotCode,
             }, includes: [nameof(Lot.Product)]);
 
+            // Only the latest request may replace the rows, so an older reply that arrives late
+            // cannot overwrite the lots of a newer filter.
+            if (requestVersion != _lotRefreshVersion)
+                return;
 
             // Runs after the await without marshalling, so it depends on resuming on the UI thread
             // that owns Lots.
@@ -99,7 +105,7 @@ namespace Backoffice.UI.ViewModels
 
         /// <summary>
         /// Every product change and every LotCode change starts a new query; overlapping queries
-        /// can finish out of order and the last to finish fills the grid.
+        /// can finish out of order, and only the last one started fills the grid.
         /// </summary>
         async partial void OnSelectedProductChanged(Product? oldValue, Product? newValue)
         {

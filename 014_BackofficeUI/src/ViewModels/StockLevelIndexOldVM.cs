@@ -14,6 +14,7 @@ public partial class StockLevelIndexOldVM : ObservableObject
 {
     private readonly IInventoryService _inventoryService;
     private readonly ILocationService _locationService;
+    private int _stockRefreshVersion;
 
     /// <summary>
     /// Set as the owner of the product search dialog.
@@ -120,6 +121,7 @@ public partial class StockLevelIndexOldVM : ObservableObject
 
     async Task RefreshStockLevels()
     {
+        var requestVersion = Interlocked.Increment(ref _stockRefreshVersion);
         // A null list means no restriction by location or product. LotCode is passed even when it
         // is empty.
         var filter =
@@ -131,6 +133,11 @@ public partial class StockLevelIndexOldVM : ObservableObject
             };
 
         var stockLevels = await _inventoryService.GetStockLevelsAsync(filter, true, true);
+
+        // Only the latest request may replace the rows, so an older reply that arrives late
+        // cannot overwrite the stock of a newer filter.
+        if (requestVersion != _stockRefreshVersion)
+            return;
 
         StockLevels.Clear();
 

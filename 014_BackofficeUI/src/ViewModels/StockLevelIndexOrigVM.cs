@@ -26,6 +26,7 @@ public partial class StockLevelIndexOrigVM : ObservableObject
     /// Last rows loaded for the current filter. RebuildTree works only from this list.
     /// </summary>
     private List<StockLevel> _rawStockLevels = new();
+    private int _stockRefreshVersion;
 
     // =========================
     // Dados do ecrã
@@ -126,6 +127,7 @@ public partial class StockLevelIndexOrigVM : ObservableObject
 
     private async Task RefreshStockLevels()
     {
+        var requestVersion = Interlocked.Increment(ref _stockRefreshVersion);
         // A null Id list means no filter on that dimension. LotCode is passed as it stands,
         // including when it is empty.
         var loaded = await _inventoryService.GetStockLevelsAsync(
@@ -135,6 +137,11 @@ public partial class StockLevelIndexOrigVM : ObservableObject
                 ProductIds = SelectedProduct is null ? null : new List<Guid> { SelectedProduct.Id.Value },
                 LotCodeSearch = LotCode
             });
+
+        // Only the latest request may replace the rows, so an older reply that arrives late
+        // cannot overwrite the stock of a newer filter.
+        if (requestVersion != _stockRefreshVersion)
+            return;
 
         _rawStockLevels = loaded.ToList();
         RebuildTree();
