@@ -83,7 +83,7 @@ public class ReportManager : IReportManager
         return;
     }
     
-    public async Task Export(ReportFile reportFile , string printer, Dictionary<string, IEnumerable>? data)
+    public async Task<byte[]> Export(ReportFile reportFile , string printer, Dictionary<string, IEnumerable>? data)
     {
         var report = new FastReport.Report();
 
@@ -101,8 +101,10 @@ public class ReportManager : IReportManager
         report.PrintSettings.Printer = printer;
         report.PrintSettings.ShowDialog = false;
         var exp = new PDFExport { };
-        report.Export(exp, new MemoryStream());
+        var pdf = new MemoryStream();
+        report.Export(exp, pdf);
         await Task.CompletedTask;
+        return pdf.ToArray();
     }
 
     public Task Print(ReportFile reportFile, string printer, int numCopies, Dictionary<string, IEnumerable>? data)
