@@ -208,10 +208,9 @@ public partial class ProductionReplenishmentsViewModel : ViewModelBase, ITextInp
                     Replenishments!.Add(line);
                 }
             }
+            // Counted here, on the UI thread after the refill, so the stats match the new lines.
+            RefreshStats();
         });
-        // Runs on the calling thread and can read the collection before the UI thread callback
-        // above has refilled it.
-        RefreshStats();
     }
 
     protected void RefreshStats() {
