@@ -110,8 +110,7 @@ public partial class ProductionRequirementsOverviewViewModel : ViewModelBase
     private async Task<List<ProductionRequirementItem>> GetItems()
     {
         // 1. Pedidos pendientes: agrupados por fecha prometida, producto y unidad.
-        var receivables = (await _documentService.GetOutstandingOrderDemandAsync(
-            eggProductionSystemIds: SelectedEggProductionSystemOption?.Item?.Id is Guid id ? new List<Guid> { id } : null))
+        var receivables = (await _documentService.GetOutstandingOrderDemandAsync())
             .Where(e => e.PromisedDeliveryDate.Date <= SelectedDate.Date);
 
         // Grouping uses only the date part, so orders promised at different times on the same day
@@ -329,8 +328,8 @@ public partial class ProductionRequirementsOverviewViewModel : ViewModelBase
             .ToDictionary(g => g.Key, g => g.Sum(x => x.QuantityToProduce));
         var totalOrderedQuantity = orderedQuantityByEggProductionSystem.Sum(x => x.Value);
 
-        // The service query is already limited to the selected system. This local filter also
-        // keeps the list to that system.
+        // The service query covers every system, so this local filter keeps the list to the
+        // selected one.
         if (SelectedEggProductionSystemOption?.Item?.Id is not null)
         {
             items = items.Where(x => x.Product.EggProductionSystemId == SelectedEggProductionSystemOption?.Item?.Id).ToList();
