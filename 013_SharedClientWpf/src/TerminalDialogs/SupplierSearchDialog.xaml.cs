@@ -98,9 +98,10 @@ public partial class SupplierSearchDialog : TerminalDialog
 
         InitializeComponent();
 
-        // Auto-refresh list when any Supplier entity changes via events
-        _entityEventStore.RegisterHandler<EntityChangedEvent<Supplier, Guid>>((evt) =>
+        // Auto-refresh list when any Supplier entity changes via events, until the dialog closes
+        var supplierChangedRegistration = _entityEventStore.RegisterHandler<EntityChangedEvent<Supplier, Guid>>((evt) =>
             Application.Current.Dispatcher.BeginInvoke(() => { _ = RefreshItemsAsync(); }));
+        Closed += (_, _) => supplierChangedRegistration.Dispose();
 
         // Load reference data and initial page asynchronously (do not block DataContext setup)
         _ = InitializeAsync();
