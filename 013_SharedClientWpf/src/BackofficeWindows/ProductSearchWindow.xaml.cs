@@ -16,6 +16,7 @@ public partial class ProductSearchWindow : BackofficeWindow
         // arguments are passed to it unchanged.
         DataContext = viewModel;
         viewModel.RequestClose += ViewModel_RequestClose;
+        Closed += (_, _) => viewModel.Dispose();
         InitializeComponent();
     }
 

@@ -25,6 +25,7 @@ public partial class ProductSearchDialog : TerminalDialog
         var viewModel = new ProductSearchViewModel(filter, showOrderedColumn, showHasStockFilter, stockLocation);
         DataContext = viewModel;
         viewModel.RequestClose += ViewModel_RequestClose;
+        Closed += (_, _) => viewModel.Dispose();
     }
 
     /// <summary>

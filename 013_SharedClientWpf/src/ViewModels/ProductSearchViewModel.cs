@@ -22,13 +22,14 @@ namespace Shared.Client.Wpf.ViewModels
     /// <summary>
     /// Search ViewModel for Product
     /// </summary>
-    public partial class ProductSearchViewModel : ObservableObject
+    public partial class ProductSearchViewModel : ObservableObject, IDisposable
     {
         private readonly IProductService _productService;
         private readonly IEntityEventStore _entityEventStore;
         private readonly IInventoryService _inventoryService;
         private readonly ProductFilter? _filter;
         private readonly Location? _stockLocation;
+        private readonly IDisposable _productChangedRegistration;
 
         /// <summary>
         /// Rows carry the product's current stock in the stock location, when one is given.
@@ -89,7 +90,7 @@ namespace Shared.Client.Wpf.ViewModels
             ShowHasStockFilter = showHasStockFilter;
             hasStock = showHasStockFilter;
             
-            _entityEventStore.RegisterHandler<EntityChangedEvent<Product, Guid>>((evt) =>
+            _productChangedRegistration = _entityEventStore.RegisterHandler<EntityChangedEvent<Product, Guid>>((evt) =>
             {
                 // Entity events may arrive on any thread, so the reload is posted to the UI
                 // dispatcher, because Items is bound to the view and must only change there. The
@@ -100,6 +101,11 @@ namespace Shared.Client.Wpf.ViewModels
             // Load initial data synchronously for constructor
             Task.Run(async () => await LoadDataAsync()).Wait();
         }
+
+        /// <summary>
+        /// Removes the product change handler, so a closed search stops reloading.
+        /// </summary>
+        public void Dispose() => _productChangedRegistration.Dispose();
 
         /// <summary>
         /// Load paginated data
