@@ -22,6 +22,7 @@ namespace Shared.Client.Wpf.TerminalDialogs
             _viewModel.RequestClose += ViewModel_RequestClose;
 
             Loaded += ProductionPlanMapDialog_Loaded;
+            Closed += async (_, _) => await _viewModel.DisposeAsync();
         }
 
         /// <summary>

@@ -56,7 +56,7 @@ public partial class ProductionRequirementsOverviewViewModel : ViewModelBase
         _finishedProductLocationId = finishedProductLocationId;
         _initialEggProductionSystemId = initialEggProductionSystemId;
 
-        _entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(evt =>
+        RegisterDisposable(_entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(evt =>
         {
             // Change events that arrive before initialization are ignored, because InitializeAsync
             // does its own load. The refresh is started without awaiting it.
@@ -64,7 +64,7 @@ public partial class ProductionRequirementsOverviewViewModel : ViewModelBase
                 return;
 
             RefreshDocumentsAsync();
-        });
+        }));
     }
 
     protected override async Task InitializeAsync()
