@@ -12,9 +12,9 @@ namespace Server.Client.Dialogs;
 
 /// <summary>
 /// Dialog that loads terminals of type "handheld" and returns the chosen one; the list reloads on
-/// terminal change events.
+/// terminal change events while the dialog is open.
 /// </summary>
-public class SelectTerminalDialog : ComponentBase
+public class SelectTerminalDialog : ComponentBase, IDisposable
 {
     [CascadingParameter]
     private IMudDialogInstance MudDialog { get; set; } = default!;
@@ -34,8 +34,8 @@ public class SelectTerminalDialog : ComponentBase
     protected override async Task OnInitializedAsync()
     {
         // Reloads whenever terminals change so the list does not go stale while the dialog is
-        // open.
-        entityEventStore.RegisterHandler<EntitiesChangedEvent<Terminal, Guid>>(evt =>
+        // open. Dispose removes the handler.
+        terminalsChangedRegistration = entityEventStore.RegisterHandler<EntitiesChangedEvent<Terminal, Guid>>(evt =>
         {
             // The returned task is not awaited, so the handler returns before the reload finishes
             // and any error there is not observed here.
@@ -58,6 +58,8 @@ public class SelectTerminalDialog : ComponentBase
         // flow and would not otherwise redraw.
         StateHasChanged();
     }
+
+    IDisposable? terminalsChangedRegistration;
 
     List<Terminal> terminals = new();
     /// <summary>
@@ -115,5 +117,10 @@ public class SelectTerminalDialog : ComponentBase
             actions.CloseElement();
         }));
         builder.CloseComponent();
+    }
+
+    public void Dispose()
+    {
+        terminalsChangedRegistration?.Dispose();
     }
 }
