@@ -41,6 +41,8 @@ public class DocumentList : ComponentBase, IDisposable {
     private List<DocumentModel> documents = [];
     private List<DocumentModel> previousDocuments = [];
     private DocumentType? documentType;
+    private IDisposable? documentChangedRegistration;
+    private IDisposable? documentLeaseChangedRegistration;
 
     [CascadingParameter(Name = "ChangeLoaderVisibility")]
     public Action<bool> ChangeLoaderVisibility { get; set; } = null!;
@@ -230,8 +232,8 @@ public class DocumentList : ComponentBase, IDisposable {
         await RefreshDocuments();
 
         // Entity change events can arrive outside the renderer's context. InvokeAsync moves the
-        // refresh and re-render onto it.
-        EntityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>((e) => {
+        // refresh and re-render onto it. Both handlers are removed in Dispose.
+        documentChangedRegistration = EntityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>((e) => {
             _ = InvokeAsync(async () => {
                 await RefreshDocuments();
                 StateHasChanged();
@@ -240,7 +242,7 @@ public class DocumentList : ComponentBase, IDisposable {
 
         // A lease change only alters the locked markers. RefreshDocuments(true) renders by itself
         // once both lists are reloaded.
-        EntityEventStore.RegisterHandler<DocumentLeaseChangedEvent>((e) => {
+        documentLeaseChangedRegistration = EntityEventStore.RegisterHandler<DocumentLeaseChangedEvent>((e) => {
             _ = InvokeAsync(() => RefreshDocuments(true));
         });
 
@@ -404,5 +406,7 @@ public class DocumentList : ComponentBase, IDisposable {
 
     public void Dispose() {
         LayoutService.OnTextInputAction -= HandleTextInputAction;
+        documentChangedRegistration?.Dispose();
+        documentLeaseChangedRegistration?.Dispose();
     }
 }
