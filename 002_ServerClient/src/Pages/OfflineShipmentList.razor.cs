@@ -45,6 +45,7 @@ public partial class OfflineShipmentList : ComponentBase, IDisposable
     SettingsComponent settingsComponent = null!;
     List<OfflineShipmentModel>? offlineShipments;
     List<OfflineShipmentModel>? previousOfflineShipments;
+    IDisposable? offlineShipmentChangedRegistration;
 
     protected override async Task OnInitializedAsync()
     {
@@ -57,8 +58,8 @@ public partial class OfflineShipmentList : ComponentBase, IDisposable
         await RefreshOfflineShipments();
 
         // Each change to any OfflineShipment re-runs both list queries; the handler is registered
-        // once per page instance and Dispose does not unregister it.
-        EntityEventStore.RegisterHandler<EntityChangedEvent<OfflineShipment, Guid>>(evt => {
+        // once per page instance and Dispose unregisters it.
+        offlineShipmentChangedRegistration = EntityEventStore.RegisterHandler<EntityChangedEvent<OfflineShipment, Guid>>(evt => {
             // The event can arrive outside the renderer's sync context, so the refresh and
             // StateHasChanged are marshalled through InvokeAsync.
             InvokeAsync(async () => {
@@ -195,8 +196,9 @@ public partial class OfflineShipmentList : ComponentBase, IDisposable
 
     public void Dispose()
     {
-        // Matches the subscription in OnInitializedAsync so the singleton-held delegate does not
+        // Matches the subscriptions in OnInitializedAsync so the singleton-held delegates do not
         // keep this page alive.
         LayoutService.OnTextInputAction -= HandleTextInputAction;
+        offlineShipmentChangedRegistration?.Dispose();
     }
 }
