@@ -60,6 +60,8 @@ public partial class ProductionRunPage : ComponentBase, IDisposable
     private void GoBack() => NavigationManager.NavigateTo("/scan-terminal/ProductionRuns/");
 
     bool isLoading;
+    IDisposable? documentCreatedRegistration;
+    IDisposable? documentUpdatedRegistration;
 
     protected override async Task OnInitializedAsync()
     {
@@ -88,14 +90,14 @@ public partial class ProductionRunPage : ComponentBase, IDisposable
         await LoadProductionRunAsync(Id);
 
         // Any created or updated Document recalculates the replenishments; the returned task is
-        // not awaited.
-        EntityEventStore.RegisterHandler((EntityCreatedEvent<Document, Guid> evt) =>
+        // not awaited. Dispose removes both handlers.
+        documentCreatedRegistration = EntityEventStore.RegisterHandler((EntityCreatedEvent<Document, Guid> evt) =>
         {
             Console.WriteLine("EntityCreatedEvent<Document, Guid>");
             RefreshReplenishments();
         });
 
-        EntityEventStore.RegisterHandler((EntityUpdatedEvent<Document, Guid> evt) =>
+        documentUpdatedRegistration = EntityEventStore.RegisterHandler((EntityUpdatedEvent<Document, Guid> evt) =>
         {
             Console.WriteLine("EntityUpdatedEvent<Document, Guid>");
             RefreshReplenishments();
@@ -436,5 +438,7 @@ public partial class ProductionRunPage : ComponentBase, IDisposable
     public void Dispose()
     {
         LayoutService.OnTextInputAction -= HandleTextInputAction;
+        documentCreatedRegistration?.Dispose();
+        documentUpdatedRegistration?.Dispose();
     }
 }
