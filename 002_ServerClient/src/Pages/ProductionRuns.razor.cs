@@ -14,7 +14,7 @@ using Shared.Interfaces;
 namespace Server.Client.Pages;
 
 [Route("/ProductionRuns")]
-public partial class ProductionRuns
+public partial class ProductionRuns : IDisposable
 {
     /// <summary>
     /// Page listing unfinished production runs; it reloads the whole list whenever any production
@@ -36,6 +36,7 @@ public partial class ProductionRuns
 
     SettingsComponent settingsComponent;
     List<ProductionRun> productionRuns;    
+    IDisposable? productionRunChangedRegistration;
 
     protected override async Task OnInitializedAsync()
     {
@@ -49,8 +50,8 @@ public partial class ProductionRuns
         await RefreshProductionRuns();
 
         // The event arrives outside the render context, so the refresh and StateHasChanged are
-        // marshalled through InvokeAsync.
-        EntityEventStore.RegisterHandler<EntityChangedEvent<ProductionRun, Guid>>((evt) =>
+        // marshalled through InvokeAsync. Dispose removes the handler.
+        productionRunChangedRegistration = EntityEventStore.RegisterHandler<EntityChangedEvent<ProductionRun, Guid>>((evt) =>
         {
             InvokeAsync(async () =>
             {
@@ -114,5 +115,10 @@ public partial class ProductionRuns
     private void GoHome()
     {
         NavigationManager.NavigateTo("/scan-terminal", forceLoad: false);
+    }
+
+    public void Dispose()
+    {
+        productionRunChangedRegistration?.Dispose();
     }
 }
