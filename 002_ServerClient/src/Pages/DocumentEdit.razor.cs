@@ -156,6 +156,8 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
     private Company? _company;
 
     private Timer? _timer;
+    private IDisposable? _documentUpdatedRegistration;
+    private IDisposable? _suppliersChangedRegistration;
     private int _isProcessingBarcode;
 
     private bool isLoading = false;
@@ -607,7 +609,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
             // In view mode the page follows edits made elsewhere. An update event for this
             // document reloads it, still locked, so the page stays read-only. The reload is
             // fire-and-forget.
-            EntityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(evt =>
+            _documentUpdatedRegistration = EntityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(evt =>
             {
                 if (documentModel?.Id != evt.EntityId)
                 {
@@ -642,7 +644,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
             );
         }
 
-        EntityEventStore.RegisterHandler<EntitiesChangedEvent<Supplier, Guid>>(evt =>
+        _suppliersChangedRegistration = EntityEventStore.RegisterHandler<EntitiesChangedEvent<Supplier, Guid>>(evt =>
         {
             if (documentModel?.Supplier?.Id == null)
             {
@@ -2247,6 +2249,8 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
     {
         LayoutService.OnTextInputAction -= HandleTextInputAction;
         LayoutService.Connected -= RenewDocumentLease;
+        _documentUpdatedRegistration?.Dispose();
+        _suppliersChangedRegistration?.Dispose();
 
         if (_timer != null)
         {
