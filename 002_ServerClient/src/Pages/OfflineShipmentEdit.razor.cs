@@ -93,6 +93,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
 
     private readonly OfflineShipmentValidator _offlineShipmentValidator = new();
     private Company _company;
+    private IDisposable? _offlineShipmentUpdatedRegistration;
     private int _isProcessingBarcode = 0;
 
     #region Rendering
@@ -376,7 +377,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
         // it.
         if (isViewMode)
         {
-            EntityEventStore.RegisterHandler<EntityUpdatedEvent<OfflineShipment, Guid>>(evt =>
+            _offlineShipmentUpdatedRegistration = EntityEventStore.RegisterHandler<EntityUpdatedEvent<OfflineShipment, Guid>>(evt =>
             {
                 // Events for other shipments are ignored; the reload is fire-and-forget and marks
                 // the model locked so the page stays read-only.
@@ -1190,7 +1191,8 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
     public async ValueTask DisposeAsync()
     {
         // Unsubscribing stops the layout service from calling this disposed page on later scans;
-        // the entity event handler is not removed here.
+        // removing the entity event handler stops later shipment updates from reloading it.
         LayoutService.OnTextInputAction -= HandleTextInputAction;
+        _offlineShipmentUpdatedRegistration?.Dispose();
     }
 }
