@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Reflection;
 using Bunit;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
@@ -8,6 +10,8 @@ using Shared.Common.Entities;
 using Shared.Common.Enums;
 using Shared.Common.Filters;
 using Shared.Data.DbContexts;
+using Shared.Events.Interfaces;
+using Shared.Events.Services;
 using Shared.Util;
 
 namespace Server.Client.Tests;
@@ -154,6 +158,34 @@ public class RunAndOfflineJobTests(ServerFixture server)
 
         TerminalApp.Until(page, m => m.Contains(refusal + pallet.Code));
         Assert.All(await client.Hub.Inventory_GetStockLevelsAsync(new InventoryFilter { HandlingUnitId = pallet.Id }), l => Assert.Equal(Store.Id, l.Location.Id));
+        await client.DisconnectAsync();
+    }
+
+    [Fact]
+    public async Task PagesOpenedAgainAndLeftLeaveNoChangeHandlersBehind()
+    {
+        Seed();
+        var (client, _) = await server.ConnectAsync();
+        var (app, page) = await OpenRunAsync(client.Hub);
+        await using var _ = app;
+        var run = app.Get<NavigationManager>().Uri;
+        var registrations = typeof(EntityEventStore).GetField("_registrations", BindingFlags.NonPublic | BindingFlags.Instance)!;
+        int Handlers() => ((ICollection)registrations.GetValue(app.Get<IEntityEventStore>())!).Count;
+        async Task VisitAsync(string route, string shows)
+        {
+            await page.InvokeAsync(() => app.Get<NavigationManager>().NavigateTo(route));
+            TerminalApp.Until(page, m => m.Contains(shows));
+        }
+
+        await VisitAsync("/scan-terminal", "Movimentos Internos");
+        var atHome = Handlers();
+        await VisitAsync("/scan-terminal/ProductionRuns", "Leia Codigo Barras da Produção");
+        await VisitAsync(run, "Leia Código do Volume");
+        await VisitAsync("/scan-terminal/Documents/GT", "Leia Codigo Barras do Documento");
+        await VisitAsync("/scan-terminal/offline-shipments", "Expedições Offline");
+        await VisitAsync("/scan-terminal", "Movimentos Internos");
+
+        Assert.Equal(atHome, Handlers());
         await client.DisconnectAsync();
     }
 
