@@ -125,6 +125,8 @@ public class HubAreaTests(ServerFixture server)
         Assert.Equal("palletlabels/palete.frx", added.Id);
         Assert.Equal("<Report/>", File.ReadAllText(Path.Combine(folder, "palete2.frx")));
         Assert.Equal("<Report/>"u8.ToArray(), (await hub.ReportFile_FindByIdAsync("palletlabels/palete2.frx", true))!.Content);
+        var viaWindowsId = await hub.ReportFile_FindByIdAsync("\\palletlabels\\palete2.frx", false);
+        Assert.Equal(("palletlabels/palete2.frx", "palletlabels"), (viaWindowsId!.Id, viaWindowsId.ReportTypeId));
         Assert.Null(await hub.ReportFile_FindByIdAsync(added.Id));
         Assert.True(await hub.ReportFile_DeleteAsync(renamed));
         Assert.False(File.Exists(Path.Combine(folder, "palete2.frx")));

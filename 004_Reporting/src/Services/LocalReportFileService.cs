@@ -135,10 +135,8 @@ public class LocalReportFileService : IReportFileService
             return null;
 
         // PT: obter o typeId a partir do id (a partir do path)
-        string itemTypeId = GetTypeIdFromId(id);
+        string itemTypeId = GetTypeIdFromId(NormalizeId(id));
         
-        // A leading slash gives an empty first segment, so "/documents/a.frx" returns null here
-        // even though the file exists.
         if (string.IsNullOrWhiteSpace(itemTypeId))
             return null;
 
