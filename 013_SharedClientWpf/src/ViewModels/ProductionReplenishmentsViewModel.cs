@@ -471,9 +471,9 @@ public partial class ProductionReplenishmentsViewModel : ViewModelBase, ITextInp
                 _toastManager.ShowError($"stockLevel.Lot null", "Erro", "WindowArea");
                 return false;
             }
-            // With more than one line already queued, the scanned lot's egg producer must equal
-            // that of the first line, keeping one producer per run's raw egg replenishment.
-            if (replenishment.Lines.Count > 1) {
+            // With a line already queued, the scanned lot's egg producer must equal that of the
+            // first line, keeping one producer per run's raw egg replenishment.
+            if (replenishment.Lines.Count > 0) {
                 var firstLine = replenishment.Lines.First();
                 if (stockLevel.Lot.EggProducerCode! != firstLine.StockLevel!.Lot!.EggProducerCode) {
                     _toastManager.ShowError("O produtor não pode ser diferente do definido para esta produção", "Erro", "WindowArea");
