@@ -67,7 +67,7 @@ public partial class SupplierSearchVM : ViewModelBase
 		// The filter starts switched on whenever it is shown to the user.
 		HasProductTypes = ShowHasProductTypesFilter;
 
-		_entityEventStore.RegisterHandler<EntityChangedEvent<Supplier, Guid>>(evt =>
+		RegisterDisposable(_entityEventStore.RegisterHandler<EntityChangedEvent<Supplier, Guid>>(evt =>
 		{
 			// Change events that arrive before initialization are ignored, because the first load
 			// already fetches the current data.
@@ -82,7 +82,7 @@ public partial class SupplierSearchVM : ViewModelBase
 			{
 				await RefreshItemsAsync();
 			});
-		});
+		}));
 
 		EnsureInitializedAsync();
 	}

@@ -25,6 +25,7 @@ public partial class SupplierSearchWindow : BackofficeWindow
         viewModel.Window = this;
         DataContext = viewModel;
         viewModel.RequestClose += ViewModel_RequestClose;
+        Closed += async (_, _) => await viewModel.DisposeAsync();
         InitializeComponent();
     }
 
