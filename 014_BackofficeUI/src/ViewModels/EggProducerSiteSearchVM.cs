@@ -16,12 +16,13 @@ namespace Backoffice.UI.ViewModels
 {
 
     public partial class EggProducerSiteSearchVM
-        : ObservableObject
+        : ObservableObject, IDisposable
     {
         private readonly IEggProducerSiteService _eggProducerSiteService;
         private readonly IEntityEventStore _entityEventStore;
         private readonly IUIThreadHelper _uiThreadHelper;
         private readonly EggProducerSiteFilter _filter;
+        private readonly IDisposable _eggProducerSiteChangedRegistration;
 
         public ObservableCollection<EggProducerSite> Items { get; } = new ObservableCollection<EggProducerSite>();
 
@@ -57,7 +58,7 @@ namespace Backoffice.UI.ViewModels
             _filter = filter ?? new EggProducerSiteFilter();
 
             // Subscribe to entity changes
-            _entityEventStore.RegisterHandler<EntityChangedEvent<EggProducerSite, Guid>>(evt =>
+            _eggProducerSiteChangedRegistration = _entityEventStore.RegisterHandler<EntityChangedEvent<EggProducerSite, Guid>>(evt =>
             {
                 // Refresh the items when an egg producer site is added, updated, or deleted
                 RefreshItemsAsync();
@@ -67,6 +68,11 @@ namespace Backoffice.UI.ViewModels
             // the dialog through Cancel.
             InititalizeAsync();
         }
+
+        /// <summary>
+        /// Removes the site change handler, so a closed search stops reloading.
+        /// </summary>
+        public void Dispose() => _eggProducerSiteChangedRegistration.Dispose();
 
         #region Private Async Methods
         private async Task InititalizeAsync()

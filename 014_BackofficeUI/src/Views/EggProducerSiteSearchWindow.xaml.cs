@@ -20,6 +20,7 @@ namespace Backoffice.UI.Views
             viewModel.Window = this;
             DataContext = viewModel;
             viewModel.RequestClose += ViewModel_RequestClose;
+            Closed += (_, _) => viewModel.Dispose();
 
             InitializeComponent();
         }
