@@ -54,7 +54,7 @@ public partial class CustomerSearchVM : ViewModelBase
 		_filter = filter;
 		_includes = includes ?? [];
 
-		_entityEventStore.RegisterHandler<EntityChangedEvent<Customer, Guid>>(evt =>
+		RegisterDisposable(_entityEventStore.RegisterHandler<EntityChangedEvent<Customer, Guid>>(evt =>
 		{
 			// Change events that arrive before initialization are ignored, because the first load
 			// already fetches the current data.
@@ -69,7 +69,7 @@ public partial class CustomerSearchVM : ViewModelBase
 			{
 				await RefreshItemsAsync();
 			});
-		});
+		}));
 
 		EnsureInitializedAsync();
 	}

@@ -12,11 +12,12 @@ using System.Threading.Tasks;
 
 namespace Backoffice.UI.ViewModels
 {
-    public partial class EmployeeSearchVM : ObservableObject
+    public partial class EmployeeSearchVM : ObservableObject, IDisposable
     {
         private readonly IEmployeeService _employeeService;
         private readonly IEntityEventStore _entityEventStore;
         private readonly IUIThreadHelper _uiThreadHelper;
+        private readonly IDisposable _employeeChangedRegistration;
 
         public event Action<bool, Employee> RequestClose;
 
@@ -47,12 +48,17 @@ namespace Backoffice.UI.ViewModels
 
             // Any employee change reloads the current page with the current search, so the list
             // follows edits made elsewhere.
-            _entityEventStore.RegisterHandler<EntityChangedEvent<Employee, Guid>>(evt => LoadDataAsync());
+            _employeeChangedRegistration = _entityEventStore.RegisterHandler<EntityChangedEvent<Employee, Guid>>(evt => LoadDataAsync());
 
             // Not awaited so construction does not block; the first page arrives later through the
             // UI thread.
             _ = LoadDataAsync();
         }
+
+        /// <summary>
+        /// Removes the employee change handler, so a closed search stops reloading.
+        /// </summary>
+        public void Dispose() => _employeeChangedRegistration.Dispose();
 
 
         private async Task LoadDataAsync()

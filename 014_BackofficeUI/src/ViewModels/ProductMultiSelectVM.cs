@@ -18,7 +18,7 @@ using Shared.Ui.Interfaces;
 
 namespace Backoffice.UI.ViewModels
 {
-    public partial class ProductMultiSelectVM : ObservableObject
+    public partial class ProductMultiSelectVM : ObservableObject, IDisposable
     {
         private readonly IEntityEventStore _entityEventStore;
         private readonly ILogger<ProductMultiSelectVM> _logger;
@@ -26,6 +26,8 @@ namespace Backoffice.UI.ViewModels
         private readonly IProductService _productService;
         private readonly IProductTypeService _productTypeService;
         private readonly IUIThreadHelper _uiThreadHelper;
+        private readonly IDisposable _productTypeChangedRegistration;
+        private readonly IDisposable _productChangedRegistration;
 
         public Window Window { get; set; }
         public Action<bool, List<Guid>?>? RequestClose;
@@ -103,11 +105,11 @@ namespace Backoffice.UI.ViewModels
             _productTypeService = ServiceLocator.GetRequiredService<IProductTypeService>();
             _uiThreadHelper = ServiceLocator.GetRequiredService<IUIThreadHelper>();
 
-            _entityEventStore.RegisterHandler<EntityChangedEvent<ProductType, Guid>>(
+            _productTypeChangedRegistration = _entityEventStore.RegisterHandler<EntityChangedEvent<ProductType, Guid>>(
                 evt => { _ = RefreshProductTypesAsync(); }
             );
 
-            _entityEventStore.RegisterHandler<EntityChangedEvent<Product, Guid>>(
+            _productChangedRegistration = _entityEventStore.RegisterHandler<EntityChangedEvent<Product, Guid>>(
                 evt => { _ = RefreshItemsAsync(); }
             );
 
@@ -116,6 +118,15 @@ namespace Backoffice.UI.ViewModels
             this.PropertyChanged += ProductMultiSelectVM_PropertyChanged;
             Items.CollectionChanged += Items_CollectionChanged;
             _ = RefreshDataAsync(selectedProductIds);
+        }
+
+        /// <summary>
+        /// Removes the product type and product change handlers, so a closed dialog stops reloading.
+        /// </summary>
+        public void Dispose()
+        {
+            _productTypeChangedRegistration.Dispose();
+            _productChangedRegistration.Dispose();
         }
 
         private IEnumerable<SelectableItem<Product>> FilteredItems() => ItemsView.Cast<object>().OfType<SelectableItem<Product>>();

@@ -19,13 +19,14 @@ using System.Windows;
 
 namespace Backoffice.UI.ViewModels
 {
-	public partial class ProductUomMultiselectVM : ObservableObject
+	public partial class ProductUomMultiselectVM : ObservableObject, IDisposable
 	{
 		private readonly IUOMService _uomService;
 		private readonly IEntityEventStore _entityEventStore;
 		private readonly IUIThreadHelper _uiThreadHelper;
 		private readonly UomFilter _filter;
 		private readonly string[] _includes;
+		private readonly IDisposable _uomChangedRegistration;
 
 		public Window Window { get; set; }
 
@@ -44,7 +45,7 @@ namespace Backoffice.UI.ViewModels
 
 			// Any UOM change raised through the event store reloads the list, even while the
 			// dialog is not being used; exceptions from that reload are not observed.
-			_entityEventStore.RegisterHandler<EntityChangedEvent<UOM, Guid>>(evt =>
+			_uomChangedRegistration = _entityEventStore.RegisterHandler<EntityChangedEvent<UOM, Guid>>(evt =>
 			{
 				_ = RefreshItemsAsync();
 			});
@@ -52,6 +53,11 @@ namespace Backoffice.UI.ViewModels
 			// Loading starts without awaiting, so Items is empty when the constructor returns.
 			_ = InitializeAsync();
 		}
+
+		/// <summary>
+		/// Removes the UOM change handler, so a closed dialog stops reloading.
+		/// </summary>
+		public void Dispose() => _uomChangedRegistration.Dispose();
 
 		private async Task InitializeAsync()
 		{

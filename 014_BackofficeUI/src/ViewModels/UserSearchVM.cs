@@ -13,11 +13,12 @@ using Shared.Interfaces;
 
 namespace Backoffice.UI.ViewModels;
 
-public partial class UserSearchVM : ObservableObject
+public partial class UserSearchVM : ObservableObject, IDisposable
 {
     private readonly IUserService _userService;
     public Window? Window { get; set; }
     private readonly IEntityEventStore _entityEventStore;
+    private readonly IDisposable _userChangedRegistration;
 
     /// <summary>
     /// The bool is true on confirm with the chosen user, false with null on cancel.
@@ -29,7 +30,7 @@ public partial class UserSearchVM : ObservableObject
         _userService = userService;
         _entityEventStore = entityEventStore;
 
-        _entityEventStore.RegisterHandler<EntityChangedEvent<User, Guid>>(evt =>
+        _userChangedRegistration = _entityEventStore.RegisterHandler<EntityChangedEvent<User, Guid>>(evt =>
         {
             // Any change to a User reloads the current page with the current search; the task is
             // discarded, so a failure here goes unobserved.
@@ -38,6 +39,11 @@ public partial class UserSearchVM : ObservableObject
 
         _ = LoadDataAsync();
     }
+
+    /// <summary>
+    /// Removes the user change handler, so a closed search stops reloading.
+    /// </summary>
+    public void Dispose() => _userChangedRegistration.Dispose();
 
     [ObservableProperty]
     public partial User? SelectedItem { get; set; }

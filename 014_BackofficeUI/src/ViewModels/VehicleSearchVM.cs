@@ -13,11 +13,12 @@ using Shared.Ui.Interfaces;
 
 namespace Backoffice.UI.ViewModels;
 
-public partial class VehicleSearchVM : ObservableObject
+public partial class VehicleSearchVM : ObservableObject, IDisposable
 {
     private readonly IEntityEventStore _entityEventStore;
     private readonly IUIThreadHelper _uiThreadHelper;
     private readonly IVehicleService _vehicleService;
+    private readonly IDisposable _vehiclesChangedRegistration;
 
     public System.Windows.Window Window { get; set; }
     public event Action<bool, Vehicle> RequestClose;
@@ -53,13 +54,18 @@ public partial class VehicleSearchVM : ObservableObject
 
         // Any change to Vehicle entities reloads the current page with the current search text,
         // without awaiting the reload.
-        _entityEventStore.RegisterHandler<EntitiesChangedEvent<Vehicle, Guid>>(evt =>
+        _vehiclesChangedRegistration = _entityEventStore.RegisterHandler<EntitiesChangedEvent<Vehicle, Guid>>(evt =>
         {
             LoadDataAsync();
         });
 
         LoadDataAsync();
     }
+
+    /// <summary>
+    /// Removes the vehicle change handler, so a closed search stops reloading.
+    /// </summary>
+    public void Dispose() => _vehiclesChangedRegistration.Dispose();
     
     /// <summary>
     /// Clears and refills Items on the UI thread, so bound controls only see changes from that

@@ -23,6 +23,7 @@ namespace Backoffice.UI.Views
             var viewModel = new CustomerSearchVM(filter, includes) { Window = this };
             DataContext = viewModel;
             viewModel.RequestClose += ViewModel_RequestClose;
+            Closed += async (_, _) => await viewModel.DisposeAsync();
 
             InitializeComponent();
         }

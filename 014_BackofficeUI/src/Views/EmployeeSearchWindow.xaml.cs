@@ -2,6 +2,7 @@ using Backoffice.UI.ViewModels;
 using Shared.Common.Entities;
 using Shared.DI.Infrastructure;
 using Shared.Wpf.Components;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Backoffice.UI.Views;
 
@@ -13,9 +14,12 @@ public partial class EmployeeSearchWindow : BackofficeWindow
     {
         // The view model is bound before InitializeComponent. Unlike the other windows, it gets no
         // Window reference.
-        EmployeeSearchVM viewModel = ServiceLocator.GetRequiredService<EmployeeSearchVM>();
+        // Created outside the container, which would otherwise keep every disposable view model
+        // until the application exits; the window disposes it when it closes.
+        EmployeeSearchVM viewModel = ActivatorUtilities.CreateInstance<EmployeeSearchVM>(ServiceLocator.ServiceProvider);
         DataContext = viewModel;
         viewModel.RequestClose += ViewModel_RequestClose;
+        Closed += (_, _) => viewModel.Dispose();
 
         InitializeComponent();
     }

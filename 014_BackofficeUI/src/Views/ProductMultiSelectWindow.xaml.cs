@@ -15,6 +15,7 @@ public partial class ProductMultiSelectWindow : BackofficeWindow
         vm.Window = this;
         DataContext = vm;
         vm.RequestClose += ViewModel_RequestClose;
+        Closed += (_, _) => vm.Dispose();
 
         InitializeComponent();
     }

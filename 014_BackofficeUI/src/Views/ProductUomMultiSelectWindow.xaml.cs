@@ -28,6 +28,7 @@ public partial class ProductUomMultiSelectWindow : BackofficeWindow
         viewModel.Window = this;
         DataContext = viewModel;
         viewModel.RequestClose += ViewModel_RequestClose;
+        Closed += (_, _) => viewModel.Dispose();
         InitializeComponent();
     }
 

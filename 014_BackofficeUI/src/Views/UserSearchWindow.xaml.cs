@@ -2,6 +2,7 @@ using Backoffice.UI.ViewModels;
 using Shared.Common.Entities;
 using Shared.DI.Infrastructure;
 using Shared.Wpf.Components;
+using Microsoft.Extensions.DependencyInjection;
 using System.Windows.Controls;
 
 namespace Backoffice.UI.Views;
@@ -12,12 +13,15 @@ public partial class UserSearchWindow : BackofficeWindow
 
     public UserSearchWindow()
     {
-        var viewModel = ServiceLocator.GetRequiredService<UserSearchVM>();
+        // Created outside the container, which would otherwise keep every disposable view model
+        // until the application exits; the window disposes it when it closes.
+        var viewModel = ActivatorUtilities.CreateInstance<UserSearchVM>(ServiceLocator.ServiceProvider);
         viewModel.Window = this;
         DataContext = viewModel;
         // Subscribing before InitializeComponent means the handler is attached before any
         // XAML-driven logic can raise the event.
         viewModel.RequestClose += ViewModel_RequestClose;
+        Closed += (_, _) => viewModel.Dispose();
         InitializeComponent();
     }
 

@@ -2,6 +2,7 @@ using Backoffice.UI.ViewModels;
 using Shared.Common.Entities;
 using Shared.DI.Infrastructure;
 using Shared.Wpf.Components;
+using Microsoft.Extensions.DependencyInjection;
 using System.Windows.Controls;
 
 namespace Backoffice.UI.Views;
@@ -12,11 +13,14 @@ public partial class VehicleSearchWindow : BackofficeWindow
 
     public VehicleSearchWindow()
     {
-        var viewModel = ServiceLocator.GetRequiredService<VehicleSearchVM>();
+        // Created outside the container, which would otherwise keep every disposable view model
+        // until the application exits; the window disposes it when it closes.
+        var viewModel = ActivatorUtilities.CreateInstance<VehicleSearchVM>(ServiceLocator.ServiceProvider);
         viewModel.Window = this;
         DataContext = viewModel;
         // Attach the handler first so a close request raised during setup is not missed.
         viewModel.RequestClose += ViewModel_RequestClose;
+        Closed += (_, _) => viewModel.Dispose();
         InitializeComponent();
     }
 
