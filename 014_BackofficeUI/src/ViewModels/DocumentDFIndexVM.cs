@@ -166,7 +166,7 @@ public partial class DocumentDFIndexVM : BaseEntityIndexVM<Document>
     [RelayCommand(CanExecute = nameof(CanAdd))]
     public async Task Add()
     {
-        var detailWindow = new Backoffice.UI.Views.DocumentGRDetailWindow(null);
+        var detailWindow = new Backoffice.UI.Views.DocumentGRDetailWindow(null, DocumentType.DFCode);
         detailWindow.Owner = Window;
         detailWindow.ShowDialog();
 
@@ -179,7 +179,7 @@ public partial class DocumentDFIndexVM : BaseEntityIndexVM<Document>
     public async Task Edit()
     {
         if (SelectedItem is null) return;
-        var detailWindow = new Backoffice.UI.Views.DocumentGRDetailWindow(SelectedItem.Id);
+        var detailWindow = new Backoffice.UI.Views.DocumentGRDetailWindow(SelectedItem.Id, DocumentType.DFCode);
         detailWindow.Owner = Window;
         detailWindow.ShowDialog();
 

@@ -72,6 +72,10 @@ namespace Backoffice.UI.ViewModels
 
         private readonly DocumentValidator _documentValidator = new();
 
+        /// <summary>
+        /// The type whose documents this screen shows: GR, or DF from the DF index.
+        /// </summary>
+        private readonly string _documentTypeCode;
         private DocumentType? _grDocumentType;
         private List<EggProductionSystem> _eggProductionSystems = new();
 
@@ -125,8 +129,9 @@ namespace Backoffice.UI.ViewModels
         [ObservableProperty]
         private bool isClosed;
 
-        public DocumentGRDetailVM(Guid? documentId = null)
+        public DocumentGRDetailVM(Guid? documentId = null, string documentTypeCode = DocumentType.GRCode)
         {
+            _documentTypeCode = documentTypeCode;
             _entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
             _sessionManager = ServiceLocator.GetRequiredService<SessionManager>();
 
@@ -182,7 +187,7 @@ namespace Backoffice.UI.ViewModels
             var documentTypes = await _documentTypeService.GetAllAsync(null, null,  null, false);
             // First throws when a required reference type is missing, and InitializeAsync then
             // shows the error and closes the screen.
-            _grDocumentType = documentTypes.First(t => t.Code == "GR");
+            _grDocumentType = documentTypes.First(t => t.Code == _documentTypeCode);
 
             _documentTypeDocumentStatusMappings = await _documentTypeDocumentStatusMappingService.GetAllAsync(null, false);
 
@@ -890,8 +895,8 @@ namespace Backoffice.UI.ViewModels
         [RelayCommand]
         private async Task First()
         {
-            // Navigation stays within the current series of the GR document type, and staying on
-            // the same document skips the reload.
+            // Navigation stays within the current series of the screen's document type (GR or DF),
+            // and staying on the same document skips the reload.
             if (_grDocumentType == null || DocumentModel.Series == null)
             {
                 return;

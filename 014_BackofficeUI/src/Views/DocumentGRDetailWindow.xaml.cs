@@ -9,11 +9,11 @@ namespace Backoffice.UI.Views
     {
         private readonly DocumentGRDetailVM _viewModel;
 
-        public DocumentGRDetailWindow(Guid? documentId = null)
+        public DocumentGRDetailWindow(Guid? documentId = null, string documentTypeCode = Shared.Common.Entities.DocumentType.GRCode)
         {
             InitializeComponent();
 
-            _viewModel = new DocumentGRDetailVM(documentId);
+            _viewModel = new DocumentGRDetailVM(documentId, documentTypeCode);
             _viewModel.Window = this;
             DataContext = _viewModel;
 
