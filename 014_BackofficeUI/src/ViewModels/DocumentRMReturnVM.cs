@@ -86,6 +86,8 @@ public partial class DocumentRMReturnVM : ObservableObject
         try
         {
             await RefreshData();
+            DocumentModel = new DocumentModel(document);
+            DocumentModel.PropertyChanged += DocumentModel_PropertyChanged;
         }
         catch (Exception ex)
         {
