@@ -60,8 +60,16 @@ public partial class StockLevelIndexOldVM : ObservableObject
 
     private async Task InitializeAsync()
     {
-        await RefreshData();
-        await RefreshStockLevels();
+        // The constructor does not await this, so a failed load is shown here.
+        try
+        {
+            await RefreshData();
+            await RefreshStockLevels();
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
+        }
     }
 
     protected async Task RefreshData()

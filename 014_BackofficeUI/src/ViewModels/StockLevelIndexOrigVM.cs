@@ -77,9 +77,17 @@ public partial class StockLevelIndexOrigVM : ObservableObject
 
     private async Task InitializeAsync()
     {
-        // Locations load first. Stock levels then use whatever location filter is current.
-        await RefreshData();
-        await RefreshStockLevels();
+        // Locations load first. Stock levels then use whatever location filter is current. The
+        // task is not awaited by the constructor, so a failed load is shown here.
+        try
+        {
+            await RefreshData();
+            await RefreshStockLevels();
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
+        }
     }
 
     // =========================
