@@ -94,14 +94,21 @@ public partial class StockLevelIndexVM: ObservableObject
         _locationService = locationService;
         _stockPrintingService = stockPrintingService;
 
-        // The constructor starts loading without awaiting it. Errors from stock loading are shown
-        // in ErrorMessage, but a failure while loading locations is not observed here.
+        // The constructor starts loading without awaiting it. Errors from stock loading and from
+        // loading locations are shown in ErrorMessage.
         _ = InitializeAsync();
     }
 
     private async Task InitializeAsync()
     {
-        await RefreshAllAsync();
+        try
+        {
+            await RefreshAllAsync();
+        }
+        catch (Exception ex)
+        {
+            ErrorMessage = $"Erro ao carregar locais: {ex.Message}";
+        }
     }
 
     [RelayCommand]
