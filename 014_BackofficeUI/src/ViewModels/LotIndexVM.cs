@@ -35,8 +35,8 @@ namespace Backoffice.UI.ViewModels
         {
             _lotService = lotService;
 
-            // Not awaited, so the initial list appears after the constructor returns and load
-            // errors are lost.
+            // Not awaited, so the initial list appears after the constructor returns; RefreshLots
+            // shows its own load errors.
             _ = InitializeAsync();
         }
 
@@ -50,11 +50,23 @@ namespace Backoffice.UI.ViewModels
             var requestVersion = Interlocked.Increment(ref _lotRefreshVersion);
             // A null SelectedProduct leaves the product filter unset; LotCode is passed as typed,
             // including empty.
-            var result = await _lotService.GetAllAsync(filter: new LotFilter
+            List<Lot> result;
+            try
             {
-                ProductId = SelectedProduct?.Id,
-                CodeSearch = LotCode,
-            }, includes: [nameof(Lot.Product)]);
+                result = await _lotService.GetAllAsync(filter: new LotFilter
+                {
+                    ProductId = SelectedProduct?.Id,
+                    CodeSearch = LotCode,
+                }, includes: [nameof(Lot.Product)]);
+            }
+            catch (Exception ex)
+            {
+                // The filter handlers call this from async void, where an exception would end the
+                // application; only the latest request reports its failure.
+                if (requestVersion == _lotRefreshVersion)
+                    MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
+                return;
+            }
 
             // Only the latest request may replace the rows, so an older reply that arrives late
             // cannot overwrite the lots of a newer filter.
