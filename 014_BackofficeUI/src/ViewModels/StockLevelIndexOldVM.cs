@@ -140,7 +140,19 @@ public partial class StockLevelIndexOldVM : ObservableObject
                 LotCodeSearch = LotCode
             };
 
-        var stockLevels = await _inventoryService.GetStockLevelsAsync(filter, true, true);
+        List<StockLevel> stockLevels;
+        try
+        {
+            stockLevels = await _inventoryService.GetStockLevelsAsync(filter, true, true);
+        }
+        catch (Exception ex)
+        {
+            // The filter handlers call this from async void, where an exception would end the
+            // application; only the latest request reports its failure.
+            if (requestVersion == _stockRefreshVersion)
+                MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
+            return;
+        }
 
         // Only the latest request may replace the rows, so an older reply that arrives late
         // cannot overwrite the stock of a newer filter.

@@ -138,13 +138,25 @@ public partial class StockLevelIndexOrigVM : ObservableObject
         var requestVersion = Interlocked.Increment(ref _stockRefreshVersion);
         // A null Id list means no filter on that dimension. LotCode is passed as it stands,
         // including when it is empty.
-        var loaded = await _inventoryService.GetStockLevelsAsync(
-            new InventoryFilter
-            {
-                LocationIds = SelectedLocation is null ? null : new List<Guid> { SelectedLocation.Id.Value },
-                ProductIds = SelectedProduct is null ? null : new List<Guid> { SelectedProduct.Id.Value },
-                LotCodeSearch = LotCode
-            });
+        List<StockLevel> loaded;
+        try
+        {
+            loaded = await _inventoryService.GetStockLevelsAsync(
+                new InventoryFilter
+                {
+                    LocationIds = SelectedLocation is null ? null : new List<Guid> { SelectedLocation.Id.Value },
+                    ProductIds = SelectedProduct is null ? null : new List<Guid> { SelectedProduct.Id.Value },
+                    LotCodeSearch = LotCode
+                });
+        }
+        catch (Exception ex)
+        {
+            // The filter handlers call this from async void, where an exception would end the
+            // application; only the latest request reports its failure.
+            if (requestVersion == _stockRefreshVersion)
+                MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
+            return;
+        }
 
         // Only the latest request may replace the rows, so an older reply that arrives late
         // cannot overwrite the stock of a newer filter.
