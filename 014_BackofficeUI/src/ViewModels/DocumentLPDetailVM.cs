@@ -934,8 +934,8 @@ public partial class DocumentLPDetailVM : ObservableValidator
     [RelayCommand]
     public async Task Save(DocumentStatus? newDocumentStatus = null)
     {
-        // Setting Destination Location
-        foreach (var line in DocumentModel.DocumentLines)
+        // Setting Destination Location, on the grids' lines as well, since those are the ones saved
+        foreach (var line in DocumentModel.DocumentLines.Concat(ComponentLines).Concat(ByproductLines))
         {
             foreach (var allocation in line.DocumentLineAllocations)
             {
