@@ -946,6 +946,16 @@ public partial class DocumentLPDetailVM : ObservableValidator
         // Get the updated entity from the model
         var document = DocumentModel.GetEntity();
 
+        // Converter as linhas de volta para Document.DocumentLines
+        // Lines of the kinds no grid holds (primary product, product, finished product...) are kept
+        // from the model; the grids' lines replace the rest. This comes first, so empty lines are
+        // dropped and the document is validated as it will be saved.
+        document.DocumentLines = [
+            .. document.DocumentLines.Where(dl => dl.DocumentLineType is not (DocumentLineType.Component or DocumentLineType.ConsumedLot or DocumentLineType.Byproduct)),
+            .. ComponentLines.Select(l => l.GetEntity()),
+            .. ByproductLines.Select(l => l.GetEntity())
+        ];
+
         // Remove todas as linhas estão vazias
         document.DocumentLines = document.DocumentLines
             .Where(dl => dl.DocumentLineType == DocumentLineType.PrimaryProduct || dl.DocumentLineType == DocumentLineType.Product || dl.Product != null)
@@ -963,15 +973,6 @@ public partial class DocumentLPDetailVM : ObservableValidator
         // Validar o documento
         if (!Validate(document))
             return;
-
-        // Converter as linhas de volta para Document.DocumentLines
-        // Lines of the kinds no grid holds (primary product, product, finished product...) are kept
-        // from the model; the grids' lines replace the rest.
-        document.DocumentLines = [
-            .. document.DocumentLines.Where(dl => dl.DocumentLineType is not (DocumentLineType.Component or DocumentLineType.ConsumedLot or DocumentLineType.Byproduct)),
-            .. ComponentLines.Select(l => l.GetEntity()),
-            .. ByproductLines.Select(l => l.GetEntity())
-        ];
 
         // Indica se é uma operação de INSERT ou não
         string message = document.Id == null
