@@ -28,6 +28,7 @@ public partial class CustomerSearchVM : ViewModelBase
 	private readonly IEntityEventStore _entityEventStore;
 	private readonly string[] _includes = [];
 	private readonly CustomerFilter? _filter;
+	private int _refreshVersion;
 
 	public ObservableCollection<Customer> Items { get; } = new();
 
@@ -81,6 +82,7 @@ public partial class CustomerSearchVM : ViewModelBase
 
 	private async Task RefreshItemsAsync()
 	{
+		var requestVersion = Interlocked.Increment(ref _refreshVersion);
 		// The caller's filter is cloned so a search never changes the instance passed to the
 		// constructor; with no filter a fresh one is used.
 		var currentFilter = _filter?.GetClone() ?? new();
@@ -93,6 +95,13 @@ public partial class CustomerSearchVM : ViewModelBase
 			currentFilter,
 			finalIncludes
 		);
+
+		// Only the latest request may replace the rows, so an older reply that arrives late
+		// cannot overwrite the results of a newer search.
+		if (requestVersion != _refreshVersion)
+		{
+			return;
+		}
 
 		Items.Clear();
 		// The service decides the real page, so its value replaces the requested one.
@@ -194,6 +203,14 @@ public partial class CustomerSearchVM : ViewModelBase
 			return;
 		}
 
-		await RefreshItemsAsync();
+		// An exception escaping this async void handler would end the application.
+		try
+		{
+			await RefreshItemsAsync();
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
+		}
 	}
 }

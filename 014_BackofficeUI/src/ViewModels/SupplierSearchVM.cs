@@ -30,6 +30,7 @@ public partial class SupplierSearchVM : ViewModelBase
 	private List<ProductType> _productTypes { get; set; } = new();
 	private readonly string[] _includes = [];
 	private readonly SupplierFilter? _filter;
+	private int _refreshVersion;
 
 	public ObservableCollection<Supplier> Items { get; } = new();
 
@@ -108,6 +109,7 @@ public partial class SupplierSearchVM : ViewModelBase
 
 	private async Task RefreshItemsAsync()
 	{
+		var requestVersion = Interlocked.Increment(ref _refreshVersion);
 		// The caller's filter is cloned so that setting ProductTypeIds never changes the instance
 		// passed to the constructor; with no filter a fresh one is used.
 		var currentFilter = _filter?.GetClone() ?? new();
@@ -124,6 +126,13 @@ public partial class SupplierSearchVM : ViewModelBase
 			currentFilter,
 			finalIncludes
 		);
+
+		// Only the latest request may replace the rows, so an older reply that arrives late
+		// cannot overwrite the results of a newer search.
+		if (requestVersion != _refreshVersion)
+		{
+			return;
+		}
 
 		Items.Clear();
 		// The service decides the real page, so its value replaces the requested one.
@@ -225,7 +234,15 @@ public partial class SupplierSearchVM : ViewModelBase
 			return;
 		}
 
-		await RefreshItemsAsync();
+		// An exception escaping this async void handler would end the application.
+		try
+		{
+			await RefreshItemsAsync();
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.Error);
+		}
 	}
 
 	/// <summary>
